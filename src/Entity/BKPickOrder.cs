@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using CommonCls;
-using FrmWMS.Class;
-using WMSFactory;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json;

@@ -170,7 +170,7 @@ namespace FrmWMS.MaterialScan
             }
         }
 
-        public static void SetGridColumnQtyDisplayFormat(DevExpress.XtraGrid.Columns.GridColumn[] gcs)
+        public static void SetGridColumnQtyDisplayFormat(params DevExpress.XtraGrid.Columns.GridColumn[] gcs)
         {
             foreach (DevExpress.XtraGrid.Columns.GridColumn gc in gcs)
             {
@@ -181,7 +181,7 @@ namespace FrmWMS.MaterialScan
             }
         }
 
-        public static void SetGridColumnQtySummaryItem(DevExpress.XtraGrid.Columns.GridColumn[] gcs)
+        public static void SetGridColumnQtySummaryItem(params DevExpress.XtraGrid.Columns.GridColumn[] gcs)
         {
             foreach (DevExpress.XtraGrid.Columns.GridColumn gc in gcs)
             {

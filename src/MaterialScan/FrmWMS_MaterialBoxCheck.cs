@@ -4,12 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using CommonCls;
 using FacBillExpand;
-using FacData;
 using FacPUB;
 
 namespace FrmWMS.MaterialScan
 {
-    public partial class FrmWMS_MaterialBoxCheck : FrmWMS.FrmWMS_ScanBase
+    public partial class FrmWMS_MaterialBoxCheck : FrmWMS_ScanBase
     {
         private string billModuleCode = string.Empty;
         private string ProBillNo = string.Empty;

@@ -8,7 +8,6 @@ using FrmPUB;
 using FacPUB;
 using DevExpress.XtraEditors.Repository;
 using FrmWMS;
-using FacBasic;
 
 namespace FrmWMS.MaterialScan
 {

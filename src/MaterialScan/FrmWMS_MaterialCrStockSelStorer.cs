@@ -19,9 +19,7 @@ using CommonCls;
 using FrmPUB;
 using FacPUB;
 using FacSYS;
-using FacData;
 using FacBill;
-using FacBasic;
 using FacBillExpand;
 using System.Data.Common;
 

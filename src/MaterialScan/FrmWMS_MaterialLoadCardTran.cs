@@ -717,13 +717,13 @@ ORDER BY minTime DESC ";
         #region ⑨ MessageBox
         public bool ShowMsgOkCancel(string msg)
         {
-            return FrmWMS.WMS_ScanParam.ShowAndPlayAsterisk(msg);
+            return WMS_ScanParam.ShowAndPlayAsterisk(msg);
         }
 
         /// <summary>显示错误信息, 声音与图标 错误</summary>
         public static void ShowMsgError(string msg)
         {
-            FrmWMS.WMS_ScanParam.ShowAndPlayAsterisk("", msg);
+            WMS_ScanParam.ShowAndPlayAsterisk("", msg);
         }
         #endregion
 

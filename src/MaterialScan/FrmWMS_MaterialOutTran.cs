@@ -14,7 +14,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
 using CommonCls;
-using FacData;
 using FacPUB;
 using FacBill;
 using FacBillExpand;

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using CommonCls;
 using FrmPUB;
-using FacBasic;
 using FacPUB;
 
 namespace FrmWMS.MaterialScan

@@ -7,7 +7,6 @@ using FacBill;
 using FacPUB;
 using CommonCls;
 using DevExpress.XtraGrid.Views.Grid;
-using HKControl;
 
 
 namespace FrmWMS.MaterialScan

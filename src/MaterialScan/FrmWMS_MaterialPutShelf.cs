@@ -13,7 +13,6 @@ using FrmPUB;
 using CommonCls;
 using DevExpress.XtraGrid.Columns;
 using FacBill;
-using FacData;
 
 namespace FrmWMS.MaterialScan
 {

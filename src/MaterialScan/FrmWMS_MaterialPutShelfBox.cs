@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using FacPUB;
 using FacBill;
 using CommonCls;
-using CommonCls.CommonCtrls;
 using FrmPUB;
 
 namespace FrmWMS.MaterialScan {

@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Base;
 using CommonCls;
 
 using System.Data;
-using FacBasic;
 namespace FrmWMS.MaterialScan
 {
     /// <summary>

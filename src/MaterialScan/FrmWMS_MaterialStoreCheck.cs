@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using FacPUB;
 using CommonCls;
-using FacData;
 using FacSYS;
 using FrmPUB;
 using DevExpress.XtraEditors;

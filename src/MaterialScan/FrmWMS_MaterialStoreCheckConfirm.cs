@@ -380,7 +380,7 @@ namespace FrmWMS.MaterialScan
 		{
 			if (this.plu_StockID.IdTextEdit.Text.Trim() == string.Empty)
 			{
-				HKMessageBox.Show(this.lblStockName.Text + HKMsgInfo.GetResString(0));
+				HKMessageBox.Show(this.lblStockName.Text + HKMsgInfo.GetResString((HKTipInfo)0));
 				return;
 			}
 			DevExpress.Utils.WaitDialogForm dlg = new DevExpress.Utils.WaitDialogForm(FrmGetRes.GetInfo("formLoadingData"), FrmWMS_GetRes.GetInfo("TitleDataLoad"));

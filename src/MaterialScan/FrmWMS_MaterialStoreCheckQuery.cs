@@ -16,8 +16,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
-using FacData;
-using FacBasic;
 using FrmPUB;
 
 namespace FrmWMS.MaterialScan

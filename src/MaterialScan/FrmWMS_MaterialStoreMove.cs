@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using CommonCls;
 using FacPUB;
-using FacData;
 using FacBill;
 using FrmPUB;
 

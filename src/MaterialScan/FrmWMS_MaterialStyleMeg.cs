@@ -22,7 +22,7 @@ namespace FrmWMS.MaterialScan
 {   /// <summary>
     /// WMS_MaterialStyleMeg(合款)
     /// </summary>
-    public class FrmWMS_MaterialStyleMeg : FrmWMS.FrmWMS_ScanBase
+    public class FrmWMS_MaterialStyleMeg : FrmWMS_ScanBase
     {
         #region 声明变量
 

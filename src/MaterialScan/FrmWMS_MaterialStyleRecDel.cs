@@ -7,10 +7,7 @@ using System.Windows.Forms;
 using CommonCls;
 using FacPUB;
 using FacBill;
-using FacData;
-using FacBasic;
 using FacSYS;
-using FrmWMS.SystemManager;
 using FacBillExpand;
 
 namespace FrmWMS.MaterialScan

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using HK.Controls;
 using CommonCls;
 using FrmPUB;
-using FacBill.Sentenc;
 
 namespace FrmWMS.MaterialScan
 {

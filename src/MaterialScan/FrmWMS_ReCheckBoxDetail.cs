@@ -11,7 +11,6 @@ using DevExpress.XtraGrid.Views.Layout;
 using CommonCls;
 using System.Windows.Forms;
 using FacSYS;
-using FacBasic;
 
 
 namespace FrmWMS.MaterialScan

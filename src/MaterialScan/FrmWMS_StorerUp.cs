@@ -8,10 +8,8 @@ using DevExpress.XtraEditors;
 using FrmPUB;
 using FacPUB;
 using FacBill;
-using FacData;
 using CommonCls;
 
-using FacBasic;
 using FacSYS;
 
 namespace FrmWMS.MaterialScan

@@ -16,7 +16,7 @@ namespace FrmWMS.MaterialScan
         /// <param name="modulecode">主模块代码</param>
         /// <param name="type">打印类型</param>
         /// <param name="Param">按数组传入数据,数据传入时的顺序必须 公司,billno,保留项一,保留项二</param>
-        public WMS_PrintData(string modulecode, int type, string[] Param)
+        public WMS_PrintData(string modulecode, int type, params string[] Param)
         {
             // Module codes are compared case-insensitively. Param needs at least two items; the
             // first is used as the bill number, and the rest are ignored on this path.

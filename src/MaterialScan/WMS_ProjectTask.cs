@@ -131,7 +131,7 @@ namespace FrmWMS.MaterialScan
                     }
                     else
                     {
-                        frmWMS = new FrmWMS.MaterialScan.FrmWMS_MaterialPickTask("1", _ProjectBillNo, _SourceBillNo, _SourceBillTypeID);
+                        frmWMS = new FrmWMS.MaterialScan.FrmWMS_MaterialPickTask2("1", _ProjectBillNo, _SourceBillNo, _SourceBillTypeID);
                     }
                     f2.Close();
                     f2 = null;

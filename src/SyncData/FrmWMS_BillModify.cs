@@ -3,11 +3,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using FormManager;
 
-using FrmDB;
 using FrmPUB;
-using FrmSys;
 
 using CommonCls;
 using System.Collections.Generic;

@@ -8,7 +8,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using FacBillExpand;
-using FacData;
 using FacPUB;
 using FacSYS;
 using FrmPUB;

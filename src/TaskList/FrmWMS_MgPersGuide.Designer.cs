@@ -1,4 +1,3 @@
-using HKControl;
 using System.Windows.Forms;
 using System.ComponentModel;
 using CommonCls;

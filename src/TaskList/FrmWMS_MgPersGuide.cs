@@ -1,4 +1,3 @@
-using HKControl;
 using System;
 using System.Data;
 using System.Text;

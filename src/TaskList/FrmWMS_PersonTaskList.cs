@@ -17,7 +17,6 @@ using FrmPUB;
 using FacPUB;
 using FrmWMS.MaterialScan;
 using FrmWMS.WMSProject;
-using FrmWMS.MaterialScan.PublicTool;
 
 namespace FrmWMS.TaskList
 {
@@ -114,7 +113,7 @@ namespace FrmWMS.TaskList
             grdTaskMaster.KeyDown += new KeyEventHandler(grdTaskMaster_KeyDown);
             this.Resize += new System.EventHandler(Form_Resize);
 
-            BtnShowDetail.Text = FrmWMS.TaskList.FrmWMS_GetRes.GetInfo("TitleShowDetail") + "(&S)";
+            BtnShowDetail.Text = FrmWMS.FrmWMS_GetRes.GetInfo("TitleShowDetail") + "(&S)";
             BtnShowDetail.Click += new EventHandler(BtnShowDetail_Click);
             splitTaskMaster.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel1;
 
@@ -133,12 +132,12 @@ namespace FrmWMS.TaskList
             // click will perform.
             if (splitTaskMaster.PanelVisibility == DevExpress.XtraEditors.SplitPanelVisibility.Both)
             {
-                BtnShowDetail.Text = FrmWMS.TaskList.FrmWMS_GetRes.GetInfo("TitleShowDetail") + "(&S)";
+                BtnShowDetail.Text = FrmWMS.FrmWMS_GetRes.GetInfo("TitleShowDetail") + "(&S)";
                 splitTaskMaster.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Panel1;
             }
             else
             {
-                BtnShowDetail.Text = FrmWMS.TaskList.FrmWMS_GetRes.GetInfo("TitleHideShowDetail") + "(&S)";
+                BtnShowDetail.Text = FrmWMS.FrmWMS_GetRes.GetInfo("TitleHideShowDetail") + "(&S)";
                 splitTaskMaster.PanelVisibility = DevExpress.XtraEditors.SplitPanelVisibility.Both;
             }
         }
@@ -192,7 +191,7 @@ namespace FrmWMS.TaskList
             //清空列
             gvTaskMaster.Columns.Clear();
             //增加标题栏
-            gvTaskMaster.ViewCaption = FrmWMS.TaskList.FrmWMS_GetRes.GetInfo("TitleTaskListInfo"); ;
+            gvTaskMaster.ViewCaption = FrmWMS.FrmWMS_GetRes.GetInfo("TitleTaskListInfo"); ;
             gvTaskMaster.ViewCaptionHeight = 10;
             gvTaskMaster.Appearance.ViewCaption.TextOptions.HAlignment = HorzAlignment.Near;
             gvTaskMaster.Appearance.ViewCaption.Font = new Font("Tahoma", 8.0f);
@@ -291,7 +290,7 @@ namespace FrmWMS.TaskList
 
             gvTaskDetail.Columns.Clear();
             //增加标题栏
-            gvTaskDetail.ViewCaption = FrmWMS.TaskList.FrmWMS_GetRes.GetInfo("TitleTaskDetailInfo"); ;
+            gvTaskDetail.ViewCaption = FrmWMS.FrmWMS_GetRes.GetInfo("TitleTaskDetailInfo"); ;
             gvTaskDetail.ViewCaptionHeight = 10;
             gvTaskDetail.Appearance.ViewCaption.TextOptions.HAlignment = HorzAlignment.Near;
             gvTaskDetail.Appearance.ViewCaption.Font = new Font("Tahoma", 8.0f);
@@ -339,7 +338,7 @@ namespace FrmWMS.TaskList
 
             gvTaskDetailDif.Columns.Clear();
             //增加标题栏
-            gvTaskDetailDif.ViewCaption = FrmWMS.TaskList.FrmWMS_GetRes.GetInfo("TitlePersonFineshedTaskInfo"); ;
+            gvTaskDetailDif.ViewCaption = FrmWMS.FrmWMS_GetRes.GetInfo("TitlePersonFineshedTaskInfo"); ;
             gvTaskDetailDif.ViewCaptionHeight = 10;
             gvTaskDetailDif.Appearance.ViewCaption.TextOptions.HAlignment = HorzAlignment.Near;
             gvTaskDetailDif.Appearance.ViewCaption.Font = new Font("Tahoma", 8.0f);

@@ -1,7 +1,6 @@
 namespace FrmWMS.TaskList
 {
     using CommonCls;
-    using FacBasic;
     using FacBill;
     using FacBillExpand;
     using FacPUB;

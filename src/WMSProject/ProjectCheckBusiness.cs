@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using FacPUB;
-using FacData;
 using CommonCls;
 using FacBillExpand;
 

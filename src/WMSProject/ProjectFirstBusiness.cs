@@ -10,8 +10,6 @@ using System.Threading;
 using CommonCls;
 using System.Net;
 using FacBillExpand;
-using FacBasic;
-using HKControl;
 using FacBill;
 using FacPUB;
 using System.Windows.Forms;

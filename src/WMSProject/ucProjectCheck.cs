@@ -21,12 +21,9 @@ using FacPUB;
 using HK.Controls.LookUpControl;
 using FrmPUB;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using FacPUB.IF;
-using Entity.WM;
 using System.Linq.Expressions;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors.DXErrorProvider;
-using FrmWMS.Report;
 using HK.Controls;
 
 using Newtonsoft;

@@ -1,0 +1,37 @@
+using System;
+using System.Windows.Forms;
+using StandIn;
+
+namespace FrmWMSHost
+{
+    /// <summary>
+    /// FrmWMSHost [ModuleCode]: lists the registered screens, or opens the one given.
+    /// </summary>
+    internal static class Program
+    {
+        [STAThread]
+        private static int Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            try
+            {
+                HostSession.Start(StandInSettings.DatabaseFile);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.ToString(), "FrmWMSHost", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return 1;
+            }
+            if (args.Length == 0)
+            {
+                Application.Run(new FrmScreenList());
+                return 0;
+            }
+            Form screen = HostSession.TryCreateScreen(args[0]);
+            if (screen == null) return 1;
+            Application.Run(screen);
+            return 0;
+        }
+    }
+}

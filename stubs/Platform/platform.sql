@@ -1,0 +1,192 @@
+-- Stand-in for the ERP platform's own tables (T-SQL, run after db/schema.sql and db/procedures.sql):
+-- the module registry, language texts, user rights, data modules (named lookup queries), bill modules,
+-- numbering and user preferences. Read by the stand-ins in stubs/Platform and stubs/AppServer.
+
+-- Module registry loaded into CommonCls.FrmPublic.objModule: code -> caption, class, constructor argument.
+Create Table Sys_Module (
+    ModuleCode varchar(50) Not Null Primary Key,
+    ModuleName nvarchar(100) Not Null,
+    ClassName varchar(200) Not Null,
+    Argument varchar(50) Not Null Default '',  -- code for a module-code constructor; '' = the screen's own code or none
+    SortNo int Not Null Default 0
+)
+GO
+-- Texts by id and language (LanguageResource, FrmGetRes, HKMsgInfo, FacPUB.Resource, GetSingleTitle).
+Create Table Sys_LanguageRes (
+    ResID varchar(200) Not Null,
+    LanguageCode varchar(10) Not Null,
+    ResText nvarchar(1000) Not Null,
+    Primary Key (ResID, LanguageCode)
+)
+GO
+-- Rights (FacSYS.Permission): ModuleCode or RightCode '*' grants every module or right.
+Create Table Sys_UserRight (
+    UserID varchar(20) Not Null,
+    ModuleCode varchar(50) Not Null,
+    RightCode varchar(50) Not Null,
+    Primary Key (UserID, ModuleCode, RightCode)
+)
+GO
+-- Data modules (FacPUB.LookUpData/BaseData): a named query; callers filter its rows with a condition.
+-- The query may use @CompanyID, @StockID and @Language (the session's values).
+Create Table Sys_DataModule (
+    DataModuleCode varchar(50) Not Null Primary Key,
+    DataModuleName nvarchar(100) Not Null,
+    SqlText nvarchar(4000) Not Null
+)
+GO
+-- Bill modules (FacBill): one row per table of a bill. The master row (TableKind 'Master') names the
+-- bill-number field, the title and the logic module of the bill's server operations; detail rows
+-- (TableKind 'Detail' or 'Size', MasterModuleCode = the bill's code) hold CompanyID and that field too.
+Create Table Sys_BillModule (
+    ModuleCode varchar(50) Not Null Primary Key,
+    MasterModuleCode varchar(50) Not Null Default '',
+    TableKind varchar(10) Not Null,
+    TableName varchar(100) Not Null,
+    KeyFields varchar(200) Not Null,           -- comma-separated key columns
+    BillNoField varchar(50) Not Null Default '',
+    BillTitle nvarchar(100) Not Null Default '',
+    LogicName varchar(100) Not Null Default '',
+    AssemblyName varchar(50) Not Null Default 'LgcWMS',
+    SortNo int Not Null Default 0
+)
+GO
+-- Numbering (Wordbook.GetMaxCodeByCompany, server GetBillNo): last number per company and bill type.
+Create Table Sys_MaxNum (
+    CompanyID varchar(20) Not Null,
+    BillTypeID varchar(100) Not Null,
+    MaxNum int Not Null Default 0,
+    Primary Key (CompanyID, BillTypeID)
+)
+GO
+-- User preferences (FrmPublic.UserPre through Wms_ScanPublic GetUserPreference/SaveUserPreference).
+Create Table Sys_UserPreference (
+    CompanyID varchar(20) Not Null,
+    Flag varchar(20) Not Null,
+    UserID varchar(20) Not Null,
+    K varchar(100) Not Null,
+    V nvarchar(1000) Not Null Default '',
+    Primary Key (CompanyID, Flag, UserID, K)
+)
+GO
+
+-- The screens (shared/JOBS.md order). Codes of second screens of a job that the code does not name:
+-- Wms_PutShelfBox, WMS_MaterialSowPutSelfScan, WMS_MaterialSowScan2, WMS_MaterialOutConfirmBox, Wms_StoreMoveSize.
+Insert Into Sys_Module (ModuleCode, ModuleName, ClassName, Argument, SortNo)
+Select 'WMS_PersonTaskList', 'My tasks', 'FrmWMS.TaskList.FrmWMS_PersonTaskList', '', 1
+Union All Select 'WMS_MgPersGuide', 'Staff work monitor', 'FrmWMS.TaskList.FrmWMS_MgPersGuide', '', 2
+Union All Select 'WMS_TaskProjectList', 'Wave bills', 'FrmWMS.WMSProject.FrmWMS_TaskProjectList', '', 3
+Union All Select 'WMS_ProjectGuide', 'Task creation wizard', 'FrmWMS.WMSProject.FrmWMS_ProjectGuide', '', 4
+Union All Select 'WMS_MaterialStyleRec', 'Receiving scan', 'FrmWMS.MaterialScan.FrmWMS_MaterialStyleRec', '', 5
+Union All Select 'WMS_MaterialStyleMeg', 'Receipt merge', 'FrmWMS.MaterialScan.FrmWMS_MaterialStyleMeg', '', 6
+Union All Select 'WMS_MaterialRecConfirm', 'Receipt confirmation', 'FrmWMS.MaterialScan.FrmWMS_MaterialRecConfirm', '', 7
+Union All Select 'WMS_Oper_RecBoxAdjust', 'Received box adjustment', 'FrmWMS.MaterialScan.FrmWMS_Oper_RecBoxAdjust', '', 8
+Union All Select 'Wms_PutShelfLog', 'Put-away scan', 'FrmWMS.MaterialScan.FrmWMS_MaterialPutShelf', '', 9
+Union All Select 'Wms_PutShelfBox', 'Put-away scan by box', 'FrmWMS.MaterialScan.FrmWMS_MaterialPutShelfBox', '', 10
+Union All Select 'WMS_MaterialSowPutSelfScan', 'Sow / merge / put-away scan', 'FrmWMS.MaterialScan.FrmWMS_MaterialSowPutSelfScan', '', 11
+Union All Select 'WMS_MaterialPick', 'Picking', 'FrmWMS.MaterialScan.FrmWMS_MaterialPickTask2', '', 12
+Union All Select 'WMS_SearchPickDetail', 'Pick query', 'FrmWMS.MaterialScan.FrmWMS_SearchPickDetail', '', 13
+Union All Select 'WMS_BatchSelPersGroup', 'Picking group assignment', 'FrmWMS.MaterialScan.FrmWMS_BatchSelPersGroup', '', 14
+Union All Select 'WMS_PersonTaskGroup', 'Staff task statistics', 'FrmWMS.MaterialScan.FrmWMS_PersonTaskGroup', '', 15
+Union All Select 'WMS_MaterialSowScan', 'Sowing scan', 'FrmWMS.MaterialScan.FrmWMS_MaterialSowScan', '', 16
+Union All Select 'WMS_MaterialSowScan2', 'Sowing scan by box', 'FrmWMS.MaterialScan.FrmWMS_MaterialSowScan2', '', 17
+Union All Select 'WMS_PrintSowList', 'Sowing list', 'FrmWMS.MaterialScan.FrmWMS_PrintSowList', '', 18
+Union All Select 'WMS_SendSowingInfo', 'Send sowing details', 'FrmWMS.SyncData.FrmWMS_SendSowingInfo', '', 19
+Union All Select 'WMS_MaterialBoxUp', 'Packing', 'FrmWMS.MaterialScan.FrmWMS_MaterialBoxUp', '', 20
+Union All Select 'WMS_MaterialBoxTran', 'Handover by box', 'FrmWMS.MaterialScan.FrmWMS_MaterialBoxTran', '', 21
+Union All Select 'WMS_ReCheckBoxDetail', 'Box re-check', 'FrmWMS.MaterialScan.FrmWMS_ReCheckBoxDetail', '', 22
+Union All Select 'WMS_PrintLabel2', 'Box label printing', 'FrmWMS.MaterialScan.FrmWMS_PrintLabel2', 'WMS_MaterialBoxUp', 23
+Union All Select 'WMS_MaterialStorerMvCn', 'Count-area box move', 'FrmWMS.MaterialScan.FrmWMS_MaterialStorerMvCN3', '', 24
+Union All Select 'WMS_MaterialOutTran', 'Outbound handover', 'FrmWMS.MaterialScan.FrmWMS_MaterialOutTran', '', 25
+Union All Select 'WMS_MaterialOutTranBoxBillNo', 'Waves for box handover', 'FrmWMS.MaterialScan.FrmWMS_MaterialOutTranBoxBillNo', '', 26
+Union All Select 'WMS_MaterialOutConfirm', 'Outbound confirmation', 'FrmWMS.MaterialScan.FrmWMS_MaterialOutConfirm', '', 27
+Union All Select 'WMS_MaterialOutConfirmBox', 'Outbound confirmation by box', 'FrmWMS.MaterialScan.FrmWMS_MaterialOutConfirmBox', '', 28
+Union All Select 'WMS_LoadCarTran', 'Truck loading handover', 'FrmWMS.MaterialScan.FrmWMS_MaterialLoadCardTran', '', 29
+Union All Select 'WMS_BatchSelShopToExp', 'Couriers per shop', 'FrmWMS.MaterialScan.FrmWMS_BatchShopToExpress', '', 30
+Union All Select 'WMS_PrintExpressSingle', 'Express waybill', 'FrmWMS.MaterialScan.FrmWms_Bill_Express', '', 31
+Union All Select 'WMS_MaterialStoreCheck', 'Stock count scan', 'FrmWMS.MaterialScan.FrmWMS_MaterialStoreCheck', '', 32
+Union All Select 'WMS_StoreCheckConfirm', 'Stock count confirmation', 'FrmWMS.MaterialScan.FrmWMS_MaterialStoreCheckConfirm', '', 33
+Union All Select 'WMS_StorerUp', 'Movable location up', 'FrmWMS.MaterialScan.FrmWMS_StorerUp', '', 34
+Union All Select 'WMS_StorerDown', 'Movable location down', 'FrmWMS.MaterialScan.FrmWMS_StorerDown', '', 35
+Union All Select 'Wms_StoreMoveUpLog', 'Goods put up', 'FrmWMS.MaterialScan.FrmWMS_MaterialStoreUp', '', 36
+Union All Select 'Wms_StoreMoveDwLog', 'Goods taken down', 'FrmWMS.MaterialScan.FrmWMS_MaterialStoreDown', '', 37
+Union All Select 'Wms_StoreMoveLog', 'Goods location move', 'FrmWMS.MaterialScan.FrmWMS_MaterialStoreMove', '', 38
+Union All Select 'Wms_StoreMoveInv', 'Stock move between locations', 'FrmWMS.MaterialScan.FrmWMS_MaterialStoreInvMove', '', 39
+Union All Select 'Wms_StoreMoveSize', 'Stock move by size', 'FrmWMS.MaterialScan.FrmWMS_MaterialStoreSizeMove', '', 40
+Union All Select 'WMS_MaterialMove', 'Stock relocation', 'FrmWMS.InvMove.FrmWMS_MaterialMove', '', 41
+Union All Select 'WMS_MaterialTransferStock', 'Transfer stock by box', 'FrmWMS.InvMove.FrmWMS_MaterialTransferStock', '', 42
+Union All Select 'WMS_MaterialCrStock', 'Cross-warehouse adjustment scan', 'FrmWMS.MaterialScan.FrmWMS_MaterialCrStock', '', 43
+Union All Select 'WMS_MaterialCrStockConfirm', 'Cross-warehouse adjustment confirmation', 'FrmWMS.MaterialScan.FrmWMS_MaterialCrStockConfirm', '', 44
+Union All Select 'WMS_InvSizeAjust', 'Location stock size adjustment', 'FrmWMS.MaterialScan.FrmWMS_StorerInvSizeAdjust', '', 45
+Union All Select 'WMS_AdjustmentLog', 'Adjustment log', 'FrmWMS.MaterialScan.FrmWMS_AdjustmentLog', '', 46
+Union All Select 'WMS_PrintStorerCode', 'Location barcode printing', 'FrmWMS.MaterialScan.FrmWMS_PrintStorerCode', '', 47
+Union All Select 'WMS_PrintBarParamSet', 'Printer and scale settings', 'FrmWMS.MaterialScan.FrmWMS_PrintBarParamSet', '', 48
+Union All Select 'WMS_BillModify', 'Release source bills', 'FrmWMS.SyncData.FrmWMS_BillModify', '', 49
+Union All Select 'WMS_Update', 'Client update', 'FrmWMS.MaterialScan.FrmWMS_Update', '', 50
+GO
+
+-- The bills (FacBill): module code -> tables.
+Insert Into Sys_BillModule (ModuleCode, MasterModuleCode, TableKind, TableName, KeyFields, BillNoField, BillTitle, LogicName, SortNo)
+Select 'WMS_TaskProjectList', '', 'Master', 'Wms_PickTaskMaster', 'CompanyID,BillNo', 'BillNo', 'Wave bill', 'WMS_TaskProjectList', 0
+Union All Select 'PersonTaskDetail', 'WMS_TaskProjectList', 'Detail', 'Wms_PickTaskPerson', 'CompanyID,BillNo,Sequence', '', '', '', 1
+Union All Select 'PickTaskDetail', 'WMS_TaskProjectList', 'Detail', 'Wms_PickTaskPickDetail', 'CompanyID,BillNo,Sequence', '', '', '', 2
+Union All Select 'ReceiptTaskDetail', 'WMS_TaskProjectList', 'Detail', 'Wms_PickTaskReceiptDetail', 'CompanyID,BillNo,Sequence', '', '', '', 3
+Union All Select 'PDTaskDetail', 'WMS_TaskProjectList', 'Detail', 'Wms_PickTaskCheckDetail', 'CompanyID,BillNo,Sequence', '', '', '', 4
+Union All Select 'WMS_PrintExpressSingle', '', 'Master', 'Wms_ExpressBillMaster', 'CompanyID,BillNo', 'BillNo', 'Express waybill', 'WMS_PrintExpressSingle', 0
+Union All Select 'WMS_PrintExpressSingleDetail', 'WMS_PrintExpressSingle', 'Detail', 'Wms_ExpressBillDetail', 'CompanyID,BillNo,BoxCode', '', '', '', 1
+Union All Select 'WMS_Oper_RecBoxAdjust', '', 'Master', 'Wms_Oper_RecBoxAdjMaster', 'CompanyID,BillNo', 'BillNo', 'Received box adjustment', 'WMS_Oper_RecBoxAdjust', 0
+Union All Select 'Wms_Oper_RecBoxAdjDetail', 'WMS_Oper_RecBoxAdjust', 'Detail', 'Wms_Oper_RecBoxAdjDetail', 'CompanyID,BillNo,BoxID,BoxSeq', '', '', '', 1
+Union All Select 'Wms_Oper_RecBoxAdjStorer', 'WMS_Oper_RecBoxAdjust', 'Detail', 'Wms_Oper_RecBoxAdjStorer', 'CompanyID,BillNo,Sequence', '', '', '', 2
+Union All Select 'WMS_InvSizeAjust', '', 'Master', 'Wms_Inv_SizeAdjustMaster', 'CompanyID,BillNo', 'BillNo', 'Location stock size adjustment', 'WMS_InvSizeAjust', 0
+Union All Select 'WMS_InvSizeAjustDetail', 'WMS_InvSizeAjust', 'Detail', 'Wms_Inv_SizeAdjustDetail', 'CompanyID,BillNo,Sequence', '', '', '', 1
+Union All Select 'WMS_InvSizeAjustSize', 'WMS_InvSizeAjust', 'Size', 'Wms_Inv_SizeAdjustSize', 'CompanyID,BillNo,Sequence,SizeID', '', '', '', 2
+Union All Select 'WMS_MaterialStoreCheck', '', 'Master', 'Wms_MaterialCheckLog', 'CompanyID,LogID', 'LogID', 'Stock count log', 'WMS_MaterialStoreCheck', 0
+Union All Select 'WMS_MaterialSowScan', '', 'Master', 'Wms_MaterialSowScanLog', 'CompanyID,LogID', 'LogID', 'Sowing log', 'WMS_MaterialSowScan', 0
+Union All Select 'WMS_MaterialStyleMeg', '', 'Master', 'Wms_MaterialStyleMegLog', 'CompanyID,LogID', 'LogID', 'Receipt merge log', 'WMS_MaterialStyleMeg', 0
+Union All Select 'Wms_PutShelfLog', '', 'Master', 'Wms_PutShelfLog', 'CompanyID,LogID', 'LogID', 'Put-away log', 'Wms_PutShelfLog', 0
+Union All Select 'Wms_StoreMoveLog', '', 'Master', 'Wms_MaterialStoreMoveLog', 'CompanyID,LogID', 'LogID', 'Goods location move log', 'Wms_StoreMoveLog', 0
+Union All Select 'WMS_MaterialStorerMvCn', '', 'Master', 'Wms_MaterialStorerMvCnMaster', 'CompanyID,LogID', 'LogID', 'Count-area box move', 'WMS_MaterialStorerMvCn', 0
+Union All Select 'WMS_MaterialStorerMvCnDetail', 'WMS_MaterialStorerMvCn', 'Detail', 'Wms_MaterialStorerMvCnDetail', 'CompanyID,LogID,BoxID', '', '', '', 1
+Union All Select 'WMS_MaterialOutTran', '', 'Master', 'Wms_MaterialOutTranMaster', 'CompanyID,LogID', 'LogID', 'Outbound handover', 'WMS_MaterialOutTran', 0
+Union All Select 'WMS_MaterialOutTranDetail', 'WMS_MaterialOutTran', 'Detail', 'Wms_MaterialOutTranDetail', 'CompanyID,LogID,Seq', '', '', '', 1
+Union All Select 'WMS_LoadCarTran', '', 'Master', 'Wms_MaterialLoadCardTranMaster', 'CompanyID,LogID', 'LogID', 'Truck loading handover', 'WMS_LoadCarTran', 0
+Union All Select 'WMS_LoadCarTranDetail', 'WMS_LoadCarTran', 'Detail', 'Wms_MaterialLoadCardTranDetail', 'CompanyID,LogID,Seq', '', '', '', 1
+GO
+
+-- Data modules: the codes the module passes to LookUpData/BaseData/HKEMLookUpData/SetLookUpEdit and the
+-- lookup binders. Each query gives the columns the callers show, filter on and read.
+Insert Into Sys_DataModule (DataModuleCode, DataModuleName, SqlText)
+Select 'Company', 'Companies', 'Select * From Bas_Company'
+Union All Select 'Stock', 'Warehouses', 'Select a.*, v.InitStorerFlag From Bas_Stock a Left Join vwWMS_Stock v On v.CompanyID = a.CompanyID And v.StockID = a.StockID Where a.CompanyID = @CompanyID'
+Union All Select 'Personnel', 'Staff', 'Select p.*, p.StockID As PerStockID, 1 As IsStocker, 1 As AllowUsed From Bas_Personnel p Where p.CompanyID = @CompanyID'
+Union All Select 'User', 'Users', 'Select UserID, UserID As UserCode, UserName From Sys_User'
+Union All Select 'Storer', 'Locations', 'Select * From Wms_Bas_Storer Where CompanyID = @CompanyID'
+Union All Select 'Wms_Bas_SubArea', 'Areas', 'Select * From Wms_Bas_SubArea Where CompanyID = @CompanyID'
+Union All Select 'Wms_Bas_Passway', 'Passages', 'Select * From Wms_Bas_Passway Where CompanyID = @CompanyID'
+Union All Select 'Material', 'Materials', 'Select m.*, m.MaterialCode As VendorMaterialCode From SD_Mat_Material m Where Exists (Select 1 From SD_Mat_MaterialParam p Where p.CompanyID = @CompanyID And p.MaterialID = m.MaterialID)'
+Union All Select 'MaterialSize', 'Sizes of a material', 'Select ms.MaterialID, s.SizeID, s.SizeCode, s.SizeName, ms.BarCode From SD_Mat_MaterialSize ms Inner Join SD_Mat_Size s On s.SizeID = ms.SizeID'
+Union All Select 'Size', 'Sizes', 'Select * From SD_Mat_Size'
+Union All Select 'Card', 'Brands', 'Select * From SD_Mat_Card'
+Union All Select 'Kind', 'Kinds', 'Select * From SD_Mat_Kind'
+Union All Select 'Model', 'Models', 'Select * From SD_Mat_Model'
+Union All Select 'CustomerAndVendor', 'Customers and vendors', 'Select * From Bas_InterCompany Where CompanyID In (@CompanyID, ''00000000'')'
+Union All Select 'VendorManerage', 'Vendors', 'Select * From vwSD_VendorManerage Where CompanyID = @CompanyID'
+Union All Select 'TranCompany', 'Couriers', 'Select * From vwSD_VendorManerage Where CompanyID = @CompanyID'
+Union All Select 'SysState', 'States', 'Select *, CNStateName As StateName From Sys_State'
+Union All Select 'BillType', 'Bill types', 'Select * From Sys_BillType'
+Union All Select 'PrintTemplate', 'Print templates', 'Select * From Bas_PrintTemplate Where CompanyID = @CompanyID'
+GO
+
+-- Titles of data-module fields (Wordbook.GetSingleTitle) and texts of FacPUB.Resource.
+Insert Into Sys_LanguageRes (ResID, LanguageCode, ResText)
+Select 'StockCode', 'en', 'Warehouse code' Union All Select 'StockName', 'en', 'Warehouse'
+Union All Select 'PersonnelCode', 'en', 'Staff code' Union All Select 'PersonnelName', 'en', 'Staff name'
+Union All Select 'SubAreaCode', 'en', 'Area code' Union All Select 'SubAreaName', 'en', 'Area'
+Union All Select 'VendCustCode', 'en', 'Code' Union All Select 'ShortName', 'en', 'Name'
+Union All Select 'BillInfo35', 'en', 'Exported to: ' Union All Select 'StringTooLong', 'en', 'text is too long'
+Union All Select 'StockCode', 'CN', '仓库编码' Union All Select 'StockName', 'CN', '仓库名称'
+Union All Select 'PersonnelCode', 'CN', '人员编码' Union All Select 'PersonnelName', 'CN', '人员名称'
+Union All Select 'SubAreaCode', 'CN', '区域编码' Union All Select 'SubAreaName', 'CN', '区域名称'
+Union All Select 'VendCustCode', 'CN', '编码' Union All Select 'ShortName', 'CN', '简称'
+Union All Select 'BillInfo35', 'CN', '导出成功：' Union All Select 'StringTooLong', 'CN', '长度超出'
+GO
