@@ -1033,6 +1033,31 @@ Create Table Sys_User (
 )
 GO
 
+-- ERP source bills as the ERP hands them to the WMS (headers and size rows), read by the task-creation operations.
+Create Table SD_WMS_SourceBill (
+    CompanyID    varchar(20),
+    BillTypeID   varchar(40),
+    BillNo       varchar(40),
+    ManualBillNo varchar(40),
+    BillDate     datetime,
+    CheckDate    datetime,
+    StockID      varchar(20),
+    InStockID    varchar(20),
+    VendCustID   varchar(20)
+)
+GO
+
+Create Table SD_WMS_SourceBillDetail (
+    CompanyID  varchar(20),
+    BillTypeID varchar(40),
+    BillNo     varchar(40),
+    Sequence   varchar(10),
+    MaterialID varchar(20),
+    SizeID     varchar(20),
+    Qty        numeric(24,6)
+)
+GO
+
 Create View vwWMS_BasStock As
 Select CompanyID, StockID, StockCode, StockName, IsStorer, InitStorerFlag, AllowUsed From Bas_Stock
 GO

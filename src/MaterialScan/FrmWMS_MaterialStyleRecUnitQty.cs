@@ -14,7 +14,7 @@ namespace FrmWMS.MaterialScan
         /// <summary>
         /// 录入的数量（大于0）
         /// </summary>
-        public decimal SelBoxUnitQty = 0;
+        public decimal SelBoxUnitQty { get; private set; }
 
         private LabelControl lblQty;
         private TextEdit txtQty;

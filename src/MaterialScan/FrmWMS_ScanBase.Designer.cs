@@ -114,7 +114,7 @@ namespace FrmWMS.MaterialScan
             this.BtnOK.Name = "BtnOK";
             this.BtnOK.Size = new System.Drawing.Size(136, 30);
             this.BtnOK.TabIndex = 1;
-            this.BtnOK.Text = "确定(F12)";
+            this.BtnOK.Text = "(F12)";
             // 
             // BtnExit
             // 
@@ -125,7 +125,7 @@ namespace FrmWMS.MaterialScan
             this.BtnExit.Name = "BtnExit";
             this.BtnExit.Size = new System.Drawing.Size(100, 30);
             this.BtnExit.TabIndex = 2;
-            this.BtnExit.Text = "退出(Esc)";
+            this.BtnExit.Text = "(Esc)";
             // 
             // pnlStatus
             // 

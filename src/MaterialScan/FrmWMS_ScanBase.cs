@@ -55,13 +55,10 @@ namespace FrmWMS.MaterialScan
         }
 
         /// <summary>
-        /// 多语言处理
+        /// 多语言处理，由页面重写
         /// </summary>
         protected virtual void InitLanguage()
         {
-            this.BtnOK.Text = FrmWMS_GetRes.GetInfo("btnOK") + "(F12)";
-            this.BtnExit.Text = FrmWMS_GetRes.GetInfo("btnExit") + "(Esc)";
-            this.BtnSelPersGroup.Text = FrmWMS_GetRes.GetInfo("WMS_SelPersGroup1");
         }
 
         /// <summary>
@@ -84,9 +81,24 @@ namespace FrmWMS.MaterialScan
 
         #region 窗体事件
 
+        /// <summary>
+        /// 设计器中只写了快捷键（如"(Esc)"）的按钮补上按钮文字，并设置状态栏
+        /// </summary>
         protected override void Form_Load(object sender, EventArgs e)
         {
             base.Form_Load(sender, e);
+            if (this.BtnOK.Text.StartsWith("("))
+            {
+                this.BtnOK.Text = FrmWMS_GetRes.GetInfo("btnOK") + this.BtnOK.Text;
+            }
+            if (this.BtnExit.Text.StartsWith("("))
+            {
+                this.BtnExit.Text = FrmWMS_GetRes.GetInfo("btnExit") + this.BtnExit.Text;
+            }
+            if (this.BtnSelPersGroup.Text == string.Empty)
+            {
+                this.BtnSelPersGroup.Text = FrmWMS_GetRes.GetInfo("WMS_SelPersGroup1");
+            }
             this.SetStatusText();
         }
 
@@ -98,16 +110,23 @@ namespace FrmWMS.MaterialScan
         }
 
         /// <summary>
-        /// 按键处理：Esc 退出，Alt + C 清除数据；功能键由各页面处理
+        /// 按键处理：Esc 退出，Alt + C 清除数据；功能键由各页面处理。
+        /// 已处理的按键（e.Handled）不再处理，页面自己再调用本方法时不会重复退出或清除
         /// </summary>
         protected virtual void Form_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.Handled)
+            {
+                return;
+            }
             if (e.KeyCode == Keys.Escape)
             {
+                e.Handled = true;
                 this.BtnExit_Click(this.BtnExit, e);
             }
             else if (e.Alt && e.KeyCode == Keys.C)
             {
+                e.Handled = true;
                 this.lblMessageBox.Text = "";
                 this.ClearAllData();
             }

@@ -198,6 +198,16 @@ namespace FrmWMS.TaskList
             }
         }
 
+        // 初始化查询条件：仓库默认为当前仓库
+        protected override void InitLookUpData()
+        {
+            FrmWMSPublic.BindStock(pluStockID);
+            pluStockID.FormModuleCode = "WMS_ProjectGuide";
+            pluStockID.IDValue = FacPUB.SysParam.WmsStockID;
+            pluStockID.CodeTextEdit.Text = FacPUB.SysParam.WmsStockCode;
+            pluStockID.NameTextEdit.Text = FacPUB.SysParam.WmsStockName;
+        }
+
         protected override void InitControl()
         {
             // The default range is the server's date and the three days before it. For example, a
@@ -301,9 +311,9 @@ namespace FrmWMS.TaskList
             {
                 try
                 {
-                    // GetFocusedDataSourceRowIndex maps the focused visible row back to its source
-                    // row, so the right wave is read even after the user sorts the list.
-                    DataRow dr = gvTaskMaster.GetDataRow(gvTaskMaster.GetFocusedDataSourceRowIndex());
+                    // GetDataRow takes the row handle, so the focused wave is read even after the
+                    // user sorts the list.
+                    DataRow dr = gvTaskMaster.GetDataRow(gvTaskMaster.FocusedRowHandle);
                     // Fills objProject.DataSetTaskList with the chosen wave's per-stage staff
                     // work. The BillNo is trimmed so padded values from the list match.
                     objProject.GetMgPersTaskListTable(new string[] { FacPUB.SysParam.Company, dr.Field<string>("BillNo").Trim() });

@@ -14,9 +14,9 @@ Select '01', 'P001', 'P001', 'Alex Worker', 'S01'
 Union All Select '01', 'P002', 'P002', 'Sam Picker', 'S01'
 Union All Select '01', 'P003', 'P003', 'Kim Keeper', 'S02'
 GO
-Insert Into Bas_Stock (CompanyID, StockID, StockCode, StockName, AllowUsed, IsObject, IsStorer, QXFlag)
-Select '01', 'S01', 'W01', 'Main warehouse', 1, 1, 1, 0
-Union All Select '01', 'S02', 'W02', 'City warehouse', 1, 1, 1, 0
+Insert Into Bas_Stock (CompanyID, StockID, StockCode, StockName, AllowUsed, IsObject, IsStorer, QXFlag, InitStorerFlag)
+Select '01', 'S01', 'W01', 'Main warehouse', 1, 1, 1, 0, 1
+Union All Select '01', 'S02', 'W02', 'City warehouse', 1, 1, 1, 0, 1
 GO
 Insert Into Bas_Unit (UnitID, UnitName) Values ('PCS', 'Piece')
 Insert Into SD_Mat_Card (CardID, CardName) Values ('BR1', 'DemoBrand')

@@ -567,16 +567,31 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemRadioGroup Properties { get { return (RepositoryItemRadioGroup)Item; } }
         public event EventHandler SelectedIndexChanged;
 
+        private int selectedIndex = -1;
+
+        /// <summary>The chosen item; kept by position, since several items may share one value (often null).</summary>
         public int SelectedIndex
         {
-            get { return Properties.Items.FindIndex(i => Equals(i.Value, EditValue)); }
-            set { EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null; }
+            get
+            {
+                if (selectedIndex >= 0 && selectedIndex < Properties.Items.Count && Equals(Properties.Items[selectedIndex].Value, EditValue)) return selectedIndex;
+                return Properties.Items.FindIndex(i => Equals(i.Value, EditValue));
+            }
+            set { Select(value, value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null); }
         }
 
         public override object EditValue
         {
             get { return base.EditValue; }
-            set { int was = SelectedIndex; base.EditValue = value; if (was != SelectedIndex) SelectedIndexChanged?.Invoke(this, EventArgs.Empty); }
+            set { Select(Properties.Items.FindIndex(i => Equals(i.Value, value)), value); }
+        }
+
+        private void Select(int index, object value)
+        {
+            int was = SelectedIndex;
+            selectedIndex = index;
+            base.EditValue = value;
+            if (was != SelectedIndex) { ShowValue(); SelectedIndexChanged?.Invoke(this, EventArgs.Empty); }
         }
 
         protected override void OnPropertiesChanged() { BuildButtons(); base.OnPropertiesChanged(); }
@@ -753,8 +768,10 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A scrolling panel (AutoScroll).</summary>
-    public class XtraScrollableControl : ScrollableControl
+    public class XtraScrollableControl : ScrollableControl, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public XtraScrollableControl() { AutoScroll = true; Appearance.Changed += (s, e) => Appearance.ApplyTo(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public int ScrollBarSmallChange { get { return VerticalScroll.SmallChange; } set { VerticalScroll.SmallChange = value; HorizontalScroll.SmallChange = value; } }

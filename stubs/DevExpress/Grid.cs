@@ -111,9 +111,11 @@ namespace DevExpress.XtraGrid
     public class GridGroupSummaryItemCollection : List<GridGroupSummaryItem> { }
 
     /// <summary>Colours given to the cells (or whole rows) whose column value meets a condition.</summary>
-    public class StyleFormatCondition
+    public class StyleFormatCondition : ISupportInitialize
     {
         public StyleFormatCondition() { }
+        public void BeginInit() { }
+        public void EndInit() { }
         public StyleFormatCondition(FormatConditionEnum condition, object tag, AppearanceDefault appearanceDefault, object value1, object value2, GridColumn column, bool applyToRow)
         {
             Condition = condition; Tag = tag; Value1 = value1; Value2 = value2; Column = column; ApplyToRow = applyToRow;
@@ -171,10 +173,10 @@ namespace DevExpress.XtraGrid.Columns
     {
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AllowMerge { get; set; } = true;
+        public DefaultBoolean AllowMerge { get; set; }
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
-        public bool AllowSort { get; set; } = true;
+        public DefaultBoolean AllowSort { get; set; }
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;
     }
@@ -225,7 +227,8 @@ namespace DevExpress.XtraGrid.Columns
         /// <summary>The footer text of the column's summary.</summary>
         public string SummaryText { get { return View is GridView v ? v.SummaryText(this) : ""; } }
 
-        public void ClearFilter() { View?.ClearColumnFilter(); }
+        /// <summary>Column filters are not kept by the stand-in (no filter UI), so there is nothing to clear.</summary>
+        public void ClearFilter() { }
         private void Changed() { View?.LayoutChanged(); }
         public override string ToString() { return Caption; }
     }
@@ -317,6 +320,7 @@ namespace DevExpress.XtraGrid.Views.Base
         private object ownDataSource;
         private IList rows = new object[0];
         private int focused = GridControl.InvalidRowHandle;
+        private object focusedRow;
         private bool layoutPending;
 
         public ColumnView() { Columns = new GridColumnCollection(this); }
@@ -352,6 +356,7 @@ namespace DevExpress.XtraGrid.Views.Base
             ApplySortAndGroups();
             int prev = focused;
             focused = RowCount > 0 ? 0 : GridControl.InvalidRowHandle;
+            focusedRow = GetDataRow(focused) ?? GetRow(focused);
             OnRowsReset();
             if (prev != GridControl.InvalidRowHandle || focused != GridControl.InvalidRowHandle)
                 FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, focused));
@@ -361,8 +366,9 @@ namespace DevExpress.XtraGrid.Views.Base
         private void RowsChanged(object sender, ListChangedEventArgs e)
         {
             if (e.ListChangedType == ListChangedType.ItemChanged) { OnRowsChanged(); return; }
-            int count = RowCount;
-            int want = count == 0 ? GridControl.InvalidRowHandle : focused < 0 ? 0 : Math.Min(focused, count - 1);
+            int count = RowCount, kept = -1;
+            if (focusedRow != null) for (int i = 0; i < count && kept < 0; i++) if (Equals(GetDataRow(i) ?? GetRow(i), focusedRow)) kept = i;
+            int want = count == 0 ? GridControl.InvalidRowHandle : kept >= 0 ? kept : focused < 0 ? 0 : Math.Min(focused, count - 1);
             if (want != focused) SetFocused(want, false);
             OnRowsChanged();
         }
@@ -433,7 +439,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal bool SetFocused(int handle, bool ask)
         {
             if (handle != GridControl.InvalidRowHandle) handle = RowCount == 0 ? GridControl.InvalidRowHandle : Math.Max(0, Math.Min(handle, RowCount - 1));
-            if (handle == focused) { ShowFocus(); return true; }
+            if (handle == focused) { focusedRow = GetDataRow(handle) ?? GetRow(handle); ShowFocus(); return true; }
             if (ask && IsValidRowHandle(focused) && BeforeLeaveRow != null)
             {
                 var e = new RowAllowEventArgs(focused, true);
@@ -442,6 +448,7 @@ namespace DevExpress.XtraGrid.Views.Base
             }
             int prev = focused;
             focused = handle;
+            focusedRow = GetDataRow(handle) ?? GetRow(handle);
             ShowFocus();
             FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
             return true;
@@ -462,7 +469,6 @@ namespace DevExpress.XtraGrid.Views.Base
             set { if (DataView != null) DataView.RowFilter = value ?? ""; }
         }
         public string RowFilter { get { return ActiveFilterString; } set { ActiveFilterString = value; } }
-        internal void ClearColumnFilter() { ActiveFilterString = ""; }
         public void ClearColumnsFilter() { ActiveFilterString = ""; }
 
         public override void LayoutChanged()
@@ -749,7 +755,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     dc.HeaderText = c.OptionsColumn.ShowCaption ? c.Caption : "";
                     dc.Width = Math.Max(c.Width, 5);
                     if (c.MinWidth > 2) dc.MinimumWidth = c.MinWidth;
-                    dc.SortMode = OptionsCustomization.AllowSort && c.OptionsColumn.AllowSort ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
+                    dc.SortMode = OptionsCustomization.AllowSort && c.OptionsColumn.AllowSort != DefaultBoolean.False ? DataGridViewColumnSortMode.Automatic : DataGridViewColumnSortMode.NotSortable;
                     dc.Resizable = c.OptionsColumn.AllowSize && !c.OptionsColumn.FixedWidth ? DataGridViewTriState.True : DataGridViewTriState.False;
                     dc.Tag = c;
                     if (c.AppearanceHeader.HasFont) dc.HeaderCell.Style.Font = c.AppearanceHeader.Font;

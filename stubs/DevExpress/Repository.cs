@@ -189,7 +189,7 @@ namespace DevExpress.XtraEditors.Repository
     /// <summary>A lookup whose popup is a grid view over the data source.</summary>
     public class RepositoryItemGridLookUpEdit : RepositoryItemLookUpEditBase
     {
-        public GridView View { get; } = new GridView();
+        public GridView View { get; set; } = new GridView();
         public Size PopupFormMinSize { get; set; }
         public Size PopupFormSize { get; set; }
         protected override void OnDataSourceChanged() { View.DataSource = DataSource; }

@@ -29,7 +29,7 @@ namespace DevExpress.Utils
         /// <summary>Copies the set colours and font of this appearance to a control.</summary>
         internal void ApplyTo(Control c)
         {
-            if (backColor != Color.Empty) c.BackColor = backColor;
+            if (backColor != Color.Empty) try { c.BackColor = backColor; } catch (ArgumentException) { } // a control without transparent backgrounds
             if (foreColor != Color.Empty) c.ForeColor = foreColor;
             if (font != null) c.Font = font;
         }

@@ -1,5 +1,5 @@
 // Stand-in for the ERP platform (CommonCls): general helpers (Common), string/object extensions (Extension)
-// and grid column creation (DevColumn). Parameters come from Sys_Parameter(ParameterCode, ParameterValue).
+// and grid column creation (DevColumn). Parameters come from Sys_ParameterDetail(CompanyID, SysParaCode, SysParaValue).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -29,11 +29,11 @@ namespace CommonCls
                 || decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out result) ? result : 0m;
         }
 
-        /// <summary>The value of a system parameter (Sys_Parameter), or "" where it is not set.</summary>
+        /// <summary>The company's value of a system parameter (Sys_ParameterDetail), or "" where it is not set.</summary>
         public static string GetParameter(string parameterCode)
         {
-            DataTable table = SqlDatabase.ExecuteBatch("Select ParameterValue From Sys_Parameter Where ParameterCode = @ParameterCode",
-                new Dictionary<string, object> { { "@ParameterCode", parameterCode } }).Tables[0];
+            DataTable table = SqlDatabase.ExecuteBatch("Select SysParaValue From Sys_ParameterDetail Where CompanyID = @CompanyID And SysParaCode = @SysParaCode",
+                new Dictionary<string, object> { { "@CompanyID", FacPUB.SysParam.Company ?? "" }, { "@SysParaCode", parameterCode } }).Tables[0];
             return table.Rows.Count == 0 ? "" : Convert.ToString(table.Rows[0][0]).Trim();
         }
 

@@ -161,10 +161,10 @@ namespace CommonCls
         public static void SetSysStateLookUpEdit(string moduleCode, string dataModuleCode, RepositoryItemLookUpEdit edit, string filter, string[] exceptStates)
         {
             DataTable states = FacPUB.LookUpData.GetBaseData(moduleCode, dataModuleCode, filter ?? "");
-            string idField = states.Columns.Contains("StateID") ? "StateID" : states.Columns[0].ColumnName;
+            string idField = (states.Columns["StateID"] ?? states.Columns[0]).ColumnName;
             foreach (DataRow row in states.Select().Where(r => exceptStates.Any(s => s.Trim() != "" && s.Trim() == Convert.ToString(r[idField]))))
                 states.Rows.Remove(row);
-            string nameField = new[] { "StateName", FacPUB.SysParam.SystemLanguage + "StateName", "CNStateName" }.FirstOrDefault(states.Columns.Contains)
+            string nameField = new[] { FacPUB.SysParam.SystemLanguage + "StateName", "StateName", "CNStateName" }.FirstOrDefault(states.Columns.Contains)
                 ?? states.Columns[states.Columns.Count - 1].ColumnName;
             Bind(edit, states, idField, nameField, new[] { nameField });
         }

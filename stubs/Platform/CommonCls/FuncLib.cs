@@ -11,9 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 
 namespace CommonCls
 {
-    /// <summary>Column types of FuncLib.CreateColumn.</summary>
-    public enum DbType { String, Int, DateTime }
-
     /// <summary>DataTable and grid helpers.</summary>
     public static class FuncLib
     {
@@ -21,7 +18,7 @@ namespace CommonCls
         public static void CreateColumn(this DataTable table, string columnName, DbType dbType)
         {
             if (table.Columns.Contains(columnName)) return;
-            table.Columns.Add(columnName, dbType == DbType.Int ? typeof(int) : dbType == DbType.DateTime ? typeof(DateTime) : typeof(string));
+            table.Columns.Add(columnName, dbType == DbType.Int32 ? typeof(int) : dbType == DbType.DateTime ? typeof(DateTime) : dbType == DbType.Decimal ? typeof(decimal) : typeof(string));
         }
 
         /// <summary>Checks that <paramref name="begin"/> is not later than <paramref name="end"/>; otherwise shows the

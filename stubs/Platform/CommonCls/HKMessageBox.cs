@@ -1,5 +1,7 @@
 // Stand-in for the ERP platform (CommonCls): the platform's message box (a WinForms MessageBox that
-// returns the user's answer) and its error kinds.
+// returns the user's answer) and its error kinds. Tests may set Answer to reply in the user's place.
+using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace CommonCls
@@ -10,13 +12,23 @@ namespace CommonCls
     /// <summary>Message box of the platform.</summary>
     public static class HKMessageBox
     {
-        public static DialogResult Show(string text) { return MessageBox.Show(text); }
+        /// <summary>When set (by a test), gives the answer instead of showing the box.</summary>
+        public static Func<string, MessageBoxButtons, DialogResult> Answer;
 
-        public static DialogResult Show(string text, string caption) { return MessageBox.Show(text, caption); }
+        /// <summary>The texts shown since the last Clear, newest last.</summary>
+        public static readonly List<string> Shown = new List<string>();
+
+        public static DialogResult Show(string text) { return Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.None); }
+
+        public static DialogResult Show(string text, string caption) { return Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.None); }
 
         public static DialogResult Show(string text, MessageBoxButtons buttons, MessageBoxIcon icon) { return Show(text, "", buttons, icon); }
 
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            Shown.Add(text);
+            return Answer != null ? Answer(text, buttons) : MessageBox.Show(text, caption, buttons, icon);
+        }
 
         /// <summary>An error message (program exception or database error).</summary>
         public static DialogResult Show(HKEnumErrorType errorType, string text)

@@ -1,0 +1,69 @@
+-- Demo data of the work-task area (wave bills and the task-creation wizard), run after demo.sql.
+-- ERP source bills the wizard builds tasks from: headers and size rows as the ERP hands them to the WMS
+-- (SD_WMS_SourceBill / SD_WMS_SourceBillDetail, read by the WMS_Project* operations; the SD_*Master
+-- rows carry the bills' WmsStatus that a posted task sets), a count bill, a count warehouse (S03) whose
+-- stock lies on storage locations (StorerKind 2) only, and the customers and vendors of the bills.
+
+Insert Into Bas_InterCompany (VendCustID, CompanyID, ShortName, VendCustCode, VendCustName, AllowUsed, VendCustType, Address)
+Select 'WC01', '01', 'North Shop', 'C001', 'North Shop Ltd.', 1, '1', '1 North Road'
+Union All Select 'WC02', '01', 'South Shop', 'C002', 'South Shop Ltd.', 1, '1', '2 South Road'
+Union All Select 'WV01', '01', 'Cotton Mill', 'V001', 'Cotton Mill Co.', 1, '2', '9 Mill Lane'
+GO
+Insert Into Bas_Stock (CompanyID, StockID, StockCode, StockName, AllowUsed, IsObject, IsStorer, QXFlag, InitStorerFlag)
+Values ('01', 'S03', 'W03', 'Count warehouse', 1, 1, 1, 0, 1)
+GO
+Insert Into Bas_Personnel (CompanyID, PersonnelID, PersonnelCode, PersonnelName, StockID)
+Select '01', 'P031', 'P031', 'Chris Counter', 'S03' Union All Select '01', 'P032', 'P032', 'Dana Counter', 'S03'
+GO
+Insert Into Wms_Bas_SubArea (CompanyID, SubAreaID, SubAreaCode, SubAreaName, StockID, AllowPick)
+Values ('01', 'A31', 'D', 'Area D (storage)', 'S03', 1)
+GO
+Insert Into Wms_Bas_Storer (CompanyID, StorerID, StockID, StorerCode, StorerName, StorerKind, ExtentCode, AllowUsed, IsFrozen,
+    ParentStorerID, SubAreaID, PassagewayID, StorerDirec, PrintCount, PrintStatus, CardID, KindID, ModelID, SeasonID)
+Select '01', 'L301', 'S03', 'D-01-01', 'Storage D-01-01', '2', '0', 1, 0, '', 'A31', 'PW3', 'L', 0, 0, '', '', '', ''
+Union All Select '01', 'L302', 'S03', 'D-01-02', 'Storage D-01-02', '2', '0', 1, 0, '', 'A31', 'PW3', 'R', 0, 0, '', '', '', ''
+Union All Select '01', 'L303', 'S03', 'D-01-03', 'Storage D-01-03', '2', '0', 1, 0, '', 'A31', 'PW3', 'R', 0, 0, '', '', '', ''
+GO
+Insert Into Wms_Inv_MaterialStorer (CompanyID, StockID, StorerID, MaterialID, SizeID, Sequence, StorerQty)
+Select '01', 'S03', 'L301', 'M001', 'Z1', 0, 4 Union All Select '01', 'S03', 'L302', 'M003', 'Z3', 0, 6
+GO
+-- Inbound bills into S01: two purchase receipts, a sales return, a transfer in; outbound from S01:
+-- two shipments, two move requests to S02 and a purchase return.
+Insert Into SD_WMS_SourceBill (CompanyID, BillTypeID, BillNo, ManualBillNo, BillDate, CheckDate, StockID, InStockID, VendCustID)
+Select '01', 'Pur_Receipt', 'PR-W001', 'PO-1001', GetDate(), Null, 'S01', 'S01', 'WV01'
+Union All Select '01', 'Pur_Receipt', 'PR-W002', 'PO-1002', GetDate(), Null, 'S01', 'S01', 'WV01'
+Union All Select '01', 'Sal_Reject', 'SR-W001', 'RT-2001', GetDate(), Null, 'S01', 'S01', 'WC01'
+Union All Select '01', 'Inv_MovOut', 'MO-W001', 'TR-3001', GetDate(), Null, 'S01', 'S01', ''
+Union All Select '01', 'Sal_Ship', 'SS-W001', 'SO-4001', GetDate(), Null, 'S01', '', 'WC01'
+Union All Select '01', 'Sal_Ship', 'SS-W002', 'SO-4002', GetDate(), Null, 'S01', '', 'WC02'
+Union All Select '01', 'Inv_MovReq', 'MR-W001', 'MQ-5001', GetDate(), Null, 'S01', 'S02', ''
+Union All Select '01', 'Inv_MovReq', 'MR-W002', 'MQ-5002', GetDate(), Null, 'S01', 'S02', ''
+Union All Select '01', 'Pur_Reject', 'PJ-W001', 'RV-6001', GetDate(), Null, 'S01', '', 'WV01'
+Union All Select '01', 'Inv_Check', 'CK-W001', 'CK-7001', GetDate(), GetDate(), 'S03', '', ''
+GO
+Insert Into SD_WMS_SourceBillDetail (CompanyID, BillTypeID, BillNo, Sequence, MaterialID, SizeID, Qty)
+Select '01', 'Pur_Receipt', 'PR-W001', '0001', 'M001', 'Z1', 5
+Union All Select '01', 'Pur_Receipt', 'PR-W001', '0002', 'M001', 'Z2', 5
+Union All Select '01', 'Pur_Receipt', 'PR-W001', '0003', 'M002', 'Z2', 4
+Union All Select '01', 'Pur_Receipt', 'PR-W002', '0001', 'M003', 'Z2', 6
+Union All Select '01', 'Sal_Reject', 'SR-W001', '0001', 'M002', 'Z1', 2
+Union All Select '01', 'Inv_MovOut', 'MO-W001', '0001', 'M003', 'Z3', 3
+Union All Select '01', 'Sal_Ship', 'SS-W001', '0001', 'M001', 'Z1', 3
+Union All Select '01', 'Sal_Ship', 'SS-W001', '0002', 'M002', 'Z2', 2
+Union All Select '01', 'Sal_Ship', 'SS-W002', '0001', 'M003', 'Z3', 4
+Union All Select '01', 'Inv_MovReq', 'MR-W001', '0001', 'M001', 'Z2', 2
+Union All Select '01', 'Inv_MovReq', 'MR-W002', '0001', 'M003', 'Z2', 3
+Union All Select '01', 'Pur_Reject', 'PJ-W001', '0001', 'M002', 'Z2', 1
+GO
+Insert Into SD_Pur_ReceiptMaster (CompanyID, BillNo, WmsStatus) Select '01', 'PR-W001', 0 Union All Select '01', 'PR-W002', 0
+Insert Into SD_Sal_RejectMaster (CompanyID, BillNo, WmsStatus) Values ('01', 'SR-W001', 0)
+Insert Into SD_Inv_MoveMaster (CompanyID, BillNo, WmsStatus) Values ('01', 'MO-W001', 0)
+Insert Into SD_Pur_RejectMaster (CompanyID, BillNo, BillStatus, BillTypeID, WmsStatus) Values ('01', 'PJ-W001', 1, 'Pur_Reject', 0)
+Insert Into SD_Inv_MoveReqMaster (CompanyID, BillNo, BillStatus, BillTypeID, WmsStatus)
+Select '01', 'MR-W001', 1, 'Inv_MovReq', 0 Union All Select '01', 'MR-W002', 1, 'Inv_MovReq', 0
+Insert Into SD_Sal_ShipMaster (CompanyID, BillNo, BillStatus, BillTypeID, WmsStatus, BillDate, StockID, ExchangeObject, ObjectValue, ObjectCode)
+Select '01', 'SS-W001', 1, 'Sal_Ship', 0, GetDate(), 'S01', 'North Shop', 'WC01', 'C001'
+Union All Select '01', 'SS-W002', 1, 'Sal_Ship', 0, GetDate(), 'S01', 'South Shop', 'WC02', 'C002'
+Insert Into SD_Inv_CheckMaster (CompanyID, BillNo, BillStatus, IsNeedSecendCheck, SourceBillNo) Values ('01', 'CK-W001', 1, 0, 'CP-W001')
+Insert Into SD_Inv_CheckProjectMaster (CompanyID, BillNo, CheckBound, CheckMaterialPropertyEN) Values ('01', 'CP-W001', 0, '')
+GO

@@ -1,0 +1,209 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonCls;
+using DevExpress.XtraEditors;
+using FrmWMS.MaterialScan;
+using FrmWMSHost;
+using SqlServer;
+using Xunit;
+
+namespace FrmWMS.Tests
+{
+    /// <summary>Receiving: receiving scan (J05), receipt detail merge (J06), receipt confirmation (J07), box adjustment bill (J08).</summary>
+    public class ReceivingTests
+    {
+        const string Wave = "RCV-W001";
+
+        [Fact]
+        public void ReceivesTwoBoxesByScanningAndDeletesOne()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form rec = Open("WMS_MaterialStyleRec");
+                ReceiveBox(rec, "RX000001", "6901000000011", "6901000000011", "6901000000059");
+                ReceiveBox(rec, "RX000002", "6901000000028");
+                Assert.Equal(new[] { "RX000001", "RX000002" }, Column("Select BoxCode From Wms_MaterialBoxMaster Order By BoxCode"));
+                Assert.Equal(new object[] { 2m, 1m, 1m }, Column("Select InQty From Wms_PickTaskReceiptDetail Where BillNo = 'RCV-W001' Order By Sequence"));
+
+                var del = new FrmWMS_MaterialStyleRecDel(Wave);
+                del.Show();
+                Enter(del, "txtBoxCode", "RX000002");
+                Call(del, "BtnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "RX000001" }, Column("Select BoxCode From Wms_MaterialBoxMaster"));
+                Assert.Equal(new object[] { 2m, 0m, 1m }, Column("Select InQty From Wms_PickTaskReceiptDetail Where BillNo = 'RCV-W001' Order By Sequence"));
+                Assert.Equal(3m, Column("Select InQty From Wms_PickTaskPerson Where BillNo = 'RCV-W001' And TaskType = '0'")[0]);
+            }
+        }
+
+        [Fact]
+        public void RefusesAnEmptyBoxCodeAndABarcodeNotOnTheWave()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form rec = Open("WMS_MaterialStyleRec");
+                Enter(rec, "txtBoxCode2", "");
+                Assert.Equal(Get<LabelControl>(rec, "lblBoxCode2").Text + HKMsgInfo.GetResString(HKTipInfo.ITEMNOTNULL), dialogs.Last);
+                Enter(rec, "txtBoxCode2", "RX000001");
+                Enter(rec, "txtBarCode2", "6901000000073");
+                Assert.Equal(string.Format(FrmWMS_GetRes.GetInfo("WMS_MaterialRec31"), "JN200-BLK"), dialogs.Last);
+                Assert.Empty(Column("Select BoxID From Wms_MaterialBoxDetail"));
+            }
+        }
+
+        [Fact]
+        public void ReceivesAndMergesABoxFromTheTaskList()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                dialogs.Drive<FrmWMS_MaterialStyleRec>(rec =>
+                {
+                    Pick(Get<GridLookUpEdit>(rec, "gluSourceBillNo"), "SourceBillNo", "PR-R001");
+                    ReceiveBox(rec, "RX000001", "6901000000011", "6901000000011", "6901000000059");
+                });
+                WMS_ProjectTask.CallProjectTask("0", Wave, "", "", () => { });
+                dialogs.Drive<FrmWMS_MaterialStyleMeg>(meg =>
+                {
+                    Enter(meg, "txtBoxCode", "RX000001");
+                    Enter(meg, "txtBarCode", "6901000000011");
+                    Enter(meg, "txtBarCode", "6901000000011");
+                    Enter(meg, "txtStorerCode", "RCV-01");
+                    Enter(meg, "txtBarCode", "6901000000059");
+                    Enter(meg, "txtStorerCode", "RCV-02");
+                });
+                WMS_ProjectTask.CallProjectTask("1", Wave, "", "", () => { });
+                Assert.Equal(new object[] { 2m, 1m }, Column("Select SowingQty From Wms_MaterialBoxDetail Order By Sequence"));
+                Assert.Equal(new object[] { "L010", "L030" }, Column("Select ExpStorerID From Wms_MaterialStyleMegLog Order By LogID"));
+            }
+        }
+
+        [Fact]
+        public void ConfirmsTheReceivedWaveIntoTheErpReceipt()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                ReceiveBox(Open("WMS_MaterialStyleRec"), "RX000001", "6901000000011", "6901000000059");
+                Assert.True(WMS_ScanParam.SetFinishedTask(Wave, "", "", "P001", "0"));
+                Form confirm = HostSession.CreateScreen("WMS_MaterialRecConfirm");
+                confirm.Show();
+                Call(confirm, "BtnSearch_ItemClick", null, null);
+                DataTable master = (DataTable)Get<object>(confirm, "dtMaster");
+                master.Rows.Cast<DataRow>().Single(r => r["SourceBillNo"].ToString() == "PR-R001")["Flag"] = 1;
+                Call(confirm, "BtnConfim_ItemClick", null, null);
+                Assert.Equal(new object[] { "2" }, Column("Select Distinct ReceiptStatus From Wms_PickTaskReceiptDetail Where BillNo = 'RCV-W001'"));
+                Assert.Equal(3, Convert.ToInt32(Column("Select WmsStatus From SD_Pur_ReceiptMaster Where BillNo = 'PR-R001'")[0]));
+                Assert.Equal(new object[] { 1m, 1m }, Column("Select ActualQty From SD_Inv_MaterialDetailSize Where StockID = 'S01' Order By MaterialID"));
+            }
+        }
+
+        #region helpers
+        /// <summary>Opens a scan screen of the registry as the ERP menu does (its parameterless constructor), with the demo wave and its receipt chosen.</summary>
+        static Form Open(string moduleCode)
+        {
+            ModuleItem item = FrmPublic.objModule[FrmPublic.objModule.FindbyCode(moduleCode)];
+            Form form = (Form)Activator.CreateInstance(typeof(FrmWMS_ScanBase).Assembly.GetType(item.ClassName, true));
+            form.Show();
+            Application.DoEvents();
+            Pick(Get<GridLookUpEdit>(form, "gluProjectBillNo"), "BillNo", Wave);
+            if (form is FrmWMS_MaterialStyleRec) Pick(Get<GridLookUpEdit>(form, "gluSourceBillNo"), "SourceBillNo", "PR-R001");
+            return form;
+        }
+
+        /// <summary>Scans a box code and the barcodes, then confirms (F12).</summary>
+        static void ReceiveBox(Form rec, string boxCode, params string[] barcodes)
+        {
+            Enter(rec, "txtBoxCode2", boxCode);
+            foreach (string barcode in barcodes) Enter(rec, "txtBarCode2", barcode);
+            Call(rec, "BtnOK_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>Picks the lookup row whose field has the value, through its popup.</summary>
+        static void Pick(GridLookUpEdit lookup, string field, string value)
+        {
+            lookup.ShowPopup();
+            var view = lookup.Properties.View;
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetRowCellValue(i, field).ToString() == value);
+            lookup.ClosePopup();
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a code into a field and presses Enter.</summary>
+        static void Enter(Form form, string field, string text)
+        {
+            TextEdit edit = Get<TextEdit>(form, field);
+            edit.Text = text;
+            Call(form, field + "_KeyPress", edit, new KeyPressEventArgs('\r'));
+        }
+
+        static T Get<T>(object owner, string name) where T : class
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        static void Call(object owner, string method, params object[] args)
+        {
+            MethodInfo m = owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try { m.Invoke(owner, args); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+            Application.DoEvents();
+        }
+
+        static object[] Column(string sql)
+        {
+            return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
+        }
+
+        /// <summary>
+        /// Answers the modal dialogs the screens open (OK / Yes), remembering their texts; a driver given
+        /// for a dialog type works that dialog instead and closes it.
+        /// </summary>
+        sealed class Dialogs : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 50 };
+            readonly HashSet<Form> driven = new HashSet<Form>();
+            readonly Dictionary<Type, Action<Form>> drivers = new Dictionary<Type, Action<Form>>();
+            public readonly List<string> Texts = new List<string>();
+
+            public Dialogs()
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !driven.Contains(f));
+                    if (dialog == null) return;
+                    driven.Add(dialog);
+                    Action<Form> drive;
+                    if (drivers.TryGetValue(dialog.GetType(), out drive)) { drive(dialog); dialog.Close(); return; }
+                    Texts.Add(string.Join(" ", Controls(dialog).OfType<Label>().Select(l => l.Text).Where(t => t != "")));
+                    dialog.DialogResult = dialog.GetType().Name.Contains("MessageBox") && Controls(dialog).Any(c => c.Text.Contains("Yes")) ? DialogResult.Yes : DialogResult.OK;
+                };
+                timer.Start();
+            }
+
+            /// <summary>The text of the last dialog answered.</summary>
+            public string Last { get { return Texts.LastOrDefault(); } }
+
+            public void Drive<T>(Action<T> drive) where T : Form { drivers[typeof(T)] = f => drive((T)f); }
+
+            static IEnumerable<Control> Controls(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))); }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            }
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using FrmWMSHost;
+using SqlServer;
+using Xunit;
+
+namespace FrmWMS.Tests
+{
+    /// <summary>The worker's task list (J01) and the manager's monitor (J02), on the demo waves of demo_tasklist.sql.</summary>
+    public class TaskListTests
+    {
+        /// <summary>Answers the dialogs the screens open while a test drives them (Yes/OK; scan screens are closed) and
+        /// records the dialogs' types and the texts of the messages.</summary>
+        private sealed class Dialogs : IDisposable
+        {
+            private readonly Timer timer = new Timer { Interval = 50 };
+            public readonly List<string> Opened = new List<string>();
+            public readonly List<string> Texts = new List<string>();
+
+            public Dialogs()
+            {
+                CommonCls.HKMessageBox.Answer = (text, buttons) => { Texts.Add(text); return buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes; };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
+                    {
+                        Opened.Add(form.GetType().Name);
+                        bool scanScreen = form is FrmWMS.MaterialScan.FrmWMS_ScanBase;
+                        if (!scanScreen) Texts.Add(string.Join(" ", All(form).Select(c => c.Text)));
+                        form.DialogResult = scanScreen ? DialogResult.Cancel : DialogResult.OK;
+                    }
+                };
+                timer.Start();
+            }
+
+            private static IEnumerable<Control> All(Control control)
+            {
+                return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(All));
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+                CommonCls.HKMessageBox.Answer = null;
+            }
+        }
+
+        private static T Field<T>(object form, string name)
+        {
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.FlattenHierarchy).GetValue(form);
+        }
+
+        private static T Base<T>(object form, string name)
+        {
+            return (T)typeof(FrmPUB.FrmGeneralBase).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private static object Scalar(string sql)
+        {
+            return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows[0][0];
+        }
+
+        /// <summary>Focuses the list's row of a wave's person task and presses Enter on the grid (start).</summary>
+        private static void Start(Form list, string billNo, string rowIndex)
+        {
+            GridView view = Field<GridView>(list, "gvTaskMaster");
+            int handle = Enumerable.Range(0, view.RowCount).First(i => view.GetDataRow(i)["BillNo"].ToString() == billNo && view.GetDataRow(i)["RowIndex"].ToString() == rowIndex);
+            view.FocusedRowHandle = handle;
+            Control grid = Field<Control>(list, "grdTaskMaster");
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Enter) });
+        }
+
+        private static string Status(string billNo, string rowIndex)
+        {
+            return Scalar("Select TaskStatus From Wms_PickTaskPerson Where BillNo = '" + billNo + "' And Sequence = '" + rowIndex + "'").ToString();
+        }
+
+        [Fact]
+        public void PersonTaskList_StartsEachTaskTypeInItsScanScreenAndFinishesOne()
+        {
+            TestDatabase.Start();
+            using (Form list = HostSession.CreateScreen("WMS_PersonTaskList"))
+            using (var dialogs = new Dialogs())
+            {
+                list.Show();
+                GridView view = Field<GridView>(list, "gvTaskMaster");
+                // P001's open tasks in S01: the finished ones and S02's are not listed by default.
+                DataRow[] rows = Enumerable.Range(0, view.RowCount).Select(i => view.GetDataRow(i)).Where(r => r["BillNo"].ToString().StartsWith("TL-")).ToArray();
+                Assert.Equal(10, rows.Length);
+                DataRow receiving = rows.Single(r => r["BillNo"].ToString() == "TL-IN-01" && r["TaskType"].ToString() == "0");
+                Assert.Equal("Alex Worker,Sam Picker", receiving["PersonList"]);
+                Assert.Equal(28m, receiving["TaskQty"]);
+
+                var screens = new[]
+                {
+                    new[] { "TL-IN-01", "0001", "FrmWMS_MaterialStyleRec" }, new[] { "TL-IN-01", "0003", "FrmWMS_MaterialStyleMeg" },
+                    new[] { "TL-IN-01", "0004", "FrmWMS_MaterialPutShelfBox" }, new[] { "TL-OUT-01", "0001", "FrmWMS_MaterialPickTask2" },
+                    new[] { "TL-OUT-01", "0004", "FrmWMS_MaterialSowScan" }, new[] { "TL-OUT-01", "0005", "FrmWMS_MaterialBoxUp" },
+                    new[] { "TL-OUT-01", "0006", "FrmWMS_MaterialOutTran" }, new[] { "TL-OUT-01", "0007", "FrmWMS_MaterialLoadCardTran" },
+                    new[] { "TL-CHK-01", "0001", "FrmWMS_MaterialStoreCheck" }, new[] { "TL-ADJ-01", "0001", "FrmWMS_MaterialCrStock" },
+                };
+                foreach (string[] task in screens)
+                {
+                    dialogs.Opened.Clear();
+                    Start(list, task[0], task[1]);
+                    Assert.True(dialogs.Opened.Contains(task[2]), task[2] + " not opened: " + string.Join(" | ", dialogs.Texts));
+                    Assert.Equal("1", Status(task[0], task[1]));
+                }
+
+                // Finishing the put-away task (no finish checks) marks it finished.
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetDataRow(i)["RowIndex"].ToString() == "0004" && view.GetDataRow(i)["BillNo"].ToString() == "TL-IN-01");
+                Base<BarItem>(list, "BtnLock").PerformClick();
+                Assert.Equal("2", Status("TL-IN-01", "0004"));
+                // Starting the receiving task reported its purchase receipt as being worked (background sync).
+                Assert.Equal(3, Convert.ToInt32(Scalar("Select WmsStatus From SD_Pur_ReceiptMaster Where BillNo = 'TL-PR-01'")));
+            }
+        }
+
+        [Fact]
+        public void PersonTaskList_RefusesAnotherWarehousesTaskAndAFinishedOne()
+        {
+            TestDatabase.Start();
+            using (Form list = HostSession.CreateScreen("WMS_PersonTaskList"))
+            using (var dialogs = new Dialogs())
+            {
+                list.Show();
+                var stock = Field<HK.Controls.PopupLookUpEdit>(list, "pluStockID");
+                stock.IDValue = "S02";
+                Base<BarItem>(list, "BtnRefresh").PerformClick();
+                Start(list, "TL-IN-02", "0001");
+                Assert.Equal("0", Status("TL-IN-02", "0001"));
+                Assert.Contains(dialogs.Texts, t => t.Contains("[TL-IN-02]!"));
+                Assert.DoesNotContain("FrmWMS_MaterialStyleRec", dialogs.Opened);
+
+                stock.IDValue = "S01";
+                Field<DevExpress.XtraEditors.LookUpEdit>(list, "lueTaskStatus").EditValue = "2";
+                Base<BarItem>(list, "BtnRefresh").PerformClick();
+                dialogs.Texts.Clear();
+                Start(list, "TL-ADJ-01", "0002");
+                Assert.Equal("2", Status("TL-ADJ-01", "0002"));
+                Assert.Contains(dialogs.Texts, t => t.Contains("当前来源单已经完成"));
+                Assert.DoesNotContain("FrmWMS_MaterialCrStock", dialogs.Opened);
+            }
+        }
+
+        [Fact]
+        public void PersonTaskList_FinishingAnAdjustmentWithGoodsLeftShowsThemForConfirmation()
+        {
+            TestDatabase.Start();
+            SqlDatabase.ExecuteNonQuery("Update Wms_PickTaskCrStockDetail Set ConfirmQty = 1 Where BillNo = 'TL-ADJ-01' And Sequence = '0001'");
+            using (Form list = HostSession.CreateScreen("WMS_PersonTaskList"))
+            using (var dialogs = new Dialogs())
+            {
+                list.Show();
+                GridView view = Field<GridView>(list, "gvTaskMaster");
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetDataRow(i)["BillNo"].ToString() == "TL-ADJ-01");
+                Base<BarItem>(list, "BtnLock").PerformClick();
+                Assert.Contains("FrmWMS_MessageGird", dialogs.Opened);
+                Assert.Equal("2", Status("TL-ADJ-01", "0001"));
+            }
+        }
+
+        [Fact]
+        public void MgPersGuide_ShowsTheWavesProgressAndStaffWork()
+        {
+            TestDatabase.Start();
+            SqlDatabase.ExecuteNonQuery("Update Wms_PickTaskPerson Set TaskStatus = 2, EndDate = GetDate() Where BillNo = 'TL-IN-01' And Sequence In ('0001', '0002')");
+            using (Form monitor = HostSession.CreateScreen("WMS_MgPersGuide"))
+            using (new Dialogs())
+            {
+                monitor.Show();
+                Base<BarItem>(monitor, "BtnRefresh").PerformClick();
+                GridView waves = Field<GridView>(monitor, "gvTaskMaster");
+                DataRow wave = Enumerable.Range(0, waves.RowCount).Select(i => waves.GetDataRow(i)).Single(r => r["BillNo"].ToString() == "TL-IN-01");
+                Assert.Equal(100m, Convert.ToDecimal(wave["RecRate"]));
+                Assert.Equal(0m, Convert.ToDecimal(wave["UpShelfRate"]));
+                Assert.Equal(50m, Convert.ToDecimal(wave["TotalRate"]));
+                Assert.Equal(2, Convert.ToInt32(wave["PersonCount"]));
+
+                // Focusing the wave shows its staff work per stage: both receivers finished.
+                waves.FocusedRowHandle = Enumerable.Range(0, waves.RowCount).First(i => waves.GetDataRow(i) == wave);
+                var receipt = (DataView)Field<Control>(monitor, "grdReceipt").GetType().GetProperty("DataSource").GetValue(Field<Control>(monitor, "grdReceipt"));
+                Assert.Equal(new[] { "P001", "P002" }, receipt.Cast<DataRowView>().Select(r => r["PersonnelID"].ToString()));
+                Assert.All(receipt.Cast<DataRowView>(), r => Assert.NotEqual(DBNull.Value, r["EndDate"]));
+            }
+        }
+    }
+}
