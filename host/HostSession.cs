@@ -80,7 +80,7 @@ namespace FrmWMSHost
 
         /// <summary>
         /// Creates the screen registered under a module code: through its constructor that takes a module
-        /// code where it has one (given the registry's argument, else the code itself), else the parameterless one.
+        /// code where it has one (a scan screen's string constructor takes a task bill instead) (given the registry's argument, else the code itself), else the parameterless one.
         /// </summary>
         public static Form CreateScreen(string moduleCode)
         {
@@ -89,7 +89,7 @@ namespace FrmWMSHost
             ModuleItem item = FrmPublic.objModule[index];
             Type type = typeof(FrmWMS.FrmWMSPublic).Assembly.GetType(item.ClassName, true, true);
             ConstructorInfo withCode = type.GetConstructor(new[] { typeof(string) });
-            if (withCode != null)
+            if (withCode != null && string.Equals(withCode.GetParameters()[0].Name, "moduleCode", StringComparison.OrdinalIgnoreCase))
                 return (Form)withCode.Invoke(new object[] { string.IsNullOrEmpty(item.Argument) ? item.ModuleCode : item.Argument });
             return (Form)Activator.CreateInstance(type);
         }

@@ -41,7 +41,6 @@ namespace DevExpress.XtraTab
     public class XtraTabPage : Panel
     {
         private bool pageVisible = true;
-        public XtraTabPage() { Dock = DockStyle.Fill; }
         internal XtraTabControl Owner;
         public bool PageVisible { get { return pageVisible; } set { pageVisible = value; Owner?.PagesChanged(); } }
         public bool PageEnabled { get { return Enabled; } set { Enabled = value; Owner?.PagesChanged(); } }
@@ -71,14 +70,12 @@ namespace DevExpress.XtraTab
     public class XtraTabControl : Control, ISupportInitialize
     {
         private readonly ToolStrip header = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden, CanOverflow = false, RenderMode = ToolStripRenderMode.System };
-        private readonly Panel content = new Panel { Dock = DockStyle.Fill };
         private XtraTabPage selected;
         private DefaultBoolean showTabHeader;
 
         public XtraTabControl()
         {
             TabPages = new XtraTabPageCollection(this);
-            Controls.Add(content);
             Controls.Add(header);
             Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
             AppearancePage.Header.Changed += (s, e) => PagesChanged();
@@ -89,7 +86,7 @@ namespace DevExpress.XtraTab
         public XtraTabPageCollection TabPages { get; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
-        public DefaultBoolean ShowTabHeader { get { return showTabHeader; } set { showTabHeader = value; header.Visible = value != DefaultBoolean.False; } }
+        public DefaultBoolean ShowTabHeader { get { return showTabHeader; } set { showTabHeader = value; header.Visible = value != DefaultBoolean.False; PerformLayout(); } }
         public void BeginInit() { }
         public void EndInit() { PagesChanged(); }
         protected override Size DefaultSize { get { return new Size(300, 200); } }
@@ -120,8 +117,7 @@ namespace DevExpress.XtraTab
         internal void Adopt(XtraTabPage page)
         {
             page.Owner = this;
-            page.Dock = DockStyle.Fill;
-            if (page.Parent != content) content.Controls.Add(page);
+            if (page.Parent != this) Controls.Add(page);
             page.Visible = false;
             if (selected == null && page.PageVisible) SelectedTabPage = page; else PagesChanged();
         }
@@ -129,7 +125,7 @@ namespace DevExpress.XtraTab
         internal void Release(XtraTabPage page)
         {
             page.Owner = null;
-            content.Controls.Remove(page);
+            Controls.Remove(page);
             if (selected == page) { selected = null; SelectedTabPage = TabPages.FirstOrDefault(p => p.PageVisible); }
             PagesChanged();
         }
@@ -138,7 +134,15 @@ namespace DevExpress.XtraTab
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);
-            if (e.Control is XtraTabPage p) { Controls.Remove(p); TabPages.Add(p); }
+            if (e.Control is XtraTabPage p) TabPages.Add(p);
+        }
+
+        /// <summary>Each page takes the area below the header.</summary>
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            int top = header.Visible ? header.Height : 0;
+            foreach (XtraTabPage p in TabPages) p.Bounds = new Rectangle(0, top, ClientSize.Width, Math.Max(0, ClientSize.Height - top));
         }
 
         /// <summary>Rebuilds the header: one button per visible page, the selected one checked.</summary>

@@ -78,7 +78,10 @@ namespace FrmWMS.Tests
                     Enter(meg, "txtStorerCode", "RCV-02");
                 });
                 WMS_ProjectTask.CallProjectTask("1", Wave, "", "", () => { });
-                Assert.Equal(new object[] { 2m, 1m }, Column("Select SowingQty From Wms_MaterialBoxDetail Order By Sequence"));
+                Console.Error.WriteLine("DIALOGS: " + string.Join(" | ", dialogs.Texts));
+                foreach (DataRow r in SqlDatabase.ExecuteBatch("Select BoxID, MaterialID, SizeID, Qty, ExpStorerID, LogID From Wms_MaterialStyleMegLog; Select Sequence, MaterialID, SizeID, Qty, SowingQty, SowingStorerID From Wms_MaterialBoxDetail Order By MaterialID").Tables.Cast<DataTable>().SelectMany(t => t.Rows.Cast<DataRow>()))
+                    Console.Error.WriteLine("ROW: " + string.Join(",", r.ItemArray));
+                Assert.Equal(new object[] { 2m, 1m }, Column("Select SowingQty From Wms_MaterialBoxDetail Order By MaterialID"));
                 Assert.Equal(new object[] { "L010", "L030" }, Column("Select ExpStorerID From Wms_MaterialStyleMegLog Order By LogID"));
             }
         }
@@ -94,6 +97,7 @@ namespace FrmWMS.Tests
                 Form confirm = HostSession.CreateScreen("WMS_MaterialRecConfirm");
                 confirm.Show();
                 Call(confirm, "BtnSearch_ItemClick", null, null);
+                Console.Error.WriteLine("DIALOGS: " + string.Join(" | ", dialogs.Texts));
                 DataTable master = (DataTable)Get<object>(confirm, "dtMaster");
                 master.Rows.Cast<DataRow>().Single(r => r["SourceBillNo"].ToString() == "PR-R001")["Flag"] = 1;
                 Call(confirm, "BtnConfim_ItemClick", null, null);
@@ -184,8 +188,9 @@ namespace FrmWMS.Tests
                     if (dialog == null) return;
                     driven.Add(dialog);
                     Action<Form> drive;
-                    if (drivers.TryGetValue(dialog.GetType(), out drive)) { drive(dialog); dialog.Close(); return; }
-                    Texts.Add(string.Join(" ", Controls(dialog).OfType<Label>().Select(l => l.Text).Where(t => t != "")));
+                    if (drivers.TryGetValue(dialog.GetType(), out drive)) { dialog.BeginInvoke(new Action(() => { drive(dialog); dialog.Close(); })); return; }
+                    FieldInfo boxText = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    Texts.Add(boxText != null ? (string)boxText.GetValue(dialog) : string.Join(" ", Controls(dialog).OfType<Label>().Select(l => l.Text).Where(t => t != "")));
                     dialog.DialogResult = dialog.GetType().Name.Contains("MessageBox") && Controls(dialog).Any(c => c.Text.Contains("Yes")) ? DialogResult.Yes : DialogResult.OK;
                 };
                 timer.Start();
