@@ -33,6 +33,7 @@ Begin
         Return
     End
     If Not Exists (Select 1 From Wms_MaterialOutTranBoxDetail Where CompanyID = @CompanyID And BoxID = @BoxID)
+       And Not Exists (Select 1 From Wms_MaterialOutTranDetail Where CompanyID = @CompanyID And BoxID = @BoxID)
     Begin
         Select -2 As Result
         Return
@@ -45,7 +46,10 @@ Begin
     Select b.BoxID, b.BoxCode, d.WaveBillNo, d.SourceBillNo, d.SourceBillTypeID, IsNull(bt.BillTypeName, d.SourceBillTypeID) As BillTypeName,
            cb.ExchangeObject, (Select IsNull(Sum(x.Qty), 0) From Wms_MaterialBoxDetail x Where x.CompanyID = b.CompanyID And x.BoxID = b.BoxID) As Qty
     From Wms_MaterialBoxMaster b
-    Inner Join Wms_MaterialOutTranBoxDetail d On d.CompanyID = b.CompanyID And d.BoxID = b.BoxID
+    Inner Join (Select CompanyID, BoxID, WaveBillNo, SourceBillNo, SourceBillTypeID From Wms_MaterialOutTranBoxDetail
+                Union
+                Select m.CompanyID, o.BoxID, m.WaveBillNo, m.SourceBillNo, m.SourceBillTypeID From Wms_MaterialOutTranMaster m
+                Inner Join Wms_MaterialOutTranDetail o On o.CompanyID = m.CompanyID And o.LogID = m.LogID) d On d.CompanyID = b.CompanyID And d.BoxID = b.BoxID
     Left Join Sys_BillType bt On bt.BillTypeID = d.SourceBillTypeID
     Left Join Wms_PickTaskContainBillList cb On cb.CompanyID = d.CompanyID And cb.BillNo = d.WaveBillNo
          And cb.SourceBillNo = d.SourceBillNo And cb.SourceBillTypeID = d.SourceBillTypeID
@@ -132,6 +136,6 @@ Returns int
 As
 Begin
     Return (Select Count(Distinct BoxID) From Wms_MaterialBoxDetail
-            Where CompanyID = @CompanyID And WaveBillNo = @BillNo And SourceBillNo = @SourceBillNo And SourceBillTypeID = @SourceBillTypeID)
+            Where CompanyID = @CompanyID And WaveBillNo = @BillNo And SourceBillNo = @SourceBillNo And SourceBillTypeID = @SourceBillTypeID And BoxType = '3')
 End
 GO

@@ -128,9 +128,22 @@ Create Table SD_Inv_CheckMaster (
 )
 GO
 
+-- The ERP count bill's counted quantities, written when the WMS count is confirmed.
+Create Table SD_Inv_CheckDetail (
+    CompanyID  varchar(20),
+    BillNo     varchar(40),
+    Sequence   varchar(10),
+    StockID    varchar(20),
+    MaterialID varchar(20),
+    SizeID     varchar(20),
+    CheckQty   numeric(24,6)
+)
+GO
+
 Create Table SD_Inv_CheckProjectMaster (
     CompanyID               varchar(20),
     BillNo                  varchar(40),
+    BillDate                datetime,
     CheckBound              int,
     CheckMaterialPropertyEN nvarchar(max)
 )
@@ -142,6 +155,29 @@ Create Table SD_Inv_MaterialDetailSize (
     MaterialID varchar(20),
     SizeID     varchar(20),
     ActualQty  numeric(24,6)
+)
+GO
+
+-- The ERP's stock-out bills that the outbound confirmation builds from a source bill's shipped boxes.
+Create Table SD_Inv_OutMaster (
+    CompanyID        varchar(20),
+    BillNo           varchar(40),
+    BillDate         datetime,
+    StockID          varchar(20),
+    WaveBillNo       varchar(40),
+    SourceBillNo     varchar(40),
+    SourceBillTypeID varchar(40),
+    Operator         varchar(20)
+)
+GO
+
+Create Table SD_Inv_OutDetail (
+    CompanyID  varchar(20),
+    BillNo     varchar(40),
+    Sequence   int,
+    MaterialID varchar(20),
+    SizeID     varchar(20),
+    Qty        numeric(24,6)
 )
 GO
 
@@ -157,7 +193,23 @@ Create Table SD_Inv_MoveReqMaster (
     BillNo     varchar(40),
     BillStatus int,
     BillTypeID varchar(40),
-    WmsStatus  int
+    WmsStatus  int,
+    WaveBillNo varchar(40),
+    OutStockID varchar(20),
+    InStockID  varchar(20),
+    BillDate   datetime,
+    Operator   varchar(20),
+    Remark     nvarchar(200)
+)
+GO
+
+Create Table SD_Inv_MoveReqDetail (
+    CompanyID  varchar(20),
+    BillNo     varchar(40),
+    Sequence   varchar(10),
+    MaterialID varchar(20),
+    SizeID     varchar(20),
+    Qty        numeric(24,6)
 )
 GO
 
@@ -333,7 +385,10 @@ GO
 Create Table Wms_Bas_ConsigneeOfExpress (
     CompanyID     varchar(20),
     ConsigneeType int,
-    ConsigneeID   varchar(20)
+    ConsigneeID   varchar(20),
+    ExpressID     varchar(20),
+    Operator      varchar(20),
+    ModifyDTM     datetime
 )
 GO
 
@@ -470,6 +525,17 @@ Create Table Wms_Inv_StorerMoveLogMaster (
 )
 GO
 
+-- The server's pick push log (Wms_ScanPublic Send_CreateOutStorer registers a wave, Send_OutStorer pushes it): ISOK null not pushed, 1 pushed, 0 failed.
+Create Table Wms_LogSendOutStorer (
+    CompanyID  varchar(20),
+    WaveBillNo varchar(40),
+    ISOK       bit,
+    ErrorMsg   varchar(999),
+    LogInfo1   varchar(max),
+    ModifyDTM  datetime
+)
+GO
+
 Create Table Wms_LogSendSowingInfo (
     CompanyID        varchar(20),
     WaveBillNo       varchar(40),
@@ -515,6 +581,27 @@ Create Table Wms_MaterialBoxMaster (
     RecSourceBillNo     varchar(40),
     RecSourceBillTypeID varchar(40),
     StockID             varchar(20)
+)
+GO
+
+Create Table Wms_ReCheckBoxMaster (
+    CompanyID  varchar(20),
+    LogID      varchar(20),
+    BoxID      varchar(40),
+    BoxCode    varchar(40),
+    WaveBillNo varchar(40),
+    Operator   varchar(20),
+    ModifyDTM  datetime
+)
+GO
+
+Create Table Wms_ReCheckBoxDetail (
+    CompanyID  varchar(20),
+    LogID      varchar(20),
+    MaterialID varchar(20),
+    SizeID     varchar(20),
+    Qty        numeric(24,6),
+    RecQty     numeric(24,6)
 )
 GO
 
@@ -578,6 +665,7 @@ GO
 
 Create Table Wms_MaterialOutTranBoxDetail (
     CompanyID        varchar(20),
+    BillNo           varchar(40),
     BoxID            varchar(40),
     SourceBillNo     varchar(40),
     SourceBillTypeID varchar(40),
@@ -586,8 +674,21 @@ Create Table Wms_MaterialOutTranBoxDetail (
 )
 GO
 
+-- Waves whose boxes may be handed over by box (FrmWMS_MaterialOutTranBoxBillNo, module WMS_OutTranBoxBillNo).
+Create Table Wms_MaterialOutTranBoxBillNo (
+    CompanyID  varchar(20),
+    WaveBillNo varchar(40),
+    AllowUsed  bit,
+    ModifyDTM  datetime
+)
+GO
+
 Create Table Wms_MaterialOutTranBoxMaster (
     CompanyID   varchar(20),
+    BillNo      varchar(40),
+    ExchangeObject nvarchar(100),
+    ObjectValue varchar(20),
+    TransPers   nvarchar(50),
     ExpressID   varchar(20),
     ModifyDTM   datetime,
     Operator    varchar(20),
@@ -690,6 +791,23 @@ Create Table Wms_MaterialStyleMegLog (
 )
 GO
 
+-- Staff task statistics uploaded by FrmWMS_PersonTaskGroup (stand-in's own table): quantity per month,
+-- warehouse, person, task type, source bill type and material.
+Create Table Wms_PersonTaskGroup (
+    CompanyID        varchar(20),
+    TaskYear         int,
+    TaskMonth        int,
+    StockID          varchar(20),
+    PersonnelID      varchar(40),
+    TaskType         varchar(10),
+    SourceBillTypeID varchar(40),
+    MaterialID       varchar(20),
+    Qty              numeric(24,6),
+    Operator         varchar(20),
+    ModifyDTM        datetime
+)
+GO
+
 Create Table Wms_PickDetailLog (
     CompanyID    varchar(20),
     WaveBillNo   varchar(40),
@@ -750,6 +868,22 @@ Create Table Wms_PickTaskCrStockDetail (
     SourceBillNo      varchar(40),
     SourceBillTypeID  varchar(40),
     UnitID            varchar(20)
+)
+GO
+
+-- Picking groups (stand-in's own table): the co-workers (PersonnelID) a person (GrpPersonnelID) shares a
+-- task of a wave with; SourceBillNo is the source bill, a comma list of them (batch assignment) or '' (wave).
+Create Table Wms_PickTaskGrpPersonnel (
+    CompanyID        varchar(20),
+    BillNo           varchar(40),
+    TaskType         varchar(10),
+    GrpPersonnelID   varchar(40),
+    PersonnelID      varchar(40),
+    SourceBillNo     varchar(400),
+    SourceBillTypeID varchar(40),
+    IsAllProc        varchar(10),
+    Operator         varchar(20),
+    ModifyDTM        datetime
 )
 GO
 
@@ -1074,7 +1208,8 @@ Create View vwSD_CustomerManerage As
 Select CompanyID, VendCustID, VendCustCode, VendCustName, ShortName, AllowUsed, VendCustType, Flag From Bas_InterCompany Where VendCustType In ('1', '3')
 GO
 Create View vwSD_VendorManerage As
-Select CompanyID, VendCustID, VendCustCode, VendCustName, ShortName, AllowUsed, VendCustType, LockState From Bas_InterCompany Where VendCustType In ('2', '3')
+Select a.CompanyID, a.VendCustID, a.VendCustCode, a.VendCustName, a.ShortName, a.AllowUsed, a.VendCustType, a.LockState, IsNull(p.VendProperty, '') As VendProperty
+From Bas_InterCompany a Left Join Bas_InterCompanyParam p On p.CompanyID = a.CompanyID And p.VendCustID = a.VendCustID Where a.VendCustType In ('2', '3')
 GO
 -- Consignees of express bills: customers (ConsigneeType 0) and warehouses (ConsigneeType 1).
 Create View vwWMS_ConsigneeInfo As

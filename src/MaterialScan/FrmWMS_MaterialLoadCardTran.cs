@@ -51,6 +51,7 @@ namespace FrmWMS.MaterialScan
             InitializeComponent();
 
             Init();
+            IsShowWmsDialog = "1";
         }
 
         /// <summary>

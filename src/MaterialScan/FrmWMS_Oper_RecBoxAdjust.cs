@@ -49,6 +49,14 @@ namespace FrmWMS.MaterialScan
 
             this.InitControls();
             this.InitLookUpData();
+            FrmWMSPublic.BindStock(this.pluStockID);
+            this.pluStockID.DataModuleCode = "Stock";
+            this.pluStockID.BindIDField = "StockID";
+            this.pluStockID.LookUpClose += new HK.Controls.LookUpControl.UCLookUpBase.LookUpClosed(pluStockID_LookUpClose);
+            this.BindProBillData();
+            this.InitgvDetailControl();
+            this.BtnSelBox.Click += new EventHandler(BtnSelBox_Click);
+            this.btnDetail1Del.Click += new EventHandler(btnDetail1Del_Click);
         }
 
         private void InitControls()

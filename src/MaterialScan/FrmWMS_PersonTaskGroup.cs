@@ -26,6 +26,21 @@ namespace FrmWMS.MaterialScan
 
         DevExpress.XtraBars.BarLargeButtonItem BarPreview;
         DevExpress.XtraBars.BarLargeButtonItem BarPrint;
+
+        public FrmWMS_PersonTaskGroup()
+        {
+            InitializeComponent();
+            BillModuleCode = "WMS_PersonTaskGroup";
+            objExpandBase = new FacBillExpand.FacExpandBase(BillModuleCode, "Wms_ScanPublic", "LgcWMS");
+            objExpandBaseWcf = new FacBillExpand.FacExpandBase(BillModuleCode, "Wms_ScanPublic", "LgcWMS", 1);
+            // 任务时间：近三年、十二个月，默认当前年月
+            this.lueYear.Properties.DataSource = Enumerable.Range(SysParam.StaticServerShortDate.Year - 2, 3).ToList();
+            this.lueMonth.Properties.DataSource = Enumerable.Range(1, 12).ToList();
+            this.lueYear.EditValue = SysParam.StaticServerShortDate.Year;
+            this.lueMonth.EditValue = SysParam.StaticServerShortDate.Month;
+            this.plu_StockID.LookUpClose += new LANDERA.Controls.LookUpControl.UCLookUpBase.LookUpClosed(this.plu_StockID_LookUpClose);
+        }
+
         protected override void Form_Load(object sender, EventArgs e)
         {
             base.Form_Load(sender, e);

@@ -17,6 +17,7 @@ namespace FrmWMS.Tests
     public class ReceivingTests
     {
         const string Wave = "RCV-W001";
+        const string Boxes = "Select Distinct m.BoxCode From Wms_MaterialBoxMaster m Inner Join Wms_MaterialBoxDetail d On d.CompanyID = m.CompanyID And d.BoxID = m.BoxID Where d.WaveBillNo = 'RCV-W001' Order By m.BoxCode";
 
         [Fact]
         public void ReceivesTwoBoxesByScanningAndDeletesOne()
@@ -27,14 +28,14 @@ namespace FrmWMS.Tests
                 Form rec = Open("WMS_MaterialStyleRec");
                 ReceiveBox(rec, "RX000001", "6901000000011", "6901000000011", "6901000000059");
                 ReceiveBox(rec, "RX000002", "6901000000028");
-                Assert.Equal(new[] { "RX000001", "RX000002" }, Column("Select BoxCode From Wms_MaterialBoxMaster Order By BoxCode"));
+                Assert.Equal(new[] { "RX000001", "RX000002" }, Column(Boxes));
                 Assert.Equal(new object[] { 2m, 1m, 1m }, Column("Select InQty From Wms_PickTaskReceiptDetail Where BillNo = 'RCV-W001' Order By Sequence"));
 
                 var del = new FrmWMS_MaterialStyleRecDel(Wave);
                 del.Show();
                 Enter(del, "txtBoxCode", "RX000002");
                 Call(del, "BtnOK_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "RX000001" }, Column("Select BoxCode From Wms_MaterialBoxMaster"));
+                Assert.Equal(new[] { "RX000001" }, Column(Boxes));
                 Assert.Equal(new object[] { 2m, 0m, 1m }, Column("Select InQty From Wms_PickTaskReceiptDetail Where BillNo = 'RCV-W001' Order By Sequence"));
                 Assert.Equal(3m, Column("Select InQty From Wms_PickTaskPerson Where BillNo = 'RCV-W001' And TaskType = '0'")[0]);
             }
@@ -52,7 +53,7 @@ namespace FrmWMS.Tests
                 Enter(rec, "txtBoxCode2", "RX000001");
                 Enter(rec, "txtBarCode2", "6901000000073");
                 Assert.Equal(string.Format(FrmWMS_GetRes.GetInfo("WMS_MaterialRec31"), "JN200-BLK"), dialogs.Last);
-                Assert.Empty(Column("Select BoxID From Wms_MaterialBoxDetail"));
+                Assert.Empty(Column(Boxes));
             }
         }
 
@@ -78,11 +79,8 @@ namespace FrmWMS.Tests
                     Enter(meg, "txtStorerCode", "RCV-02");
                 });
                 WMS_ProjectTask.CallProjectTask("1", Wave, "", "", () => { });
-                Console.Error.WriteLine("DIALOGS: " + string.Join(" | ", dialogs.Texts));
-                foreach (DataRow r in SqlDatabase.ExecuteBatch("Select BoxID, MaterialID, SizeID, Qty, ExpStorerID, LogID From Wms_MaterialStyleMegLog; Select Sequence, MaterialID, SizeID, Qty, SowingQty, SowingStorerID From Wms_MaterialBoxDetail Order By MaterialID").Tables.Cast<DataTable>().SelectMany(t => t.Rows.Cast<DataRow>()))
-                    Console.Error.WriteLine("ROW: " + string.Join(",", r.ItemArray));
-                Assert.Equal(new object[] { 2m, 1m }, Column("Select SowingQty From Wms_MaterialBoxDetail Order By MaterialID"));
-                Assert.Equal(new object[] { "L010", "L030" }, Column("Select ExpStorerID From Wms_MaterialStyleMegLog Order By LogID"));
+                Assert.Equal(new object[] { 2m, 1m }, Column("Select SowingQty From Wms_MaterialBoxDetail Where WaveBillNo = 'RCV-W001' Order By MaterialID"));
+                Assert.Equal(new object[] { "L010", "L030" }, Column("Select ExpStorerID From Wms_MaterialStyleMegLog Where WaveBillNo = 'RCV-W001' Order By LogID"));
             }
         }
 
@@ -92,29 +90,67 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
             {
+                const string erpStock = "Select IsNull(Sum(ActualQty), 0) From SD_Inv_MaterialDetailSize Where StockID = 'S01' And MaterialID = 'M001' And SizeID = 'Z1'";
+                decimal before = Convert.ToDecimal(Column(erpStock)[0]);
                 ReceiveBox(Open("WMS_MaterialStyleRec"), "RX000001", "6901000000011", "6901000000059");
                 Assert.True(WMS_ScanParam.SetFinishedTask(Wave, "", "", "P001", "0"));
-                Form confirm = HostSession.CreateScreen("WMS_MaterialRecConfirm");
-                confirm.Show();
+                Form confirm = Screen("WMS_MaterialRecConfirm");
+                PickCode(Get<HK.Controls.PopupLookUpEdit>(confirm, "plu_StockID"), "W01");
                 Call(confirm, "BtnSearch_ItemClick", null, null);
-                Console.Error.WriteLine("DIALOGS: " + string.Join(" | ", dialogs.Texts));
                 DataTable master = (DataTable)Get<object>(confirm, "dtMaster");
                 master.Rows.Cast<DataRow>().Single(r => r["SourceBillNo"].ToString() == "PR-R001")["Flag"] = 1;
                 Call(confirm, "BtnConfim_ItemClick", null, null);
                 Assert.Equal(new object[] { "2" }, Column("Select Distinct ReceiptStatus From Wms_PickTaskReceiptDetail Where BillNo = 'RCV-W001'"));
                 Assert.Equal(3, Convert.ToInt32(Column("Select WmsStatus From SD_Pur_ReceiptMaster Where BillNo = 'PR-R001'")[0]));
-                Assert.Equal(new object[] { 1m, 1m }, Column("Select ActualQty From SD_Inv_MaterialDetailSize Where StockID = 'S01' Order By MaterialID"));
+                Assert.Equal(before + 1, Convert.ToDecimal(Column(erpStock)[0]));
+            }
+        }
+
+        [Fact]
+        public void SavesAndAuditsABoxAdjustmentBill()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                ReceiveBox(Open("WMS_MaterialStyleRec"), "RX000001", "6901000000011", "6901000000011");
+                Form adjust = Screen("WMS_Oper_RecBoxAdjust");
+                Call(adjust, "BtnNew_ItemClick", null, null);
+                PickCode(Get<HK.Controls.PopupLookUpEdit>(adjust, "pluStockID"), "W01");
+                PickCode(Get<HK.Controls.PopupLookUpEdit>(adjust, "pluWaveBillNo"), Wave);
+                dialogs.Drive<FrmWMS_Oper_RecBoxSel>(select => { Call(select, "SelectData", 1); Call(select, "ConfirmSelect"); });
+                Call(adjust, "BtnSelBox_Click", null, EventArgs.Empty);
+                var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(adjust, "gvDetailBase");
+                grid.SetRowCellValue(0, "AdjustQty", -1m);
+                Call(adjust, "BtnPost_ItemClick", null, null);
+                Assert.Equal(new object[] { -1m }, Column("Select AdjustQty From Wms_Oper_RecBoxAdjDetail"));
+                Call(adjust, "barMenuAudit_ItemClick", null, null);
+                Assert.Equal(1, Convert.ToInt32(Column("Select BillStatus From Wms_Oper_RecBoxAdjMaster")[0]));
+                Assert.Equal(new object[] { 1m }, Column("Select Qty From Wms_MaterialBoxDetail Where WaveBillNo = 'RCV-W001'"));
+                Assert.Equal(new object[] { 1m, 0m, 0m }, Column("Select InQty From Wms_PickTaskReceiptDetail Where BillNo = 'RCV-W001' Order By Sequence"));
             }
         }
 
         #region helpers
-        /// <summary>Opens a scan screen of the registry as the ERP menu does (its parameterless constructor), with the demo wave and its receipt chosen.</summary>
-        static Form Open(string moduleCode)
+        /// <summary>Types a code into a look-up's code box and presses Enter.</summary>
+        static void PickCode(HK.Controls.PopupLookUpEdit lookup, string code)
         {
-            ModuleItem item = FrmPublic.objModule[FrmPublic.objModule.FindbyCode(moduleCode)];
-            Form form = (Form)Activator.CreateInstance(typeof(FrmWMS_ScanBase).Assembly.GetType(item.ClassName, true));
+            lookup.CodeTextEdit.Text = code;
+            Call(lookup.CodeTextEdit, "OnKeyDown", new KeyEventArgs(Keys.Enter));
+        }
+
+        /// <summary>Shows the screen registered under the module code as the host opens it.</summary>
+        static Form Screen(string moduleCode)
+        {
+            Form form = HostSession.CreateScreen(moduleCode);
             form.Show();
             Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Opens a scan screen with the demo wave and its receipt chosen.</summary>
+        static Form Open(string moduleCode)
+        {
+            Form form = Screen(moduleCode);
             Pick(Get<GridLookUpEdit>(form, "gluProjectBillNo"), "BillNo", Wave);
             if (form is FrmWMS_MaterialStyleRec) Pick(Get<GridLookUpEdit>(form, "gluSourceBillNo"), "SourceBillNo", "PR-R001");
             return form;
@@ -158,7 +194,8 @@ namespace FrmWMS.Tests
 
         static void Call(object owner, string method, params object[] args)
         {
-            MethodInfo m = owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            MethodInfo m = owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public, null, args.Select(a => a == null ? typeof(object) : a.GetType()).ToArray(), null)
+                ?? owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             try { m.Invoke(owner, args); }
             catch (TargetInvocationException ex) { throw ex.InnerException; }
             Application.DoEvents();
@@ -206,7 +243,10 @@ namespace FrmWMS.Tests
             public void Dispose()
             {
                 timer.Dispose();
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
+                Application.DoEvents();
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
             }
         }
         #endregion

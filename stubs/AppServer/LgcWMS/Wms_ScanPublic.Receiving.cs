@@ -64,7 +64,7 @@ namespace AppServer.LgcWMS
                 else
                     batch.Add("Update Wms_Bas_BoxDetail Set BoxStatus = 1 Where CompanyID = {0} And BoxCode = {1}", company, boxCode);
 
-                string boxID = FacPUB.Wordbook.GetMaxCodeByCompany(company, "Wms_MaterialBox", 1, 10);
+                string boxID = "RB" + FacPUB.Wordbook.GetMaxCodeByCompany(company, "Wms_MaterialBox:RB", 1, 10);
                 boxIDs.Add("'" + boxID + "'");
                 batch.Add("Insert Into Wms_MaterialBoxMaster (CompanyID, BoxID, BoxCode, StockID, PersonnelID, RecSourceBillNo, RecSourceBillTypeID, ModifyDTM) Values ({0}, {1}, {2}, {3}, {4}, {5}, {6}, GetDate())",
                     company, boxID, boxCode, stock, first["PersonnelID"], first["SourceBillNo"], first["SourceBillTypeID"]);
@@ -324,7 +324,7 @@ Where m.CompanyID = @c And d.WaveBillNo = @w And IsNull(d.SourceBillNo, '') = @s
             DataTable bills = data.Tables[0], lines = data.Tables[1];
             if (bills.Rows.Count == 0) return Result("Nothing to confirm");
             var batch = new WriteBatch();
-            foreach (DataRow l in lines.Rows)
+            foreach (DataRow l in lines.Select("InQty <> 0"))
             {
                 string stock = Scalar("Select StockID From Wms_PickTaskMaster Where CompanyID = @c And BillNo = @w", "@c", l["CompanyID"], "@w", l["BillNo"]);
                 batch.Add(@"Update SD_Inv_MaterialDetailSize Set ActualQty = IsNull(ActualQty, 0) + {0} Where CompanyID = {1} And StockID = {2} And MaterialID = {3} And SizeID = {4}
@@ -419,7 +419,7 @@ Union All Select Top 1 1 From Wms_MaterialBoxDetail Where CompanyID = @c And Wav
         }
 
         /// <summary>The wave's receipt lines, to count received quantities on (WriteReceiptLines saves them).</summary>
-        static DataTable ReceiptLines(string company, string wave)
+        internal static DataTable ReceiptLines(string company, string wave)
         {
             DataTable lines = Query("Select * From Wms_PickTaskReceiptDetail Where CompanyID = @c And BillNo = @w Order By Sequence", "@c", company, "@w", wave).Tables[0];
             lines.AcceptChanges();
@@ -432,7 +432,7 @@ Union All Select Top 1 1 From Wms_MaterialBoxDetail Where CompanyID = @c And Wav
         /// without such a line a new one is added (CreateType '2' with a source bill, '1' without). Lines
         /// of neither the source bill nor received goods left empty go. Also counts it on the person's task.
         /// </summary>
-        static void CountReceived(WriteBatch batch, DataTable lines, string company, string wave, string source, string sourceType, string vendCust,
+        internal static void CountReceived(WriteBatch batch, DataTable lines, string company, string wave, string source, string sourceType, string vendCust,
             string mat, string size, decimal qty, string personnelID)
         {
             var open = lines.Rows.Cast<DataRow>().Where(l => l.RowState != DataRowState.Deleted && Same(l["MaterialID"], mat) && Same(l["SizeID"], size)
@@ -472,7 +472,7 @@ Union All Select Top 1 1 From Wms_MaterialBoxDetail Where CompanyID = @c And Wav
         }
 
         /// <summary>Writes the counted receipt lines.</summary>
-        static void WriteReceiptLines(WriteBatch batch, DataTable lines)
+        internal static void WriteReceiptLines(WriteBatch batch, DataTable lines)
         {
             foreach (DataRow l in lines.Rows)
             {
@@ -535,7 +535,7 @@ If @@RowCount = 0
             return "(" + string.Join(", ", names) + ")";
         }
 
-        static string Scalar(string sql, params object[] nameValuePairs)
+        internal static string Scalar(string sql, params object[] nameValuePairs)
         {
             DataTable t = Query(sql, nameValuePairs).Tables[0];
             return t.Rows.Count == 0 ? "" : Convert.ToString(t.Rows[0][0]);
@@ -594,5 +594,51 @@ Where CompanyID = {1} And BoxID = {2} And MaterialID = {3} And SizeID = {4} And 
             ds.Tables.Add(new DataTable("Table"));
             return ds;
         }
+    }
+
+    /// <summary>Received-box adjustment bill: its audit puts the adjusted quantities on the boxes and the wave.</summary>
+    public partial class WMS_Oper_RecBoxAdjust : ServerLogic
+    {
+        /// <summary>
+        /// Check of the bill's save (data: the changed rows of the master, the box lines and the locations):
+        /// a saved adjustment may not take a box line below zero; the audit (BillStatus 0 to 1) adds each
+        /// line's AdjustQty to its box line and to the wave's received quantities. No rows back when it may
+        /// be saved, else the message.
+        /// </summary>
+        public DataSet SaveBillCheck(string[] parameters, DataSet data)
+        {
+            string company = parameters[0], billNo = parameters[1];
+            DataRow master = data.Tables[0].Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState == DataRowState.Modified);
+            bool audit = master != null && Convert.ToString(master["BillStatus", DataRowVersion.Original]) == "0" && Convert.ToString(master["BillStatus"]) == "1";
+            DataTable lines = Query(@"Select a.AdjustQty, d.*, m.PersonnelID From Wms_Oper_RecBoxAdjDetail a
+Inner Join Wms_MaterialBoxDetail d On d.CompanyID = a.CompanyID And d.BoxID = a.BoxID And d.Sequence = a.BoxSeq
+Inner Join Wms_MaterialBoxMaster m On m.CompanyID = d.CompanyID And m.BoxID = d.BoxID Where a.CompanyID = @c And a.BillNo = @b", "@c", company, "@b", billNo).Tables[0];
+            foreach (DataRow r in (data.Tables.Count > 1 ? data.Tables[1].Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent) : new DataRow[0]))
+            {
+                string qty = Scalar("Select Qty From Wms_MaterialBoxDetail Where CompanyID = @c And BoxID = @b And Sequence = @s", "@c", company, "@b", r["BoxID"], "@s", r["BoxSeq"]);
+                if (qty == "" || Convert.ToDecimal(qty) + Convert.ToDecimal(r["AdjustQty"]) < 0)
+                    return Result("Box " + r["BoxCode"] + " line " + r["BoxSeq"] + ": the adjustment takes it below zero");
+            }
+            if (audit && lines.Rows.Count > 0)
+            {
+                var batch = new WriteBatch();
+                string wave = lines.Rows[0]["WaveBillNo"].ToString();
+                DataTable receipt = Wms_ScanPublic.ReceiptLines(company, wave);
+                foreach (DataRow r in lines.Rows)
+                {
+                    decimal adjust = Convert.ToDecimal(r["AdjustQty"]);
+                    batch.Add("Update Wms_MaterialBoxDetail Set Qty = Qty + {0} Where CompanyID = {1} And BoxID = {2} And Sequence = {3}", adjust, company, r["BoxID"], r["Sequence"]);
+                    Wms_ScanPublic.CountReceived(batch, receipt, company, wave, r["SourceBillNo"].ToString(), r["SourceBillTypeID"].ToString(), r["VendCustID"].ToString(),
+                        r["MaterialID"].ToString(), r["SizeID"].ToString(), adjust, r["PersonnelID"].ToString());
+                }
+                Wms_ScanPublic.WriteReceiptLines(batch, receipt);
+                batch.Run();
+            }
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new DataTable("Table"));
+            return ds;
+        }
+
+        static string Scalar(string sql, params object[] nameValuePairs) { return Wms_ScanPublic.Scalar(sql, nameValuePairs); }
     }
 }

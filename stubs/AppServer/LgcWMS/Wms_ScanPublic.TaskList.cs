@@ -78,7 +78,8 @@ namespace AppServer.LgcWMS
         /// code, PersonnelID ("" = anyone), sowing location id, "1" = only bills sown on that location,
         /// StockID. One table: BillNo, SourceBillNo, SourceBillTypeID, ManualBillNo, BillTypeName, VendCustID,
         /// VendCustCode, VendCustName, VendCustLinkMan, SowingStorerID, SowingStorerCode, InStockID,
-        /// InStockName, IsFin (the screen's task is finished for the bill), BoxAll (boxes), OrderFieldStr.
+        /// InStockName, IsFin and OrderNo (1 when the screen's task is finished for the bill), BoxAll (boxes),
+        /// BillStatusName (empty), OrderFieldStr (the sort of the packing screen's lines).
         /// Inbound screens (types 0, 1, 4) get the inbound bills, outbound ones (2, 3, 5, 6, 7) the outbound
         /// bills; with a person, the bills of that person's tasks.
         /// </summary>
@@ -96,6 +97,7 @@ namespace AppServer.LgcWMS
             if (parameters[5] == "1")
                 where += " And Exists (Select 1 From Wms_PickTaskPickDetail D Where D.CompanyID = C.CompanyID And D.BillNo = C.BillNo And D.SourceBillNo = C.SourceBillNo And D.SowingStorerID = @SowingStorerID)";
             return SqlDatabase.ExecuteBatch(@"
+Select X.*, X.IsFin As OrderNo From (
 Select C.BillNo, C.SourceBillNo, C.SourceBillTypeID, IsNull(C.ManualBillNo, '') As ManualBillNo, IsNull(T.BillTypeName, C.SourceBillTypeID) As BillTypeName,
     IsNull(C.ObjectValue, '') As VendCustID, IsNull(V.VendCustCode, '') As VendCustCode, IsNull(C.ExchangeObject, V.VendCustName) As VendCustName,
     IsNull(V.LinkMan, '') As VendCustLinkMan, IsNull(W.SowingStorerID, '') As SowingStorerID, IsNull(S.StorerCode, '') As SowingStorerCode,
@@ -103,7 +105,7 @@ Select C.BillNo, C.SourceBillNo, C.SourceBillTypeID, IsNull(C.ManualBillNo, '') 
     Case When Exists (Select 1 From Wms_PickTaskPerson B Where B.CompanyID = C.CompanyID And B.BillNo = C.BillNo And B.TaskType = @TaskType
         And (@PersonnelID = '' Or B.PersonnelID = @PersonnelID) And B.SourceBillNo = C.SourceBillNo And B.TaskStatus = 2) Then 1 Else 0 End As IsFin,
     (Select Count(Distinct X.BoxID) From Wms_MaterialBoxDetail X Where X.CompanyID = C.CompanyID And X.WaveBillNo = C.BillNo And X.SourceBillNo = C.SourceBillNo) As BoxAll,
-    C.SourceBillNo As OrderFieldStr
+    '' As BillStatusName, 'MaterialCode, SizeID' As OrderFieldStr
 From Wms_PickTaskContainBillList C
 Inner Join Wms_PickTaskMaster A On A.CompanyID = C.CompanyID And A.BillNo = C.BillNo
 Left Join Sys_BillType T On T.BillTypeID = C.SourceBillTypeID
@@ -114,8 +116,8 @@ Left Join Wms_Bas_Storer S On S.CompanyID = C.CompanyID And S.StorerID = W.Sowin
 Left Join (Select CompanyID, BillNo, SourceBillNo, Max(InStockID) As InStockID From Wms_PickTaskCrStockDetail Group By CompanyID, BillNo, SourceBillNo) K
     On K.CompanyID = C.CompanyID And K.BillNo = C.BillNo And K.SourceBillNo = C.SourceBillNo
 Left Join Bas_Stock KS On KS.CompanyID = C.CompanyID And KS.StockID = K.InStockID
-Where C.CompanyID = @CompanyID And (@BillNo = '' Or C.BillNo = @BillNo) And (@StockID = '' Or A.StockID = @StockID)" + where + @"
-Order By C.BillNo, C.SourceBillNo", p);
+Where C.CompanyID = @CompanyID And (@BillNo = '' Or C.BillNo = @BillNo) And (@StockID = '' Or A.StockID = @StockID)" + where + @") X
+Order By X.BillNo, X.SourceBillNo", p);
         }
 
         /// <summary>

@@ -110,7 +110,7 @@ namespace CommonCls
             edit.NullText = "";
             edit.ValueMember = valueMember;
             edit.DisplayMember = displayMember;
-            edit.DataSource = dataSource;
+            edit.DataSource = dataSource == null ? null : dataSource.DefaultView;
         }
         #endregion
 

@@ -87,7 +87,9 @@ namespace FacPUB
             if (sql.Contains("@Language")) parameters["@Language"] = SysParam.SystemLanguage;
             if (sql.Contains("@Value")) parameters["@Value"] = value ?? "";
             DataSet ds = SqlDatabase.ExecuteBatch(sql, parameters);
-            return ds.Tables[0];
+            DataTable result = ds.Tables[0];
+            ds.Tables.Remove(result);
+            return result;
         }
     }
 }

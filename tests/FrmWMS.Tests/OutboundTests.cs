@@ -1,0 +1,257 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonCls;
+using DevExpress.XtraEditors;
+using FrmWMS.MaterialScan;
+using FrmWMSHost;
+using SqlServer;
+using Xunit;
+
+namespace FrmWMS.Tests
+{
+    /// <summary>
+    /// Outbound: handover (J23), waves for box handover (J24), outbound confirmation (J25), truck loading
+    /// (J26), couriers per shop (J27), express waybill (J28), on the demo wave OB-OUT-01 (demo_outbound.sql).
+    /// </summary>
+    public class OutboundTests
+    {
+        [Fact]
+        public void HandsOverTheBoxesOfASourceBillAndPrintsTheHandover()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form tran = Open("WMS_MaterialOutTran");
+                Enter(tran, "txtBoxCode", "OB-BOX-01");
+                Enter(tran, "txtBoxCode", "OB-BOX-04");
+                Assert.Equal(FrmWMS_GetRes.GetInfo("BoxCode") + HKMsgInfo.GetResString(HKTipInfo.HInfoDataIsNoExist), dialogs.Last);
+                Enter(tran, "txtBoxCode", "OB-BOX-01");
+                Assert.Equal(FrmWMS_GetRes.GetInfo("BoxCode") + "[OB-BOX-01]" + FrmWMS_GetRes.GetInfo("WMS_MaterialOutTran2"), dialogs.Last);
+                Enter(tran, "txtTransPers", "Rita Receiver");
+                Enter(tran, "txtBoxCode", "OB-BOX-02");
+                Call(tran, "BtnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "OB-OUT-01", "OB-SS-01", "Rita Receiver", "1" },
+                    Row("Select WaveBillNo, SourceBillNo, TransPers, TaskStatus From Wms_MaterialOutTranMaster"));
+                Assert.Equal(new object[] { "OB-BOX-01", "OB-BOX-02" }, Column("Select BoxCode From Wms_MaterialOutTranDetail Order By Seq"));
+
+                int spooled = Spooled();
+                dialogs.Drive<FrmWMS_PrintOutTran>(print =>
+                {
+                    Get<TextEdit>(print, "txtProjectNo").Text = "OB-OUT-01";
+                    Get<TextEdit>(print, "txtSourceBillNo").Text = "OB-SS-01";
+                    Call(print, "Print", 1);
+                });
+                Call(tran, "BtnPrint_Click", null, EventArgs.Empty);
+                Assert.True(Spooled() > spooled);
+            }
+        }
+
+        [Fact]
+        public void HandsOverLoadsAndPrintsTheLoadFromTheTasks()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                dialogs.Drive<FrmWMS_MaterialOutTran>(tran =>
+                {
+                    Enter(tran, "txtTransPers", "Rita Receiver");
+                    Enter(tran, "txtBoxCode", "OB-BOX-03");
+                    Call(tran, "BtnOK_Click", null, EventArgs.Empty);
+                });
+                WMS_ProjectTask.CallProjectTask("6", "OB-OUT-01", "OB-SS-02", "Sal_Ship", () => { });
+                Assert.Equal(new object[] { "OB-BOX-03" }, Column("Select BoxCode From Wms_MaterialOutTranDetail"));
+
+                int spooled = Spooled();
+                string refused = null;
+                dialogs.Drive<FrmWMS_MaterialLoadCardTranPrint>(print =>
+                {
+                    Get<LookUpEdit>(print, "lueCarCode").Text = "TRUCK-7";
+                    Call(print, "btnRefresh_Click", null, EventArgs.Empty);
+                    Call(print, "btnSubmit_Click", null, EventArgs.Empty);
+                });
+                dialogs.Drive<FrmWMS_MaterialLoadCardTran>(load =>
+                {
+                    foreach (var field in new[] { new[] { "lueDriver", "txtDriver", "Dan Driver" }, new[] { "lueCarCode", "txtCarCode", "TRUCK-7" }, new[] { "lueTransPers", "txtTransPers", "Rita Receiver" } })
+                    {
+                        Get<LookUpEdit>(load, field[0]).Text = field[2];
+                        Call(load, field[1] + "_KeyPress", null, new KeyPressEventArgs('\r'));
+                    }
+                    Enter(load, "txtBoxCode", "OB-BOX-01");
+                    refused = dialogs.Last;
+                    Enter(load, "txtBoxCode", "OB-BOX-03");
+                    Call(load, "btnSubmit_Click", null, EventArgs.Empty);
+                    Call(load, "btnPrint_Click", null, EventArgs.Empty);
+                });
+                WMS_ProjectTask.CallProjectTask("7", "OB-OUT-01", "OB-SS-01", "Sal_Ship", () => { });
+                Assert.Equal(string.Format(FrmWMS_GetRes.GetInfo("LoadCar_BoxNotInOutTran"), "OB-BOX-01"), refused);
+                Assert.Equal(new object[] { "OB-SS-02", "Dan Driver", "TRUCK-7" }, Row("Select SourceBillNo, Driver, CarCode From Wms_MaterialLoadCardTranMaster"));
+                Assert.Equal(new object[] { "OB-BOX-03" }, Column("Select BoxCode From Wms_MaterialLoadCardTranDetail"));
+                Assert.True(Spooled() > spooled);
+            }
+        }
+
+        [Fact]
+        public void ConfirmsAHandedOverSourceBillIntoAnErpOutBill()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form tran = Open("WMS_MaterialOutTran");
+                Enter(tran, "txtBoxCode", "OB-BOX-01");
+                Enter(tran, "txtTransPers", "Rita Receiver");
+                Enter(tran, "txtBoxCode", "OB-BOX-02");
+                Call(tran, "BtnOK_Click", null, EventArgs.Empty);
+
+                Form confirm = Open("WMS_MaterialOutConfirm");
+                Call(confirm, "BtnSearch_ItemClick", null, null);
+                DataTable master = Get<DataTable>(confirm, "dtMaster");
+                master.Select("SourceBillNo = 'OB-SS-01'")[0]["Flag"] = 1;
+                Call(confirm, "BtnConfim_ItemClick", null, null);
+                Assert.Equal(FrmWMS_Base.GetInfo("WMS_MaterialOutConfirm1"), dialogs.Last);
+                Assert.Equal(new object[] { "OB-OUT-01", "S01" }, Row("Select WaveBillNo, StockID From SD_Inv_OutMaster Where SourceBillNo = 'OB-SS-01'"));
+                Assert.Equal(new object[] { 2m, 3m }, Column("Select Qty From SD_Inv_OutDetail Order By Sequence"));
+                Assert.Equal(new object[] { 3, 2 }, Column("Select WmsStatus From SD_Sal_ShipMaster Where BillNo In ('OB-SS-01', 'OB-SS-02') Order By BillNo").Select(Convert.ToInt32).Cast<object>().ToArray());
+                Assert.Equal(new object[] { "2" }, Column("Select Distinct OutStatus From Wms_PickTaskPickDetail Where SourceBillNo = 'OB-SS-01'"));
+                Assert.Equal(18m, Column("Select ActualQty From SD_Inv_MaterialDetailSize Where StockID = 'S01' And MaterialID = 'M001' And SizeID = 'Z2'")[0]);
+            }
+        }
+
+        [Fact]
+        public void AllowsAWaveForBoxHandover()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form waves = Open("WMS_MaterialOutTranBoxBillNo");
+                Get<DevExpress.XtraBars.BarItem>(waves, "BtnNew").PerformClick();
+                Get<TextEdit>(waves, "txtWaveBillNo").Text = "OB-OUT-01";
+                Get<DevExpress.XtraBars.BarItem>(waves, "BtnSave").PerformClick();
+                Assert.Equal(new object[] { "OB-OUT-01", "OB-OUT-02" }, Column("Select WaveBillNo From Wms_MaterialOutTranBoxBillNo Order By WaveBillNo"));
+            }
+        }
+
+        [Fact]
+        public void BindsACourierToAShop()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form couriers = Open("WMS_BatchSelShopToExp");
+                dialogs.Drive<FrmWMS_MaterialCrStockSelStorer>(select =>
+                {
+                    DataRow row = select.DtSelected.NewRow();
+                    row["VendCustID"] = "OC01"; row["VendCustCode"] = "C101"; row["VendCustName"] = "East Shop Ltd.";
+                    select.DtSelected.Rows.Add(row);
+                    Call(select, "BtnSure_Click", null, EventArgs.Empty);
+                });
+                Call(couriers, "BtnSelCust_Click", null, EventArgs.Empty);
+                Call(couriers, "BtnPost_ItemClick", null, null);
+                Assert.Equal(new object[] { "EX01", "OC01", 0 }, Row("Select ExpressID, ConsigneeID, ConsigneeType From Wms_Bas_ConsigneeOfExpress").Select(v => v is long ? (object)Convert.ToInt32(v) : v).ToArray());
+            }
+        }
+
+        [Fact]
+        public void SavesAnExpressWaybillForTheBoxesOfAShipment()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form express = Open("WMS_PrintExpressSingle");
+                Call(express, "BtnNew_ItemClick", null, null);
+                Enter(express, "txtBoxCodes", "OB-BOX-01");
+                Enter(express, "txtBoxCodes", "OB-BOX-02");
+                Call(express, "BtnPost_ItemClick", null, null);
+                Assert.Equal(new object[] { "EX01", "OC01", "S01" }, Row("Select ExpressID, ConsigneeID, ShipperID From Wms_ExpressBillMaster"));
+                Assert.Equal(new object[] { "OB-BOX-01", "OB-BOX-02" }, Column("Select BoxCode From Wms_ExpressBillDetail Order By BoxCode"));
+            }
+        }
+
+        #region helpers
+        /// <summary>Shows the screen registered under the module code, as the host opens it.</summary>
+        static Form Open(string moduleCode)
+        {
+            Form form = HostSession.CreateScreen(moduleCode);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Types into a field and presses Enter (its KeyPress handler).</summary>
+        static void Enter(Form form, string field, string text)
+        {
+            TextEdit edit = Get<TextEdit>(form, field);
+            edit.Text = text;
+            Call(form, field + "_KeyPress", edit, new KeyPressEventArgs('\r'));
+        }
+
+        static T Get<T>(object owner, string name) where T : class
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        static void Call(object owner, string method, params object[] args)
+        {
+            MethodInfo m = owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try { m.Invoke(owner, args); }
+            catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
+        }
+
+        static object[] Column(string sql) { return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToArray(); }
+
+        static object[] Row(string sql) { return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows[0].ItemArray; }
+
+        static int Spooled() { return Directory.Exists(StandIn.StandInSettings.SpoolFolder) ? Directory.GetFiles(StandIn.StandInSettings.SpoolFolder).Length : 0; }
+
+        /// <summary>
+        /// Answers the module's modal dialogs when the message loop goes idle (OK, remembering their texts;
+        /// a driver given for a dialog type works it and closes it) and the platform's message boxes (OK/Yes).
+        /// </summary>
+        sealed class Dialogs : IDisposable
+        {
+            readonly HashSet<Form> seen = new HashSet<Form>();
+            readonly Dictionary<Type, Action<Form>> drivers = new Dictionary<Type, Action<Form>>();
+            readonly List<string> texts = new List<string>();
+
+            public Dialogs()
+            {
+                HKMessageBox.Answer = (text, buttons) => { texts.Add(text); return buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK; };
+                Application.Idle += Answer;
+            }
+
+            public string Last { get { return texts.LastOrDefault(); } }
+
+            public void Drive<T>(Action<T> drive) where T : Form { drivers[typeof(T)] = f => drive((T)f); }
+
+            void Answer(object sender, EventArgs e)
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
+                if (dialog == null) return;
+                seen.Add(dialog);
+                Action<Form> drive;
+                if (drivers.TryGetValue(dialog.GetType(), out drive)) { dialog.BeginInvoke(new Action(() => { drive(dialog); dialog.Close(); })); return; }
+                texts.Add(string.Join(" ", Controls(dialog).OfType<Label>().Select(l => l.Text).Where(t => t != "")));
+                dialog.DialogResult = DialogResult.OK;
+            }
+
+            static IEnumerable<Control> Controls(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))); }
+
+            public void Dispose()
+            {
+                Application.Idle -= Answer;
+                HKMessageBox.Answer = null;
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            }
+        }
+        #endregion
+    }
+}

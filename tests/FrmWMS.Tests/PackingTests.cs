@@ -1,0 +1,328 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonCls;
+using DevExpress.XtraEditors;
+using FrmWMS.MaterialScan;
+using FrmWMSHost;
+using SqlServer;
+using StandIn;
+using Xunit;
+
+namespace FrmWMS.Tests
+{
+    /// <summary>
+    /// Packing and boxes on the demo waves of demo_packing.sql: packing (J18), handover by box (J19), box
+    /// re-check (J20), box labels (J21), count-area box move (J22), and the print templates (issue 21).
+    /// </summary>
+    public class PackingTests
+    {
+        const string Wave = "PK-OUT-01";
+
+        [Fact]
+        public void PacksTwoItemsIntoANewBoxFromTheHostAndFromThePackingTask()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form box = HostSession.CreateScreen("WMS_MaterialBoxUp");
+                box.Show();
+                Pick(Get<GridLookUpEdit>(box, "gluProjectBillNo"), "BillNo", Wave);
+                Pick(Get<GridLookUpEdit>(box, "gluSourceBillNo"), "SourceBillNo", "PK-SS-01");
+                Pack(box, "6901000000028", "6901000000059");
+
+                dialogs.Drive<FrmWMS_MaterialBoxUp>(task => Pack(task, "6901000000028", "6901000000059", "6901000000059"));
+                WMS_ProjectTask.CallProjectTask("5", Wave, "PK-SS-01", "Sal_Ship", () => { });
+
+                Assert.Equal(new object[] { "PK00000001", "PK00000002" }, Column("Select Distinct m.BoxCode From Wms_MaterialBoxMaster m Inner Join Wms_MaterialBoxDetail d On d.BoxID = m.BoxID Where d.SourceBillNo = 'PK-SS-01' And d.BoxType = '3' Order By m.BoxCode"));
+                Assert.Equal(new object[] { 1m, 1m, 1m, 2m }, Column("Select d.Qty From Wms_MaterialBoxMaster m Inner Join Wms_MaterialBoxDetail d On d.BoxID = m.BoxID Where d.BoxType = '3' And d.SourceBillNo = 'PK-SS-01' Order By m.BoxCode, d.MaterialID"));
+                Assert.Equal(new object[] { 2m, 3m }, Column("Select SowBoxQty From Wms_MaterialBoxDetail Where BoxID = 'PKS01' Order By Sequence"));
+            }
+        }
+
+        [Fact]
+        public void RefusesAnItemThatIsNotOnTheSourceBill()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form box = HostSession.CreateScreen("WMS_MaterialBoxUp");
+                box.Show();
+                Pick(Get<GridLookUpEdit>(box, "gluProjectBillNo"), "BillNo", Wave);
+                Pick(Get<GridLookUpEdit>(box, "gluSourceBillNo"), "SourceBillNo", "PK-SS-01");
+                Enter(box, "txtBarCode", "6901000000073");
+                Assert.Equal(Get<LabelControl>(box, "lblBarCode").Text + FrmWMS_ScanBase.GetInfo("WmsIsExistsOperate"), dialogs.Last);
+                Assert.Equal(0m, ((DataView)Get<DevExpress.XtraGrid.GridControl>(box, "grdDetail").DataSource).Table.Compute("Sum(ConfirmQty)", ""));
+            }
+        }
+
+        [Fact]
+        public void HandsOverTwoBoxesOfACustomerToItsCourier()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form tran = HostSession.CreateScreen("WMS_MaterialBoxTran");
+                tran.Show();
+                Get<GridLookUpEdit>(tran, "gluExpress").EditValue = "EXP1";
+                Enter(tran, "txtBoxCode", "PK00000901");
+                Enter(tran, "txtBoxCode", "PK00000902");
+                Call(tran, "BtnOK_Click", null, EventArgs.Empty);
+                Assert.Equal("交接完成", HKMessageBox.Shown.Last());
+                Assert.Equal(new object[] { "PKB01", "PKB02" }, Column("Select BoxID From Wms_MaterialOutTranBoxDetail Order By BoxID"));
+                Assert.Equal("EXP1", Column("Select ExpressID From Wms_MaterialOutTranBoxMaster")[0]);
+            }
+        }
+
+        [Fact]
+        public void RefusesAnEmptyBoxCodeAndABoxHandedOverAlready()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form tran = HostSession.CreateScreen("WMS_MaterialBoxTran");
+                tran.Show();
+                Enter(tran, "txtBoxCode", "");
+                Assert.Equal(Get<LabelControl>(tran, "lblBoxCode").Text + HKMsgInfo.GetResString(HKTipInfo.TIP_IS_EMPTY), dialogs.Last);
+                SqlDatabase.ExecuteBatch("Insert Into Wms_MaterialOutTranBoxDetail (CompanyID, BoxID) Values ('01', 'PKB01')");
+                Enter(tran, "txtBoxCode", "PK00000901");
+                Assert.Equal("Box [PK00000901] has already been handed over or is not packed", HKMessageBox.Shown.Last());
+            }
+        }
+
+        [Fact]
+        public void ReChecksAPackedBoxWithOneDifference()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form check = HostSession.CreateScreen("WMS_ReCheckBoxDetail");
+                check.Show();
+                Enter(check, "txtBoxCode", "PK00000901");
+                Enter(check, "txtBarCode", "6901000000073");
+                Call(check, "BtnOK_Click", null, EventArgs.Empty);
+                Assert.Contains("FrmWMS_ReCheckBoxDetailDif", dialogs.Opened);
+                Assert.Equal(new object[] { 2m, 1m }, Column("Select d.Qty, d.RecQty From Wms_ReCheckBoxMaster m Inner Join Wms_ReCheckBoxDetail d On d.LogID = m.LogID Where m.BoxCode = 'PK00000901'").Concat(Column("Select RecQty From Wms_ReCheckBoxDetail")).Take(2).ToArray());
+            }
+        }
+
+        [Fact]
+        public void PrintsTheLabelOfAPackedBoxAndDeletesAnother()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            using (var settings = new PrintSettings())
+            {
+                Form label = HostSession.CreateScreen("WMS_PrintLabel2");
+                label.Show();
+                Call(label, "btnRefresh_Click", null, EventArgs.Empty);
+                DataTable boxes = (DataTable)Get<DevExpress.XtraGrid.GridControl>(label, "grdMaster").DataSource;
+                foreach (DataRow r in boxes.Rows) r["Flag"] = r["BoxCode"].ToString() == "PK00000901" ? 1 : 0;
+                Call(label, "BtnPrint_Click", null, EventArgs.Empty);
+                string spool = settings.NewSpool().Single();
+                Assert.Contains("PK00000901", File.ReadAllText(spool));
+                Assert.DoesNotContain("PK00000902", File.ReadAllText(spool));
+
+                Call(label, "btnRefresh_Click", null, EventArgs.Empty);
+                boxes = (DataTable)Get<DevExpress.XtraGrid.GridControl>(label, "grdMaster").DataSource;
+                foreach (DataRow r in boxes.Rows) r["Flag"] = r["BoxCode"].ToString() == "PK00000902" ? 1 : 0;
+                Call(label, "BtnDeleteBox_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "PK00000901" }, Column("Select BoxCode From Wms_MaterialBoxMaster Where BoxCode Like 'PK%'"));
+                Assert.Equal(2m, Column("Select SowBoxQty From Wms_MaterialBoxDetail Where BoxID = 'PKS02'")[0]);
+            }
+        }
+
+        [Fact]
+        public void MovesTheBoxesOfAWaveInTheCountCheckArea()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form move = HostSession.CreateScreen("WMS_MaterialStorerMvCn");
+                move.Show();
+                Pick(Get<GridLookUpEdit>(move, "gluProjectBillNo"), "BillNo", Wave);
+                Pick(Get<GridLookUpEdit>(move, "gluSourceBillNo"), "SourceBillNo", "PK-SS-02");
+                Enter(move, "txtStorerCode", "DS-01");
+                Enter(move, "txtBoxCode", "PK00000901");
+                Enter(move, "txtBoxCode", "PK00000902");
+                Call(move, "BtnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { Wave }, Column("Select WaveBillNo From Wms_MaterialStorerMvCnMaster"));
+                Assert.Equal(new object[] { "L040", "L040" }, Column("Select StorerID From Wms_MaterialStorerMvCnDetail Order By BoxCode"));
+            }
+        }
+
+        [Fact]
+        public void PrintsTheBarcodesOfTwoLocationsFromTheTemplates()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            using (var settings = new PrintSettings())
+            {
+                foreach (string device in new[] { "0", "1" })
+                {
+                    settings.Write(device);
+                    Form print = HostSession.CreateScreen("WMS_PrintStorerCode");
+                    print.Show();
+                    Call(print, "BtnRefresh_ItemClick", null, null);
+                    DataTable rows = (DataTable)Get<object>(print, "dtMaster");
+                    foreach (DataRow r in rows.Rows) r["Flag"] = r["StorerCode"].ToString() == "A-01-01" || r["StorerCode"].ToString() == "DS-01" ? 1 : 0;
+                    Call(print, "BtnPrint_ItemClick", null, null);
+                    string spool = File.ReadAllText(settings.NewSpool().Single());
+                    Assert.Contains("A-01-01", spool);
+                    Assert.Contains("DS-01", spool);
+                    Assert.DoesNotContain("[StorerCode", spool);
+                }
+                Assert.DoesNotContain(HKMessageBox.Shown, t => t == FrmWMS_GetRes.GetInfo("NotFoundModelFile"));
+            }
+        }
+
+        [Fact]
+        public void TmpCust()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form box = HostSession.CreateScreen("WMS_MaterialBoxUp");
+                box.Show();
+                Pick(Get<GridLookUpEdit>(box, "gluProjectBillNo"), "BillNo", "PK-OUT-02");
+                Pick(Get<GridLookUpEdit>(box, "gluSourceBillNo"), "SowingStorerCode", "SOW-01");
+                Pack(box, "6901000000011", "6901000000011");
+                Console.WriteLine("DBG " + string.Join(" / ", dialogs.Texts) + " // " + string.Join(" / ", HKMessageBox.Shown) + " // " + string.Join(",", dialogs.Opened));
+                Console.WriteLine("DBG " + string.Join(",", Column("Select m.BoxCode + ':' + d.VendCustID + ':' + d.SourceBillNo + ':' + Cast(d.Qty As varchar(10)) From Wms_MaterialBoxMaster m Inner Join Wms_MaterialBoxDetail d On d.BoxID = m.BoxID Where d.WaveBillNo = 'PK-OUT-02'")));
+                Console.WriteLine("DBG " + string.Join(",", Column("Select TaskStatus From Wms_PickTaskPerson Where BillNo = 'PK-OUT-02' And TaskType = '5'")));
+            }
+        }
+
+        #region helpers
+        /// <summary>Counts the items' barcodes into the box and confirms it (F12).</summary>
+        static void Pack(Form box, params string[] barcodes)
+        {
+            foreach (string barcode in barcodes) Enter(box, "txtBarCode", barcode);
+            Call(box, "BtnOK_Click", null, EventArgs.Empty);
+        }
+
+        /// <summary>Picks the lookup row whose field has the value, through its popup.</summary>
+        static void Pick(GridLookUpEdit lookup, string field, string value)
+        {
+            lookup.ShowPopup();
+            var view = lookup.Properties.View;
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetRowCellValue(i, field).ToString() == value);
+            lookup.ClosePopup();
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a code into a field and presses Enter.</summary>
+        static void Enter(Form form, string field, string text)
+        {
+            TextEdit edit = Get<TextEdit>(form, field);
+            edit.Text = text;
+            Call(form, field + "_KeyPress", edit, new KeyPressEventArgs('\r'));
+        }
+
+        static T Get<T>(object owner, string name) where T : class
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        static void Call(object owner, string method, params object[] args)
+        {
+            MethodInfo m = owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try { m.Invoke(owner, args); }
+            catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
+            Application.DoEvents();
+        }
+
+        static object[] Column(string sql)
+        {
+            return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
+        }
+
+        /// <summary>
+        /// The workstation's print settings for a test (the demo templates; the label printer or reports),
+        /// and the spool files written since the last look. The settings file is removed at the end.
+        /// </summary>
+        sealed class PrintSettings : IDisposable
+        {
+            readonly HashSet<string> seen = new HashSet<string>(Directory.GetFiles(StandInSettings.SpoolFolder));
+
+            public PrintSettings() { Write(""); }
+
+            /// <summary>Writes the settings: reports, or the label printer of the kind given (0 TSC, 1 GODEX).</summary>
+            public void Write(string labelPrinter)
+            {
+                var table = new DataTable("MagSetTable");
+                table.Columns.Add("KeyCode");
+                table.Columns.Add("KeyValue");
+                foreach (string[] kv in new[] { new[] { "BoxUpPrintTemplateID", "WMS_BoxUp" }, new[] { "BoxUp2PrintTemplateID", "WMS_BoxUp2" },
+                    new[] { "BoxUpDetailPrintTemplateID", "WMS_BoxUpDetail" }, new[] { "StorerCodeTemplateID", "WMS_StorerCode" }, new[] { "BoxCodeTemplateID", "WMS_BoxCode" },
+                    new[] { "UsedDevice", labelPrinter != "" ? "true" : "false" }, new[] { "PrintPort", "COM1" }, new[] { "BaudRate", "9600" }, new[] { "PrintDevice", labelPrinter } })
+                    table.Rows.Add(kv);
+                Directory.CreateDirectory(WMS_PrintBarSet.WmsConfigFileDirectory);
+                table.WriteXml(WMS_PrintBarSet.WmsPrintParamSetPath, XmlWriteMode.WriteSchema);
+            }
+
+            public IEnumerable<string> NewSpool()
+            {
+                string[] files = Directory.GetFiles(StandInSettings.SpoolFolder).Where(f => seen.Add(f)).ToArray();
+                return files;
+            }
+
+            public void Dispose() { File.Delete(WMS_PrintBarSet.WmsPrintParamSetPath); }
+        }
+
+        /// <summary>
+        /// Answers the message boxes (OK / Yes) and the modal dialogs the screens open (OK), remembering the
+        /// dialogs' types and texts; a driver given for a dialog type works that dialog instead and closes it.
+        /// </summary>
+        sealed class Dialogs : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 50 };
+            readonly HashSet<Form> driven = new HashSet<Form>();
+            readonly Dictionary<Type, Action<Form>> drivers = new Dictionary<Type, Action<Form>>();
+            public readonly List<string> Texts = new List<string>();
+            public readonly List<string> Opened = new List<string>();
+
+            public Dialogs()
+            {
+                HKMessageBox.Shown.Clear();
+                HKMessageBox.Answer = (text, buttons) => buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !driven.Contains(f));
+                    if (dialog == null) return;
+                    driven.Add(dialog);
+                    Opened.Add(dialog.GetType().Name);
+                    Action<Form> drive;
+                    if (drivers.TryGetValue(dialog.GetType(), out drive)) { dialog.BeginInvoke(new Action(() => { drive(dialog); dialog.Close(); })); return; }
+                    Texts.Add(string.Join(" ", Controls(dialog).OfType<Label>().Select(l => l.Text).Where(t => t != "")));
+                    dialog.DialogResult = DialogResult.OK;
+                };
+                timer.Start();
+            }
+
+            /// <summary>The text of the last dialog answered.</summary>
+            public string Last { get { return Texts.LastOrDefault(); } }
+
+            public void Drive<T>(Action<T> drive) where T : Form { drivers[typeof(T)] = f => drive((T)f); }
+
+            static IEnumerable<Control> Controls(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))); }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+                HKMessageBox.Answer = null;
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            }
+        }
+        #endregion
+    }
+}
