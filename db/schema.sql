@@ -182,9 +182,29 @@ Create Table SD_Inv_OutDetail (
 GO
 
 Create Table SD_Inv_MoveMaster (
-    CompanyID varchar(20),
-    BillNo    varchar(40),
-    WmsStatus int
+    CompanyID        varchar(20),
+    BillNo           varchar(40),
+    WmsStatus        int,
+    BillTypeID       varchar(40),
+    BillDate         datetime,
+    BillStatus       int,
+    OutStockID       varchar(20),
+    InStockID        varchar(20),
+    WaveBillNo       varchar(40),
+    SourceBillNo     varchar(40),
+    SourceBillTypeID varchar(40),
+    Operator         varchar(20)
+)
+GO
+
+-- Lines of the ERP transfer bills the cross-warehouse confirmation makes.
+Create Table SD_Inv_MoveDetail (
+    CompanyID  varchar(20),
+    BillNo     varchar(40),
+    Sequence   int,
+    MaterialID varchar(20),
+    SizeID     varchar(20),
+    Qty        numeric(24,6)
 )
 GO
 
@@ -961,7 +981,8 @@ Create Table Wms_PickTaskPerson (
     SourceBillTypeID varchar(40),
     SyncStatus       int,
     TaskStatus       int,
-    TaskType         varchar(10)
+    TaskType         varchar(10),
+    BegDate          datetime
 )
 GO
 

@@ -25,6 +25,16 @@ namespace FrmWMS.MaterialScan
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
+        /// <summary>
+        /// 绑定仓库、职员、调整方式
+        /// </summary>
+        protected override void InitControl()
+        {
+            FrmWMSPublic.BindStock4Sql(plu_StockID, "Select StockID, StockCode, StockName From vwWMS_Stock Where" + stockFilter);
+            CommonCls.HKControlBind.BindingPopupLookUpEdit(plu_Personnel, "PersonnelID", "PersonnelCode", "PersonnelName", "Personnel", "", "", "100;100", "PersonnelCode;PersonnelName",
+                "", "", "", "", false, "0", null, null, false, plu_LookUpOpen, plu_LookUpRefresh, plu_LookUpOpenBase, true);
+            CommonCls.HKControlBind.BindBC_EvaState(pluState, null, null, "StateFixFlag = 'WMS_StorerMoveType'", true, "0", plu_LookUpOpen, plu_LookUpRefresh, plu_LookUpOpenBase);
+        }
         protected override void BtnRefresh_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             DevExpress.Utils.WaitDialogForm dialog = new DevExpress.Utils.WaitDialogForm(FrmPUB.FrmGetRes.GetInfo("formLoadingData"), FrmWMS_GetRes.GetInfo("TitleDataLoad"));

@@ -33,7 +33,7 @@ namespace FrmWMS.MaterialScan
             BillModuleCode = "WMS_PersonTaskGroup";
             objExpandBase = new FacBillExpand.FacExpandBase(BillModuleCode, "Wms_ScanPublic", "LgcWMS");
             objExpandBaseWcf = new FacBillExpand.FacExpandBase(BillModuleCode, "Wms_ScanPublic", "LgcWMS", 1);
-            // 任务时间：近三年、十二个月，默认当前年月
+            // The task time offers the last three years and the twelve months; the current ones are chosen.
             this.lueYear.Properties.DataSource = Enumerable.Range(SysParam.StaticServerShortDate.Year - 2, 3).ToList();
             this.lueMonth.Properties.DataSource = Enumerable.Range(1, 12).ToList();
             this.lueYear.EditValue = SysParam.StaticServerShortDate.Year;

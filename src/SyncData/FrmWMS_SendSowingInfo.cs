@@ -481,7 +481,7 @@ FROM   (SELECT SourceBillNo, SourceBillTypeID
                             LDSowingInfoResponse resDic = null;
                             try
                             {
-                                resDic = Newtonsoft.Json.JsonConvert.DeserializeObject<LDSowingInfoResponse>(result.message);
+                                resDic = Newtonsoft.Json.JsonConvert.DeserializeObject<LDSowingInfoResponse>(result.message.Substring(result.message.IndexOf('{')));
                             }
                             catch   //json 格式转化为dic 失败
                             {

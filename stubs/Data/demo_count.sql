@@ -19,3 +19,8 @@ Insert Into Wms_PickTaskCheckDetail (CompanyID, BillNo, Sequence, ConfirmStatus,
 Select '01', 'CNT-01', '0001', '0', 'P001', 'CNT-IC-01', 'Inv_Check', 'A-01-01', 'L001'
 Union All Select '01', 'CNT-01', '0002', '0', 'P001', 'CNT-IC-01', 'Inv_Check', 'A-01-02', 'L002'
 GO
+Insert Into Sys_State (StateFixFlag, StateType, StateId, CNStateName, ENStateName)
+Select 'WMS_CheckStatus', '0', 0, '待确认', 'To confirm'
+Union All Select 'WMS_CheckStatus', '1', 1, '已确认', 'Confirmed'
+Union All Select 'WMS_CheckStatus', '2', 2, '已更新库存', 'Stock updated'
+GO

@@ -5,7 +5,7 @@
 --   PIK-V01 picked virtually (CheckType 4): its pick log plans PK-01-01 TS100 red M x3 (2 picked) and PK-01-02
 --           TS100 blue M x2 (none picked yet); P001's picking is finished
 -- Two more personnel of S01 for picking groups (Lee Loader P021, Max Mover P022); Sam Picker is in P001's
--- picking group of PIK-W01.
+-- picking group of the whole wave PIK-W01.
 
 Insert Into Bas_Personnel (CompanyID, PersonnelID, PersonnelCode, PersonnelName, StockID)
 Select '01', 'P021', 'P021', 'Lee Loader', 'S01' Union All Select '01', 'P022', 'P022', 'Max Mover', 'S01'
@@ -52,5 +52,5 @@ Select '01', 'S01', 'LPK1', 'P001', 'PIK-V01', 'M001', 'Z2', '6901000000028', 3,
 Union All Select '01', 'S01', 'LPK2', 'P001', 'PIK-V01', 'M002', 'Z2', '6901000000059', 2, 0
 GO
 Insert Into Wms_PickTaskGrpPersonnel (CompanyID, BillNo, TaskType, GrpPersonnelID, PersonnelID, SourceBillNo, SourceBillTypeID, IsAllProc, Operator, ModifyDTM)
-Values ('01', 'PIK-W01', '2', 'P001', 'P002', 'PIK-SS-01', 'Sal_Ship', '0', 'admin', GetDate())
+Values ('01', 'PIK-W01', '2', 'P001', 'P002', '', '', '0', 'admin', GetDate())
 GO

@@ -201,7 +201,27 @@ namespace DevExpress.XtraBars
         public BarDockControls DockControls { get; } = new BarDockControls();
         public BarItems Items { get; }
         public Bars Bars { get; }
-        public ContainerControl Form { get { return form; } set { form = value; Build(); } }
+        public ContainerControl Form
+        {
+            get { return form; }
+            set
+            {
+                form = value;
+                if (form is Form f) { f.KeyPreview = true; f.KeyDown += Form_KeyDown; }
+                Build();
+            }
+        }
+
+        /// <summary>An F-key named in an item's caption, e.g. "开始(F8)", clicks the item.</summary>
+        private void Form_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.Handled || e.Modifiers != Keys.None || e.KeyCode < Keys.F1 || e.KeyCode > Keys.F24) return;
+            string key = "(" + e.KeyCode + ")";
+            BarItem item = Items.Cast<BarItem>().FirstOrDefault(i => i.Enabled && i.Visibility != BarItemVisibility.Never && i.Caption.Contains(key));
+            if (item == null) return;
+            e.Handled = true;
+            item.PerformClick();
+        }
         public int MaxItemId { get; set; }
         public object Images { get; set; }
         public bool AllowCustomization { get; set; }

@@ -185,7 +185,10 @@ Group By b.CompanyID, b.WaveBillNo, b.SourceBillNo, b.SourceBillTypeID, b.Materi
                 if (result == null) result = one;
                 else for (int i = 0; i < 2; i++) result.Tables[i].Merge(one.Tables[i]);
             }
-            return result ?? new DataSet();
+            if (result == null) return new DataSet();
+            result.Tables[0].TableName = "Master";
+            result.Tables[1].TableName = "Detail";
+            return result;
         }
 
         #endregion

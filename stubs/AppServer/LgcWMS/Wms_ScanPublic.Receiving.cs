@@ -268,7 +268,8 @@ Order By d.MaterialCode, d.SizeID", "@c", parameters[0], "@w", parameters[1], "@
             if (parameters[8] != "" || parameters[9] != "") where.Append(" And a.VendCustID In ").Append(InList(args, ListValues(parameters[8]).Concat(ListValues(parameters[9])).ToArray()));
             if (parameters[10] != "") { where.Append(" And a.SourceBillNo Like @src"); args.AddRange(new object[] { "@src", "%" + parameters[10] + "%" }); }
             string from = @" From Wms_PickTaskReceiptDetail a Inner Join Wms_PickTaskMaster t On t.CompanyID = a.CompanyID And t.BillNo = a.BillNo
-Left Join Bas_Stock k On k.CompanyID = t.CompanyID And k.StockID = t.StockID Where " + where;
+Left Join Bas_Stock k On k.CompanyID = t.CompanyID And k.StockID = t.StockID Left Join SD_Mat_Material m On m.MaterialID = a.MaterialID
+Left Join SD_Mat_Size z On z.SizeID = a.SizeID Where " + where;
             string key = "Case When a.CreateType = '1' Then a.Sequence Else '' End";
             DataSet ds = Query(@"Select Cast(0 As int) Flag, a.CompanyID, a.BillNo, k.StockName, t.BillDate, t.ProjectStatus, " + key + @" Sequence, Min(IsNull(a.CreateType, '0')) CreateType,
     a.SourceBillNo, a.SourceBillTypeID, a.VendCustID, Min(IsNull(a.ReceiptStatus, '0')) ReceiptStatus, Sum(IsNull(a.Qty, 0)) Qty, Sum(IsNull(a.InQty, 0)) InQty,
@@ -276,7 +277,7 @@ Left Join Bas_Stock k On k.CompanyID = t.CompanyID And k.StockID = t.StockID Whe
 Group By a.CompanyID, a.BillNo, k.StockName, t.BillDate, t.ProjectStatus, " + key + @", a.SourceBillNo, a.SourceBillTypeID, a.VendCustID Order By a.BillNo, a.SourceBillNo
 Select a.CompanyID, a.BillNo, a.Sequence, a.CreateType, a.SourceBillNo, a.SourceBillTypeID, a.MaterialID, m.MaterialCode, m.MaterialShortName, a.SizeID, z.SizeName,
     IsNull(a.Qty, 0) Qty, IsNull(a.InQty, 0) InQty, IsNull(a.InQty, 0) - IsNull(a.Qty, 0) DifQty
-" + from.Replace("Where", "Left Join SD_Mat_Material m On m.MaterialID = a.MaterialID Left Join SD_Mat_Size z On z.SizeID = a.SizeID Where") + " Order By a.BillNo, a.Sequence", args.ToArray());
+" + from + " Order By a.BillNo, a.Sequence", args.ToArray());
             DataTable master = ds.Tables[0];
             foreach (string c in new[] { "ShortName", "BillTypeName", "ReceiptStatusName", "ManualBillNo", "InOperator" }) master.Columns.Add(c, typeof(string));
             master.Columns.Add("BoxQty", typeof(int));

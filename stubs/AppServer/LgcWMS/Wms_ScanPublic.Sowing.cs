@@ -24,7 +24,7 @@ namespace AppServer.LgcWMS
         /// StockID ("" = any), PersonnelID, mode. One table, ordered by expected location: OperType,
         /// OperTypeName, CompanyID, StockID, WaveBillNo, BoxID, BoxSequence, material and size columns, BarCode,
         /// Qty, PickQty, SowingQty, ConfirmQty (0), DifQty (Qty - SowingQty), ExpSowingStorerID/Code,
-        /// SowingStorerID/Code, VendCustName, ObjectCode, ShopCode, Operator, PersonnelID, ColorType (filled by
+        /// SowingStorerID/Code (the expected location until the screen sets the scanned one), VendCustName, ObjectCode, ShopCode, Operator, PersonnelID, ColorType (filled by
         /// the screen).
         /// </summary>
         public DataSet WMS_GetMaterialSowingData(string[] parameters, DataSet data)
@@ -49,7 +49,7 @@ Select Cast(X.OperType As varchar(10)) As OperType, Case X.OperType When '0' The
     Cast(X.Qty As numeric(24,6)) As Qty, Cast(X.PickQty As numeric(24,6)) As PickQty, Cast(X.SowingQty As numeric(24,6)) As SowingQty,
     Cast(0 As numeric(24,6)) As ConfirmQty, Cast(X.Qty - X.SowingQty As numeric(24,6)) As DifQty,
     Cast(X.ExpSowingStorerID As varchar(20)) As ExpSowingStorerID, IsNull(S.StorerCode, '') As ExpSowingStorerCode,
-    Cast('' As varchar(20)) As SowingStorerID, Cast('' As varchar(20)) As SowingStorerCode,
+    Cast(X.ExpSowingStorerID As varchar(20)) As SowingStorerID, IsNull(S.StorerCode, '') As SowingStorerCode,
     IsNull(V.VendCustName, '') As VendCustName, IsNull(V.VendCustCode, '') As ObjectCode, IsNull(V.ShortName, '') As ShopCode,
     Cast('' As varchar(20)) As Operator, Cast('' As varchar(40)) As PersonnelID, Cast('0' As varchar(1)) As ColorType
 From (" + lines + @") X

@@ -1,0 +1,183 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using CommonCls;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using FrmWMS.MaterialScan;
+using FrmWMSHost;
+using SqlServer;
+using Xunit;
+
+namespace FrmWMS.Tests
+{
+    /// <summary>
+    /// Adjustments: the cross-warehouse adjustment scan (J37) and its confirmation (J38) on wave ADJ-01 of
+    /// demo_adjust.sql, the location stock size adjustment bill (J39) and the adjustment log (J40).
+    /// </summary>
+    public class AdjustTests
+    {
+        [Fact]
+        public void MovesTwoItemsToTheOtherWarehousesLocationAndFinishesTheTask()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new ModalDialogs())
+            using (Form move = HostSession.CreateScreen("WMS_MaterialCrStock"))
+            {
+                // The location picker: every location of the in warehouse to the right, OK.
+                dialogs.Drive = dialog => { if (dialog is FrmWMS_MaterialCrStockSelStorer) ((SimpleButton)dialog.Controls.Find("btnLtoRAll", true)[0]).PerformClick(); };
+                move.Show();
+                Pick(Get<GridLookUpEdit>(move, "gluProjectBillNo"), "BillNo", "ADJ-01");
+                Pick(Get<GridLookUpEdit>(move, "gluSourceBillNo"), "SourceBillNo", "ADJ-MR-01");
+                GridView lines = Get<GridView>(move, "gvDetail");
+                Assert.Equal(2, lines.RowCount);
+                Call(move, "lklSelectAll_LinkClicked", null, null);
+                Call(move, "BtnSelInStorer_Click", null, EventArgs.Empty);
+                Call(move, "btnRightToLeft_Click", null, EventArgs.Empty);
+                for (int i = 0; i < lines.RowCount; i++) lines.SetRowCellValue(i, "InQty", lines.GetRowCellValue(i, "Qty"));
+                Call(move, "BtnOK_Click", null, EventArgs.Empty);
+
+                Assert.Equal(new object[] { "L001 M001 9", "L002 M002 11", "L120 M001 3", "L120 M002 4" },
+                    Column("Select StorerID + ' ' + MaterialID + ' ' + Cast(Cast(StorerQty As int) As varchar(10)) From Wms_Inv_MaterialStorer Where SizeID = 'Z2' And StorerID In ('L001', 'L002', 'L120') Order By StorerID, MaterialID"));
+                Assert.Equal(new object[] { 3m, 4m }, Column("Select ConfirmQty From Wms_PickTaskCrStockDetail Where BillNo = 'ADJ-01' Order By Sequence"));
+                Assert.Equal(new object[] { 2 }, Column("Select TaskStatus From Wms_PickTaskPerson Where BillNo = 'ADJ-01'"));
+                Assert.Equal(new object[] { "A-01-01 C-02-01 跨仓调整 3", "A-01-02 C-02-01 跨仓调整 4" },
+                    Log());
+            }
+        }
+
+        [Fact]
+        public void ConfirmsAFinishedCrossWarehouseTaskIntoATransferBill()
+        {
+            TestDatabase.Start();
+            SqlDatabase.ExecuteBatch(@"Update Wms_PickTaskCrStockDetail Set ConfirmQty = Qty, InStorerID = 'L120' Where BillNo = 'ADJ-01'
+Update Wms_PickTaskPerson Set TaskStatus = 2 Where BillNo = 'ADJ-01'");
+            using (var dialogs = new ModalDialogs())
+            using (Form confirm = HostSession.CreateScreen("WMS_MaterialCrStockConfirm"))
+            {
+                confirm.Show();
+                Call(confirm, "BtnSearch_ItemClick", null, null);
+                GridView tasks = Get<GridView>(confirm, "gvMaster");
+                tasks.SetRowCellValue(Enumerable.Range(0, tasks.RowCount).Single(i => tasks.GetRowCellValue(i, "BillNo").ToString() == "ADJ-01"), "Flag", 1);
+                Call(confirm, "BtnConfim_ItemClick", null, null);
+                Assert.Equal(FrmWMS_GetRes.GetInfo("WMS_MaterialCrStockConfirm3"), dialogs.Texts.Last());
+                Assert.Equal(new object[] { "S01 S02 ADJ-MR-01" }, Column("Select OutStockID + ' ' + InStockID + ' ' + SourceBillNo From SD_Inv_MoveMaster Where WaveBillNo = 'ADJ-01'"));
+                Assert.Equal(new object[] { 3m, 4m }, Column("Select d.Qty From SD_Inv_MoveDetail d Inner Join SD_Inv_MoveMaster m On m.BillNo = d.BillNo Where m.WaveBillNo = 'ADJ-01' Order By d.MaterialID"));
+                Assert.Equal(new object[] { "2" }, Column("Select Distinct OutStatus From Wms_PickTaskCrStockDetail Where BillNo = 'ADJ-01'"));
+            }
+        }
+
+        [Fact]
+        public void FindsTheAdjustmentsInTheLogByTypeAndExportsThem()
+        {
+            TestDatabase.Start();
+            SqlDatabase.ExecuteBatch(@"Insert Into Wms_Inv_StorerMoveLogMaster (MoveLogID, CompanyID, StockID, MoveType, WaveBillNo, OldStorerID, NewStorerID, PersonnelID, UserID, Remark, ModifyDTM)
+Select 1, '01', 'S02', 5, 'ADJ-01', 'L001', 'L120', 'P001', 'admin', '', GetDate() Union All Select 2, '01', 'S01', 4, 'SA-01', 'L015', 'L001', 'P001', 'admin', '', GetDate()
+Insert Into Wms_Inv_StorerMoveLogDetail (MoveLogID, DetailID, MaterialID, SizeID, Qty) Select 1, 1, 'M001', 'Z2', 3 Union All Select 2, 1, 'M001', 'Z1', -2");
+            using (var dialogs = new ModalDialogs())
+            using (Form log = HostSession.CreateScreen("WMS_AdjustmentLog"))
+            {
+                log.Show();
+                var types = Get<HK.Controls.PopupLookUpEdit>(log, "pluState");
+                Call(log, "plu_LookUpOpen", types, EventArgs.Empty);
+                Assert.Equal(new[] { "4", "5" }, types.DataSource.Rows.Cast<DataRow>().Select(r => r["StateType"].ToString()).OrderBy(t => t));
+                types.IDValue = "4";
+                Call(log, "BtnRefresh_ItemClick", null, null);
+                DataView rows = (DataView)Get<DevExpress.XtraGrid.GridControl>(log, "gridControl1").DataSource;
+                Assert.Equal(new[] { "AJ A-01-01 串码调整 TS100-RED S -2" }, rows.Cast<DataRowView>()
+                    .Select(r => r["oldStorerCode"] + " " + r["StorerCode"] + " " + r["CNStateName"] + " " + r["MaterialCode"] + " " + r["SizeName"] + " " + ((decimal)r["Qty"]).ToString("0")));
+                // Excel: the save dialog is answered with its proposed name; the screen tells where it wrote.
+                Call(log, "BtnExcel_ItemClick", null, null);
+                string file = dialogs.Texts.Last().Substring(FacPUB.Resource.GetInfo("BillInfo35").Length);
+                Assert.True(System.IO.File.Exists(file), dialogs.Texts.Last());
+                System.IO.File.Delete(file);
+            }
+        }
+
+        /// <summary>The adjustment log rows: old and new location, type, quantity.</summary>
+        static object[] Log()
+        {
+            return Column(@"Select os.StorerCode + ' ' + ns.StorerCode + ' ' + s.CNStateName + ' ' + Cast(Cast(d.Qty As int) As varchar(10)) From Wms_Inv_StorerMoveLogMaster m
+Inner Join Wms_Inv_StorerMoveLogDetail d On d.MoveLogID = m.MoveLogID Inner Join Wms_Bas_Storer os On os.StorerID = m.OldStorerID Inner Join Wms_Bas_Storer ns On ns.StorerID = m.NewStorerID
+Inner Join Sys_State s On s.StateFixFlag = 'WMS_StorerMoveType' And s.StateType = Cast(m.MoveType As varchar(10)) Order By m.MoveLogID");
+        }
+
+        /// <summary>Picks the lookup row whose field has the value, through its popup.</summary>
+        static void Pick(GridLookUpEdit lookup, string field, string value)
+        {
+            lookup.ShowPopup();
+            var view = lookup.Properties.View;
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetRowCellValue(i, field).ToString() == value);
+            lookup.ClosePopup();
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a code into a field and presses Enter.</summary>
+        static void Enter(Form form, string field, string text)
+        {
+            TextEdit edit = Get<TextEdit>(form, field);
+            edit.Text = text;
+            Call(form, field + "_KeyPress", edit, new KeyPressEventArgs('\r'));
+        }
+
+        static T Get<T>(object owner, string name) where T : class
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        static void Call(object owner, string method, params object[] args)
+        {
+            MethodInfo m = owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try { m.Invoke(owner, args); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+            Application.DoEvents();
+        }
+
+        static object[] Column(string sql)
+        {
+            return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
+        }
+
+        /// <summary>
+        /// Answers in the user's place: HKMessageBox questions Yes, and the scan screens' modal prompts
+        /// (FrmWMS_MessageBox, FrmWMS_ScanConfirm) OK as soon as their modal loop idles; keeps the texts shown.
+        /// </summary>
+        sealed class ModalDialogs : IDisposable
+        {
+            public readonly List<string> Texts = new List<string>();
+
+            /// <summary>Works a dialog before it is answered (e.g. picks rows), when set.</summary>
+            public Action<Form> Drive;
+
+            public ModalDialogs()
+            {
+                HKMessageBox.Answer = (text, buttons) => { Texts.Add(text); return buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes; };
+                Application.Idle += Answer;
+            }
+
+            void Answer(object sender, EventArgs e)
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None).ToArray())
+                {
+                    Texts.Add(string.Join(" ", dialog.Controls.OfType<Label>().Select(l => l.Text)));
+                    if (Drive != null) Drive(dialog);
+                    dialog.DialogResult = DialogResult.OK;
+                }
+            }
+
+            public void Dispose()
+            {
+                Application.Idle -= Answer;
+                HKMessageBox.Answer = null;
+            }
+        }
+    }
+}

@@ -1,0 +1,216 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using FrmWMS;
+using FrmWMS.MaterialScan;
+using FrmWMSHost;
+using SqlServer;
+using Xunit;
+
+namespace FrmWMS.Tests
+{
+    /// <summary>
+    /// Picking: by location (J11), the virtual-pick query (J12), picking groups (J13), staff task statistics (J14),
+    /// on the demo waves of demo_picking.sql.
+    /// </summary>
+    public class PickingTests
+    {
+        [Fact]
+        public void PicksLocationsFromTheHostAndFromTheTask()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form pick = Screen("WMS_MaterialPick");
+                Pick(Get<GridLookUpEdit>(pick, "gluProjectBillNo"), "BillNo", "PIK-W01");
+                Enter(pick, "txtStorerCode", "PK-01-01");
+                Call(pick, "BtnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { 2m, 0m, 0m }, Column("Select PickQty From Wms_PickTaskPickDetail Where BillNo = 'PIK-W01' Order By Sequence"));
+                Assert.Equal(new object[] { 4m }, Column("Select StorerQty From Wms_Inv_MaterialStorer Where StorerID = 'LPK1'"));
+
+                dialogs.Drive<FrmWMS_MaterialPickTask2>(task => Enter(task, "txtStorerCode", "PK-01-02"));
+                WMS_ProjectTask.CallProjectTask("2", "PIK-W01", "PIK-SS-01", "Sal_Ship", () => { });
+                Assert.Equal(new object[] { 2m, 1m, 1m }, Column("Select PickQty From Wms_PickTaskPickDetail Where BillNo = 'PIK-W01' Order By Sequence"));
+                Assert.Equal(new object[] { 3m, 2m }, Column("Select StorerQty From Wms_Inv_MaterialStorer Where StorerID = 'LPK2' Order By MaterialID"));
+                Assert.Equal(new object[] { 4m, 2 }, Column("Select OutQty, TaskStatus From Wms_PickTaskPerson Where BillNo = 'PIK-W01' And Sequence = '0001'"));
+            }
+        }
+
+        [Fact]
+        public void RefusesALocationNotOnTheWaveAndPickingALocationTwice()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form pick = Screen("WMS_MaterialPick");
+                Pick(Get<GridLookUpEdit>(pick, "gluProjectBillNo"), "BillNo", "PIK-W01");
+                Enter(pick, "txtStorerCode", "CLS-01");
+                Assert.Equal(FrmWMS_GetRes.GetInfo("WMS_MaterialPick27"), dialogs.Last);
+                Enter(pick, "txtStorerCode", "PK-01-01");
+                Enter(pick, "txtStorerCode", "PK-01-01");
+                Assert.Equal(FrmWMS_GetRes.GetInfo("WMS_MaterialPick38"), dialogs.Last);
+                Assert.Equal(new object[] { 0m }, Column("Select Sum(PickQty) From Wms_PickTaskPickDetail Where BillNo = 'PIK-W01'"));
+            }
+        }
+
+        [Fact]
+        public void ShowsPlannedAgainstPickedAndDeletesAVirtualPick()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form query = Screen("WMS_SearchPickDetail");
+                Enter(query, "txtWaveBillNo", "PIK-V01", "TxtWaveBillNo_KeyPress");
+                GridView grid = Get<GridView>(query, "gvDetail");
+                Assert.Equal(new[] { "PK-01-01 TS100-RED 3 2", "PK-01-02 TS100-BLU 2 0" }, Enumerable.Range(0, grid.RowCount)
+                    .Select(i => string.Format("{0} {1} {2:0} {3:0}", grid.GetRowCellValue(i, "StorerCode"), grid.GetRowCellValue(i, "MaterialCode"), grid.GetRowCellValue(i, "PickQty"), grid.GetRowCellValue(i, "ActualQty"))));
+
+                dialogs.Drive<FrmWMS_SearchPickDetailDelete>(delete =>
+                {
+                    DataRowView row = (DataRowView)Get<GridView>(delete, "gvDetail").GetRow(0);
+                    row["Flag"] = 1;
+                    Call(delete, "BtnDeleteOne_Click", null, EventArgs.Empty);
+                });
+                Call(query, "BtnDelete_Click", null, EventArgs.Empty);
+                Console.WriteLine(string.Join("\n", dialogs.Errors)+ string.Join("\n", dialogs.Texts));
+                Assert.Equal(new object[] { 1m, 1m }, Column("Select PickQty From Wms_PickDetailLog Where WaveBillNo = 'PIK-V01' And PickStorerID = 'LPK1' Union All Select PickQty From Wms_PickTaskPickDetail Where BillNo = 'PIK-V01' And Sequence = '0001'"));
+                Assert.Equal(new object[] { 7m }, Column("Select StorerQty From Wms_Inv_MaterialStorer Where StorerID = 'LPK1'"));
+            }
+        }
+
+        [Fact]
+        public void SavesAPickingGroupAndReadsItBack()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form pick = Screen("WMS_MaterialPick");
+                Pick(Get<GridLookUpEdit>(pick, "gluProjectBillNo"), "BillNo", "PIK-W01");
+                var ticked = new List<string>();
+                dialogs.Drive<FrmWMS_SelPersGroup>(group =>
+                {
+                    GridView view = Get<GridView>(group, "gvDetail");
+                    ticked.Add(string.Join(",", Enumerable.Range(0, view.RowCount).Where(i => view.GetRowCellValue(i, "Flag").ToString() == "1").Select(i => view.GetRowCellValue(i, "PersonnelID"))));
+                    view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetRowCellValue(i, "PersonnelID").ToString() == "P021");
+                    Call(group, "WritrFlag");
+                    Call(group, "BtnOK_Click", null, EventArgs.Empty);
+                });
+                Call(pick, "BtnSelPersGroup_Click", null, EventArgs.Empty);
+                Call(pick, "BtnSelPersGroup_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "P002", "P002,P021" }, ticked);
+                Console.WriteLine(string.Join("|", Column("Select * From Wms_PickTaskGrpPersonnel")));
+                Console.WriteLine(string.Join("\n", dialogs.Errors)+ string.Join("\n", dialogs.Texts));
+                Assert.Equal(new object[] { "P002", "P021" }, Column("Select PersonnelID From Wms_PickTaskGrpPersonnel Where BillNo = 'PIK-W01' And GrpPersonnelID = 'P001' Order By PersonnelID"));
+            }
+        }
+
+        #region helpers
+        /// <summary>Shows the screen registered under the module code as the host opens it.</summary>
+        static Form Screen(string moduleCode)
+        {
+            Form form = HostSession.CreateScreen(moduleCode);
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>Picks the lookup row whose field has the value, through its popup.</summary>
+        static void Pick(GridLookUpEdit lookup, string field, string value)
+        {
+            lookup.ShowPopup();
+            var view = lookup.Properties.View;
+            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetRowCellValue(i, field).ToString() == value);
+            lookup.ClosePopup();
+            Application.DoEvents();
+        }
+
+        /// <summary>Types a code into a field and presses Enter.</summary>
+        static void Enter(Form form, string field, string text, string handler = null)
+        {
+            TextEdit edit = Get<TextEdit>(form, field);
+            edit.Text = text;
+            Call(form, handler ?? field + "_KeyPress", edit, new KeyPressEventArgs('\r'));
+        }
+
+        static T Get<T>(object owner, string name) where T : class
+        {
+            for (Type t = owner.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                if (f != null) return (T)f.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        static void Call(object owner, string method, params object[] args)
+        {
+            MethodInfo m = owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            try { m.Invoke(owner, args); }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+            Application.DoEvents();
+        }
+
+        static object[] Column(string sql)
+        {
+            return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().SelectMany(r => r.ItemArray).ToArray();
+        }
+
+        /// <summary>
+        /// Answers the module's modal dialogs when the application is idle in their loop (OK), remembering their
+        /// texts; a driver given for a dialog type works that dialog instead and then closes it. Message boxes of
+        /// the platform are answered Yes/OK.
+        /// </summary>
+        sealed class Dialogs : IDisposable
+        {
+            readonly HashSet<Form> seen = new HashSet<Form>();
+            readonly Dictionary<Type, Action<Form>> drivers = new Dictionary<Type, Action<Form>>();
+            public readonly List<string> Texts = new List<string>();
+            /// <summary>What the drivers threw.</summary>
+            public readonly List<Exception> Errors = new List<Exception>();
+
+            public Dialogs()
+            {
+                CommonCls.HKMessageBox.Shown.Clear();
+                CommonCls.HKMessageBox.Answer = (text, buttons) => buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
+                Application.Idle += OnIdle;
+            }
+
+            void OnIdle(object sender, EventArgs e)
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
+                if (dialog == null) return;
+                seen.Add(dialog);
+                Action<Form> drive;
+                if (drivers.TryGetValue(dialog.GetType(), out drive))
+                {
+                    try { drive(dialog); }
+                    catch (Exception ex) { Errors.Add(ex); }
+                    dialog.Close();
+                    return;
+                }
+                Texts.Add(string.Join(" ", Controls(dialog).OfType<Label>().Select(l => l.Text).Where(t => t != "")));
+                dialog.DialogResult = DialogResult.OK;
+            }
+
+            /// <summary>The text of the last dialog answered.</summary>
+            public string Last { get { return Texts.LastOrDefault(); } }
+
+            public void Drive<T>(Action<T> drive) where T : Form { drivers[typeof(T)] = f => drive((T)f); }
+
+            static IEnumerable<Control> Controls(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))); }
+
+            public void Dispose()
+            {
+                Application.Idle -= OnIdle;
+                CommonCls.HKMessageBox.Answer = null;
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            }
+        }
+        #endregion
+    }
+}
