@@ -1188,6 +1188,18 @@ Create Table Sys_User (
 )
 GO
 
+-- Client versions (FrmWMS_Update through WMS_Update's operations): Side 'Server' rows are the builds the
+-- application server publishes, Side 'Local' rows the versions this client recorded; the newest counts.
+Create Table Sys_WMSVersion (
+    Side          varchar(10),
+    VersionType   varchar(20),
+    VersionNo     varchar(20),
+    BuildOperaror nvarchar(50),
+    BuildMachine  nvarchar(50),
+    VersionDate   datetime
+)
+GO
+
 -- ERP source bills as the ERP hands them to the WMS (headers and size rows), read by the task-creation operations.
 Create Table SD_WMS_SourceBill (
     CompanyID    varchar(20),

@@ -1461,7 +1461,7 @@ namespace FrmWMS.MaterialScan
             else
             {
                 //复核往来单位最后一个储位的单据时必须输入纸箱号
-                if (!CheckSourceBillNoStatus(SourceBillNo, SourceBillTypeID))
+                if (PickSowingStorerType == "1" ? !CheckSourceBillNoStatus(SowingVendCustID, SowingIDToVendCust) : !CheckSourceBillNoStatus(SourceBillNo, SourceBillTypeID))
                 {
                     return;
                 }

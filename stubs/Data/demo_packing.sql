@@ -42,7 +42,7 @@ Union All Select '01', 'PK-OUT-01', '0003', '5', 'P001', 'PK-SS-01', 'Sal_Ship',
 Union All Select '01', 'PK-OUT-01', '0004', '5', 'P001', 'PK-SS-02', 'Sal_Ship', 0, 0, 0, 0, Null
 Union All Select '01', 'PK-OUT-02', '0001', '2', 'P001', 'PK-SS-03', 'Sal_Ship', 0, 0, 2, 0, Null
 Union All Select '01', 'PK-OUT-02', '0002', '3', 'P002', '', '', 2, 0, 2, 1, GetDate()
-Union All Select '01', 'PK-OUT-02', '0003', '5', 'P001', 'PK-SS-03', 'Sal_Ship', 0, 0, 0, 0, Null
+Union All Select '01', 'PK-OUT-02', '0003', '5', 'P001', '', '', 0, 0, 0, 0, Null
 Insert Into Wms_PickTaskPickDetail (CompanyID, BillNo, Sequence, SourceBillNo, SourceBillTypeID, MaterialID, MaterialCode, MaterialShortName, SizeID, UnitID,
     Qty, PickQty, NoConfirmQty, SowingQty, ExpStorerID, ExpStorerCode, SowingStorerID, SowingNo, VendCustID, OutStatus, PersonnelID)
 Select '01', 'PK-OUT-01', '0001', 'PK-SS-01', 'Sal_Ship', 'M001', 'TS100-RED', 'TS100 red', 'Z2', 'PCS', 2, 2, 0, 2, 'L001', 'A-01-01', 'L012', 'SOW-01', 'WC01', '0', 'P001'

@@ -89,7 +89,12 @@ Insert Into Wms_Inv_StorerMoveLogDetail (MoveLogID, DetailID, MaterialID, SizeID
                 DataView rows = (DataView)Get<DevExpress.XtraGrid.GridControl>(log, "gridControl1").DataSource;
                 Assert.Equal(new[] { "AJ A-01-01 串码调整 TS100-RED S -2" }, rows.Cast<DataRowView>()
                     .Select(r => r["oldStorerCode"] + " " + r["StorerCode"] + " " + r["CNStateName"] + " " + r["MaterialCode"] + " " + r["SizeName"] + " " + ((decimal)r["Qty"]).ToString("0")));
-                // Excel: the save dialog is answered with its proposed name; the screen tells where it wrote.
+                // Excel: Save in the file dialog as an Excel 2007 file with its proposed name; the screen tells where it wrote.
+                dialogs.Drive = dialog =>
+                {
+                    foreach (ComboBox type in All(dialog).OfType<ComboBox>().Where(c => c.Items.Count > 1 && c.Items[1].ToString().StartsWith("Excel 2007"))) type.SelectedIndex = 1;
+                    foreach (Button save in All(dialog).OfType<Button>().Where(b => b.Text.Replace("&", "") == "Save")) save.PerformClick();
+                };
                 Call(log, "BtnExcel_ItemClick", null, null);
                 string file = dialogs.Texts.Last().Substring(FacPUB.Resource.GetInfo("BillInfo35").Length);
                 Assert.True(System.IO.File.Exists(file), dialogs.Texts.Last());
@@ -103,6 +108,11 @@ Insert Into Wms_Inv_StorerMoveLogDetail (MoveLogID, DetailID, MaterialID, SizeID
             return Column(@"Select os.StorerCode + ' ' + ns.StorerCode + ' ' + s.CNStateName + ' ' + Cast(Cast(d.Qty As int) As varchar(10)) From Wms_Inv_StorerMoveLogMaster m
 Inner Join Wms_Inv_StorerMoveLogDetail d On d.MoveLogID = m.MoveLogID Inner Join Wms_Bas_Storer os On os.StorerID = m.OldStorerID Inner Join Wms_Bas_Storer ns On ns.StorerID = m.NewStorerID
 Inner Join Sys_State s On s.StateFixFlag = 'WMS_StorerMoveType' And s.StateType = Cast(m.MoveType As varchar(10)) Order By m.MoveLogID");
+        }
+
+        static IEnumerable<Control> All(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         }
 
         /// <summary>Picks the lookup row whose field has the value, through its popup.</summary>
@@ -169,6 +179,7 @@ Inner Join Sys_State s On s.StateFixFlag = 'WMS_StorerMoveType' And s.StateType 
                 {
                     Texts.Add(string.Join(" ", dialog.Controls.OfType<Label>().Select(l => l.Text)));
                     if (Drive != null) Drive(dialog);
+                    if (dialog.DialogResult != DialogResult.None || !dialog.Visible) continue;
                     dialog.DialogResult = DialogResult.OK;
                 }
             }

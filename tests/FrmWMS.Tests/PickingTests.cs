@@ -74,10 +74,10 @@ namespace FrmWMS.Tests
                 {
                     DataRowView row = (DataRowView)Get<GridView>(delete, "gvDetail").GetRow(0);
                     row["Flag"] = 1;
+                    row.EndEdit();
                     Call(delete, "BtnDeleteOne_Click", null, EventArgs.Empty);
                 });
                 Call(query, "BtnDelete_Click", null, EventArgs.Empty);
-                Console.WriteLine(string.Join("\n", dialogs.Errors)+ string.Join("\n", dialogs.Texts));
                 Assert.Equal(new object[] { 1m, 1m }, Column("Select PickQty From Wms_PickDetailLog Where WaveBillNo = 'PIK-V01' And PickStorerID = 'LPK1' Union All Select PickQty From Wms_PickTaskPickDetail Where BillNo = 'PIK-V01' And Sequence = '0001'"));
                 Assert.Equal(new object[] { 7m }, Column("Select StorerQty From Wms_Inv_MaterialStorer Where StorerID = 'LPK1'"));
             }
@@ -96,6 +96,7 @@ namespace FrmWMS.Tests
                 {
                     GridView view = Get<GridView>(group, "gvDetail");
                     ticked.Add(string.Join(",", Enumerable.Range(0, view.RowCount).Where(i => view.GetRowCellValue(i, "Flag").ToString() == "1").Select(i => view.GetRowCellValue(i, "PersonnelID"))));
+                    if (ticked.Count > 1) return;
                     view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetRowCellValue(i, "PersonnelID").ToString() == "P021");
                     Call(group, "WritrFlag");
                     Call(group, "BtnOK_Click", null, EventArgs.Empty);
@@ -103,8 +104,6 @@ namespace FrmWMS.Tests
                 Call(pick, "BtnSelPersGroup_Click", null, EventArgs.Empty);
                 Call(pick, "BtnSelPersGroup_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "P002", "P002,P021" }, ticked);
-                Console.WriteLine(string.Join("|", Column("Select * From Wms_PickTaskGrpPersonnel")));
-                Console.WriteLine(string.Join("\n", dialogs.Errors)+ string.Join("\n", dialogs.Texts));
                 Assert.Equal(new object[] { "P002", "P021" }, Column("Select PersonnelID From Wms_PickTaskGrpPersonnel Where BillNo = 'PIK-W01' And GrpPersonnelID = 'P001' Order By PersonnelID"));
             }
         }
