@@ -242,6 +242,31 @@ Create Table SD_Inv_OrderQtySize (
 )
 GO
 
+-- The ERP's P&L (profit and loss) bills that a WMS size adjustment bill makes (WMS_CreatePLBillWCF).
+Create Table SD_Inv_ProfitLossMaster (
+    CompanyID        varchar(20),
+    BillNo           varchar(40),
+    BillDate         datetime,
+    BillStatus       int,
+    BillTypeID       varchar(40),
+    StockID          varchar(20),
+    SourceBillNo     varchar(40),
+    SourceBillTypeID varchar(40),
+    ManualBillNo     varchar(40),
+    Operator         varchar(20)
+)
+GO
+
+Create Table SD_Inv_ProfitLossDetail (
+    CompanyID  varchar(20),
+    BillNo     varchar(40),
+    Sequence   int,
+    MaterialID varchar(20),
+    SizeID     varchar(20),
+    Qty        numeric(24,6)
+)
+GO
+
 Create Table SD_Inv_QTOutReqMaster (
     CompanyID varchar(20),
     BillNo    varchar(40),
@@ -424,7 +449,8 @@ Create Table Wms_Bas_Passway (
     CompanyID   varchar(20),
     PasswayID   varchar(20),
     PasswayName nvarchar(50),
-    PasswayCode varchar(20)
+    PasswayCode varchar(20),
+    StockID     varchar(20)
 )
 GO
 
@@ -487,27 +513,48 @@ Create Table Wms_Inv_SizeAdjustDetail (
     CompanyID         varchar(20),
     BillNo            varchar(40),
     Sequence          varchar(10),
+    StorerID          varchar(20),
+    StorerCode        varchar(20),
     LossQty           numeric(24,6),
     MaterialCode      varchar(30),
     MaterialID        varchar(20),
     MaterialShortName nvarchar(100),
     ProfitQty         numeric(24,6),
+    SumProfitLoss     numeric(24,6),
     Remark            nvarchar(200),
-    UnitID            varchar(20)
+    UnitID            varchar(20),
+    UnitName          nvarchar(20)
 )
 GO
 
+-- Location stock size adjustment bill (FrmWMS_StorerInvSizeAdjust): OSStockID the WMS warehouse of the
+-- locations, StockID the ERP warehouse of the P&L bill; AdjustStatus 0 open, 1 audited (location stock
+-- adjusted), 2 P&L bill made, 3 location stock updated after the P&L bill.
 Create Table Wms_Inv_SizeAdjustMaster (
-    CompanyID    varchar(20),
-    BillNo       varchar(40),
-    AdjustStatus int,
-    AdjustType   varchar(10),
-    BillStatus   int,
-    BillTypeID   varchar(40),
-    CheckDate    datetime,
-    ManualBillNo varchar(40),
-    Operator     varchar(20),
-    StockID      varchar(20)
+    CompanyID        varchar(20),
+    BillNo           varchar(40),
+    BillDate         datetime,
+    AdjustStatus     int,
+    AdjustStatusName nvarchar(20),
+    AdjustType       varchar(10),
+    BillStatus       int,
+    BillStatusName   nvarchar(20),
+    BillTypeID       varchar(40),
+    Checker          varchar(20),
+    CheckerName      nvarchar(50),
+    CheckDate        datetime,
+    ManualBillNo     varchar(40),
+    Operator         varchar(20),
+    OperatorName     nvarchar(50),
+    ModifyDTM        datetime,
+    OSStockID        varchar(20),
+    OSStockCode      varchar(20),
+    OSStockName      nvarchar(50),
+    StockID          varchar(20),
+    StockCode        varchar(20),
+    StockName        nvarchar(50),
+    Qty              numeric(24,6),
+    Remark           nvarchar(250)
 )
 GO
 
@@ -516,6 +563,7 @@ Create Table Wms_Inv_SizeAdjustSize (
     BillNo     varchar(40),
     Sequence   varchar(10),
     SizeID     varchar(20),
+    SizeCode   varchar(20),
     MaterialID varchar(20),
     Qty        numeric(24,6)
 )
@@ -1170,15 +1218,6 @@ Create Table Sys_ParameterDetail (
     CompanyID    varchar(20),
     SysParaCode  varchar(20),
     SysParaValue varchar(200)
-)
-GO
-
-Create Table Sys_State (
-    StateFixFlag varchar(40),
-    StateType    varchar(10),
-    StateId      int,
-    CNStateName  nvarchar(50),
-    ENStateName  nvarchar(50)
 )
 GO
 

@@ -89,6 +89,7 @@ namespace FrmWMS.MaterialScan
         protected override void Form_Load(object sender, System.EventArgs e)
         {
             base.Form_Load(sender, e);
+            BillmoduleCode = "WMS_PrintStorerCode";
             BtnAdd.Visibility = BarItemVisibility.Never;
             BtnRefresh.Visibility = BarItemVisibility.Always;
             BtnPrint.Visibility = BarItemVisibility.Always;

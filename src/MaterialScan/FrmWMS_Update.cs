@@ -26,6 +26,7 @@ namespace FrmWMS.MaterialScan
         private readonly string connString = SysParam.ConnectionString;
         WMS_Update wmsUpdate = null;
         string saveFilePath = string.Empty;
+        string updateDownloadPath = Path.Combine(Path.GetTempPath(), "UpdateDownload");
 
         #region 声明变量
         string versionType = string.Empty;
@@ -67,10 +68,10 @@ namespace FrmWMS.MaterialScan
             if (!string.IsNullOrEmpty(downLoadType) && downLoadType == "1")
             {
                 //文件下载
-                DownloadFtp("C:\\UpdateDownload", downLoadFilePath, ftpUserName, ftpPassword);
+                DownloadFtp(updateDownloadPath, downLoadFilePath, ftpUserName, ftpPassword);
 
                 //目录文件
-                string[] directoryContent = System.IO.Directory.GetFiles("C:\\UpdateDownload");
+                string[] directoryContent = System.IO.Directory.GetFiles(updateDownloadPath);
                 if (directoryContent.Length > 0)
                 {
                     bool isFileInUseInternally = false;
@@ -95,10 +96,10 @@ namespace FrmWMS.MaterialScan
                             labUpdateStatus.Text = "开始更新文件...";
 
                             //升级文件到 程序启动目录(更新文件)
-                            CopyFiles("C:\\UpdateDownload", Application.StartupPath);
+                            CopyFiles(updateDownloadPath, Application.StartupPath);
 
                             //删除升级文件
-                            System.IO.Directory.Delete("C:\\UpdateDownload", true);
+                            System.IO.Directory.Delete(updateDownloadPath, true);
 
                             labUpdateStatus.Text = "开始更新本地版本数据库...";
 
@@ -129,7 +130,7 @@ namespace FrmWMS.MaterialScan
                             SetValue(dataSet);
 
                             //更新xml配置文件路径参数
-                            UpdateConfigXml(xmlFilePath, "C:\\UpdateDownload", Application.StartupPath, versionType, versionNo, buildOperaror, buildMachine);
+                            UpdateConfigXml(xmlFilePath, updateDownloadPath, Application.StartupPath, versionType, versionNo, buildOperaror, buildMachine);
 
                             //独立父线程 询问是否需要结束进程进行手动升级
                             if (HKMessageBox.Show(FrmWMS_GetRes.GetInfo("ManualUpdate"), FrmWMS_GetRes.GetInfo("Prompt"), MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk)
@@ -572,7 +573,7 @@ namespace FrmWMS.MaterialScan
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message);
+                HKMessageBox.Show(ex.Message);
                 return null;
             }
         }
@@ -658,7 +659,7 @@ namespace FrmWMS.MaterialScan
             {
                 foreach (string folderName in directories)
                 {
-                    CopyFiles(folderName, varToDirectory + folderName.Substring(folderName.LastIndexOf("\\")));
+                    CopyFiles(folderName, Path.Combine(varToDirectory, Path.GetFileName(folderName)));
                 }
             }
 
@@ -669,7 +670,7 @@ namespace FrmWMS.MaterialScan
             {
                 foreach (string fileName in fileNames)  //遍历所有的文件
                 {
-                    File.Copy(fileName, varToDirectory + fileName.Substring(fileName.LastIndexOf("\\")), true);//复制文件
+                    File.Copy(fileName, Path.Combine(varToDirectory, Path.GetFileName(fileName)), true);//复制文件
                 }
             }
         }

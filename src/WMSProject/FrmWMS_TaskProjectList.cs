@@ -209,6 +209,11 @@ namespace FrmWMS.WMSProject
             BtnDelInPerson.Click += new EventHandler(this.BtnDelInPerson_Click);
             BtnSearchSowing.Click += new EventHandler(this.BtnSearchSowing_Click);
             BtnDoRecheck.Click += new EventHandler(BtnDoRecheck_Click);
+            //更换复核人:复核人员的人员编码栏位弹出可选人员,确定后更换
+            repositoryItemPopupContainerEdit1.PopupControl = popupCControl;
+            BtnSelectOK.Click += new EventHandler(BtnSelectOK_Click);
+            BtnSelectCancel.Click += new EventHandler(BtnSelectCancel_Click);
+            gvSelect.DoubleClick += new EventHandler(gvSelect_DoubleClick);
 
             lueCreateBoxType.EditValueChanged += lueCreateBoxType_EditValueChanged;
             lblVendCust.Text = FrmWMS_GetRes.GetInfo("outconfirmInVendCust");
@@ -1008,6 +1013,7 @@ DELETE FROM dbo.Wms_Inv_RecheckStorerDetail WHERE CompanyID = '{0}' AND BillNo =
                 dvPersonnelInfo.RowFilter = " TaskType = '5' ";
 
                 this.grdRecheckPerson.DataSource = dvPersonnelInfo;
+                if (gvRecheckPerson.Columns["PersonnelCode"] != null) gvRecheckPerson.Columns["PersonnelCode"].ColumnEdit = repositoryItemPopupContainerEdit1;
                 objBill.DetailSetBinding(MC_DETAIL_1, this);
             }
             else if (this.subTab.SelectedTabPage.Equals(detailPage8))

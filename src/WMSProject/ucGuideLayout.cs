@@ -49,11 +49,11 @@ namespace FrmWMS.WMSProject
             }
         }
 
-        /// <summary>Sets IsSelect of every row of a table (null: nothing) from its old value.</summary>
+        /// <summary>Sets IsSelect of every row of a table (null: nothing) from its old value (empty: 0).</summary>
         public static void SetSelect(System.Data.DataTable table, System.Func<int, int> value)
         {
             if (table == null) return;
-            foreach (System.Data.DataRow dr in table.Rows) dr["IsSelect"] = value(System.Convert.ToInt32(dr["IsSelect"]));
+            foreach (System.Data.DataRow dr in table.Rows) dr["IsSelect"] = value(dr["IsSelect"] is System.DBNull ? 0 : System.Convert.ToInt32(dr["IsSelect"]));
         }
 
         /// <summary>True when a row of the table is ticked; otherwise shows the message.</summary>

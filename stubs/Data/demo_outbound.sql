@@ -4,11 +4,8 @@
 -- JN200 black M); Alex Worker (P001) has the handover (type 6) and truck-loading (type 7) tasks. Wave
 -- OB-OUT-02 (OB-SS-03) holds the box OB-BOX-04 of another wave. Couriers EX01 Swift Express (the
 -- shipments' courier) and EX02 Metro Courier (vendors of property 4); nothing is bound to a courier yet.
--- The single-table module WMS_OutTranBoxBillNo (waves allowed for box handover) is registered here, with
--- OB-OUT-02 allowed.
+-- OB-OUT-02 is allowed for box handover (single-table module WMS_OutTranBoxBillNo).
 
-Insert Into Sys_BillModule (ModuleCode, MasterModuleCode, TableKind, TableName, KeyFields, BillNoField, BillTitle, LogicName, SortNo)
-Values ('WMS_OutTranBoxBillNo', '', 'Master', 'Wms_MaterialOutTranBoxBillNo', 'CompanyID,WaveBillNo', 'WaveBillNo', 'Waves for box handover', '', 0)
 Insert Into Wms_MaterialOutTranBoxBillNo (CompanyID, WaveBillNo, AllowUsed, ModifyDTM) Values ('01', 'OB-OUT-02', 1, GetDate())
 GO
 

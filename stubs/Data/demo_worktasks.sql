@@ -1,7 +1,7 @@
 -- Demo data of the work-task area (wave bills and the task-creation wizard), run after demo.sql.
 -- ERP source bills the wizard builds tasks from: headers and size rows as the ERP hands them to the WMS
 -- (SD_WMS_SourceBill / SD_WMS_SourceBillDetail, read by the WMS_Project* operations; the SD_*Master
--- rows carry the bills' WmsStatus that a posted task sets), a count bill, a count warehouse (S03) whose
+-- rows carry the bills' WmsStatus that a posted task sets), free sowing locations of S01, a count bill, a count warehouse (S03) whose
 -- stock lies on storage locations (StorerKind 2) only, and the customers and vendors of the bills.
 
 Insert Into Bas_InterCompany (VendCustID, CompanyID, ShortName, VendCustCode, VendCustName, AllowUsed, VendCustType, Address)
@@ -17,18 +17,22 @@ Select '01', 'P031', 'P031', 'Chris Counter', 'S03' Union All Select '01', 'P032
 GO
 Insert Into Wms_Bas_SubArea (CompanyID, SubAreaID, SubAreaCode, SubAreaName, StockID, AllowPick)
 Values ('01', 'A31', 'D', 'Area D (storage)', 'S03', 1)
+Insert Into Wms_Bas_Passway (CompanyID, PasswayID, PasswayCode, PasswayName, StockID) Values ('01', 'PW31', 'P31', 'Passage 31', 'S03')
 GO
 Insert Into Wms_Bas_Storer (CompanyID, StorerID, StockID, StorerCode, StorerName, StorerKind, ExtentCode, AllowUsed, IsFrozen,
     ParentStorerID, SubAreaID, PassagewayID, StorerDirec, PrintCount, PrintStatus, CardID, KindID, ModelID, SeasonID)
-Select '01', 'L301', 'S03', 'D-01-01', 'Storage D-01-01', '2', '0', 1, 0, '', 'A31', 'PW3', 'L', 0, 0, '', '', '', ''
-Union All Select '01', 'L302', 'S03', 'D-01-02', 'Storage D-01-02', '2', '0', 1, 0, '', 'A31', 'PW3', 'R', 0, 0, '', '', '', ''
-Union All Select '01', 'L303', 'S03', 'D-01-03', 'Storage D-01-03', '2', '0', 1, 0, '', 'A31', 'PW3', 'R', 0, 0, '', '', '', ''
+Select '01', 'L301', 'S03', 'D-01-01', 'Storage D-01-01', '2', '0', 1, 0, '', 'A31', 'PW31', 'L', 0, 0, '', '', '', ''
+Union All Select '01', 'L302', 'S03', 'D-01-02', 'Storage D-01-02', '2', '0', 1, 0, '', 'A31', 'PW31', 'R', 0, 0, '', '', '', ''
+Union All Select '01', 'L303', 'S03', 'D-01-03', 'Storage D-01-03', '2', '0', 1, 0, '', 'A31', 'PW31', 'R', 0, 0, '', '', '', ''
+-- free sowing locations of S01 for the wizard's outbound tasks (SOW-01/02 are held by open demo waves)
+Union All Select '01', 'L016', 'S01', 'SOW-03', 'Sowing 3', '3', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
+Union All Select '01', 'L017', 'S01', 'SOW-04', 'Sowing 4', '3', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
 GO
 Insert Into Wms_Inv_MaterialStorer (CompanyID, StockID, StorerID, MaterialID, SizeID, Sequence, StorerQty)
 Select '01', 'S03', 'L301', 'M001', 'Z1', 0, 4 Union All Select '01', 'S03', 'L302', 'M003', 'Z3', 0, 6
 GO
 -- Inbound bills into S01: two purchase receipts, a sales return, a transfer in; outbound from S01:
--- two shipments, two move requests to S02 and a purchase return.
+-- three shipments, two move requests to S02 and a purchase return.
 Insert Into SD_WMS_SourceBill (CompanyID, BillTypeID, BillNo, ManualBillNo, BillDate, CheckDate, StockID, InStockID, VendCustID)
 Select '01', 'Pur_Receipt', 'PR-W001', 'PO-1001', GetDate(), Null, 'S01', 'S01', 'WV01'
 Union All Select '01', 'Pur_Receipt', 'PR-W002', 'PO-1002', GetDate(), Null, 'S01', 'S01', 'WV01'
@@ -36,6 +40,7 @@ Union All Select '01', 'Sal_Reject', 'SR-W001', 'RT-2001', GetDate(), Null, 'S01
 Union All Select '01', 'Inv_MovOut', 'MO-W001', 'TR-3001', GetDate(), Null, 'S01', 'S01', ''
 Union All Select '01', 'Sal_Ship', 'SS-W001', 'SO-4001', GetDate(), Null, 'S01', '', 'WC01'
 Union All Select '01', 'Sal_Ship', 'SS-W002', 'SO-4002', GetDate(), Null, 'S01', '', 'WC02'
+Union All Select '01', 'Sal_Ship', 'SS-W003', 'SO-4003', GetDate(), Null, 'S01', '', 'WC02'
 Union All Select '01', 'Inv_MovReq', 'MR-W001', 'MQ-5001', GetDate(), Null, 'S01', 'S02', ''
 Union All Select '01', 'Inv_MovReq', 'MR-W002', 'MQ-5002', GetDate(), Null, 'S01', 'S02', ''
 Union All Select '01', 'Pur_Reject', 'PJ-W001', 'RV-6001', GetDate(), Null, 'S01', '', 'WV01'
@@ -51,6 +56,7 @@ Union All Select '01', 'Inv_MovOut', 'MO-W001', '0001', 'M003', 'Z3', 3
 Union All Select '01', 'Sal_Ship', 'SS-W001', '0001', 'M001', 'Z1', 3
 Union All Select '01', 'Sal_Ship', 'SS-W001', '0002', 'M002', 'Z2', 2
 Union All Select '01', 'Sal_Ship', 'SS-W002', '0001', 'M003', 'Z3', 4
+Union All Select '01', 'Sal_Ship', 'SS-W003', '0001', 'M002', 'Z2', 6
 Union All Select '01', 'Inv_MovReq', 'MR-W001', '0001', 'M001', 'Z2', 2
 Union All Select '01', 'Inv_MovReq', 'MR-W002', '0001', 'M003', 'Z2', 3
 Union All Select '01', 'Pur_Reject', 'PJ-W001', '0001', 'M002', 'Z2', 1
@@ -63,7 +69,22 @@ Insert Into SD_Inv_MoveReqMaster (CompanyID, BillNo, BillStatus, BillTypeID, Wms
 Select '01', 'MR-W001', 1, 'Inv_MovReq', 0 Union All Select '01', 'MR-W002', 1, 'Inv_MovReq', 0
 Insert Into SD_Sal_ShipMaster (CompanyID, BillNo, BillStatus, BillTypeID, WmsStatus, BillDate, StockID, ExchangeObject, ObjectValue, ObjectCode)
 Select '01', 'SS-W001', 1, 'Sal_Ship', 0, GetDate(), 'S01', 'North Shop', 'WC01', 'C001'
-Union All Select '01', 'SS-W002', 1, 'Sal_Ship', 0, GetDate(), 'S01', 'South Shop', 'WC02', 'C002'
+Union All Select '01', 'SS-W002', 1, 'Sal_Ship', 2, GetDate(), 'S01', 'South Shop', 'WC02', 'C002'
+Union All Select '01', 'SS-W003', 1, 'Sal_Ship', 0, GetDate(), 'S01', 'South Shop', 'WC02', 'C002'
 Insert Into SD_Inv_CheckMaster (CompanyID, BillNo, BillStatus, IsNeedSecendCheck, SourceBillNo) Values ('01', 'CK-W001', 1, 0, 'CP-W001')
 Insert Into SD_Inv_CheckProjectMaster (CompanyID, BillNo, CheckBound, CheckMaterialPropertyEN) Values ('01', 'CP-W001', 0, '')
+GO
+-- A wave not yet started (for the wave bill page: change its rechecker, delete it): outbound of SS-W002,
+-- picked by P002 from B-01-01, rechecked by P001.
+Insert Into Wms_PickTaskMaster (CompanyID, BillNo, BillDate, BillStatus, BillTypeID, CheckType, Classify, CreateBoxType, InRule, ModifyDTM,
+    Operator, PickType, ProjectDate, ProjectStatus, ProjectType, Remark, SowingType, StockID)
+Values ('01', 'WT-OUT-01', GetDate(), 0, '', '0', '0', '0', '0', GetDate(), 'admin', '0', GetDate(), 0, '2', 'Demo outbound wave', '0', 'S01')
+Insert Into Wms_PickTaskContainBillList (CompanyID, BillNo, Sequence, Direction, ExchangeObject, ManualBillNo, ObjectCode, ObjectValue, SourceBillNo, SourceBillTypeID, SyncStatus)
+Values ('01', 'WT-OUT-01', '0001', 1, 'South Shop', 'SO-4002', 'C002', 'WC02', 'SS-W002', 'Sal_Ship', 1)
+Insert Into Wms_PickTaskPerson (CompanyID, BillNo, Sequence, TaskType, PersonnelID, SourceBillNo, SourceBillTypeID, TaskStatus, InQty, OutQty, SyncStatus)
+Select '01', 'WT-OUT-01', '0001', '2', 'P002', 'SS-W002', 'Sal_Ship', 0, 0, 0, 0
+Union All Select '01', 'WT-OUT-01', '0002', '5', 'P001', 'SS-W002', 'Sal_Ship', 0, 0, 0, 0
+Insert Into Wms_PickTaskPickDetail (CompanyID, BillNo, Sequence, SourceBillNo, SourceBillTypeID, MaterialID, MaterialCode, MaterialShortName, SizeID, UnitID,
+    Qty, PickQty, NoConfirmQty, SowingQty, ExpStorerID, ExpStorerCode, SowingStorerID, SowingNo, VendCustID, OutStatus, PersonnelID)
+Values ('01', 'WT-OUT-01', '0001', 'SS-W002', 'Sal_Ship', 'M003', 'JN200-BLK', 'JN200 black', 'Z3', 'PCS', 4, 0, 0, 0, 'L004', 'B-01-01', '', '', 'WC02', '0', 'P002')
 GO

@@ -384,7 +384,8 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A lookup: the value is the ValueMember of a row of Properties.DataSource, the text its DisplayMember.
-    /// Typed text is looked up (display or value, ignoring case) on Enter or on leaving.</summary>
+    /// Typed text is looked up (display or value, ignoring case) on Enter or on leaving; with TextEditStyle set to
+    /// Standard, text in no row is kept as the value (free text).</summary>
     public class LookUpEditBase : PopupBaseEdit
     {
         protected GridControl PopupGrid;
@@ -392,12 +393,12 @@ namespace DevExpress.XtraEditors
         internal RepositoryItemLookUpEditBase LookUpProperties { get { return (RepositoryItemLookUpEditBase)Item; } }
 
         protected override void OnBoxTextChanged() { }
-        public override string Text { get { return Item.GetDisplayText(EditValue); } set { EditValue = FindValue(value); } }
+        public override string Text { get { return Item.GetDisplayText(EditValue); } set { EditValue = FindValue(value) ?? (LookUpProperties.FreeText ? value : null); } }
 
         protected override void CommitText()
         {
             if (Box.ReadOnly || Box.Text == Item.GetDisplayText(EditValue)) return;
-            object v = FindValue(Box.Text);
+            object v = FindValue(Box.Text) ?? (LookUpProperties.FreeText ? Box.Text : null);
             if (v != null || Box.Text.Length == 0) EditValue = v;
             ShowValue();
         }
@@ -725,6 +726,7 @@ namespace DevExpress.XtraEditors
     {
         private readonly SplitContainer split = new SplitContainer { Dock = DockStyle.Fill, Orientation = Orientation.Vertical };
         private SplitPanelVisibility panelVisibility;
+        private int wantedPosition = -1;
 
         public SplitContainerControl()
         {
@@ -733,6 +735,7 @@ namespace DevExpress.XtraEditors
             split.Panel1.Controls.Add(Panel1);
             split.Panel2.Controls.Add(Panel2);
             Controls.Add(split);
+            split.SizeChanged += (s, e) => ApplyPosition();
             Appearance.Changed += (s, e) => Appearance.ApplyTo(this);
         }
 
@@ -741,10 +744,20 @@ namespace DevExpress.XtraEditors
         public SplitGroupPanel Panel2 { get; }
         public bool Horizontal { get { return split.Orientation == Orientation.Vertical; } set { split.Orientation = value ? Orientation.Vertical : Orientation.Horizontal; } }
 
+        /// <summary>A position that does not fit yet (the control is still small, e.g. on a hidden tab page) is kept
+        /// and applied once the control is large enough.</summary>
         public int SplitterPosition
         {
-            get { return split.SplitterDistance; }
-            set { try { split.SplitterDistance = value; } catch (ArgumentException) { } }
+            get { return wantedPosition >= 0 ? wantedPosition : split.SplitterDistance; }
+            set { wantedPosition = value; ApplyPosition(); }
+        }
+
+        private void ApplyPosition()
+        {
+            int room = (Horizontal ? split.Width : split.Height) - split.Panel2MinSize - split.SplitterWidth;
+            if (wantedPosition < 0 || wantedPosition < split.Panel1MinSize || wantedPosition > room) return;
+            split.SplitterDistance = wantedPosition;
+            wantedPosition = -1;
         }
 
         public SplitPanelVisibility PanelVisibility

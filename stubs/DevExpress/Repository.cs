@@ -76,7 +76,9 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemButtonEdit() { Buttons.Changed += (s, e) => OnChanged(); }
         public event ButtonPressedEventHandler ButtonClick;
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
-        public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; OnChanged(); } }
+        public TextEditStyles TextEditStyle { get { return textEditStyle; } set { textEditStyle = value; FreeText = value == TextEditStyles.Standard; OnChanged(); } }
+        /// <summary>Standard set by the screen: a lookup keeps typed text that is in no row as its value.</summary>
+        internal bool FreeText { get; private set; }
         internal void RaiseButtonClick(object sender, EditorButton button) { ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(button)); }
     }
 

@@ -1,6 +1,6 @@
--- Stand-in for the ERP platform's own tables (T-SQL, run after db/schema.sql and db/procedures.sql):
+-- Stand-in for the ERP platform's own tables (T-SQL, run first, before db/schema.sql and db/procedures.sql):
 -- the module registry, language texts, user rights, data modules (named lookup queries), bill modules,
--- numbering and user preferences. Read by the stand-ins in stubs/Platform and stubs/AppServer.
+-- numbering, user preferences and system states. Read by the stand-ins in stubs/Platform and stubs/AppServer.
 
 -- Module registry loaded into CommonCls.FrmPublic.objModule: code -> caption, class, constructor argument.
 Create Table Sys_Module (
@@ -151,6 +151,7 @@ Union All Select 'WMS_MaterialOutTran', '', 'Master', 'Wms_MaterialOutTranMaster
 Union All Select 'WMS_MaterialOutTranDetail', 'WMS_MaterialOutTran', 'Detail', 'Wms_MaterialOutTranDetail', 'CompanyID,LogID,Seq', '', '', '', 1
 Union All Select 'WMS_LoadCarTran', '', 'Master', 'Wms_MaterialLoadCardTranMaster', 'CompanyID,LogID', 'LogID', 'Truck loading handover', 'WMS_LoadCarTran', 0
 Union All Select 'WMS_LoadCarTranDetail', 'WMS_LoadCarTran', 'Detail', 'Wms_MaterialLoadCardTranDetail', 'CompanyID,LogID,Seq', '', '', '', 1
+Union All Select 'WMS_OutTranBoxBillNo', '', 'Master', 'Wms_MaterialOutTranBoxBillNo', 'CompanyID,WaveBillNo', 'WaveBillNo', 'Waves for box handover', '', 0
 GO
 
 -- Data modules: the codes the module passes to LookUpData/BaseData/HKEMLookUpData/SetLookUpEdit and the
@@ -189,4 +190,51 @@ Union All Select 'PersonnelCode', 'CN', '人员编码' Union All Select 'Personn
 Union All Select 'SubAreaCode', 'CN', '区域编码' Union All Select 'SubAreaName', 'CN', '区域名称'
 Union All Select 'VendCustCode', 'CN', '编码' Union All Select 'ShortName', 'CN', '简称'
 Union All Select 'BillInfo35', 'CN', '导出成功：' Union All Select 'StringTooLong', 'CN', '长度超出'
+GO
+
+-- System states: the module's state lookups name them by StateFixFlag; -1 "All" and -2 "Not closed" are
+-- the search choices the screens test for. The areas' demo data add the states of their own screens.
+Create Table Sys_State (
+    StateFixFlag varchar(40),
+    StateType    varchar(10),
+    StateId      int,
+    CNStateName  nvarchar(50),
+    ENStateName  nvarchar(50)
+)
+GO
+Insert Into Sys_State (StateFixFlag, StateType, StateId, CNStateName, ENStateName)
+Select 'TaskType', '-1', -1, '全部', 'All'
+Union All Select 'TaskType', '0', 0, '收货', 'Receiving'
+Union All Select 'TaskType', '1', 1, '收货明细', 'Receipt detail'
+Union All Select 'TaskType', '2', 2, '拣货', 'Picking'
+Union All Select 'TaskType', '3', 3, '播种', 'Sowing'
+Union All Select 'TaskType', '4', 4, '上架', 'Put-away'
+Union All Select 'TaskType', '5', 5, '打包装箱', 'Packing'
+Union All Select 'TaskType', '6', 6, '出库交接', 'Outbound handover'
+Union All Select 'TaskType', '7', 7, '装车交接', 'Truck loading'
+Union All Select 'TaskType', '11', 11, '点数复核', 'Count recheck'
+Union All Select 'TaskType', '13', 13, '跨仓调整', 'Cross-warehouse adjustment'
+Union All Select 'WmsTaskStatus', '-1', -1, '全部', 'All'
+Union All Select 'WmsTaskStatus', '0', 0, '未开始', 'Not started'
+Union All Select 'WmsTaskStatus', '1', 1, '执行中', 'In progress'
+Union All Select 'WmsTaskStatus', '2', 2, '已完成', 'Finished'
+Union All Select 'ProjectStatus', '-1', -1, '全部', 'All'
+Union All Select 'ProjectStatus', '-2', -2, '未关闭', 'Not closed'
+Union All Select 'ProjectStatus', '0', 0, '未开始', 'Not started'
+Union All Select 'ProjectStatus', '1', 1, '执行中', 'In progress'
+Union All Select 'ProjectStatus', '2', 2, '已关闭', 'Closed'
+Union All Select 'ProjectTypeList', '-1', -1, '全部', 'All'
+Union All Select 'ProjectTypeList', '0', 0, '收货', 'Receiving'
+Union All Select 'ProjectTypeList', '1', 1, '收发', 'Receiving and shipping'
+Union All Select 'ProjectTypeList', '2', 2, '发货', 'Shipping'
+Union All Select 'ProjectTypeList', '3', 3, '盘点', 'Stock count'
+Union All Select 'ProjectTypeList', '5', 5, '跨仓调整', 'Cross-warehouse adjustment'
+Union All Select 'CreateBoxType', '0', 0, '系统箱号', 'System box codes'
+Union All Select 'CreateBoxType', '1', 1, '手工箱号', 'Manual box codes'
+Union All Select 'CreateBoxType2', '0', 0, '按箱交接', 'Handover by box'
+Union All Select 'CreateBoxType2', '1', 1, '按单交接', 'Handover by source bill'
+Union All Select 'ExtentCode', '0', 0, '常规储位', 'Regular'
+Union All Select 'ExtentCode', '1', 1, '固定储位', 'Fixed'
+Union All Select 'ExtentCode', '2', 2, '非生产储位', 'Non-production'
+Union All Select 'ExtentCode', '4', 4, '移动储位', 'Movable'
 GO

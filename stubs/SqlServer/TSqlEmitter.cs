@@ -22,6 +22,8 @@ namespace SqlServer
         public bool Capture;
         public List<Item> Items;
         public List<KeyValuePair<string, string>> Assign;
+        /// <summary>The table sources whose columns the expressions being written can name (types for ISNULL/CONVERT).</summary>
+        public List<Session.Source> Scope;
         private int depth, unnamed;
 
         public Emitter(Session session) { s = session; }
@@ -35,6 +37,7 @@ namespace SqlServer
             L = Top(L);
             var sb = new StringBuilder();
             int start = 0;
+            var outer = Scope;
             depth++;
             for (int i = 0; i < L.Count; i++)
             {
@@ -49,12 +52,14 @@ namespace SqlServer
                 if (capture) { Capture = false; Items = new List<Item>(); }
                 var items = Lexer.SplitCommas(L.GetRange(j, k - j));
                 var from = Lexer.IndexOf(L, k, "FROM");
-                var sources = capture && from >= 0 ? Session.Sources(L, from, End(L, from)) : null;
-                Append(sb, string.Join(", ", items.Select(it => SelectItem(it, capture, sources))));
+                var sources = from >= 0 ? Session.Sources(L, from, End(L, from)) : null;
+                Scope = sources == null ? outer : outer == null ? sources : sources.Concat(outer).ToList();
+                Append(sb, string.Join(", ", items.Select(it => SelectItem(it, capture, capture ? sources : null))));
                 start = k;
                 i = k - 1;
             }
             Append(sb, Expr(L.GetRange(start, L.Count - start)));
+            Scope = outer;
             depth--;
             return sb.ToString();
         }
@@ -225,7 +230,7 @@ namespace SqlServer
                     if (x.Is("CURRENT_TIMESTAMP")) return "tsql_getdate()";
                     return x.V;
                 case TK.Str:
-                    return "'" + Functions.NormalizeDateLiteral(x.V).Replace("'", "''") + "'" + (Collate ? " COLLATE NOCASE" : "");
+                    return "'" + Functions.NormalizeDateLiteral(x.V).Replace("'", "''") + "'" + (Collate ? Functions.CollateText : "");
                 case TK.Var: return Variable(x.V);
                 case TK.Op: return x.V == "!<" ? ">=" : x.V == "!>" ? "<=" : x.V;
                 case TK.Semi: return "";
@@ -250,7 +255,7 @@ namespace SqlServer
         {
             string p;
             if (!paramOf.TryGetValue(key, out p)) { paramOf[key] = p = "@p" + paramOf.Count; Params[p] = value; }
-            return p + (Collate && value is string ? " COLLATE NOCASE" : "");
+            return p + (Collate && value is string ? Functions.CollateText : "");
         }
 
         private static string TypeText(List<Node> t) { return Lexer.Text(t).Replace(" ", "").ToLowerInvariant(); }
@@ -263,19 +268,20 @@ namespace SqlServer
             string upper = name.ToUpperInvariant();
             switch (upper)
             {
-                case "ISNULL": return "ifnull(" + From(0) + ")";
+                case "ISNULL": return Typed(Infer(a[0], Scope), "ifnull(" + From(0) + ")");
                 case "LEN": return "length(rtrim(" + A(0) + "))";
                 case "DATALENGTH": return "length(" + A(0) + ")";
                 case "GETDATE": case "SYSDATETIME": case "GETUTCDATE": return "tsql_getdate()";
-                case "CONVERT": case "TRY_CONVERT": return "tsql_convert('" + TypeText(a[0]) + "', " + From(1) + ")";
+                case "CONVERT": case "TRY_CONVERT": return Typed(TypeText(a[0]), "tsql_convert('" + TypeText(a[0]) + "', " + From(1) + ")");
                 case "CAST": case "TRY_CAST":
                     {
                         int k = group.Kids.FindLastIndex(x => x.Is("AS"));
-                        return "tsql_convert('" + TypeText(group.Kids.GetRange(k + 1, group.Kids.Count - k - 1)) + "', " + Expr(group.Kids.GetRange(0, k)) + ")";
+                        string type = TypeText(group.Kids.GetRange(k + 1, group.Kids.Count - k - 1));
+                        return Typed(type, "tsql_convert('" + type + "', " + Expr(group.Kids.GetRange(0, k)) + ")");
                     }
                 case "DATEADD": case "DATEDIFF": case "DATENAME": case "DATEPART": return "tsql_" + upper.ToLowerInvariant() + "('" + a[0][0].V + "', " + From(1) + ")";
                 case "YEAR": case "MONTH": case "DAY": return "tsql_datepart('" + upper + "', " + A(0) + ")";
-                case "CHARINDEX": case "CEILING": case "FLOOR": case "RIGHT": case "ISNUMERIC": case "REPLICATE": case "SPACE": case "NEWID":
+                case "CHARINDEX": case "CEILING": case "FLOOR": case "RIGHT": case "ISNUMERIC": case "REPLICATE": case "SPACE": case "NEWID": case "REPLACE":
                     return "tsql_" + upper.ToLowerInvariant() + "(" + From(0) + ")";
                 case "LEFT": return "substr(" + A(0) + ", 1, " + A(1) + ")";
                 case "SUBSTRING": return "substr(" + From(0) + ")";
@@ -291,6 +297,15 @@ namespace SqlServer
                     }
             }
             return name + "(" + From(0) + ")";
+        }
+
+        /// <summary>An expression given the affinity of its T-SQL type, so that it compares with a literal or variable as
+        /// SQL Server compares that type (numbers as numbers, text ignoring case); unchanged when the type is not known.</summary>
+        private string Typed(string type, string sql)
+        {
+            var t = Functions.ClrType(type);
+            if (t == typeof(string)) return "CAST(" + sql + " AS TEXT)" + (Collate ? Functions.CollateText : "");
+            return t != null && t != typeof(DateTime) && t != typeof(byte[]) ? "CAST(" + sql + " AS NUMERIC)" : sql;
         }
         #endregion
 

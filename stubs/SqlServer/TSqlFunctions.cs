@@ -2,6 +2,7 @@
 // between T-SQL types, SQLite storage and DataTable columns.
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
@@ -10,6 +11,9 @@ namespace SqlServer
     internal static class Functions
     {
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
+        /// <summary>The collation of literals, variables and typed expressions (SQL Server's default: case and trailing spaces
+        /// ignored), registered as FnCollateTSql; it wins over the NOCASE of text columns in a compare. Columns keep NOCASE.</summary>
+        public const string CollateText = " COLLATE TSQL";
         private static bool registered;
         private static readonly Regex DateLike = new Regex(
             @"^\s*(\d{4}[-/.]\d{1,2}[-/.]\d{1,2}|\d{1,2}/\d{1,2}/\d{4})([ T]\d{1,2}:\d{1,2}(:\d{1,2}(\.\d+)?)?(\s*[AP]M)?)?\s*$", RegexOptions.IgnoreCase);
@@ -300,6 +304,11 @@ namespace SqlServer
         }
     }
 
+    [SqliteFunction(Name = "TSQL", FuncType = FunctionType.Collation)]
+    internal class FnCollateTSql : SqliteFunction
+    {
+        public override int Compare(string x, string y) { return string.Compare(x.TrimEnd(' '), y.TrimEnd(' '), StringComparison.OrdinalIgnoreCase); }
+    }
     [SqliteFunction(Name = "tsql_add", Arguments = 2, FuncType = FunctionType.Scalar)]
     internal class FnAdd : SqliteFunction { public override object Invoke(object[] a) { return Functions.Add(a[0], a[1]); } }
     [SqliteFunction(Name = "tsql_getdate", Arguments = 0, FuncType = FunctionType.Scalar)]
@@ -340,6 +349,16 @@ namespace SqlServer
     internal class FnReplicate : SqliteFunction
     {
         public override object Invoke(object[] a) { return a[0] is DBNull ? a[0] : new System.Text.StringBuilder().Insert(0, Convert.ToString(a[0], CultureInfo.InvariantCulture), Math.Max(0, Convert.ToInt32(a[1]))).ToString(); }
+    }
+    [SqliteFunction(Name = "tsql_replace", Arguments = 3, FuncType = FunctionType.Scalar)]
+    internal class FnReplace : SqliteFunction
+    {
+        public override object Invoke(object[] a)
+        {
+            if (a.Any(x => x is DBNull)) return DBNull.Value;
+            string[] t = a.Select(x => Convert.ToString(x, CultureInfo.InvariantCulture)).ToArray();
+            return t[1].Length == 0 ? t[0] : Regex.Replace(t[0], Regex.Escape(t[1]), t[2].Replace("$", "$$"), RegexOptions.IgnoreCase);
+        }
     }
     [SqliteFunction(Name = "tsql_space", Arguments = 1, FuncType = FunctionType.Scalar)]
     internal class FnSpace : SqliteFunction { public override object Invoke(object[] a) { return new string(' ', Math.Max(0, Convert.ToInt32(a[0]))); } }

@@ -272,6 +272,7 @@ namespace SqlServer
             int set = Lexer.IndexOf(nodes, i, "SET");
             int from = Lexer.IndexOf(nodes, set, "FROM"), where = Lexer.IndexOf(nodes, set, "WHERE");
             int setEnd = from >= 0 ? from : where >= 0 ? where : nodes.Count;
+            em.Scope = from >= 0 ? Sources(nodes, from, where < 0 ? nodes.Count : where) : Sources(nodes, i - 1, set);
             var cols = new List<string>();
             var values = new List<string>();
             foreach (var a in Lexer.SplitCommas(nodes.GetRange(set + 1, setEnd - set - 1)))
@@ -314,6 +315,7 @@ namespace SqlServer
             if (nodes[i].Is("FROM")) i++;
             var target = nodes[i];
             int from = Lexer.IndexOf(nodes, i + 1, "FROM"), where = Lexer.IndexOf(nodes, i + 1, "WHERE");
+            em.Scope = from >= 0 ? Sources(nodes, from, where < 0 ? nodes.Count : where) : Sources(nodes, i - 1, i + 1);
             if (from < 0)
             {
                 d.Sql = "DELETE FROM " + em.Node(target) + (where >= 0 ? " " + em.List(nodes.GetRange(where, nodes.Count - where)) : "");

@@ -106,7 +106,9 @@ namespace FrmWMS.Tests
                 Enter(check, "txtBarCode", "6901000000073");
                 Call(check, "BtnOK_Click", null, EventArgs.Empty);
                 Assert.Contains("FrmWMS_ReCheckBoxDetailDif", dialogs.Opened);
-                Assert.Equal(new object[] { 2m, 1m }, Column("Select d.Qty, d.RecQty From Wms_ReCheckBoxMaster m Inner Join Wms_ReCheckBoxDetail d On d.LogID = m.LogID Where m.BoxCode = 'PK00000901'").Concat(Column("Select RecQty From Wms_ReCheckBoxDetail")).Take(2).ToArray());
+                const string saved = " From Wms_ReCheckBoxMaster m Inner Join Wms_ReCheckBoxDetail d On d.LogID = m.LogID Where m.BoxCode = 'PK00000901'";
+                Assert.Equal(new object[] { 2m }, Column("Select d.Qty" + saved));
+                Assert.Equal(new object[] { 1m }, Column("Select d.RecQty" + saved));
             }
         }
 
@@ -177,33 +179,6 @@ namespace FrmWMS.Tests
                     Assert.DoesNotContain("[StorerCode", spool);
                 }
                 Assert.DoesNotContain(HKMessageBox.Shown, t => t == FrmWMS_GetRes.GetInfo("NotFoundModelFile"));
-            }
-        }
-
-        [Fact]
-        public void TmpCust()
-        {
-            TestDatabase.Start();
-            using (var dialogs = new Dialogs())
-            {
-                Form box = HostSession.CreateScreen("WMS_MaterialBoxUp");
-                box.Show();
-                Pick(Get<GridLookUpEdit>(box, "gluProjectBillNo"), "BillNo", "PK-OUT-02");
-                Pick(Get<GridLookUpEdit>(box, "gluSourceBillNo"), "SowingStorerCode", "SOW-01");
-                Console.WriteLine("DBG0 [" + Get<string>(box, "SowingVendCustID") + "][" + Get<string>(box, "SowingIDToVendCust") + "][" + Get<string>(box, "ProBillNo") + "] " + string.Join(" / ", dialogs.Texts));
-                foreach (string t in new[] { "5", "2" }) { var ds = WMS_ScanParam.LgcScanPublic.ExecEspecialOperate2("WMS_CheckPickTask", new[] { "01", "PK-OUT-02", "WMS_MaterialPick_Cust", "WC01", "L012", "0", t, "S01", "P001", "admin" });
-                Console.WriteLine("DBGX " + t + " " + ds.Tables[0].Rows.Count + " " + (ds.Tables[0].Rows.Count > 0 ? ds.Tables[0].Rows[0][1] : "")); }
-                Console.WriteLine("DBGY " + string.Join(",", Column("Select BillNo + VendCustID + SowingStorerID From Wms_PickTaskPickDetail Where BillNo = 'PK-OUT-02'")));
-                Enter(box, "txtBarCode", "6901000000011");
-                Console.WriteLine("DBG1 [" + Get<string>(box, "SowingVendCustID") + "][" + Get<string>(box, "SowingIDToVendCust") + "] " + string.Join(" / ", dialogs.Texts));
-                Enter(box, "txtBarCode", "6901000000011");
-                Console.WriteLine("DBG2 " + string.Join(" / ", dialogs.Texts));
-                Call(box, "BtnOK_Click", null, EventArgs.Empty);
-                Console.WriteLine("DBG " + string.Join(" / ", dialogs.Texts) + " // " + string.Join(" / ", HKMessageBox.Shown) + " // " + string.Join(",", dialogs.Opened));
-                Console.WriteLine("DBG " + string.Join(",", Column("Select m.BoxCode + ':' + d.VendCustID + ':' + d.SourceBillNo + ':' + Cast(d.Qty As varchar(10)) From Wms_MaterialBoxMaster m Inner Join Wms_MaterialBoxDetail d On d.BoxID = m.BoxID Where d.WaveBillNo = 'PK-OUT-02'")));
-                Call(box, "BtnFinished_Click", null, EventArgs.Empty);
-                Console.WriteLine("DBG " + string.Join(" / ", dialogs.Texts) + " // " + string.Join(" / ", HKMessageBox.Shown) + " // " + string.Join(",", dialogs.Opened));
-                Console.WriteLine("DBG " + string.Join(",", Column("Select TaskStatus From Wms_PickTaskPerson Where BillNo = 'PK-OUT-02' And TaskType = '5'")));
             }
         }
 

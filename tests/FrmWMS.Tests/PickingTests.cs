@@ -6,6 +6,8 @@ using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
 using FrmWMS;
 using FrmWMS.MaterialScan;
 using FrmWMSHost;
@@ -105,6 +107,53 @@ namespace FrmWMS.Tests
                 Call(pick, "BtnSelPersGroup_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "P002", "P002,P021" }, ticked);
                 Assert.Equal(new object[] { "P002", "P021" }, Column("Select PersonnelID From Wms_PickTaskGrpPersonnel Where BillNo = 'PIK-W01' And GrpPersonnelID = 'P001' Order By PersonnelID"));
+            }
+        }
+
+        [Fact]
+        public void AssignsSourceBillsToAGroupMemberInBulk()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form batch = Screen("WMS_BatchSelPersGroup");
+                Call(batch, "BtnSearch_ItemClick", null, null);
+                TreeList tree = Get<TreeList>(batch, "treeList");
+                TreeListNode wave = tree.Nodes[0].Nodes.First(node => node.GetValue("Column1").ToString() == "PIK-W01");
+                tree.FocusedNode = wave.Nodes.First(node => node.GetValue("Column2").ToString() == "2");
+                Application.DoEvents();
+                GridView leaders = Get<GridView>(batch, "gvMaster"), members = Get<GridView>(batch, "gvDetail");
+                Assert.Equal("P001 P002", string.Join(" ", Enumerable.Range(0, leaders.RowCount).Select(i => leaders.GetRowCellValue(i, "PersonnelID"))));
+                Assert.Equal("P002", members.GetRowCellValue(0, "PersonnelID"));
+
+                dialogs.Drive<FrmWMS_BatchSelSourceBillNo>(select =>
+                {
+                    Get<GridView>(select, "gvDetail").FocusedRowHandle = 0;
+                    Call(select, "WritrFlag");
+                    Call(select, "BtnOK_Click", null, EventArgs.Empty);
+                });
+                Call(batch, "BtnSelSoureBill_Click", null, EventArgs.Empty);
+                Call(batch, "BtnPost_ItemClick", null, null);
+                Assert.Equal(new object[] { "P002", "PIK-SS-01" }, Column("Select PersonnelID, SourceBillNo From Wms_PickTaskGrpPersonnel Where BillNo = 'PIK-W01' And GrpPersonnelID = 'P001'"));
+            }
+        }
+
+        [Fact]
+        public void ListsAndUploadsTheStaffsWork()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form stats = Screen("WMS_PersonTaskGroup");
+                Call(stats, "BtnRefresh_ItemClick", null, null);
+                GridView grid = Get<GridView>(stats, "gvDetail");
+                object picked = Enumerable.Range(0, grid.RowCount).Where(i => grid.GetRowCellValue(i, "PersonnelName").ToString() == "Alex Worker"
+                    && grid.GetRowCellValue(i, "TaskTypeName").ToString() == "Picking" && grid.GetRowCellValue(i, "MaterialCode").ToString() == "TS100-RED").Sum(i => (decimal)grid.GetRowCellValue(i, "Qty"));
+                Assert.Equal(Column("Select Sum(PickQty) From Wms_PickTaskPickDetail Where PersonnelID = 'P001' And MaterialID = 'M001'")[0], picked);
+
+                Call(stats, "BtnPrint_ItemClick", null, null);
+                Assert.Equal("上传成功!", CommonCls.HKMessageBox.Shown.Last());
+                Assert.NotEmpty(Column("Select Qty From Wms_PersonTaskGroup Where PersonnelID = 'P001' And TaskType = '2' And MaterialID = 'M001'"));
             }
         }
 
@@ -208,6 +257,7 @@ namespace FrmWMS.Tests
                 Application.Idle -= OnIdle;
                 CommonCls.HKMessageBox.Answer = null;
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+                if (Errors.Count > 0) throw new AggregateException(Errors);
             }
         }
         #endregion

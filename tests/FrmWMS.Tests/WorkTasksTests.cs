@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using CommonCls;
 using DevExpress.XtraEditors;
 using FrmWMSHost;
 using SqlServer;
@@ -15,31 +16,18 @@ namespace FrmWMS.Tests
     /// Work tasks: the task-creation wizard (FrmWMS_ProjectGuide) of each kind on the demo bills, and the wave
     /// bill page (FrmWMS_TaskProjectList).
     /// </summary>
-    public class WorkTasksTests
+    public class WorkTasksTests : IDisposable
     {
-        /// <summary>Texts of the message boxes shown (each is answered at once: Yes / OK).</summary>
-        private readonly List<string> messages = new List<string>();
-        private readonly Timer answer = new Timer { Interval = 50 };
-
         public WorkTasksTests()
         {
             TestDatabase.Start();
-            answer.Tick += (s, e) =>
-            {
-                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.GetType().Name.Contains("MessageBox")).ToList())
-                {
-                    messages.Add(string.Join(" ", f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
-                        .Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(f)).Concat(Texts(f))));
-                    f.DialogResult = f.Controls.Cast<Control>().Any(c => c.Text.Contains("Yes")) ? DialogResult.Yes : DialogResult.OK;
-                    f.Close();
-                }
-            };
-            answer.Start();
+            HKMessageBox.Shown.Clear();
+            HKMessageBox.Answer = (text, buttons) => buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
         }
 
-        private static IEnumerable<string> Texts(Control c)
+        public void Dispose()
         {
-            return new[] { c.Text }.Concat(c.Controls.Cast<Control>().SelectMany(Texts)).Where(t => !string.IsNullOrEmpty(t));
+            HKMessageBox.Answer = null;
         }
 
         private static object Field(object o, string name)
@@ -137,6 +125,39 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void ReceiveAndClassifyCrossDocksReceiptToShipments()
+        {
+            Control page = StartWizard(out Form guide, 1);
+            object business = Field(page, "objProject");
+            Tick(Prop(business, "TablePur_BillList"), "BillNo = 'PR-W001'");
+            Next(page);
+            Tick(Prop(business, "TableOut_BillList"), "BillNo In ('SS-W001', 'SS-W003')");
+            Next(page);
+            Next(page);
+            Assert.True(3 == Step(page), string.Join("|", HKMessageBox.Shown));
+            Tick(Prop(business, "TablePickPersonTaskInfo"), "PersonnelID = 'P002'");
+            ((SimpleButton)Field(page, "BtnSelect")).PerformClick();
+            Next(page);
+            Tick(Prop(business, "TableRecheckPersonTaskInfo"), "PersonnelID = 'P001'");
+            ((SimpleButton)Field(page, "BtnSelectRechecker")).PerformClick();
+            Tick(Prop(business, "TableCheckPersonTaskInfo"), "PersonnelID = 'P001'");
+            Tick(Prop(business, "TableOutPersonTaskInfo"), "PersonnelID = 'P001'");
+            Tick(Prop(business, "TableInPersonTaskInfo"), "PersonnelID = 'P002'");
+            Next(page);
+            Next(page);
+            Assert.True(0 == ((DevExpress.XtraTab.XtraTabControl)Field(guide, "tabControl")).SelectedTabPageIndex, string.Join("|", HKMessageBox.Shown));
+            string bill = TaskOf("SS-W003");
+            Assert.Equal(bill, TaskOf("PR-W001"));
+            Assert.Equal("L002:M002:4:P002", string.Join(" ", Db("Select ExpStorerID, MaterialID, Qty, PersonnelID From Wms_PickTaskPickDetail Where BillNo = '" + bill
+                + "'").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + Convert.ToInt32(r[2]) + ":" + r[3])));
+            Assert.Equal("SS-W001:M001:3 SS-W001:M002:2 SS-W003:M002:2", string.Join(" ", Db("Select SourceBillNo, MaterialID, Qty From Wms_PickTaskOutDetail Where BillNo = '" + bill
+                + "' Order By SourceBillNo, MaterialID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + Convert.ToInt32(r[2]))));
+            Assert.Equal(2, Db("Select * From Wms_PickTaskInDetail Where BillNo = '" + bill + "'").Rows.Count);
+            Assert.Equal("0:P001 2:P002 3:P001 4:P002 5:P001 5:P001", string.Join(" ", Db("Select TaskType, PersonnelID From Wms_PickTaskPerson Where BillNo = '" + bill + "' Order By Sequence").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
+            guide.Close();
+        }
+
+        [Fact]
         public void GeneralOutboundCreatesPickTask()
         {
             Control page = StartWizard(out Form guide, 2);
@@ -168,7 +189,7 @@ namespace FrmWMS.Tests
             Next(page);
             Next(page);
             Assert.Equal(1, Step(page));
-            Assert.Contains(messages, m => m.Contains("ckTaskNoAssignPersonnel"));
+            Assert.Contains(HKMessageBox.Shown, m => m.Contains("ckTaskNoAssignPersonnel"));
             Tick(Prop(business, "TableRecheckPersonTaskInfo"), "PersonnelID = 'P001'");
             ((SimpleButton)Field(page, "BtnSelect")).PerformClick();
             Next(page);
@@ -179,6 +200,80 @@ namespace FrmWMS.Tests
             Assert.Equal("13:P001", string.Join(" ", Db("Select TaskType, PersonnelID From Wms_PickTaskPerson Where BillNo = '" + bill + "'").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
             Assert.Equal("2", Db("Select WmsStatus From SD_Inv_MoveReqMaster Where BillNo = 'MR-W002'").Rows[0][0].ToString());
             guide.Close();
+        }
+
+        [Fact]
+        public void LocationCountCreatesCountTask()
+        {
+            Control page = StartWizard(out Form guide, 3);
+            object business = Field(page, "objProject");
+            var stock = (HK.Controls.PopupLookUpEdit)Field(page, "pluStockID");
+            stock.IDValue = "S03";
+            stock.CodeTextEdit.Text = "W03";
+            ((SimpleButton)Field(page, "BtnRefreshBill")).PerformClick();
+            Tick(Prop(business, "TableCheck_BillList"), "BillNo = 'CK-W001'");
+            Next(page);
+            Assert.True(1 == Step(page), string.Join("|", HKMessageBox.Shown));
+            ((SimpleButton)Field(page, "BtnFSelectAll")).PerformClick();
+            Next(page);
+            Next(page);
+            Assert.True(guide.IsDisposed, string.Join("|", HKMessageBox.Shown));
+            string bill = Db("Select BillNo From Wms_PickTaskCheckDetail Where SourceBillNo = 'CK-W001'").Rows[0][0].ToString();
+            Assert.Equal("L301:P031 L302:P031 L303:P031", string.Join(" ", Db("Select StorerID, PersonnelID From Wms_PickTaskCheckDetail Where BillNo = '" + bill + "' Order By StorerID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
+            Assert.Equal("11:P031", string.Join(" ", Db("Select TaskType, PersonnelID From Wms_PickTaskPerson Where BillNo = '" + bill + "'").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
+            Assert.Equal(2, Db("Select * From Wms_Inv_RecheckStorerDetail Where BillNo = '" + bill + "'").Rows.Count);
+        }
+
+        [Fact]
+        public void CycleCountCreatesCountTaskAndFreezesLocations()
+        {
+            Control page = StartWizard(out Form guide, 5);
+            object business = Field(page, "objProject");
+            Next(page);
+            Assert.Equal(0, Step(page));
+            Assert.Contains("ckDataForExec", HKMessageBox.Shown);
+            var stock = (HK.Controls.PopupLookUpEdit)Field(page, "pluStockID");
+            stock.IDValue = "S03";
+            stock.CodeTextEdit.Text = "W03";
+            ((RadioGroup)Field(page, "rdoCheckDifType")).SelectedIndex = 1;
+            ((SimpleButton)Field(page, "BtnRefresh")).PerformClick();
+            Next(page);
+            Tick(Prop(business, "TableCheckPersonTaskInfo"), "PersonnelID = 'P032'");
+            ((SimpleButton)Field(page, "BtnSelect")).PerformClick();
+            Next(page);
+            Next(page);
+            Assert.Equal(0, ((DevExpress.XtraTab.XtraTabControl)Field(guide, "tabControl")).SelectedTabPageIndex);
+            DataTable master = Db("Select BillNo, CheckType, ProjectType From Wms_PickTaskMaster Where StockID = 'S03'");
+            Assert.Equal("2 3", master.Rows[0][1] + " " + master.Rows[0][2]);
+            string bill = master.Rows[0][0].ToString();
+            Assert.Equal("L301:P032 L302:P032 L303:P032", string.Join(" ", Db("Select StorerID, PersonnelID From Wms_PickTaskCheckDetail Where BillNo = '" + bill + "' Order By StorerID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
+            Assert.Equal("11:P032", string.Join(" ", Db("Select TaskType, PersonnelID From Wms_PickTaskPerson Where BillNo = '" + bill + "'").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
+            Assert.Equal(3, Convert.ToInt32(Db("Select Count(*) From Wms_Bas_Storer Where StockID = 'S03' And IsFrozen = 1").Rows[0][0]));
+            guide.Close();
+        }
+
+        [Fact]
+        public void WaveBillPageChangesRecheckerAndDeletesWave()
+        {
+            Form list = HostSession.CreateScreen("WMS_TaskProjectList");
+            list.Show();
+            Application.DoEvents();
+            Call(list, "OpenBill", "WT-OUT-01");
+            var subTab = (DevExpress.XtraTab.XtraTabControl)Field(list, "subTab");
+            subTab.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Field(list, "detailPage6");
+            ((DevExpress.XtraGrid.Views.Grid.GridView)Field(list, "gvRecheckPerson")).FocusedRowHandle = 0;
+            Call(list, "repPopupContainerEdit_QueryPopUp", null, new System.ComponentModel.CancelEventArgs());
+            var candidates = (DevExpress.XtraGrid.Views.Grid.GridView)Field(list, "gvSelect");
+            candidates.FocusedRowHandle = Enumerable.Range(0, candidates.RowCount).First(i => candidates.GetDataRow(i)["PersonnelID"].ToString() == "P002");
+            var gvr = (DevExpress.XtraGrid.Views.Grid.GridView)Field(list, "gvRecheckPerson");
+            Assert.True(false, string.Join(",", gvr.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => c.FieldName)) + " " + string.Join(",", ((DataView)((DevExpress.XtraGrid.GridControl)Field(list, "grdRecheckPerson")).DataSource).Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)) + " " + (gvr.Columns["PersonnelCode"] == null) + " " + subTab.SelectedTabPage.Name + " " + candidates.RowCount + " " + Db("Select PersonnelID From Wms_PickTaskPerson Where BillNo = 'WT-OUT-01' And TaskType = '5'").Rows[0][0]);
+            ((SimpleButton)Field(list, "BtnSelectOK")).PerformClick();
+            Assert.True("P002" == Db("Select PersonnelID From Wms_PickTaskPerson Where BillNo = 'WT-OUT-01' And TaskType = '5'").Rows[0][0].ToString(), string.Join("|", HKMessageBox.Shown));
+            ((DevExpress.XtraBars.BarItem)Field(list, "BtnDelete")).PerformClick();
+            Assert.True(0 == Db("Select BillNo From Wms_PickTaskMaster Where BillNo = 'WT-OUT-01' Union All Select BillNo From Wms_PickTaskPerson Where BillNo = 'WT-OUT-01'"
+                + " Union All Select BillNo From Wms_PickTaskContainBillList Where BillNo = 'WT-OUT-01'").Rows.Count, string.Join("|", HKMessageBox.Shown));
+            Assert.Equal("0", Db("Select WmsStatus From SD_Sal_ShipMaster Where BillNo = 'SS-W002'").Rows[0][0].ToString());
+            list.Close();
         }
     }
 }

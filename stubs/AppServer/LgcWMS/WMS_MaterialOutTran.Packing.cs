@@ -41,11 +41,11 @@ Where m.CompanyID = @c And m.StockID = @s
             DataTable open = Query(OpenBoxes, "@c", company, "@s", stock).Tables[0];
             DataRow box = open.Select().FirstOrDefault(r => string.Equals(r["BoxCode"].ToString(), boxCode, StringComparison.OrdinalIgnoreCase));
             if (box == null)
-                return Reply("-1", Query("Select 1 From Wms_MaterialBoxMaster Where CompanyID = @c And BoxCode = @b", "@c", company, "@b", boxCode).Tables[0].Rows.Count == 0
+                return BoxTranReply("-1", Query("Select 1 From Wms_MaterialBoxMaster Where CompanyID = @c And BoxCode = @b", "@c", company, "@b", boxCode).Tables[0].Rows.Count == 0
                     ? "Box [" + boxCode + "] is not a packed box of this warehouse" : "Box [" + boxCode + "] has already been handed over or is not packed");
             bool byCourier = p[3] == "1";
             if (byCourier && box["ExpressID"].ToString() == "")
-                return Reply("-1", "No courier is set for customer " + box["VendCustName"] + " in this warehouse");
+                return BoxTranReply("-1", "No courier is set for customer " + box["VendCustName"] + " in this warehouse");
             string field = byCourier ? "ExpressID" : "VendCustID";
             DataSet ds = Query("Select @n ExchangeObject, @v ObjectValue, @o ObjectCode", "@n", box[byCourier ? "ExpressName" : "VendCustName"],
                 "@v", box[field], "@o", box[byCourier ? "ExpressCode" : "VendCustCode"]);
@@ -59,28 +59,22 @@ Where m.CompanyID = @c And m.StockID = @s
             string company = p[0], stock = p[1];
             DataTable open = Query(OpenBoxes, "@c", company, "@s", stock).Tables[0];
             string billNo = FacPUB.Wordbook.GetMaxCodeByCompany(company, "Wms_MaterialOutTranBox", 1, 10);
-            var sql = new System.Text.StringBuilder("Begin Transaction\n");
-            var values = new System.Collections.Generic.Dictionary<string, object> { { "@c", company }, { "@s", stock }, { "@bn", billNo }, { "@u", p[2] }, { "@p", p[3] },
-                { "@tp", p[4].Replace("''", "'") }, { "@ov", p[5] }, { "@eo", p[7] }, { "@ex", p[8] } };
-            sql.AppendLine(@"Insert Into Wms_MaterialOutTranBoxMaster (CompanyID, BillNo, StockID, ExpressID, ObjectValue, ExchangeObject, TransPers, Operator, PersonnelID, ModifyDTM)
-Values (@c, @bn, @s, @ex, @ov, @eo, @tp, @u, @p, GetDate())");
+            var batch = new WriteBatch();
+            batch.Add(@"Insert Into Wms_MaterialOutTranBoxMaster (CompanyID, BillNo, StockID, ExpressID, ObjectValue, ExchangeObject, TransPers, Operator, PersonnelID, ModifyDTM)
+Values ({0}, {1}, {2}, {3}, {4}, {5}, {6}, {7}, {8}, GetDate())", company, billNo, stock, p[8], p[5], p[7], p[4].Replace("''", "'"), p[2], p[3]);
             foreach (DataRow b in boxes.Rows)
             {
                 DataRow[] lines = open.Select("BoxID = '" + b["BoxID"].ToString().Replace("'", "''") + "'");
-                if (lines.Length == 0) return Reply("0", "Box [" + b["BoxCode"] + "] has already been handed over");
+                if (lines.Length == 0) return BoxTranReply("0", "Box [" + b["BoxCode"] + "] has already been handed over");
                 foreach (DataRow l in lines)
-                {
-                    string n = "@d" + values.Count;
-                    values[n + "b"] = l["BoxID"]; values[n + "w"] = l["WaveBillNo"]; values[n + "s"] = l["SourceBillNo"]; values[n + "t"] = l["SourceBillTypeID"];
-                    sql.AppendLine(string.Format("Insert Into Wms_MaterialOutTranBoxDetail (CompanyID, BillNo, BoxID, WaveBillNo, SourceBillNo, SourceBillTypeID, OutBillNo) Values (@c, @bn, {0}b, {0}w, {0}s, {0}t, '')", n));
-                }
+                    batch.Add("Insert Into Wms_MaterialOutTranBoxDetail (CompanyID, BillNo, BoxID, WaveBillNo, SourceBillNo, SourceBillTypeID, OutBillNo) Values ({0}, {1}, {2}, {3}, {4}, {5}, '')",
+                        company, billNo, l["BoxID"], l["WaveBillNo"], l["SourceBillNo"], l["SourceBillTypeID"]);
             }
-            sql.AppendLine("Commit Transaction");
-            SqlServer.SqlDatabase.ExecuteBatch(sql.ToString(), values);
-            return Reply("1", "");
+            batch.Run();
+            return BoxTranReply("1", "");
         }
 
-        static DataSet Reply(string state, string message)
+        static DataSet BoxTranReply(string state, string message)
         {
             return Query("Select @r Result, @m Message", "@r", state, "@m", message);
         }

@@ -45,19 +45,25 @@ namespace CommonCls
             return row == null || !row.Row.Table.Columns.Contains(nameField) ? "" : row[nameField];
         }
 
-        /// <summary>"0" when another row of <paramref name="infoTable"/> holds the same <paramref name="fieldName"/>
-        /// value as <paramref name="currentRow"/> (ignoring case), else "1".</summary>
+        /// <summary>"0" when a row of the table that the registry row <paramref name="infoTable"/> names (TableName)
+        /// holds, for the company, the <paramref name="fieldName"/> value of <paramref name="currentRow"/> (ignoring case),
+        /// else "1". A row already saved (<paramref name="tableState"/> not "1") is skipped by its original KeyFields values.</summary>
         public static string CheckBaseRepeatField(string companyID, DataTable infoTable, DataRow currentRow, string fieldName, string tableState, int flag)
         {
-            string value = Convert.ToString(currentRow[fieldName]).Trim();
-            bool hasCompany = infoTable.Columns.Contains("CompanyID");
-            foreach (DataRow row in infoTable.Rows)
+            DataRow info = infoTable.Rows[0];
+            var ps = new Dictionary<string, object> { { "@c", companyID }, { "@v", Convert.ToString(currentRow[fieldName]).Trim() } };
+            string sql = "Select Count(*) From [" + info["TableName"] + "] Where CompanyID = @c And [" + fieldName + "] = @v";
+            if (tableState != "1" && currentRow.HasVersion(DataRowVersion.Original))
             {
-                if (row == currentRow || row.RowState == DataRowState.Deleted || row.RowState == DataRowState.Detached) continue;
-                if (hasCompany && !string.Equals(Convert.ToString(row["CompanyID"]), companyID, StringComparison.OrdinalIgnoreCase)) continue;
-                if (string.Equals(Convert.ToString(row[fieldName]).Trim(), value, StringComparison.OrdinalIgnoreCase)) return "0";
+                var same = new List<string>();
+                foreach (string key in Convert.ToString(info["KeyFields"]).Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    same.Add("[" + key.Trim() + "] = @k" + same.Count);
+                    ps["@k" + (same.Count - 1)] = currentRow[key.Trim(), DataRowVersion.Original];
+                }
+                if (same.Count > 0) sql += " And Not (" + string.Join(" And ", same) + ")";
             }
-            return "1";
+            return Convert.ToInt32(SqlDatabase.ExecuteBatch(sql, ps).Tables[0].Rows[0][0]) > 0 ? "0" : "1";
         }
 
         /// <summary>Asks where to save and exports the grid's rows to an .xlsx file.</summary>

@@ -64,9 +64,10 @@ namespace HK.Controls
         public TextEdit CodeTextEdit { get { return codeEdit; } }
         public TextEdit NameTextEdit { get { return nameEdit; } }
 
-        public string IDValue { get { return idEdit.Text; } set { idEdit.Text = value ?? ""; } }
-        public string CodeValue { get { return codeEdit.Text; } set { codeEdit.Text = value ?? ""; } }
-        public string NameValue { get { return nameEdit.Text; } set { nameEdit.Text = value ?? ""; } }
+        /// <summary>The values; setting one (in code or by a pick) writes it to the bound row's Bind*Field.</summary>
+        public string IDValue { get { return idEdit.Text; } set { idEdit.Text = value ?? ""; WriteBound(BindIDField, IDValue); } }
+        public string CodeValue { get { return codeEdit.Text; } set { codeEdit.Text = value ?? ""; WriteBound(BindCodeField, CodeValue); } }
+        public string NameValue { get { return nameEdit.Text; } set { nameEdit.Text = value ?? ""; WriteBound(BindNameField, NameValue); } }
 
         /// <summary>The chosen IDs as a quoted SQL list for an In (...) condition, e.g. 'A','B'; "" when none.</summary>
         public string WhereValue
@@ -187,16 +188,10 @@ namespace HK.Controls
             ShowList(code);
         }
 
-        /// <summary>Takes the values of the picked rows, writes them to the bound row and raises LookUpClose.</summary>
+        /// <summary>Takes the values of the picked rows (they go to the bound row) and raises LookUpClose.</summary>
         private void Pick(DataRow[] rows)
         {
             ShowValues(rows);
-            DataRowView target = BoundRow();
-            if (target != null)
-            {
-                foreach (KeyValuePair<string, string> pair in new Dictionary<string, string> { { BindIDField, IDValue }, { BindCodeField, CodeValue }, { BindNameField, NameValue } })
-                    if (!string.IsNullOrEmpty(pair.Key) && target.Row.Table.Columns.Contains(pair.Key)) target[pair.Key] = pair.Value;
-            }
             OnLookUpClose(new LookUpEventArgs());
         }
 
@@ -217,6 +212,14 @@ namespace HK.Controls
         {
             return SourceBindView != null && sourceBindPoint != null && sourceBindPoint.Position >= 0 && sourceBindPoint.Position < SourceBindView.Count
                 ? SourceBindView[sourceBindPoint.Position] : null;
+        }
+
+        private void WriteBound(string field, string value)
+        {
+            DataRowView row = BoundRow();
+            if (row == null || string.IsNullOrEmpty(field) || !row.Row.Table.Columns.Contains(field) || Convert.ToString(row[field]) == value) return;
+            try { row[field] = value; }
+            catch (ArgumentException) { } // a value the column's type does not take (a code in a number column) stays out
         }
 
         private void SourcePositionChanged(object sender, EventArgs e)
