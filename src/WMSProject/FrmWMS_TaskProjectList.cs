@@ -211,6 +211,7 @@ namespace FrmWMS.WMSProject
             BtnDoRecheck.Click += new EventHandler(BtnDoRecheck_Click);
             //更换复核人:复核人员的人员编码栏位弹出可选人员,确定后更换
             repositoryItemPopupContainerEdit1.PopupControl = popupCControl;
+            repositoryItemPopupContainerEdit1.QueryPopUp += new CancelEventHandler(repPopupContainerEdit_QueryPopUp);
             BtnSelectOK.Click += new EventHandler(BtnSelectOK_Click);
             BtnSelectCancel.Click += new EventHandler(BtnSelectCancel_Click);
             gvSelect.DoubleClick += new EventHandler(gvSelect_DoubleClick);

@@ -26,7 +26,9 @@ namespace FrmWMS.WMSProject
             var bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 36 };
             foreach (var c in controls)
             {
-                c.Width = c is DevExpress.XtraEditors.RadioGroup ? 260 : c is HK.Controls.PopupLookUpEdit ? 260 : 120;
+                var radio = c as DevExpress.XtraEditors.RadioGroup;
+                c.Width = radio != null ? 100 * System.Math.Max(2, radio.Properties.Items.Count) : c is HK.Controls.PopupLookUpEdit ? 260 : 120;
+                if (radio != null) c.Height = 28;
                 bar.Controls.Add(c);
             }
             parent.Controls.Add(bar);

@@ -26,3 +26,11 @@ Select 'Local', 'WMS', '1.0.0', 'admin', 'BUILD-01', DateAdd(day, -30, GetDate()
 Union All Select 'Server', 'WMS', '1.0.0', 'admin', 'BUILD-01', DateAdd(day, -30, GetDate())
 Union All Select 'Server', 'WMS', '1.0.1', 'admin', 'BUILD-01', GetDate()
 GO
+Insert Into Sys_LanguageRes (ResID, LanguageCode, ResText)
+Select 'PrintBarParamSet1', 'en', 'Print settings' Union All Select 'PrintBarParamSet2', 'en', 'Save'
+Union All Select 'PrintBarParamSet4', 'en', 'Label printer' Union All Select 'PrintBarParamSet7', 'en', 'Use a label printer'
+Union All Select 'PrintBarParamSet8', 'en', 'Printers' Union All Select 'PrintBarParamSet30', 'en', 'Scale'
+Union All Select 'PrintBarParamSet40', 'en', 'Templates' Union All Select 'PrintBarParamSet41', 'en', 'Box code'
+Union All Select 'PrintBarParamSet42', 'en', 'Location code' Union All Select 'PrintBarParamSet11', 'en', 'Settings saved'
+Union All Select 'PrintBarParamSet12', 'en', 'Settings not saved'
+GO

@@ -201,7 +201,7 @@ namespace DevExpress.XtraEditors
         protected PopupBaseEdit(RepositoryItemPopupBase properties) : base(properties) { }
         public event CloseUpEventHandler CloseUp;
         public event ClosedEventHandler Closed;
-        public event CancelEventHandler QueryPopUp;
+        public event CancelEventHandler QueryPopUp { add { ((RepositoryItemPopupBase)Item).QueryPopUp += value; } remove { ((RepositoryItemPopupBase)Item).QueryPopUp -= value; } }
         public bool IsPopupOpen { get { return dropDown != null; } }
         protected override EditorButton[] DefaultButtons { get { return new[] { new EditorButton(ButtonPredefines.Combo) }; } }
 
@@ -229,7 +229,7 @@ namespace DevExpress.XtraEditors
         {
             if (IsPopupOpen || Properties.ReadOnly || !Enabled) return;
             var e = new CancelEventArgs();
-            QueryPopUp?.Invoke(this, e);
+            ((RepositoryItemPopupBase)Item).RaiseQueryPopUp(this, e);
             if (e.Cancel) return;
             Control content = CreatePopupControl();
             if (content == null) return;

@@ -82,7 +82,12 @@ namespace DevExpress.XtraEditors.Repository
         internal void RaiseButtonClick(object sender, EditorButton button) { ButtonClick?.Invoke(sender, new ButtonPressedEventArgs(button)); }
     }
 
-    public class RepositoryItemPopupBase : RepositoryItemButtonEdit { }
+    public class RepositoryItemPopupBase : RepositoryItemButtonEdit
+    {
+        /// <summary>Raised before the popup opens (in the editor or in a grid cell); Cancel keeps it closed.</summary>
+        public event CancelEventHandler QueryPopUp;
+        internal void RaiseQueryPopUp(object sender, CancelEventArgs e) { QueryPopUp?.Invoke(sender, e); }
+    }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
 

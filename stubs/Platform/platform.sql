@@ -48,7 +48,8 @@ Create Table Sys_BillModule (
     BillTitle nvarchar(100) Not Null Default '',
     LogicName varchar(100) Not Null Default '',
     AssemblyName varchar(50) Not Null Default 'LgcWMS',
-    SortNo int Not Null Default 0
+    SortNo int Not Null Default 0,
+    SelectSql nvarchar(1000) Not Null Default ''  -- query the part is read from ('' = the table): its columns and names
 )
 GO
 -- Numbering (Wordbook.GetMaxCodeByCompany, server GetBillNo): last number per company and bill type.
@@ -152,6 +153,9 @@ Union All Select 'WMS_MaterialOutTranDetail', 'WMS_MaterialOutTran', 'Detail', '
 Union All Select 'WMS_LoadCarTran', '', 'Master', 'Wms_MaterialLoadCardTranMaster', 'CompanyID,LogID', 'LogID', 'Truck loading handover', 'WMS_LoadCarTran', 0
 Union All Select 'WMS_LoadCarTranDetail', 'WMS_LoadCarTran', 'Detail', 'Wms_MaterialLoadCardTranDetail', 'CompanyID,LogID,Seq', '', '', '', 1
 Union All Select 'WMS_OutTranBoxBillNo', '', 'Master', 'Wms_MaterialOutTranBoxBillNo', 'CompanyID,WaveBillNo', 'WaveBillNo', 'Waves for box handover', '', 0
+GO
+Update Sys_BillModule Set SelectSql = 'Select a.*, p.PersonnelCode, p.PersonnelName From Wms_PickTaskPerson a Left Join Bas_Personnel p On p.CompanyID = a.CompanyID And p.PersonnelID = a.PersonnelID'
+Where ModuleCode = 'PersonTaskDetail'
 GO
 
 -- Data modules: the codes the module passes to LookUpData/BaseData/HKEMLookUpData/SetLookUpEdit and the

@@ -164,7 +164,7 @@ namespace FrmWMS.Tests
             using (var dialogs = new Dialogs())
             using (var settings = new PrintSettings())
             {
-                foreach (string device in new[] { "0", "1" })
+                foreach (string device in new[] { "0", "1", "" })
                 {
                     settings.Write(device);
                     Form print = HostSession.CreateScreen("WMS_PrintStorerCode");
@@ -178,7 +178,7 @@ namespace FrmWMS.Tests
                     Assert.Contains("DS-01", spool);
                     Assert.DoesNotContain("[StorerCode", spool);
                 }
-                Assert.DoesNotContain(HKMessageBox.Shown, t => t == FrmWMS_GetRes.GetInfo("NotFoundModelFile"));
+                Assert.DoesNotContain(HKMessageBox.Shown, t => t == FrmWMS_GetRes.GetInfo("NotFoundModelFile") || t == FrmWMS_ScanBase.GetInfo("PrtTemplate") + FrmWMS_ScanBase.GetInfo("IsNotExists"));
             }
         }
 

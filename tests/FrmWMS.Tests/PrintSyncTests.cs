@@ -90,6 +90,7 @@ namespace FrmWMS.Tests
         [Fact]
         public void ReleasesAHeldErpBillSoThatItNoLongerLists()
         {
+            // The WMS runs on a database of its own (the release refuses otherwise); the host does not set it yet.
             SysParam.StandaloneDatabase = true;
             try
             {

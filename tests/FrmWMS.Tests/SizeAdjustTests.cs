@@ -20,68 +20,119 @@ namespace FrmWMS.Tests
     /// </summary>
     public class SizeAdjustTests
     {
-        const string Stock = "Select Cast(Cast(StorerQty As int) As varchar(10)) From Wms_Inv_MaterialStorer Where StorerID = 'L001' And MaterialID = 'M001' Order By SizeID";
+        /// <summary>Stock of TS100 red on A-01-01 by size (S, M) and on the adjustment location AJ of W01.</summary>
+        const string Stock = "Select s.StorerCode + ' ' + z.SizeCode + ' ' + Cast(Cast(i.StorerQty As int) As varchar(10)) From Wms_Inv_MaterialStorer i Inner Join Wms_Bas_Storer s On s.StorerID = i.StorerID Inner Join SD_Mat_Size z On z.SizeID = i.SizeID Where i.StorerID In ('L001', 'L015') And i.MaterialID = 'M001' And i.SizeID In ('Z1', 'Z2') Order By s.StorerCode, z.SizeCode Desc";
 
         [Fact]
         public void SavesAndAuditsABillSoTheLocationStockChangesBySize()
         {
             TestDatabase.Start();
             using (var dialogs = new ModalDialogs())
-            using (Form bill = HostSession.CreateScreen("WMS_InvSizeAjust"))
+            using (Form bill = NewBill(dialogs, "2", "-2"))
             {
-                bill.Show();
-                SqlDatabase.ExecuteBatch("Update Sys_DataModule Set SqlText = 'Select m.*, p.CompanyID, m.MaterialCode As VendorMaterialCode From SD_Mat_Material m Inner Join SD_Mat_MaterialParam p On p.MaterialID = m.MaterialID Where p.CompanyID = @CompanyID' Where DataModuleCode = 'Material' Insert Into Sys_DataModule (DataModuleCode, DataModuleName, SqlText) Values ('Unit', 'Units', 'Select * From Bas_Unit')"); // TEMP
-                Call(bill, "BtnNew_ItemClick", null, null);
-                var objBill0 = Get<FacBill.Fac_Bill_Base>(bill, "objBill"); objBill0.MastTable.Rows[0]["BillNo"] = "TMP0001"; Get<TextEdit>(bill, "txtBillNo").Text = "TMP0001"; // TEMP
-                PickCode(Get<HK.Controls.PopupLookUpEdit>(bill, "pluOSStockID"), "W01");
-                PickCode(Get<HK.Controls.PopupLookUpEdit>(bill, "pluStockID"), "W01");
-                Get<LookUpEdit>(bill, "lueAdjustType").EditValue = 1;
-                Call(bill, "MenuAdd_Click", null, EventArgs.Empty);
-                GridView lines = Get<GridView>(bill, "gvDetailBase");
-                lines.SetRowCellValue(0, "StorerCode", "A-01-01");
-                // The location picker lists what A-01-01 holds; the user takes TS100 red.
-                dialogs.Drive = dialog =>
-                {
-                    GridView held = Get<GridView>(dialog, "gvDetail");
-                    held.FocusedRowHandle = Enumerable.Range(0, held.RowCount).First(i => held.GetRowCellValue(i, "MaterialCode").ToString() == "TS100-RED");
-                    Get<SimpleButton>(dialog, "BtnOK").PerformClick();
-                };
-                Call(bill, "txtControl_ButtonClick", null, null);
-                dialogs.Drive = null;
-                var objBill = Get<FacBill.Fac_Bill_Base>(bill, "objBill");
-                Console.WriteLine("TEXTS " + string.Join("|", dialogs.Texts) + " shown " + dialogs.Shown.Count + " billno=" + Get<TextEdit>(bill, "txtBillNo").Text);
-                foreach (DataRow r in objBill.DetailTable.Rows) Console.WriteLine("ROW " + string.Join(",", r.ItemArray));
-                Console.WriteLine("SIZES " + All(Get<HK.Controls.SizeControl.BaseSizeGroup>(bill, "jxcSize")).Count());
-                if (objBill.DetailTable.Rows[0]["Sequence"] == DBNull.Value) { Console.WriteLine("NO SEQUENCE"); objBill.DetailTable.Rows[0]["Sequence"] = "0001"; } // TEMP
-                if (Get<HK.Controls.SizeControl.BaseSizeGroup>(bill, "jxcSize").DetailRow == null) { Console.WriteLine("NO DETAILROW"); Get<HK.Controls.SizeControl.BaseSizeGroup>(bill, "jxcSize").DetailRow = objBill.DetailCurDR; } // TEMP
-                SizeQty(bill, "Z1", "2");
-                SizeQty(bill, "Z2", "-2");
-                Get<HK.Controls.SizeControl.BaseSizeGroup>(bill, "jxcSize").DetailRow = null; // TEMP
-                Console.WriteLine("DR null? " + (Get<HK.Controls.SizeControl.BaseSizeGroup>(bill, "jxcSize").DetailRow == null));
                 Call(bill, "BtnPost_ItemClick", null, null);
-                Console.WriteLine("TEXTS2 " + string.Join("|", dialogs.Texts));
-                foreach (DataRow r in objBill.SizeTable.Rows) Console.WriteLine("SROW " + r.RowState + " " + string.Join(",", r.ItemArray));
-                Assert.Equal(new object[] { }, dialogs.Texts.ToArray());
+                Assert.Empty(dialogs.Texts);
                 Call(bill, "barMenuAudit_ItemClick", null, null);
-                Assert.Equal(new object[] { "12", "10" }, Column(Stock));
-                Assert.Equal(new object[] { "2" }, Column("Select Cast(Cast(StorerQty As int) As varchar(10)) From Wms_Inv_MaterialStorer Where StorerID = 'L015'"));
+                Assert.Equal(new object[] { "A-01-01 S 12", "A-01-01 M 10", "AJ M 2" }, Column(Stock));
+                Assert.Equal(new object[] { "A-01-01 TS100-RED S 2", "A-01-01 TS100-RED M -2" }, Column(@"Select s.StorerCode + ' ' + m.MaterialCode + ' ' + z.SizeCode + ' ' + Cast(Cast(d.Qty As int) As varchar(10))
+From Wms_Inv_StorerMoveLogMaster l Inner Join Wms_Inv_StorerMoveLogDetail d On d.MoveLogID = l.MoveLogID Inner Join Wms_Bas_Storer s On s.StorerID = l.NewStorerID
+Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Size z On z.SizeID = d.SizeID Where l.MoveType = 4 And l.OldStorerID = 'L015' Order By z.SizeCode Desc"));
+                Assert.Equal(new object[] { "4 1" }, Column("Select Cast(BillStatus As varchar(2)) + ' ' + Cast(AdjustStatus As varchar(2)) From Wms_Inv_SizeAdjustMaster Where BillNo <> 'SA-DEMO-01'"));
             }
         }
 
         [Fact]
-        public void TmpDiff()
+        public void ASaveTakingMoreOfASizeThanTheLocationHoldsIsRefusedWithTheShortfall()
         {
             TestDatabase.Start();
-            var t = new DataTable(); t.Columns.Add("MaterialID"); t.Columns.Add("SizeID"); t.Columns.Add("Qty", typeof(decimal));
-            t.Rows.Add("M001", "Z1", 5m);
-            SqlDatabase.ExecuteBatch("Insert Into SD_Inv_MaterialDetailSize (CompanyID, StockID, MaterialID, SizeID, ActualQty) Values ('01', 'S01', 'M001', 'Z1', 10) Insert Into SD_Inv_OrderQtySize (CompanyID, MaterialID, SizeID, FuturesStockQty, StockQty) Values ('01', 'M001', 'Z1', 1, 2) Insert Into Sys_ParameterDetail (CompanyID, SysParaCode, SysParaValue) Values ('01', 'F0046', '1')");
-            foreach (int f in new[] { 0, 1, 2 })
-            foreach (string allow in new[] { "0", "1" })
+            using (var dialogs = new ModalDialogs())
+            using (Form bill = NewBill(dialogs, "15", "-15"))
             {
-                SqlDatabase.ExecuteBatch("Delete From Sys_ParameterDetail Where SysParaCode = 'F0001' Insert Into Sys_ParameterDetail (CompanyID, SysParaCode, SysParaValue) Values ('01', 'F0001', '" + allow + "')");
-                try { var d = new FrmWMS_MaterialDiffCheck(t, "S01", new string[0], "WMS_InvSizeAjust", f, "S02"); Console.WriteLine("DIFF " + f + allow + " ok " + d.CheckResult); }
-                catch (Exception ex) { Console.WriteLine("DIFF " + f + allow + " " + ex.Message); }
+                Call(bill, "BtnPost_ItemClick", null, null);
+                GridView shortfalls = Get<GridView>(dialogs.Shown.OfType<FrmWMS_MaterialDiffCheck>().Single(), "gvMaterial");
+                Assert.Equal("A-01-01 TS100-RED M 15 12 3", string.Join(" ", new[] { "StorerCode", "MaterialCode", "SizeName", "BillQty", "StockQty", "DifQty" }
+                    .Select(c => shortfalls.GetRowCellValue(0, c) is decimal d ? d.ToString("0") : shortfalls.GetRowCellValue(0, c))));
+                Assert.Equal(new object[] { "SA-DEMO-01" }, Column("Select BillNo From Wms_Inv_SizeAdjustMaster"));
             }
+        }
+
+        [Fact]
+        public void AnAuditedBillCanNoLongerBeChanged()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new ModalDialogs())
+            using (Form bill = OpenBill("SA-DEMO-01"))
+            {
+                Call(bill, "barMenuAudit_ItemClick", null, null);
+                Call(bill, "BtnEdit_ItemClick", null, null);
+                Call(bill, "BtnPost_ItemClick", null, null);
+                Assert.Contains("is audited", dialogs.Texts.Single());
+                Assert.Equal(new object[] { "4 1" }, Column("Select Cast(BillStatus As varchar(2)) + ' ' + Cast(AdjustStatus As varchar(2)) From Wms_Inv_SizeAdjustMaster"));
+                Assert.Equal(new object[] { "A-01-01 S 8", "A-01-01 M 14", "AJ S 2" }, Column(Stock));
+            }
+        }
+
+        [Fact]
+        public void TheUpdateAfterTheProfitAndLossBillIsRefusedWhileTheAdjustmentLocationHoldsLess()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new ModalDialogs())
+            using (Form bill = OpenBill("SA-DEMO-01"))
+            {
+                Call(bill, "barMenuAudit_ItemClick", null, null);
+                Call(bill, "BtnCreatePLBill_ItemClick", null, null);
+                Assert.Equal(new object[] { "S -2", "M 2" }, Column("Select z.SizeCode + ' ' + Cast(Cast(d.Qty As int) As varchar(10)) From SD_Inv_ProfitLossMaster m Inner Join SD_Inv_ProfitLossDetail d On d.BillNo = m.BillNo Inner Join SD_Mat_Size z On z.SizeID = d.SizeID Where m.SourceBillNo = 'SA-DEMO-01' Order By d.Sequence"));
+                SqlDatabase.ExecuteBatch("Update Wms_Inv_MaterialStorer Set StorerQty = 1 Where StorerID = 'L015'");
+                Call(bill, "BtnUpdateStorer_ItemClick", null, null);
+                Assert.Single(dialogs.Shown.OfType<FrmWMS_MaterialDiffCheck>());
+                Assert.Equal(new object[] { 2 }, Column("Select AdjustStatus From Wms_Inv_SizeAdjustMaster"));
+                SqlDatabase.ExecuteBatch("Update Wms_Inv_MaterialStorer Set StorerQty = 2 Where StorerID = 'L015'");
+                Call(bill, "BtnUpdateStorer_ItemClick", null, null);
+                Assert.Equal(new object[] { 3 }, Column("Select AdjustStatus From Wms_Inv_SizeAdjustMaster"));
+                Assert.Equal(new object[] { "A-01-01 S 8", "A-01-01 M 14", "AJ S 0" }, Column(Stock));
+            }
+        }
+
+        /// <summary>
+        /// A new bill on W01 (ERP warehouse W01, size mix-up): one line, A-01-01 chosen through the location
+        /// picker and TS100 red taken from it, with the quantities of sizes S and M.
+        /// </summary>
+        static Form NewBill(ModalDialogs dialogs, string s, string m)
+        {
+            Form bill = HostSession.CreateScreen("WMS_InvSizeAjust");
+            bill.Show();
+            Call(bill, "BtnNew_ItemClick", null, null);
+            PickCode(Get<HK.Controls.PopupLookUpEdit>(bill, "pluOSStockID"), "W01");
+            PickCode(Get<HK.Controls.PopupLookUpEdit>(bill, "pluStockID"), "W01");
+            Get<LookUpEdit>(bill, "lueAdjustType").EditValue = 1;
+            Call(bill, "MenuAdd_Click", null, EventArgs.Empty);
+            Get<GridView>(bill, "gvDetailBase").SetRowCellValue(0, "StorerCode", "A-01-01");
+            dialogs.Drive = picker =>
+            {
+                GridView held = Get<GridView>(picker, "gvDetail");
+                held.FocusedRowHandle = Enumerable.Range(0, held.RowCount).First(i => held.GetRowCellValue(i, "MaterialCode").ToString() == "TS100-RED");
+                Get<SimpleButton>(picker, "BtnOK").PerformClick();
+            };
+            Call(bill, "txtControl_ButtonClick", null, null);
+            dialogs.Drive = null;
+            SizeQty(bill, "Z1", s);
+            SizeQty(bill, "Z2", m);
+            return bill;
+        }
+
+        /// <summary>Lists the bills and opens one in the edit tab, as a user does.</summary>
+        static Form OpenBill(string billNo)
+        {
+            Form bill = HostSession.CreateScreen("WMS_InvSizeAjust");
+            bill.Show();
+            // The warehouse filter shows the designer's leftover value A0001; the user clears it.
+            Get<GridLookUpEdit>(bill, "glu_StockID").EditValue = null;
+            Call(bill, "BtnRefresh_ItemClick", null, null);
+            GridView list = Get<GridView>(bill, "gvBillList");
+            list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => list.GetRowCellValue(i, "BillNo").ToString() == billNo);
+            Get<DevExpress.XtraTab.XtraTabControl>(bill, "tabControl").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(bill, "billEdit");
+            Application.DoEvents();
+            return bill;
         }
 
         /// <summary>Types a quantity into the size box of the focused detail line and leaves it.</summary>

@@ -12,10 +12,13 @@ namespace FrmWMS.Tests
     /// </summary>
     public static class TestDatabase
     {
+        private static string lastFile;
+
         public static void Start()
         {
-            string file = Path.Combine(Path.GetTempPath(), "FrmWMS.Tests." + Guid.NewGuid().ToString("N") + ".db");
-            HostSession.Start(file);
+            if (lastFile != null) File.Delete(lastFile);
+            lastFile = Path.Combine(Path.GetTempPath(), "FrmWMS.Tests." + Guid.NewGuid().ToString("N") + ".db");
+            HostSession.Start(lastFile);
         }
     }
 }

@@ -134,7 +134,7 @@ namespace FrmWMS.Tests
             Tick(Prop(business, "TableOut_BillList"), "BillNo In ('SS-W001', 'SS-W003')");
             Next(page);
             Next(page);
-            Assert.True(3 == Step(page), string.Join("|", HKMessageBox.Shown));
+            Assert.Equal(3, Step(page));
             Tick(Prop(business, "TablePickPersonTaskInfo"), "PersonnelID = 'P002'");
             ((SimpleButton)Field(page, "BtnSelect")).PerformClick();
             Next(page);
@@ -145,7 +145,7 @@ namespace FrmWMS.Tests
             Tick(Prop(business, "TableInPersonTaskInfo"), "PersonnelID = 'P002'");
             Next(page);
             Next(page);
-            Assert.True(0 == ((DevExpress.XtraTab.XtraTabControl)Field(guide, "tabControl")).SelectedTabPageIndex, string.Join("|", HKMessageBox.Shown));
+            Assert.Equal(0, ((DevExpress.XtraTab.XtraTabControl)Field(guide, "tabControl")).SelectedTabPageIndex);
             string bill = TaskOf("SS-W003");
             Assert.Equal(bill, TaskOf("PR-W001"));
             Assert.Equal("L002:M002:4:P002", string.Join(" ", Db("Select ExpStorerID, MaterialID, Qty, PersonnelID From Wms_PickTaskPickDetail Where BillNo = '" + bill
@@ -213,11 +213,11 @@ namespace FrmWMS.Tests
             ((SimpleButton)Field(page, "BtnRefreshBill")).PerformClick();
             Tick(Prop(business, "TableCheck_BillList"), "BillNo = 'CK-W001'");
             Next(page);
-            Assert.True(1 == Step(page), string.Join("|", HKMessageBox.Shown));
+            Assert.Equal(1, Step(page));
             ((SimpleButton)Field(page, "BtnFSelectAll")).PerformClick();
             Next(page);
             Next(page);
-            Assert.True(guide.IsDisposed, string.Join("|", HKMessageBox.Shown));
+            Assert.True(guide.IsDisposed);
             string bill = Db("Select BillNo From Wms_PickTaskCheckDetail Where SourceBillNo = 'CK-W001'").Rows[0][0].ToString();
             Assert.Equal("L301:P031 L302:P031 L303:P031", string.Join(" ", Db("Select StorerID, PersonnelID From Wms_PickTaskCheckDetail Where BillNo = '" + bill + "' Order By StorerID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
             Assert.Equal("11:P031", string.Join(" ", Db("Select TaskType, PersonnelID From Wms_PickTaskPerson Where BillNo = '" + bill + "'").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
@@ -252,27 +252,40 @@ namespace FrmWMS.Tests
             guide.Close();
         }
 
-        [Fact]
-        public void WaveBillPageChangesRecheckerAndDeletesWave()
+        /// <summary>Opens the wave bill page from the host on a demo wave.</summary>
+        private static Form OpenWave(string billNo)
         {
             Form list = HostSession.CreateScreen("WMS_TaskProjectList");
             list.Show();
             Application.DoEvents();
-            Call(list, "OpenBill", "WT-OUT-01");
-            var subTab = (DevExpress.XtraTab.XtraTabControl)Field(list, "subTab");
-            subTab.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Field(list, "detailPage6");
-            ((DevExpress.XtraGrid.Views.Grid.GridView)Field(list, "gvRecheckPerson")).FocusedRowHandle = 0;
-            Call(list, "repPopupContainerEdit_QueryPopUp", null, new System.ComponentModel.CancelEventArgs());
+            Call(list, "OpenBill", billNo);
+            return list;
+        }
+
+        [Fact]
+        public void WaveBillPageDeletesWaveAndFreesItsBills()
+        {
+            Form list = OpenWave("WT-OUT-01");
+            ((DevExpress.XtraBars.BarItem)Field(list, "BtnDelete")).PerformClick();
+            Assert.Equal(0, Db("Select BillNo From Wms_PickTaskMaster Where BillNo = 'WT-OUT-01' Union All Select BillNo From Wms_PickTaskPerson Where BillNo = 'WT-OUT-01'"
+                + " Union All Select BillNo From Wms_PickTaskPickDetail Where BillNo = 'WT-OUT-01' Union All Select BillNo From Wms_PickTaskContainBillList Where BillNo = 'WT-OUT-01'").Rows.Count);
+            Assert.Equal("0", Db("Select WmsStatus From SD_Sal_ShipMaster Where BillNo = 'SS-W002'").Rows[0][0].ToString());
+            list.Close();
+        }
+
+        [Fact]
+        public void WaveBillPageChangesRechecker()
+        {
+            Form list = OpenWave("WT-OUT-01");
+            ((DevExpress.XtraTab.XtraTabControl)Field(list, "subTab")).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Field(list, "detailPage6");
+            Application.DoEvents();
+            var grid = ((Control)Field(list, "grdRecheckPerson")).Controls.OfType<DataGridView>().First();
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["PersonnelCode"].Index, 0) });
             var candidates = (DevExpress.XtraGrid.Views.Grid.GridView)Field(list, "gvSelect");
             candidates.FocusedRowHandle = Enumerable.Range(0, candidates.RowCount).First(i => candidates.GetDataRow(i)["PersonnelID"].ToString() == "P002");
-            var gvr = (DevExpress.XtraGrid.Views.Grid.GridView)Field(list, "gvRecheckPerson");
-            Assert.True(false, string.Join(",", gvr.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>().Select(c => c.FieldName)) + " " + string.Join(",", ((DataView)((DevExpress.XtraGrid.GridControl)Field(list, "grdRecheckPerson")).DataSource).Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName)) + " " + (gvr.Columns["PersonnelCode"] == null) + " " + subTab.SelectedTabPage.Name + " " + candidates.RowCount + " " + Db("Select PersonnelID From Wms_PickTaskPerson Where BillNo = 'WT-OUT-01' And TaskType = '5'").Rows[0][0]);
             ((SimpleButton)Field(list, "BtnSelectOK")).PerformClick();
-            Assert.True("P002" == Db("Select PersonnelID From Wms_PickTaskPerson Where BillNo = 'WT-OUT-01' And TaskType = '5'").Rows[0][0].ToString(), string.Join("|", HKMessageBox.Shown));
-            ((DevExpress.XtraBars.BarItem)Field(list, "BtnDelete")).PerformClick();
-            Assert.True(0 == Db("Select BillNo From Wms_PickTaskMaster Where BillNo = 'WT-OUT-01' Union All Select BillNo From Wms_PickTaskPerson Where BillNo = 'WT-OUT-01'"
-                + " Union All Select BillNo From Wms_PickTaskContainBillList Where BillNo = 'WT-OUT-01'").Rows.Count, string.Join("|", HKMessageBox.Shown));
-            Assert.Equal("0", Db("Select WmsStatus From SD_Sal_ShipMaster Where BillNo = 'SS-W002'").Rows[0][0].ToString());
+            Assert.Equal("P002", Db("Select PersonnelID From Wms_PickTaskPerson Where BillNo = 'WT-OUT-01' And TaskType = '5'").Rows[0][0].ToString());
             list.Close();
         }
     }

@@ -42,7 +42,7 @@ Where m.CompanyID = @c And m.StockID = @s
             DataRow box = open.Select().FirstOrDefault(r => string.Equals(r["BoxCode"].ToString(), boxCode, StringComparison.OrdinalIgnoreCase));
             if (box == null)
                 return BoxTranReply("-1", Query("Select 1 From Wms_MaterialBoxMaster Where CompanyID = @c And BoxCode = @b", "@c", company, "@b", boxCode).Tables[0].Rows.Count == 0
-                    ? "Box [" + boxCode + "] is not a packed box of this warehouse" : "Box [" + boxCode + "] has already been handed over or is not packed");
+                    ? "Box [" + boxCode + "] does not exist" : "Box [" + boxCode + "] has already been handed over or is not packed");
             bool byCourier = p[3] == "1";
             if (byCourier && box["ExpressID"].ToString() == "")
                 return BoxTranReply("-1", "No courier is set for customer " + box["VendCustName"] + " in this warehouse");

@@ -38,7 +38,7 @@ namespace AppServer.LgcWMS
         }
 
         /// <summary>
-        /// Source bills of the given types (quoted list) in a warehouse, with the caller's where-text on alias A:
+        /// Source bills of the given types (quoted list) in a warehouse and in no task yet, with the caller's where-text on alias A:
         /// IsSelect, BillNo, BillTypeID, ManualBillNo, BillDate, StockID, InStockID, InStockName, OutStockID,
         /// VendCustID, ObjectValue, ObjectCode, ExchangeObject, Qty.
         /// </summary>
@@ -54,7 +54,8 @@ From SD_WMS_SourceBill A
 Left Join Bas_Stock s On s.CompanyID = A.CompanyID And s.StockID = A.InStockID
 Left Join Bas_InterCompany c On c.CompanyID = A.CompanyID And c.VendCustID = A.VendCustID
 Where A.CompanyID = @CompanyID And A.StockID = @StockID And (@InStockID = '' Or A.InStockID = @InStockID)
-  And A.BillTypeID In (" + InList(p, "T", types) + ") " + filter + @"
+  And A.BillTypeID In (" + InList(p, "T", types) + @")
+  And Not Exists (Select 1 From Wms_PickTaskContainBillList u Where u.CompanyID = A.CompanyID And u.SourceBillNo = A.BillNo And u.SourceBillTypeID = A.BillTypeID) " + filter + @"
 Order By A.BillDate, A.BillNo";
             return WithSelect(Run(sql, p));
         }

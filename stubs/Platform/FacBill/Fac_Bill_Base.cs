@@ -4,7 +4,8 @@
 // and kind: the master row (TableKind 'Master') has the bill-number field, title and the logic module of
 // the bill's server operations; each detail row (TableKind 'Detail' or 'Size', MasterModuleCode = the
 // bill's code) is a table holding CompanyID and the master's bill-number field. Field captions come from
-// Sys_BillMasterField (ModuleCode = the table's module code).
+// Sys_BillMasterField (ModuleCode = the table's module code). A part with a SelectSql is read from that query
+// (its table's columns plus the names of what they refer to); only the table's own columns are saved.
 // Saving: the bill's logic module may have the operation SaveBillCheck (parameters CompanyID, BillNo,
 // module code; data = the changed rows, tables named by module code); its result (null without the
 // operation) goes to PostBillCheck, and only state "0" saves. The changed rows are then written with
@@ -37,8 +38,9 @@ namespace FacBill
         /// <summary>One table of the bill.</summary>
         private class Part
         {
-            public string ModuleCode, TableName, Kind;
+            public string ModuleCode, TableName, Kind, SelectSql;
             public string[] Keys;
+            public HashSet<string> Own;
             public DataTable Table, FieldInfo;
             public DataView View;
             public BindingManagerBase Manager;
@@ -77,6 +79,7 @@ namespace FacBill
                 ModuleCode = info["ModuleCode"].ToString(),
                 TableName = info["TableName"].ToString(),
                 Kind = info["TableKind"].ToString(),
+                SelectSql = info["SelectSql"].ToString(),
                 Keys = info["KeyFields"].ToString().Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries).Select(k => k.Trim()).ToArray()
             };
         }
@@ -202,7 +205,10 @@ namespace FacBill
 
         private void LoadPart(Part part, string billNo)
         {
-            string sql = "Select * From " + part.TableName + " Where " + (billNo == null ? "1 = 0" : "CompanyID = @CompanyID And " + BillNoFieldName + " = @BillNo");
+            if (part.SelectSql != "" && part.Own == null)
+                part.Own = new HashSet<string>(SqlDatabase.ExecuteBatch("Select * From " + part.TableName + " Where 1 = 0").Tables[0].Columns
+                    .Cast<DataColumn>().Select(c => c.ColumnName), StringComparer.OrdinalIgnoreCase);
+            string sql = "Select * From " + (part.SelectSql == "" ? part.TableName : "(" + part.SelectSql + ") x") + " Where " + (billNo == null ? "1 = 0" : "CompanyID = @CompanyID And " + BillNoFieldName + " = @BillNo");
             if (billNo != null && part.Keys.Length > 0) sql += " Order By " + string.Join(", ", part.Keys);
             DataTable table = SqlDatabase.ExecuteBatch(sql, new Dictionary<string, object> { { "@CompanyID", SysParam.Company }, { "@BillNo", billNo ?? "" } }).Tables[0];
             table.TableName = part.ModuleCode;
@@ -315,7 +321,7 @@ namespace FacBill
             foreach (DataRow row in part.Table.Rows)
             {
                 if ((row.RowState & states) == 0) continue;
-                List<string> columns = part.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).ToList();
+                List<string> columns = part.Table.Columns.Cast<DataColumn>().Select(c => c.ColumnName).Where(c => part.Own == null || part.Own.Contains(c)).ToList();
                 Func<string, DataRowVersion, string> p = (column, version) =>
                 {
                     string name = "@p" + saveParameters.Count;

@@ -20,6 +20,7 @@ namespace FacPUB
             if (ds.Tables.Count == 0) return new DataTable();
             DataTable dt = ds.Tables[0];
             ds.Tables.Remove(dt);
+            dt.TableName = ""; // a table of its own, as a filled DataTable is: several can go into one DataSet
             return dt;
         }
 

@@ -370,6 +370,7 @@ namespace FrmPUB
         private protected virtual void OnDetailNewRecord(DataRow row) { }
         private protected virtual void OnDetailColumnChanged(DataRow row, DataColumn column) { }
         private protected virtual void OnDetailRowDeleted(DataRow row) { }
+        private protected virtual void OnDetailRowFocused(DataRowView row) { }
         protected virtual void gvDetailBase_CellValueChanging(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e) { }
 
         /// <summary>Binds the master fields of the edit tab to the bill (controls named prefix + field: txtRemark, dteBillDate, …).</summary>
@@ -483,6 +484,7 @@ namespace FrmPUB
                 int index = view.GetFocusedDataSourceRowIndex();
                 if (manager == null || index < 0 || index >= manager.Count) return;
                 manager.Position = index;
+                OnDetailRowFocused(objBill.DetailCurDR);
                 DetailPositionChanged(objBill.DetailCurDR, index);
             };
             view.CellValueChanging += gvDetailBase_CellValueChanging;

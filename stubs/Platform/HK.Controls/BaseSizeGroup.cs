@@ -80,6 +80,8 @@ namespace HK.Controls.SizeControl
         private DataRow Find(string sizeID)
         {
             if (DetailRow == null || SizeTable == null || !SizeTable.Columns.Contains("Sequence")) return null;
+            DataRowState state = DetailRow.Row.RowState;
+            if (state == DataRowState.Deleted || state == DataRowState.Detached && !DetailRow.IsNew) return null; // a row gone with a reload
             string sequence = Convert.ToString(DetailRow["Sequence"]);
             return SizeTable.Rows.Cast<DataRow>().FirstOrDefault(r => r.RowState != DataRowState.Deleted
                 && Convert.ToString(r["Sequence"]) == sequence && string.Equals(Convert.ToString(r["SizeID"]), sizeID, StringComparison.OrdinalIgnoreCase));
