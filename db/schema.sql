@@ -1221,6 +1221,15 @@ Create Table Sys_ParameterDetail (
 )
 GO
 
+Create Table Sys_State (
+    StateFixFlag varchar(40),
+    StateType    varchar(10),
+    StateId      int,
+    CNStateName  nvarchar(50),
+    ENStateName  nvarchar(50)
+)
+GO
+
 Create Table Sys_User (
     UserID   varchar(20),
     UserName nvarchar(50)

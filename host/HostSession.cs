@@ -17,7 +17,7 @@ namespace FrmWMSHost
     public static class HostSession
     {
         /// <summary>Scripts that make a new database, in order, before the demo data (copied beside the program under db/).</summary>
-        public static readonly string[] DatabaseScripts = { "platform.sql", "schema.sql", "procedures.sql" };
+        public static readonly string[] DatabaseScripts = { "schema.sql", "platform.sql", "procedures.sql" };
 
         /// <summary>
         /// Opens the database (making it from db/ when the file is missing), signs in and fills the registry.
@@ -37,7 +37,8 @@ namespace FrmWMSHost
             }
             SignIn(StandInSettings.Setting("Company", "01"), StandInSettings.Setting("UserID", "admin"),
                 StandInSettings.Setting("PersonnelID", "P001"), StandInSettings.Setting("StockID", "S01"));
-            SysParam.SystemLanguage = StandInSettings.Setting("SystemLanguage", "en");
+            SysParam.SystemLanguage = StandInSettings.Setting("SystemLanguage", "EN");
+            SysParam.StandaloneDatabase = StandInSettings.Setting("StandaloneDatabase", "true") == "true";
             LoadModules();
         }
 

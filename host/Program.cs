@@ -23,6 +23,16 @@ namespace FrmWMSHost
                 MessageBox.Show(ex.ToString(), "FrmWMSHost", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return 1;
             }
+            // The outside servers' stand-ins (LD sowing system, update server) serve on this machine.
+            try
+            {
+                StandIn.LdSowing.LdSowingServer.Start();
+                StandIn.UpdateServer.UpdateFtpServer.Start();
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                // Another host on this machine already serves them.
+            }
             if (args.Length == 0)
             {
                 Application.Run(new FrmScreenList());

@@ -1,4 +1,4 @@
--- Stand-in for the ERP platform's own tables (T-SQL, run first, before db/schema.sql and db/procedures.sql):
+-- Stand-in for the ERP platform's own tables (T-SQL, run after db/schema.sql, before db/procedures.sql):
 -- the module registry, language texts, user rights, data modules (named lookup queries), bill modules,
 -- numbering, user preferences and system states. Read by the stand-ins in stubs/Platform and stubs/AppServer.
 
@@ -198,14 +198,6 @@ GO
 
 -- System states: the module's state lookups name them by StateFixFlag; -1 "All" and -2 "Not closed" are
 -- the search choices the screens test for. The areas' demo data add the states of their own screens.
-Create Table Sys_State (
-    StateFixFlag varchar(40),
-    StateType    varchar(10),
-    StateId      int,
-    CNStateName  nvarchar(50),
-    ENStateName  nvarchar(50)
-)
-GO
 Insert Into Sys_State (StateFixFlag, StateType, StateId, CNStateName, ENStateName)
 Select 'TaskType', '-1', -1, '全部', 'All'
 Union All Select 'TaskType', '0', 0, '收货', 'Receiving'
