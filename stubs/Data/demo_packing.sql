@@ -17,7 +17,7 @@ Insert Into Bas_Shop (CompanyID, StockID, ExpressID, ShopCode) Values ('01', 'S0
 GO
 Insert Into Wms_Bas_Storer (CompanyID, StorerID, StockID, StorerCode, StorerName, StorerKind, ExtentCode, AllowUsed, IsFrozen,
     ParentStorerID, SubAreaID, PassagewayID, StorerDirec, PrintCount, PrintStatus, CardID, KindID, ModelID, SeasonID)
-Values ('01', 'L040', 'S01', 'DS-01', 'Count check 1', '2', '0', 1, 0, '', 'A02', 'PW1', '4', 0, 0, '', '', '', '')
+Values ('01', 'L050', 'S01', 'DS-01', 'Count check 1', '2', '0', 1, 0, '', 'A02', 'PW1', '4', 0, 0, '', '', '', '')
 Insert Into Wms_Bas_BoxPrefix (CompanyID, BoxPrefixID, AllowUsed, BoxPrefixCode, BoxPrefixType, IsTransfer, StockID, VendCustID)
 Values ('01', 'BPP1', 1, 'PK', 3, 0, 'S01', '')
 Insert Into Wms_Bas_BoxSize (CompanyID, BoxSizeName) Select '01', 'S 40x30x20' Union All Select '01', 'L 60x40x40'

@@ -28,7 +28,7 @@ namespace FrmWMS.Tests
             using (Form move = HostSession.CreateScreen("WMS_MaterialCrStock"))
             {
                 // The location picker: every location of the in warehouse to the right, OK.
-                dialogs.Drive = dialog => { if (dialog is FrmWMS_MaterialCrStockSelStorer) ((SimpleButton)dialog.Controls.Find("btnLtoRAll", true)[0]).PerformClick(); };
+                dialogs.Drive = dialog => { Console.WriteLine("DBG dlg " + dialog.GetType().Name); if (dialog is FrmWMS_MaterialCrStockSelStorer) { var gv = Get<GridView>(dialog, "gvUnSelect"); var du = Get<DataTable>(dialog, "dtUnSelect"); Console.WriteLine("DBG un " + du.Rows.Count + " view " + gv.RowCount); gv.SelectAll(); Console.WriteLine("DBG sel " + gv.GetSelectedRows().Length); } if (dialog is FrmWMS_MaterialCrStockSelStorer) ((SimpleButton)dialog.Controls.Find("btnLtoRAll", true)[0]).PerformClick(); };
                 move.Show();
                 Pick(Get<GridLookUpEdit>(move, "gluProjectBillNo"), "BillNo", "ADJ-01");
                 Pick(Get<GridLookUpEdit>(move, "gluSourceBillNo"), "SourceBillNo", "ADJ-MR-01");
@@ -36,9 +36,12 @@ namespace FrmWMS.Tests
                 Assert.Equal(2, lines.RowCount);
                 Call(move, "lklSelectAll_LinkClicked", null, null);
                 Call(move, "BtnSelInStorer_Click", null, EventArgs.Empty);
+                DataTable dtin = Get<DataTable>(move, "dtInStorer"); Console.WriteLine("DBG in " + (dtin == null ? "null" : dtin.Rows.Count.ToString()) + " focused " + Get<GridView>(move, "gvInStorer").FocusedRowHandle + " texts " + string.Join("|", dialogs.Texts));
                 Call(move, "btnRightToLeft_Click", null, EventArgs.Empty);
                 for (int i = 0; i < lines.RowCount; i++) lines.SetRowCellValue(i, "InQty", lines.GetRowCellValue(i, "Qty"));
                 Call(move, "BtnOK_Click", null, EventArgs.Empty);
+                Console.WriteLine("DBG texts: " + string.Join(" | ", dialogs.Texts) + " shown:" + string.Join("|", HKMessageBox.Shown));
+                for (int i = 0; i < lines.RowCount; i++) Console.WriteLine("DBG row " + string.Join(",", lines.GetDataRow(i).ItemArray));
 
                 Assert.Equal(new object[] { "L001 M001 9", "L002 M002 11", "L120 M001 3", "L120 M002 4" },
                     Column("Select StorerID + ' ' + MaterialID + ' ' + Cast(Cast(StorerQty As int) As varchar(10)) From Wms_Inv_MaterialStorer Where SizeID = 'Z2' And StorerID In ('L001', 'L002', 'L120') Order By StorerID, MaterialID"));

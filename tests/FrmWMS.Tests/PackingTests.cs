@@ -153,7 +153,7 @@ namespace FrmWMS.Tests
                 Enter(move, "txtBoxCode", "PK00000902");
                 Call(move, "BtnOK_Click", null, EventArgs.Empty);
                 Assert.Equal(new object[] { Wave }, Column("Select WaveBillNo From Wms_MaterialStorerMvCnMaster"));
-                Assert.Equal(new object[] { "L040", "L040" }, Column("Select StorerID From Wms_MaterialStorerMvCnDetail Order By BoxCode"));
+                Assert.Equal(new object[] { "L050", "L050" }, Column("Select StorerID From Wms_MaterialStorerMvCnDetail Order By BoxCode"));
             }
         }
 
