@@ -1,5 +1,5 @@
 -- Demo data of the adjustments (FrmWMS_MaterialCrStock and its confirmation, FrmWMS_StorerInvSizeAdjust,
--- FrmWMS_AdjustmentLog), loaded after demo.sql: a put-away location C-02-01 in the second warehouse S02,
+-- FrmWMS_AdjustmentLog), loaded after demo.sql: a fixed put-away location C-02-01 in the second warehouse S02 (the location picker offers fixed ones first),
 -- and cross-warehouse wave ADJ-01 of S01 for move request ADJ-MR-01 (S01 to S02): 3 of TS100 red M from
 -- A-01-01 and 4 of TS100 blue M from A-01-02, moved by P001 (task type 13); the states the screens show.
 
@@ -12,7 +12,7 @@ Union All Select 'WMS_StorerMoveType', '5', 5, '跨仓调整', 'Cross-warehouse 
 GO
 Insert Into Wms_Bas_Storer (CompanyID, StorerID, StockID, StorerCode, StorerName, StorerKind, ExtentCode, AllowUsed, IsFrozen,
     ParentStorerID, SubAreaID, PassagewayID, StorerDirec, PrintCount, PrintStatus, CardID, KindID, ModelID, SeasonID)
-Values ('01', 'L120', 'S02', 'C-02-01', 'Put-away C-02-01', '2', '0', 1, 0, '', 'A03', 'PW3', 'L', 0, 0, '', '', '', '')
+Values ('01', 'L120', 'S02', 'C-02-01', 'Put-away C-02-01', '2', '1', 1, 0, '', 'A03', 'PW3', 'L', 0, 0, '', '', '', '')
 GO
 Insert Into Wms_PickTaskMaster (CompanyID, BillNo, BillDate, BillStatus, BillTypeID, CheckType, Classify, CreateBoxType, InRule, ModifyDTM,
     Operator, PickType, ProjectDate, ProjectStatus, ProjectType, Remark, SowingType, StockID)

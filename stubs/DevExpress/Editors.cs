@@ -420,7 +420,8 @@ namespace DevExpress.XtraEditors
         protected override Control CreatePopupControl()
         {
             GridView view = PopupView();
-            PopupGrid = new GridControl { MainView = view, Size = new Size(Math.Max(Width, 260), 220) };
+            // The drop-down is no form: the grid gets its own BindingContext, or it binds no rows.
+            PopupGrid = new GridControl { MainView = view, Size = new Size(Math.Max(Width, 260), 220), BindingContext = new BindingContext() };
             view.DataSource = LookUpProperties.DataSource;
             int index = LookUpProperties.GetIndexByKeyValue(EditValue);
             view.FocusedRowHandle = view.GetRowHandle(index);
@@ -472,7 +473,7 @@ namespace DevExpress.XtraEditors
         {
             Control c = base.CreatePopupControl();
             Size size = Properties.PopupFormSize.IsEmpty ? Properties.PopupFormMinSize : Properties.PopupFormSize;
-            if (!size.IsEmpty) c.Size = new Size(Math.Max(size.Width, Width), size.Height);
+            if (!size.IsEmpty) c.Size = new Size(Math.Max(size.Width, Width), size.Height > 0 ? size.Height : c.Height);
             return c;
         }
     }

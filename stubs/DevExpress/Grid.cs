@@ -566,7 +566,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridView : ColumnView
     {
         private readonly HashSet<int> selected = new HashSet<int>();
-        private bool wired, syncing;
+        private bool syncing;
+        private DataGridView wired; // the grid whose events are handled (a lookup's view is shown by a new grid at each popup)
         private GridColumn focusedColumn;
 
         public GridView() { }
@@ -710,9 +711,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal override void Attach()
         {
             var g = Grid;
-            if (g != null && !wired)
+            if (g != null && wired != g)
             {
-                wired = true;
+                wired = g;
                 g.CurrentCellChanged += Grid_CurrentCellChanged;
                 g.SelectionChanged += (s, e) => { if (!syncing && g.MultiSelect) { selected.Clear(); foreach (DataGridViewRow r in g.SelectedRows) selected.Add(r.Index); } };
                 g.CellBeginEdit += Grid_CellBeginEdit;
@@ -792,7 +793,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             switch (edit)
             {
                 case RepositoryItemCheckEdit check:
-                    return new DataGridViewCheckBoxColumn { TrueValue = check.ValueChecked, FalseValue = check.ValueUnchecked, IndeterminateValue = DBNull.Value };
+                    return new DataGridViewCheckBoxColumn { CellTemplate = new CheckCell() };
                 case RepositoryItemLookUpEditBase look:
                     var combo = new DataGridViewComboBoxColumn { DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing, DataSource = look.Rows, ValueMember = look.ValueMember };
                     combo.DisplayMember = string.IsNullOrEmpty(look.DisplayMember) ? look.ValueMember : look.DisplayMember;
@@ -806,6 +807,15 @@ namespace DevExpress.XtraGrid.Views.Grid
                     if (edit is RepositoryItemTextEdit t && t.MaxLength > 0) text.MaxInputLength = t.MaxLength;
                     return text;
             }
+        }
+
+        /// <summary>A check box cell whose value is the bool of the column editor's ValueChecked/ValueUnchecked
+        /// (Mono's check box cell ignores TrueValue/FalseValue and formatting).</summary>
+        private sealed class CheckCell : DataGridViewCheckBoxCell
+        {
+            private RepositoryItemCheckEdit Edit { get { return (OwningColumn?.Tag as GridColumn)?.ColumnEdit as RepositoryItemCheckEdit; } }
+            protected override object GetValue(int rowIndex) { object v = base.GetValue(rowIndex); return Edit == null || v is bool ? v : Edit.IsChecked(v); }
+            protected override bool SetValue(int rowIndex, object value) { var e = Edit; return base.SetValue(rowIndex, e != null && value is bool b ? (b ? e.ValueChecked : e.ValueUnchecked) : value); }
         }
 
         internal override void ShowFocus()
@@ -864,7 +874,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                     ? ((bool)g.CurrentCell.EditedFormattedValue ? ((RepositoryItemCheckEdit)c.ColumnEdit).ValueChecked : ((RepositoryItemCheckEdit)c.ColumnEdit).ValueUnchecked)
                     : ((DataGridViewComboBoxCell)g.CurrentCell).Value;
                 if (g.CurrentCell is DataGridViewComboBoxCell && g.EditingControl is ComboBox cb) value = cb.SelectedValue ?? cb.SelectedItem;
-                object old = g.CurrentCell.Value;
+                object old = GetRowCellValue(g.CurrentCell.RowIndex, c?.FieldName);
                 if (c?.ColumnEdit != null && !c.ColumnEdit.RaiseChanging(this, old, ref value)) { g.CancelEdit(); return; }
                 CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(g.CurrentCell.RowIndex, c, value));
                 g.CommitEdit(DataGridViewDataErrorContexts.Commit);
@@ -954,10 +964,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             var edit = new PopupContainerEdit { Bounds = r };
             edit.SetItem(c.ColumnEdit);
             edit.EditValue = GetRowCellValue(row, c.FieldName);
-            edit.Closed += (s, e) => { g.Controls.Remove(edit); };
+            edit.Closed += (s, e) => { g.Controls.Remove(edit); g.BeginInvoke((Action)edit.Dispose); };
             g.Controls.Add(edit);
             edit.ShowPopup();
-            if (!edit.IsPopupOpen) g.Controls.Remove(edit);
+            if (!edit.IsPopupOpen) { g.Controls.Remove(edit); edit.Dispose(); }
         }
         #endregion
 
@@ -1010,7 +1020,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (OptionsView.ShowFooter && columns.Any(c => c.SummaryItem.SummaryType != SummaryItemType.None))
                     for (int j = 0; j < columns.Count; j++) sheet.Cell(RowCount + 2, j + 1).Value = SummaryText(columns[j]);
                 sheet.Columns().AdjustToContents();
-                book.SaveAs(filePath);
+                using (var file = System.IO.File.Create(filePath)) book.SaveAs(file); // under the name asked (ClosedXML refuses a .xls name)
             }
         }
 

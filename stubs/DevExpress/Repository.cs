@@ -180,7 +180,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (value == null || value == DBNull.Value) return NullText;
             object row = GetRowByKeyValue(value);
-            if (row == null) return Convert.ToString(value);
+            if (row == null) return FreeText ? Convert.ToString(value) : ""; // a value in no row shows nothing (free text shows itself)
             return Convert.ToString(Field(row, string.IsNullOrEmpty(DisplayMember) ? ValueMember : DisplayMember));
         }
     }
@@ -216,6 +216,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (value == null || value == DBNull.Value) return false;
             if (Equals(value, valueChecked)) return true;
+            if (decimal.TryParse(Convert.ToString(value), out decimal x) && decimal.TryParse(Convert.ToString(valueChecked), out decimal y)) return x == y;
             return string.Equals(Convert.ToString(value), Convert.ToString(valueChecked), StringComparison.OrdinalIgnoreCase)
                 || (valueChecked is bool b && b && Convert.ToString(value) == "1");
         }

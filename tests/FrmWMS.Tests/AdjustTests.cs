@@ -24,11 +24,11 @@ namespace FrmWMS.Tests
         public void MovesTwoItemsToTheOtherWarehousesLocationAndFinishesTheTask()
         {
             TestDatabase.Start();
-            using (var dialogs = new ModalDialogs())
+            using (var dialogs = new Dialogs())
             using (Form move = HostSession.CreateScreen("WMS_MaterialCrStock"))
             {
                 // The location picker: every location of the in warehouse to the right, OK.
-                dialogs.Drive = dialog => { Console.WriteLine("DBG dlg " + dialog.GetType().Name); if (dialog is FrmWMS_MaterialCrStockSelStorer) { var gv = Get<GridView>(dialog, "gvUnSelect"); var du = Get<DataTable>(dialog, "dtUnSelect"); Console.WriteLine("DBG un " + du.Rows.Count + " view " + gv.RowCount); gv.SelectAll(); Console.WriteLine("DBG sel " + gv.GetSelectedRows().Length); } if (dialog is FrmWMS_MaterialCrStockSelStorer) ((SimpleButton)dialog.Controls.Find("btnLtoRAll", true)[0]).PerformClick(); };
+                dialogs.Drive<FrmWMS_MaterialCrStockSelStorer>(dialog => { Get<SimpleButton>(dialog, "btnLtoRAll").PerformClick(); Get<SimpleButton>(dialog, "BtnSure").PerformClick(); });
                 move.Show();
                 Pick(Get<GridLookUpEdit>(move, "gluProjectBillNo"), "BillNo", "ADJ-01");
                 Pick(Get<GridLookUpEdit>(move, "gluSourceBillNo"), "SourceBillNo", "ADJ-MR-01");
@@ -36,12 +36,9 @@ namespace FrmWMS.Tests
                 Assert.Equal(2, lines.RowCount);
                 Call(move, "lklSelectAll_LinkClicked", null, null);
                 Call(move, "BtnSelInStorer_Click", null, EventArgs.Empty);
-                DataTable dtin = Get<DataTable>(move, "dtInStorer"); Console.WriteLine("DBG in " + (dtin == null ? "null" : dtin.Rows.Count.ToString()) + " focused " + Get<GridView>(move, "gvInStorer").FocusedRowHandle + " texts " + string.Join("|", dialogs.Texts));
                 Call(move, "btnRightToLeft_Click", null, EventArgs.Empty);
                 for (int i = 0; i < lines.RowCount; i++) lines.SetRowCellValue(i, "InQty", lines.GetRowCellValue(i, "Qty"));
                 Call(move, "BtnOK_Click", null, EventArgs.Empty);
-                Console.WriteLine("DBG texts: " + string.Join(" | ", dialogs.Texts) + " shown:" + string.Join("|", HKMessageBox.Shown));
-                for (int i = 0; i < lines.RowCount; i++) Console.WriteLine("DBG row " + string.Join(",", lines.GetDataRow(i).ItemArray));
 
                 Assert.Equal(new object[] { "L001 M001 9", "L002 M002 11", "L120 M001 3", "L120 M002 4" },
                     Column("Select StorerID + ' ' + MaterialID + ' ' + Cast(Cast(StorerQty As int) As varchar(10)) From Wms_Inv_MaterialStorer Where SizeID = 'Z2' And StorerID In ('L001', 'L002', 'L120') Order By StorerID, MaterialID"));
@@ -58,7 +55,7 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             SqlDatabase.ExecuteBatch(@"Update Wms_PickTaskCrStockDetail Set ConfirmQty = Qty, InStorerID = 'L120' Where BillNo = 'ADJ-01'
 Update Wms_PickTaskPerson Set TaskStatus = 2 Where BillNo = 'ADJ-01'");
-            using (var dialogs = new ModalDialogs())
+            using (var dialogs = new Dialogs())
             using (Form confirm = HostSession.CreateScreen("WMS_MaterialCrStockConfirm"))
             {
                 confirm.Show();
@@ -80,7 +77,7 @@ Update Wms_PickTaskPerson Set TaskStatus = 2 Where BillNo = 'ADJ-01'");
             SqlDatabase.ExecuteBatch(@"Insert Into Wms_Inv_StorerMoveLogMaster (MoveLogID, CompanyID, StockID, MoveType, WaveBillNo, OldStorerID, NewStorerID, PersonnelID, UserID, Remark, ModifyDTM)
 Select 1, '01', 'S02', 5, 'ADJ-01', 'L001', 'L120', 'P001', 'admin', '', GetDate() Union All Select 2, '01', 'S01', 4, 'SA-01', 'L015', 'L001', 'P001', 'admin', '', GetDate()
 Insert Into Wms_Inv_StorerMoveLogDetail (MoveLogID, DetailID, MaterialID, SizeID, Qty) Select 1, 1, 'M001', 'Z2', 3 Union All Select 2, 1, 'M001', 'Z1', -2");
-            using (var dialogs = new ModalDialogs())
+            using (var dialogs = new Dialogs())
             using (Form log = HostSession.CreateScreen("WMS_AdjustmentLog"))
             {
                 log.Show();
@@ -93,11 +90,11 @@ Insert Into Wms_Inv_StorerMoveLogDetail (MoveLogID, DetailID, MaterialID, SizeID
                 Assert.Equal(new[] { "AJ A-01-01 串码调整 TS100-RED S -2" }, rows.Cast<DataRowView>()
                     .Select(r => r["oldStorerCode"] + " " + r["StorerCode"] + " " + r["CNStateName"] + " " + r["MaterialCode"] + " " + r["SizeName"] + " " + ((decimal)r["Qty"]).ToString("0")));
                 // Excel: Save in the file dialog as an Excel 2007 file with its proposed name; the screen tells where it wrote.
-                dialogs.Drive = dialog =>
+                dialogs.Drive<Form>(dialog =>
                 {
                     foreach (ComboBox type in All(dialog).OfType<ComboBox>().Where(c => c.Items.Count > 1 && c.Items[1].ToString().StartsWith("Excel 2007"))) type.SelectedIndex = 1;
                     foreach (Button save in All(dialog).OfType<Button>().Where(b => b.Text.Replace("&", "") == "Save")) save.PerformClick();
-                };
+                });
                 Call(log, "BtnExcel_ItemClick", null, null);
                 string file = dialogs.Texts.Last().Substring(FacPUB.Resource.GetInfo("BillInfo35").Length);
                 Assert.True(System.IO.File.Exists(file), dialogs.Texts.Last());
@@ -157,41 +154,6 @@ Inner Join Sys_State s On s.StateFixFlag = 'WMS_StorerMoveType' And s.StateType 
         static object[] Column(string sql)
         {
             return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
-        }
-
-        /// <summary>
-        /// Answers in the user's place: HKMessageBox questions Yes, and the scan screens' modal prompts
-        /// (FrmWMS_MessageBox, FrmWMS_ScanConfirm) OK as soon as their modal loop idles; keeps the texts shown.
-        /// </summary>
-        sealed class ModalDialogs : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-
-            /// <summary>Works a dialog before it is answered (e.g. picks rows), when set.</summary>
-            public Action<Form> Drive;
-
-            public ModalDialogs()
-            {
-                HKMessageBox.Answer = (text, buttons) => { Texts.Add(text); return buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes; };
-                Application.Idle += Answer;
-            }
-
-            void Answer(object sender, EventArgs e)
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None).ToArray())
-                {
-                    Texts.Add(string.Join(" ", dialog.Controls.OfType<Label>().Select(l => l.Text)));
-                    if (Drive != null) Drive(dialog);
-                    if (dialog.DialogResult != DialogResult.None || !dialog.Visible) continue;
-                    dialog.DialogResult = DialogResult.OK;
-                }
-            }
-
-            public void Dispose()
-            {
-                Application.Idle -= Answer;
-                HKMessageBox.Answer = null;
-            }
         }
     }
 }

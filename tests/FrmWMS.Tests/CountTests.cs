@@ -21,7 +21,7 @@ namespace FrmWMS.Tests
         public void CountsTwoLocationsOfTheTaskAndRefusesOneOutsideIt()
         {
             TestDatabase.Start();
-            using (var dialogs = new ModalDialogs())
+            using (var dialogs = new Dialogs())
             using (Form count = HostSession.CreateScreen("WMS_MaterialStoreCheck"))
             {
                 count.Show();
@@ -47,7 +47,7 @@ Union All Select '01', '2', 'CNT-01', 'CNT-IC-01', 'Inv_Check', 'P001', 'S01', '
 Union All Select '01', '3', 'CNT-01', 'CNT-IC-01', 'Inv_Check', 'P001', 'S01', 'L002', 'A-01-02', 'M001', 'Z3', 8
 Union All Select '01', '4', 'CNT-01', 'CNT-IC-01', 'Inv_Check', 'P001', 'S01', 'L002', 'A-01-02', 'M002', 'Z2', 14
 Update Wms_PickTaskPerson Set TaskStatus = 2 Where BillNo = 'CNT-01'");
-            using (var dialogs = new ModalDialogs())
+            using (var dialogs = new Dialogs())
             using (Form confirm = HostSession.CreateScreen("WMS_StoreCheckConfirm"))
             {
                 confirm.Show();
@@ -123,36 +123,6 @@ Update Wms_PickTaskPerson Set TaskStatus = 2 Where BillNo = 'CNT-01'");
         static object[] Column(string sql)
         {
             return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
-        }
-
-        /// <summary>
-        /// Answers in the user's place: HKMessageBox questions Yes, and the scan screens' modal prompts
-        /// (FrmWMS_MessageBox, FrmWMS_ScanConfirm) OK as soon as their modal loop idles; keeps the texts shown.
-        /// </summary>
-        sealed class ModalDialogs : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-
-            public ModalDialogs()
-            {
-                HKMessageBox.Answer = (text, buttons) => { Texts.Add(text); return buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes; };
-                Application.Idle += Answer;
-            }
-
-            void Answer(object sender, EventArgs e)
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None).ToArray())
-                {
-                    Texts.Add(string.Join(" ", dialog.Controls.OfType<Label>().Select(l => l.Text)));
-                    dialog.DialogResult = DialogResult.OK;
-                }
-            }
-
-            public void Dispose()
-            {
-                Application.Idle -= Answer;
-                HKMessageBox.Answer = null;
-            }
         }
     }
 }

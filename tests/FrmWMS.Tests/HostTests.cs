@@ -16,9 +16,8 @@ namespace FrmWMS.Tests
         public void EveryRegisteredScreenOpensFromTheHost()
         {
             TestDatabase.Start();
-            HKMessageBox.Answer = (text, buttons) => DialogResult.OK;
             var failed = new List<string>();
-            try
+            using (new Dialogs())
             {
                 Assert.True(FrmPublic.objModule.Count >= 44);
                 for (int i = 0; i < FrmPublic.objModule.Count; i++)
@@ -38,10 +37,6 @@ namespace FrmWMS.Tests
                         failed.Add(code + ": " + (ex.InnerException ?? ex).Message);
                     }
                 }
-            }
-            finally
-            {
-                HKMessageBox.Answer = null;
             }
             Assert.True(failed.Count == 0, string.Join(Environment.NewLine, failed));
         }

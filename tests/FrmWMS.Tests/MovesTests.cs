@@ -20,32 +20,15 @@ namespace FrmWMS.Tests
     /// </summary>
     public class MovesTests : IDisposable
     {
-        /// <summary>Texts of the module's modal dialogs (message boxes, confirmations), each answered OK.</summary>
-        readonly List<string> dialogs = new List<string>();
+        readonly Dialogs dialogs;
 
         public MovesTests()
         {
             TestDatabase.Start();
-            HKMessageBox.Shown.Clear();
-            HKMessageBox.Answer = (text, buttons) => buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
-            Application.Idle += AnswerDialog;
+            dialogs = new Dialogs();
         }
 
-        public void Dispose()
-        {
-            Application.Idle -= AnswerDialog;
-            HKMessageBox.Answer = null;
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-        }
-
-        /// <summary>While a modal dialog of the module waits, notes its text and presses OK.</summary>
-        void AnswerDialog(object sender, EventArgs e)
-        {
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None);
-            if (dialog == null) return;
-            dialogs.Add(string.Join(" ", dialog.Controls.OfType<Label>().Select(l => l.Text)));
-            dialog.DialogResult = DialogResult.OK;
-        }
+        public void Dispose() { dialogs.Dispose(); }
 
         [Fact]
         public void PutsAMovableLocationUpAndTakesItDown()
@@ -144,10 +127,10 @@ namespace FrmWMS.Tests
             Assert.Equal(new[] { "M001 Z1 2", "M002 Z2 1" }, Rows("Select MaterialID, SizeID, Qty From SD_Inv_MoveReqDetail Where BillNo = '" + request + "' Order By Sequence"));
             string wave = (string)Cell("Select WaveBillNo From SD_Inv_MoveReqMaster Where BillNo = '" + request + "'");
             Assert.Equal(new[] { "TB01 " + wave + " " + request }, Rows("Select Distinct BoxID, WaveBillNo, SourceBillNo From Wms_MaterialBoxDetail Where SourceBillTypeID = 'Inv_MovReq'"));
-            Assert.Contains(request, dialogs.Last());
+            Assert.Contains(request, dialogs.Last);
 
             Enter(transfer, "txtBoxCode", "TX000001");
-            Assert.Contains("Box [TX000001] is already transferred", dialogs.Last());
+            Assert.Contains("Box [TX000001] is already transferred", dialogs.Last);
         }
 
         [Fact]
@@ -155,11 +138,11 @@ namespace FrmWMS.Tests
         {
             Form size = Screen("Wms_StoreMoveSize");
             Enter(size, "txtStorerCode", "NOPE");
-            Assert.Equal(Get<LabelControl>(size, "lblStorerCode").Text + "[NOPE]" + FrmWMS_GetRes.GetInfo("IsNotExists"), dialogs.Last());
+            Assert.Equal(Get<LabelControl>(size, "lblStorerCode").Text + "[NOPE]" + FrmWMS_GetRes.GetInfo("IsNotExists"), dialogs.Last);
             Enter(size, "txtStorerCode", "PA-01");
             Enter(size, "txtBarCode", "6901000000028");
             Enter(size, "txtQty", "5");
-            Assert.Equal(FrmWMS_GetRes.GetInfo("Wms_StoreMoveSize5"), dialogs.Last());
+            Assert.Equal(FrmWMS_GetRes.GetInfo("Wms_StoreMoveSize5"), dialogs.Last);
 
             Form down = Screen("Wms_StoreMoveDwLog");
             Enter(down, "txtStorerCode", "PA-01");
@@ -167,7 +150,7 @@ namespace FrmWMS.Tests
             Enter(down, "txtBarCode", "6901000000028");
             SqlDatabase.ExecuteNonQuery("Update Wms_Inv_MaterialStorer Set StorerQty = 1 Where StorerID = 'L040' And MaterialID = 'M001' And SizeID = 'Z2'");
             Call(down, "BtnOK_Click", null, EventArgs.Empty);
-            Assert.Equal(string.Format(FrmWMS_GetRes.GetInfo("Wms_StoreMoveDwLog11"), "TS100-RED", "M"), dialogs.Last());
+            Assert.Equal(string.Format(FrmWMS_GetRes.GetInfo("Wms_StoreMoveDwLog11"), "TS100-RED", "M"), dialogs.Last);
             Assert.Equal(1m, Cell("Select StorerQty From Wms_Inv_MaterialStorer Where StorerID = 'L040' And MaterialID = 'M001' And SizeID = 'Z2'"));
             Assert.Empty(Rows("Select LogID From Wms_MaterialStoreMoveLog"));
         }

@@ -211,47 +211,6 @@ namespace FrmWMS.Tests
         static object[] Row(string sql) { return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows[0].ItemArray; }
 
         static int Spooled() { return Directory.Exists(StandIn.StandInSettings.SpoolFolder) ? Directory.GetFiles(StandIn.StandInSettings.SpoolFolder).Length : 0; }
-
-        /// <summary>
-        /// Answers the module's modal dialogs when the message loop goes idle (OK, remembering their texts;
-        /// a driver given for a dialog type works it and closes it) and the platform's message boxes (OK/Yes).
-        /// </summary>
-        sealed class Dialogs : IDisposable
-        {
-            readonly HashSet<Form> seen = new HashSet<Form>();
-            readonly Dictionary<Type, Action<Form>> drivers = new Dictionary<Type, Action<Form>>();
-            readonly List<string> texts = new List<string>();
-
-            public Dialogs()
-            {
-                HKMessageBox.Answer = (text, buttons) => { texts.Add(text); return buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK; };
-                Application.Idle += Answer;
-            }
-
-            public string Last { get { return texts.LastOrDefault(); } }
-
-            public void Drive<T>(Action<T> drive) where T : Form { drivers[typeof(T)] = f => drive((T)f); }
-
-            void Answer(object sender, EventArgs e)
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
-                if (dialog == null) return;
-                seen.Add(dialog);
-                Action<Form> drive;
-                if (drivers.TryGetValue(dialog.GetType(), out drive)) { dialog.BeginInvoke(new Action(() => { drive(dialog); dialog.Close(); })); return; }
-                texts.Add(string.Join(" ", Controls(dialog).OfType<Label>().Select(l => l.Text).Where(t => t != "")));
-                dialog.DialogResult = DialogResult.OK;
-            }
-
-            static IEnumerable<Control> Controls(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))); }
-
-            public void Dispose()
-            {
-                Application.Idle -= Answer;
-                HKMessageBox.Answer = null;
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-            }
-        }
         #endregion
     }
 }

@@ -164,7 +164,7 @@ namespace FrmWMS.Tests
             using (var dialogs = new Dialogs())
             using (var settings = new PrintSettings())
             {
-                foreach (string device in new[] { "0", "1", "" })
+                foreach (string device in new[] { "0", "1" }) // TSC, GODEX (the reports: PrintSyncTests)
                 {
                     settings.Write(device);
                     Form print = HostSession.CreateScreen("WMS_PrintStorerCode");
@@ -262,51 +262,6 @@ namespace FrmWMS.Tests
             }
 
             public void Dispose() { File.Delete(WMS_PrintBarSet.WmsPrintParamSetPath); }
-        }
-
-        /// <summary>
-        /// Answers the message boxes (OK / Yes) and the modal dialogs the screens open (OK), remembering the
-        /// dialogs' types and texts; a driver given for a dialog type works that dialog instead and closes it.
-        /// </summary>
-        sealed class Dialogs : IDisposable
-        {
-            readonly Timer timer = new Timer { Interval = 50 };
-            readonly HashSet<Form> driven = new HashSet<Form>();
-            readonly Dictionary<Type, Action<Form>> drivers = new Dictionary<Type, Action<Form>>();
-            public readonly List<string> Texts = new List<string>();
-            public readonly List<string> Opened = new List<string>();
-
-            public Dialogs()
-            {
-                HKMessageBox.Shown.Clear();
-                HKMessageBox.Answer = (text, buttons) => buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
-                timer.Tick += (s, e) =>
-                {
-                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !driven.Contains(f));
-                    if (dialog == null) return;
-                    driven.Add(dialog);
-                    Opened.Add(dialog.GetType().Name);
-                    Action<Form> drive;
-                    if (drivers.TryGetValue(dialog.GetType(), out drive)) { dialog.BeginInvoke(new Action(() => { drive(dialog); dialog.Close(); })); return; }
-                    Texts.Add(string.Join(" ", Controls(dialog).OfType<Label>().Select(l => l.Text).Where(t => t != "")));
-                    dialog.DialogResult = DialogResult.OK;
-                };
-                timer.Start();
-            }
-
-            /// <summary>The text of the last dialog answered.</summary>
-            public string Last { get { return Texts.LastOrDefault(); } }
-
-            public void Drive<T>(Action<T> drive) where T : Form { drivers[typeof(T)] = f => drive((T)f); }
-
-            static IEnumerable<Control> Controls(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))); }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-                HKMessageBox.Answer = null;
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-            }
         }
         #endregion
     }

@@ -207,59 +207,6 @@ namespace FrmWMS.Tests
         {
             return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().SelectMany(r => r.ItemArray).ToArray();
         }
-
-        /// <summary>
-        /// Answers the module's modal dialogs when the application is idle in their loop (OK), remembering their
-        /// texts; a driver given for a dialog type works that dialog instead and then closes it. Message boxes of
-        /// the platform are answered Yes/OK.
-        /// </summary>
-        sealed class Dialogs : IDisposable
-        {
-            readonly HashSet<Form> seen = new HashSet<Form>();
-            readonly Dictionary<Type, Action<Form>> drivers = new Dictionary<Type, Action<Form>>();
-            public readonly List<string> Texts = new List<string>();
-            /// <summary>What the drivers threw.</summary>
-            public readonly List<Exception> Errors = new List<Exception>();
-
-            public Dialogs()
-            {
-                CommonCls.HKMessageBox.Shown.Clear();
-                CommonCls.HKMessageBox.Answer = (text, buttons) => buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
-                Application.Idle += OnIdle;
-            }
-
-            void OnIdle(object sender, EventArgs e)
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !seen.Contains(f));
-                if (dialog == null) return;
-                seen.Add(dialog);
-                Action<Form> drive;
-                if (drivers.TryGetValue(dialog.GetType(), out drive))
-                {
-                    try { drive(dialog); }
-                    catch (Exception ex) { Errors.Add(ex); }
-                    dialog.Close();
-                    return;
-                }
-                Texts.Add(string.Join(" ", Controls(dialog).OfType<Label>().Select(l => l.Text).Where(t => t != "")));
-                dialog.DialogResult = DialogResult.OK;
-            }
-
-            /// <summary>The text of the last dialog answered.</summary>
-            public string Last { get { return Texts.LastOrDefault(); } }
-
-            public void Drive<T>(Action<T> drive) where T : Form { drivers[typeof(T)] = f => drive((T)f); }
-
-            static IEnumerable<Control> Controls(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))); }
-
-            public void Dispose()
-            {
-                Application.Idle -= OnIdle;
-                CommonCls.HKMessageBox.Answer = null;
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-                if (Errors.Count > 0) throw new AggregateException(Errors);
-            }
-        }
         #endregion
     }
 }

@@ -25,19 +25,18 @@ namespace FrmWMS.Tests
     public class PrintSyncTests : IDisposable
     {
         readonly string spool = StandInSettings.SpoolFolder;
+        readonly Dialogs dialogs;
 
         public PrintSyncTests()
         {
             TestDatabase.Start();
-            HKMessageBox.Shown.Clear();
-            HKMessageBox.Answer = (text, buttons) => buttons == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+            dialogs = new Dialogs();
             StandInSettings.SpoolFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
         }
 
         public void Dispose()
         {
-            HKMessageBox.Answer = null;
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            dialogs.Dispose();
             Directory.Delete(StandInSettings.SpoolFolder, true);
             StandInSettings.SpoolFolder = spool;
             File.Delete(WMS_PrintBarSet.WmsPrintParamSetPath);
@@ -57,6 +56,7 @@ namespace FrmWMS.Tests
             string job = File.ReadAllText(Directory.GetFiles(StandInSettings.SpoolFolder).Single());
             Assert.Contains("<StorerCode>A-01-01</StorerCode>", job);
             Assert.Contains("<StorerCode>A-01-02</StorerCode>", job);
+            Assert.DoesNotContain("[StorerCode", job);
             Assert.Equal(new[] { "L001 1 1", "L002 1 1", "L003 0 0" }, Rows("Select StorerID, PrintStatus, PrintCount From Wms_Bas_Storer Where StorerID In ('L001', 'L002', 'L003') Order By StorerID"));
         }
 

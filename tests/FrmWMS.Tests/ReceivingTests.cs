@@ -205,50 +205,6 @@ namespace FrmWMS.Tests
         {
             return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
         }
-
-        /// <summary>
-        /// Answers the modal dialogs the screens open (OK / Yes), remembering their texts; a driver given
-        /// for a dialog type works that dialog instead and closes it.
-        /// </summary>
-        sealed class Dialogs : IDisposable
-        {
-            readonly Timer timer = new Timer { Interval = 50 };
-            readonly HashSet<Form> driven = new HashSet<Form>();
-            readonly Dictionary<Type, Action<Form>> drivers = new Dictionary<Type, Action<Form>>();
-            public readonly List<string> Texts = new List<string>();
-
-            public Dialogs()
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !driven.Contains(f));
-                    if (dialog == null) return;
-                    driven.Add(dialog);
-                    Action<Form> drive;
-                    if (drivers.TryGetValue(dialog.GetType(), out drive)) { dialog.BeginInvoke(new Action(() => { drive(dialog); dialog.Close(); })); return; }
-                    FieldInfo boxText = dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
-                    Texts.Add(boxText != null ? (string)boxText.GetValue(dialog) : string.Join(" ", Controls(dialog).OfType<Label>().Select(l => l.Text).Where(t => t != "")));
-                    dialog.DialogResult = dialog.GetType().Name.Contains("MessageBox") && Controls(dialog).Any(c => c.Text.Contains("Yes")) ? DialogResult.Yes : DialogResult.OK;
-                };
-                timer.Start();
-            }
-
-            /// <summary>The text of the last dialog answered.</summary>
-            public string Last { get { return Texts.LastOrDefault(); } }
-
-            public void Drive<T>(Action<T> drive) where T : Form { drivers[typeof(T)] = f => drive((T)f); }
-
-            static IEnumerable<Control> Controls(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x))); }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-                foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Close();
-                Application.DoEvents();
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-            }
-        }
         #endregion
     }
 }

@@ -27,7 +27,7 @@ namespace FrmWMS.Tests
         public void SavesAndAuditsABillSoTheLocationStockChangesBySize()
         {
             TestDatabase.Start();
-            using (var dialogs = new ModalDialogs())
+            using (var dialogs = new Dialogs())
             using (Form bill = NewBill(dialogs, "2", "-2"))
             {
                 Call(bill, "BtnPost_ItemClick", null, null);
@@ -45,13 +45,18 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
         public void ASaveTakingMoreOfASizeThanTheLocationHoldsIsRefusedWithTheShortfall()
         {
             TestDatabase.Start();
-            using (var dialogs = new ModalDialogs())
+            using (var dialogs = new Dialogs())
             using (Form bill = NewBill(dialogs, "15", "-15"))
             {
+                string shortfall = null;
+                dialogs.Drive<FrmWMS_MaterialDiffCheck>(diff =>
+                {
+                    GridView rows = Get<GridView>(diff, "gvMaterial");
+                    shortfall = string.Join(" ", new[] { "StorerCode", "MaterialCode", "SizeName", "BillQty", "StockQty", "DifQty" }
+                        .Select(c => rows.GetRowCellValue(0, c) is decimal d ? d.ToString("0") : rows.GetRowCellValue(0, c)));
+                });
                 Call(bill, "BtnPost_ItemClick", null, null);
-                GridView shortfalls = Get<GridView>(dialogs.Shown.OfType<FrmWMS_MaterialDiffCheck>().Single(), "gvMaterial");
-                Assert.Equal("A-01-01 TS100-RED M 15 12 3", string.Join(" ", new[] { "StorerCode", "MaterialCode", "SizeName", "BillQty", "StockQty", "DifQty" }
-                    .Select(c => shortfalls.GetRowCellValue(0, c) is decimal d ? d.ToString("0") : shortfalls.GetRowCellValue(0, c))));
+                Assert.Equal("A-01-01 TS100-RED M 15 12 3", shortfall);
                 Assert.Equal(new object[] { "SA-DEMO-01" }, Column("Select BillNo From Wms_Inv_SizeAdjustMaster"));
             }
         }
@@ -60,7 +65,7 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
         public void AnAuditedBillCanNoLongerBeChanged()
         {
             TestDatabase.Start();
-            using (var dialogs = new ModalDialogs())
+            using (var dialogs = new Dialogs())
             using (Form bill = OpenBill("SA-DEMO-01"))
             {
                 Call(bill, "barMenuAudit_ItemClick", null, null);
@@ -76,7 +81,7 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
         public void TheUpdateAfterTheProfitAndLossBillIsRefusedWhileTheAdjustmentLocationHoldsLess()
         {
             TestDatabase.Start();
-            using (var dialogs = new ModalDialogs())
+            using (var dialogs = new Dialogs())
             using (Form bill = OpenBill("SA-DEMO-01"))
             {
                 Call(bill, "barMenuAudit_ItemClick", null, null);
@@ -84,7 +89,7 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
                 Assert.Equal(new object[] { "S -2", "M 2" }, Column("Select z.SizeCode + ' ' + Cast(Cast(d.Qty As int) As varchar(10)) From SD_Inv_ProfitLossMaster m Inner Join SD_Inv_ProfitLossDetail d On d.BillNo = m.BillNo Inner Join SD_Mat_Size z On z.SizeID = d.SizeID Where m.SourceBillNo = 'SA-DEMO-01' Order By d.Sequence"));
                 SqlDatabase.ExecuteBatch("Update Wms_Inv_MaterialStorer Set StorerQty = 1 Where StorerID = 'L015'");
                 Call(bill, "BtnUpdateStorer_ItemClick", null, null);
-                Assert.Single(dialogs.Shown.OfType<FrmWMS_MaterialDiffCheck>());
+                Assert.Single(dialogs.Opened, "FrmWMS_MaterialDiffCheck");
                 Assert.Equal(new object[] { 2 }, Column("Select AdjustStatus From Wms_Inv_SizeAdjustMaster"));
                 SqlDatabase.ExecuteBatch("Update Wms_Inv_MaterialStorer Set StorerQty = 2 Where StorerID = 'L015'");
                 Call(bill, "BtnUpdateStorer_ItemClick", null, null);
@@ -97,7 +102,7 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
         /// A new bill on W01 (ERP warehouse W01, size mix-up): one line, A-01-01 chosen through the location
         /// picker and TS100 red taken from it, with the quantities of sizes S and M.
         /// </summary>
-        static Form NewBill(ModalDialogs dialogs, string s, string m)
+        static Form NewBill(Dialogs dialogs, string s, string m)
         {
             Form bill = HostSession.CreateScreen("WMS_InvSizeAjust");
             bill.Show();
@@ -107,14 +112,13 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
             Get<LookUpEdit>(bill, "lueAdjustType").EditValue = 1;
             Call(bill, "MenuAdd_Click", null, EventArgs.Empty);
             Get<GridView>(bill, "gvDetailBase").SetRowCellValue(0, "StorerCode", "A-01-01");
-            dialogs.Drive = picker =>
+            dialogs.Drive<FrmWMS_StorerSelect>(picker =>
             {
                 GridView held = Get<GridView>(picker, "gvDetail");
                 held.FocusedRowHandle = Enumerable.Range(0, held.RowCount).First(i => held.GetRowCellValue(i, "MaterialCode").ToString() == "TS100-RED");
                 Get<SimpleButton>(picker, "BtnOK").PerformClick();
-            };
+            });
             Call(bill, "txtControl_ButtonClick", null, null);
-            dialogs.Drive = null;
             SizeQty(bill, "Z1", s);
             SizeQty(bill, "Z2", m);
             return bill;
@@ -177,39 +181,6 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
         static object[] Column(string sql)
         {
             return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
-        }
-
-        /// <summary>
-        /// Answers in the user's place: HKMessageBox OK/Yes, other modal dialogs (after Drive works them) OK;
-        /// keeps the message texts and the dialogs shown.
-        /// </summary>
-        sealed class ModalDialogs : IDisposable
-        {
-            public readonly List<string> Texts = new List<string>();
-            public readonly List<Form> Shown = new List<Form>();
-            public Action<Form> Drive;
-
-            public ModalDialogs()
-            {
-                HKMessageBox.Answer = (text, buttons) => { Texts.Add(text); return buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes; };
-                Application.Idle += Answer;
-            }
-
-            void Answer(object sender, EventArgs e)
-            {
-                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.DialogResult == DialogResult.None).ToArray())
-                {
-                    Shown.Add(dialog);
-                    if (Drive != null) Drive(dialog);
-                    if (dialog.DialogResult == DialogResult.None && dialog.Visible) dialog.DialogResult = DialogResult.OK;
-                }
-            }
-
-            public void Dispose()
-            {
-                Application.Idle -= Answer;
-                HKMessageBox.Answer = null;
-            }
         }
     }
 }

@@ -15,40 +15,12 @@ namespace FrmWMS.Tests
     /// <summary>The worker's task list (J01) and the manager's monitor (J02), on the demo waves of demo_tasklist.sql.</summary>
     public class TaskListTests
     {
-        /// <summary>Answers the dialogs the screens open while a test drives them (Yes/OK; scan screens are closed) and
-        /// records the dialogs' types and the texts of the messages.</summary>
-        private sealed class Dialogs : IDisposable
+        /// <summary>Answers the dialogs the screens open (see Dialogs); the scan screens a task starts are closed unworked.</summary>
+        private static Dialogs Answering()
         {
-            private readonly Timer timer = new Timer { Interval = 50 };
-            public readonly List<string> Opened = new List<string>();
-            public readonly List<string> Texts = new List<string>();
-
-            public Dialogs()
-            {
-                CommonCls.HKMessageBox.Answer = (text, buttons) => { Texts.Add(text); return buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes; };
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToArray())
-                    {
-                        Opened.Add(form.GetType().Name);
-                        bool scanScreen = form is FrmWMS.MaterialScan.FrmWMS_ScanBase;
-                        if (!scanScreen) Texts.Add(string.Join(" ", All(form).Select(c => c.Text)));
-                        form.DialogResult = scanScreen ? DialogResult.Cancel : DialogResult.OK;
-                    }
-                };
-                timer.Start();
-            }
-
-            private static IEnumerable<Control> All(Control control)
-            {
-                return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(All));
-            }
-
-            public void Dispose()
-            {
-                timer.Dispose();
-                CommonCls.HKMessageBox.Answer = null;
-            }
+            var dialogs = new Dialogs();
+            dialogs.Drive<FrmWMS.MaterialScan.FrmWMS_ScanBase>(scan => { });
+            return dialogs;
         }
 
         private static T Field<T>(object form, string name)
@@ -86,7 +58,7 @@ namespace FrmWMS.Tests
         {
             TestDatabase.Start();
             using (Form list = HostSession.CreateScreen("WMS_PersonTaskList"))
-            using (var dialogs = new Dialogs())
+            using (var dialogs = Answering())
             {
                 list.Show();
                 GridView view = Field<GridView>(list, "gvTaskMaster");
@@ -127,7 +99,7 @@ namespace FrmWMS.Tests
         {
             TestDatabase.Start();
             using (Form list = HostSession.CreateScreen("WMS_PersonTaskList"))
-            using (var dialogs = new Dialogs())
+            using (var dialogs = Answering())
             {
                 list.Show();
                 var stock = Field<HK.Controls.PopupLookUpEdit>(list, "pluStockID");
@@ -155,7 +127,7 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             SqlDatabase.ExecuteNonQuery("Update Wms_PickTaskCrStockDetail Set ConfirmQty = 1 Where BillNo = 'TL-ADJ-01' And Sequence = '0001'");
             using (Form list = HostSession.CreateScreen("WMS_PersonTaskList"))
-            using (var dialogs = new Dialogs())
+            using (var dialogs = Answering())
             {
                 list.Show();
                 GridView view = Field<GridView>(list, "gvTaskMaster");
@@ -172,7 +144,7 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             SqlDatabase.ExecuteNonQuery("Update Wms_PickTaskPerson Set TaskStatus = 2, EndDate = GetDate() Where BillNo = 'TL-IN-01' And Sequence In ('0001', '0002')");
             using (Form monitor = HostSession.CreateScreen("WMS_MgPersGuide"))
-            using (new Dialogs())
+            using (Answering())
             {
                 monitor.Show();
                 Base<BarItem>(monitor, "BtnRefresh").PerformClick();

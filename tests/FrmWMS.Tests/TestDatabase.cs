@@ -1,5 +1,8 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using CommonCls;
 using FrmWMSHost;
 using Xunit;
 
@@ -8,7 +11,8 @@ using Xunit;
 namespace FrmWMS.Tests
 {
     /// <summary>
-    /// Starts the host's session on a new temporary database made from db/ and the demo data.
+    /// Starts the host's session on a new temporary database made from db/ and the demo data (removed at the next
+    /// start or at exit), after clearing what an earlier test may have left: open forms, message box answers and texts.
     /// </summary>
     public static class TestDatabase
     {
@@ -16,7 +20,11 @@ namespace FrmWMS.Tests
 
         public static void Start()
         {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
+            HKMessageBox.Answer = null;
+            HKMessageBox.Shown.Clear();
             if (lastFile != null) File.Delete(lastFile);
+            else AppDomain.CurrentDomain.ProcessExit += (s, e) => File.Delete(lastFile);
             lastFile = Path.Combine(Path.GetTempPath(), "FrmWMS.Tests." + Guid.NewGuid().ToString("N") + ".db");
             HostSession.Start(lastFile);
         }

@@ -18,17 +18,15 @@ namespace FrmWMS.Tests
     /// </summary>
     public class WorkTasksTests : IDisposable
     {
+        readonly Dialogs dialogs;
+
         public WorkTasksTests()
         {
             TestDatabase.Start();
-            HKMessageBox.Shown.Clear();
-            HKMessageBox.Answer = (text, buttons) => buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes;
+            dialogs = new Dialogs();
         }
 
-        public void Dispose()
-        {
-            HKMessageBox.Answer = null;
-        }
+        public void Dispose() { dialogs.Dispose(); }
 
         private static object Field(object o, string name)
         {

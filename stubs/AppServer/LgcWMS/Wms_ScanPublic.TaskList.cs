@@ -170,8 +170,10 @@ Order By A.BillNo, S.StorerCode", "@CompanyID", parameters[0], "@StockID", param
         /// </summary>
         public DataSet WMS_CheckPickTask(string[] parameters, DataSet data)
         {
-            string[] check;
-            if (!CustomerChecks.TryGetValue(parameters[5] == "6" ? "3" : parameters[5] == "9" ? "5" : parameters[5], out check)) throw new NotSupportedException("WMS_CheckPickTask: unknown check " + parameters[5]);
+            string[] check; // outside picking (packing), checks 3 and 6 ask whether the task type's tasks of the customer are all done
+            if ((parameters[5] == "3" || parameters[5] == "6") && parameters[2].IndexOf("Pick", StringComparison.OrdinalIgnoreCase) < 0)
+                check = new[] { "Not Exists (Select 1 From Wms_PickTaskPerson B Where " + CustomerTasks + " And B.TaskStatus <> 2)", "The customer's earlier tasks (picking, sowing) are not all finished." };
+            else if (!CustomerChecks.TryGetValue(parameters[5] == "6" ? "3" : parameters[5] == "9" ? "5" : parameters[5], out check)) throw new NotSupportedException("WMS_CheckPickTask: unknown check " + parameters[5]);
             return Query("If " + check[0] + " Select DataType, ErrorMsg From (Select '' As DataType, '' As ErrorMsg) X Where 1 = 0 Else Select @OperType As DataType, @Message As ErrorMsg",
                 "@CompanyID", parameters[0], "@BillNo", parameters[1], "@VendCustID", parameters[3], "@SowingStorerID", parameters[4], "@OperType", parameters[5],
                 "@TaskType", parameters[6], "@PersonnelID", parameters[8], "@Message", check[1]);
@@ -182,19 +184,23 @@ Order By A.BillNo, S.StorerCode", "@CompanyID", parameters[0], "@StockID", param
         /// SourceBillTypeID, PersonnelID, TaskType. An empty table when done; a one-column row with the
         /// message when the person has no such task.
         /// </summary>
+        // the task's source bill, or in customer mode (customer and sowing location in the source-bill slots) the customer's bills
+        private const string TaskOfSource = @"(@SourceBillNo = '' Or IsNull(SourceBillNo, '') = '' Or (SourceBillNo = @SourceBillNo And SourceBillTypeID = @SourceBillTypeID)
+        Or SourceBillNo In (Select D.SourceBillNo From Wms_PickTaskPickDetail D Where D.CompanyID = @CompanyID And D.BillNo = @BillNo And D.VendCustID = @SourceBillNo And (@SourceBillTypeID = '' Or D.SowingStorerID = @SourceBillTypeID)))";
+
         public DataSet WMS_SetFinishedTask(string[] parameters, DataSet data)
         {
             return Query(@"
 Declare @Found int
 Select @Found = Count(1) From Wms_PickTaskPerson Where CompanyID = @CompanyID And BillNo = @BillNo And PersonnelID = @PersonnelID And TaskType = @TaskType
-    And (@SourceBillNo = '' Or IsNull(SourceBillNo, '') = '' Or (SourceBillNo = @SourceBillNo And SourceBillTypeID = @SourceBillTypeID))
+    And " + TaskOfSource + @"
 If @Found = 0
     Select 'No task of ' + @PersonnelID + ' on wave ' + @BillNo + ' to finish.' As Message
 Else
 Begin
     Update Wms_PickTaskPerson Set TaskStatus = 2, EndDate = IsNull(EndDate, GetDate())
     Where CompanyID = @CompanyID And BillNo = @BillNo And PersonnelID = @PersonnelID And TaskType = @TaskType And TaskStatus <> 2
-        And (@SourceBillNo = '' Or IsNull(SourceBillNo, '') = '' Or (SourceBillNo = @SourceBillNo And SourceBillTypeID = @SourceBillTypeID))
+        And " + TaskOfSource + @"
 " + TaskSql.ProjectStatusSql + @"
     Select Message From (Select '' As Message) X Where 1 = 0
 End", "@CompanyID", parameters[0], "@BillNo", parameters[1], "@SourceBillNo", parameters[2], "@SourceBillTypeID", parameters[3],

@@ -265,6 +265,12 @@ namespace FacBill
             DataRowView row = part.View.AddNew();
             if (part.Table.Columns.Contains("CompanyID")) row["CompanyID"] = SysParam.Company;
             if (part.Table.Columns.Contains(BillNoFieldName) && master.Table.Rows.Count > 0) row[BillNoFieldName] = master.Table.Rows[0][BillNoFieldName];
+            if (part.Table.Columns.Contains("Sequence") && !string.Equals(part.Kind, "Size", StringComparison.OrdinalIgnoreCase))
+            {   // the detail row's key (size rows take their detail row's): the next number, as "0001" in a text column
+                int next = part.Table.Rows.Cast<DataRow>().Where(r => r.RowState != DataRowState.Deleted && r != row.Row)
+                    .Select(r => int.TryParse(r["Sequence"].ToString(), out int n) ? n : 0).DefaultIfEmpty(0).Max() + 1;
+                row["Sequence"] = part.Table.Columns["Sequence"].DataType == typeof(string) ? (object)next.ToString("0000") : next;
+            }
             row.EndEdit();
             part.Manager.Position = part.View.Count - 1;
             return row;
@@ -338,9 +344,10 @@ namespace FacBill
                         saveSql.Add("Insert Into " + part.TableName + " (" + string.Join(", ", columns.Select(c => "[" + c + "]")) + ") Values ("
                             + string.Join(", ", columns.Select(c => p(c, DataRowVersion.Current))) + ")");
                         break;
-                    case DataRowState.Modified:
-                        saveSql.Add("Update " + part.TableName + " Set " + string.Join(", ", columns.Select(c => "[" + c + "] = " + p(c, DataRowVersion.Current)))
-                            + " Where " + keyWhere);
+                    case DataRowState.Modified: // only the changed columns (values the server set meanwhile stay)
+                        List<string> changed = columns.Where(c => !Equals(row[c, DataRowVersion.Original], row[c, DataRowVersion.Current])).ToList();
+                        if (changed.Count > 0)
+                            saveSql.Add("Update " + part.TableName + " Set " + string.Join(", ", changed.Select(c => "[" + c + "] = " + p(c, DataRowVersion.Current))) + " Where " + keyWhere);
                         break;
                 }
             }

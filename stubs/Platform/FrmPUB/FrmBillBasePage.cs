@@ -250,7 +250,10 @@ namespace FrmPUB
             if (objBill == null) return;
             Load(() => objBill.InitBill(true));
             BillStatus = "0";
-            txtBillNo.Text = lblBillState.Text = "";
+            // A new bill is numbered at once (the bill type's next number), as the pages check txtBillNo before saving.
+            objBill.MastTable.Rows[0][objBill.BillNoFieldName] = FacPUB.Wordbook.GetMaxCodeByCompany(FacPUB.SysParam.Company, objBill.ModuleCode, 1, 10);
+            txtBillNo.Text = objBill.BillNo;
+            lblBillState.Text = "";
             BindingDataSource();
             editing = true;
             ShowPage(billEdit);

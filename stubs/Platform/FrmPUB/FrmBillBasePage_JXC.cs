@@ -45,7 +45,12 @@ namespace FrmPUB
             base.BindingDataSource();
             BindDetailGrid(grdDetailBase, gvDetailBase);
             if (objBill.SizeTable != null) jxcSize.SizeTable = objBill.SizeTable;
+            // the size group follows the current detail row (focus, new row, reload)
+            BindingManagerBase manager = objBill.DetailManagerPoint;
+            if (manager != null && manager != sizeManager) { sizeManager = manager; manager.CurrentChanged += (s, e) => jxcSize.DetailRow = objBill.DetailCurDR; }
+            jxcSize.DetailRow = objBill.DetailCurDR;
         }
+        private BindingManagerBase sizeManager;
 
         protected override void SetModifyDetailTable(bool canModify) { gvDetailBase.OptionsBehavior.Editable = CanChange = canModify; }
 

@@ -54,6 +54,7 @@ namespace HK.Controls
             Height = 21;
             Controls.AddRange(new Control[] { nameEdit, button, codeEdit, captionLabel, idEdit });
             codeEdit.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { e.Handled = true; PickByCode(codeEdit.Text.Trim()); } };
+            codeEdit.Leave += (s, e) => { if (textCodeReadOnly && codeEdit.Text != shownCode) codeEdit.Text = shownCode; }; // typed, not picked
             button.Click += (s, e) => ShowList("");
             SplitSymbol = ";";
             Active();
@@ -66,7 +67,11 @@ namespace HK.Controls
 
         /// <summary>The values; setting one (in code or by a pick) writes it to the bound row's Bind*Field.</summary>
         public string IDValue { get { return idEdit.Text; } set { idEdit.Text = value ?? ""; WriteBound(BindIDField, IDValue); } }
-        public string CodeValue { get { return codeEdit.Text; } set { codeEdit.Text = value ?? ""; WriteBound(BindCodeField, CodeValue); } }
+        public string CodeValue { get { return codeEdit.Text; } set { codeEdit.Text = shownCode = value ?? ""; WriteBound(BindCodeField, CodeValue); } }
+        private string shownCode = "";
+
+        /// <summary>Focuses the code box (the "..." button when the code is not shown).</summary>
+        public new bool Focus() { return codeEdit.Visible ? codeEdit.Focus() : button.Focus(); }
         public string NameValue { get { return nameEdit.Text; } set { nameEdit.Text = value ?? ""; WriteBound(BindNameField, NameValue); } }
 
         /// <summary>The chosen IDs as a quoted SQL list for an In (...) condition, e.g. 'A','B'; "" when none.</summary>
@@ -136,7 +141,7 @@ namespace HK.Controls
         {
             codeEdit.Visible = showCodeField;
             if (codeFieldWidth > 0) codeEdit.Width = codeFieldWidth;
-            codeEdit.Properties.ReadOnly = readOnly || textCodeReadOnly;
+            codeEdit.Properties.ReadOnly = readOnly; // with TextCodeReadOnly a code is typed only to pick it (Enter); other text goes on leaving
             codeEdit.Properties.MaxLength = MaxLength;
             nameEdit.Properties.ReadOnly = readOnly || textReadOnly;
             button.Enabled = !readOnly;
