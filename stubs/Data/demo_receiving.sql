@@ -42,8 +42,3 @@ Insert Into Wms_PickTaskPerson (CompanyID, BillNo, Sequence, InQty, OutQty, Pers
 Select '01', 'RCV-W001', '0001', 0, 0, 'P001', '', '', 0, 0, '0'
 Union All Select '01', 'RCV-W001', '0002', 0, 0, 'P001', '', '', 0, 0, '1'
 GO
--- The ERP receiving module's entry to the receipt confirmation (its module-code constructor: warehouses
--- that are not WMS-run but have tasks).
-Insert Into Sys_Module (ModuleCode, ModuleName, ClassName, Argument, SortNo)
-Values ('SDInvRec_Confirm', 'Receipt confirmation (ERP receiving)', 'FrmWMS.MaterialScan.FrmWMS_MaterialRecConfirm', 'SDInvRec_Confirm', 7)
-GO

@@ -33,9 +33,10 @@ namespace StandIn.LdSowing
             lock (typeof(LdSowingServer))
             {
                 if (listener != null) return;
-                listener = new HttpListener();
-                listener.Prefixes.Add("http://127.0.0.1:" + Port + "/");
-                listener.Start();
+                var starting = new HttpListener();
+                starting.Prefixes.Add("http://127.0.0.1:" + Port + "/");
+                starting.Start();
+                listener = starting;
             }
             new Thread(() =>
             {

@@ -81,6 +81,7 @@ Union All Select 'WMS_ProjectGuide', 'Task creation wizard', 'FrmWMS.WMSProject.
 Union All Select 'WMS_MaterialStyleRec', 'Receiving scan', 'FrmWMS.MaterialScan.FrmWMS_MaterialStyleRec', '', 5
 Union All Select 'WMS_MaterialStyleMeg', 'Receipt merge', 'FrmWMS.MaterialScan.FrmWMS_MaterialStyleMeg', '', 6
 Union All Select 'WMS_MaterialRecConfirm', 'Receipt confirmation', 'FrmWMS.MaterialScan.FrmWMS_MaterialRecConfirm', '', 7
+Union All Select 'SDInvRec_Confirm', 'Receipt confirmation (ERP receiving)', 'FrmWMS.MaterialScan.FrmWMS_MaterialRecConfirm', '', 7
 Union All Select 'WMS_Oper_RecBoxAdjust', 'Received box adjustment', 'FrmWMS.MaterialScan.FrmWMS_Oper_RecBoxAdjust', '', 8
 Union All Select 'Wms_PutShelfLog', 'Put-away scan', 'FrmWMS.MaterialScan.FrmWMS_MaterialPutShelf', '', 9
 Union All Select 'Wms_PutShelfBox', 'Put-away scan by box', 'FrmWMS.MaterialScan.FrmWMS_MaterialPutShelfBox', '', 10

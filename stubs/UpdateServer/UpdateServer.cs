@@ -29,8 +29,9 @@ namespace StandIn.UpdateServer
             lock (typeof(UpdateFtpServer))
             {
                 if (listener != null) return;
-                listener = new TcpListener(IPAddress.Loopback, Port);
-                listener.Start();
+                var starting = new TcpListener(IPAddress.Loopback, Port);
+                starting.Start();
+                listener = starting;
             }
             new Thread(() =>
             {

@@ -22,8 +22,13 @@ namespace FrmWMS.Tests
         /// <summary>The types of the dialogs opened.</summary>
         public readonly List<string> Opened = new List<string>();
 
+        /// <summary>The one answering now: a new one (or the next test's start) stops it, should a failing test have left it undisposed.</summary>
+        static Dialogs active;
+
         public Dialogs()
         {
+            StopAnswering();
+            active = this;
             HKMessageBox.Answer = (text, buttons) => { Texts.Add(text); return buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.Yes; };
             Application.Idle += Answer;
         }
@@ -56,10 +61,16 @@ namespace FrmWMS.Tests
 
         static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
 
+        public static void StopAnswering()
+        {
+            if (active != null) Application.Idle -= active.Answer;
+            active = null;
+            HKMessageBox.Answer = null;
+        }
+
         public void Dispose()
         {
-            Application.Idle -= Answer;
-            HKMessageBox.Answer = null;
+            if (active == this) StopAnswering();
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
             if (errors.Count > 0) throw new AggregateException(errors);
         }

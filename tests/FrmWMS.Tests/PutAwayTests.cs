@@ -102,37 +102,24 @@ namespace FrmWMS.Tests
 
     /// <summary>
     /// A scan screen session on a fresh demo database: opens screens as the host does, types codes into
-    /// fields followed by Enter, and answers the module's modal dialogs (its message box and confirmation,
-    /// OK) from an idle handler, keeping their texts; a driver given for a screen type works that screen
-    /// when it opens modally (from the task list) and closes it.
+    /// fields followed by Enter, and answers the dialogs in the user's place (Dialogs); a driver given for a
+    /// screen type works that screen when it opens modally (from the task list) and closes it.
     /// </summary>
     internal sealed class ScanSession : IDisposable
     {
-        readonly HashSet<Form> answered = new HashSet<Form>();
-        readonly Dictionary<Type, Action<Form>> drivers = new Dictionary<Type, Action<Form>>();
-        public readonly List<string> Texts = new List<string>();
+        readonly Dialogs dialogs;
 
         public ScanSession()
         {
             TestDatabase.Start();
-            HKMessageBox.Shown.Clear();
-            HKMessageBox.Answer = (text, buttons) => DialogResult.OK;
-            Application.Idle += Answer;
+            dialogs = new Dialogs();
         }
 
-        void Answer(object sender, EventArgs e)
-        {
-            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !answered.Contains(f));
-            if (dialog == null) return;
-            answered.Add(dialog);
-            Action<Form> drive;
-            if (drivers.TryGetValue(dialog.GetType(), out drive)) { drive(dialog); dialog.Close(); return; }
-            Texts.Add(string.Join(" ", All(dialog).OfType<Label>().Select(l => l.Text).Where(t => t != "")));
-            dialog.DialogResult = DialogResult.OK;
-        }
+        /// <summary>The texts of the messages and dialogs answered.</summary>
+        public List<string> Texts { get { return dialogs.Texts; } }
 
         /// <summary>Works the screen of type T when it opens modally.</summary>
-        public void Drive<T>(Action<T> drive) where T : Form { drivers[typeof(T)] = f => drive((T)f); }
+        public void Drive<T>(Action<T> drive) where T : Form { dialogs.Drive(drive); }
 
         /// <summary>Opens the screen registered under the code from the host, with the wave chosen in its lookup.</summary>
         public Form Open(string moduleCode, string wave)
@@ -174,13 +161,6 @@ namespace FrmWMS.Tests
 
         public static object Value(string sql) { return Column(sql).Single(); }
 
-        static IEnumerable<Control> All(Control c) { return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x))); }
-
-        public void Dispose()
-        {
-            Application.Idle -= Answer;
-            HKMessageBox.Answer = null;
-            foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-        }
+        public void Dispose() { dialogs.Dispose(); }
     }
 }

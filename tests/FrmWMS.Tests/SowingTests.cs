@@ -130,14 +130,15 @@ namespace FrmWMS.Tests
         /// <summary>FrmWMS_SendSowingInfo from the host with the LD replacement listening and its orders in a temporary folder.</summary>
         sealed class Push : IDisposable
         {
-            readonly ScanSession scan = new ScanSession();
+            readonly ScanSession scan;
             readonly string spool = StandInSettings.SpoolFolder;
             readonly Form form;
 
             public Push()
             {
-                StandInSettings.SpoolFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
                 LdSowingServer.Start();
+                scan = new ScanSession();
+                StandInSettings.SpoolFolder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
                 form = FrmWMSHost.HostSession.CreateScreen("WMS_SendSowingInfo");
                 form.Show();
                 ScanSession.Get<LookUpEdit>(form, "lueSynStatus").EditValue = 3;

@@ -12,7 +12,7 @@ namespace FrmWMS.Tests
 {
     /// <summary>
     /// Starts the host's session on a new temporary database made from db/ and the demo data (removed at the next
-    /// start or at exit), after clearing what an earlier test may have left: open forms, message box answers and texts.
+    /// start or at exit), after clearing what an earlier test may have left: open forms, a dialog answerer, message box texts.
     /// </summary>
     public static class TestDatabase
     {
@@ -21,7 +21,7 @@ namespace FrmWMS.Tests
         public static void Start()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
-            HKMessageBox.Answer = null;
+            Dialogs.StopAnswering();
             HKMessageBox.Shown.Clear();
             if (lastFile != null) File.Delete(lastFile);
             else AppDomain.CurrentDomain.ProcessExit += (s, e) => File.Delete(lastFile);
