@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using CommonCls;
-using DevExpress.Utils;
 using FacPUB;
 using FrmPUB;
 
@@ -12,16 +10,14 @@ namespace FrmWMS.WMSProject
     /// <summary>
     /// 循环盘点任务向导:按仓库/货区/通道/储位范围选择储位 → 分配盘点人员 → 预览并生成任务
     /// </summary>
-    public partial class ucPorjectStorerCheck : ucGuideBase
+    public partial class ucPorjectStorerCheck : ucGuideTaskPage
     {
         private ProjectCheckBusiness objProject = null;
-        private System.Action ReturnWelcomePage = null;//返回功能首页回调方法
 
         public ucPorjectStorerCheck(Form parentForm, Action action)
-            : base(parentForm)
+            : base(parentForm, action)
         {
             InitializeComponent();
-            this.ReturnWelcomePage = action;
         }
 
         #region //初始化
@@ -36,12 +32,7 @@ namespace FrmWMS.WMSProject
 
         protected override void InitControl()
         {
-            this.pnlBottomLeft.Visible = true;
-            tabControl.ShowTabHeader = DefaultBoolean.False;
-            lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsCheckStep1");
-            pluStockID.IDValue = SysParam.WmsStockID;
-            pluStockID.CodeTextEdit.Text = SysParam.WmsStockCode;
-            pluStockID.NameTextEdit.Text = SysParam.WmsStockName;
+            InitFirstStep("WmsCheckStep1", pluStockID);
             rdoCheckDifType.SelectedIndex = 0;
             BtnRefresh.Click += new EventHandler(BtnRefresh_Click);
             BtnSelect.Click += new EventHandler(BtnSelect_Click);
@@ -76,53 +67,37 @@ namespace FrmWMS.WMSProject
             {
                 case 0:
                     if (objProject.TablePickDetailNoBillNo != null && objProject.TablePickDetailNoBillNo.Rows.Count > 0) return true;
-                    HKMessageBox.Show(FrmGetRes.GetInfo("ckDataForExec"), FrmGetRes.GetInfo("formBaseTitle1"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    ucGuideLayout.Warn(FrmGetRes.GetInfo("ckDataForExec"));
                     return false;
                 case 1:
-                    if (objProject.TablePickDetailNoBillNo.Select("Isnull(PersonnelID,'') = ''").Length == 0) return true;
-                    HKMessageBox.Show(FrmWMS_GetRes.GetInfo("ckTaskNoAssign"), FrmGetRes.GetInfo("formBaseTitle1"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return false;
+                    return ucGuideLayout.CheckAssigned(objProject.TablePickDetailNoBillNo, "PersonnelID", FrmWMS_GetRes.GetInfo("ckTaskNoAssign"));
                 default:
                     return OtherCheckBeforNextSet(curStep);
             }
         }
 
-        protected override bool OperationActionForNext(int curStep)
+        protected override bool NextStep(int curStep)
         {
-            try
+            switch (curStep + 1)
             {
-                switch (curStep + 1)
-                {
-                    case 1:
-                        lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsCheckStep2");
-                        objProject.CheckDifType = rdoCheckDifType.SelectedIndex;
-                        objProject.GetPersonTaskInfo(SysParam.StaticServerDate, 11, objProject.CurStockID);
-                        grdPicker.DataSource = objProject.TableCheckPersonTaskInfo;
-                        grdStorerJob.DataSource = objProject.TablePickDetailNoBillNo;
-                        return true;
-                    case 2:
-                        lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsCheckStep3");
-                        objProject.CreatePreview();
-                        txtBillNo.Text = objProject.BillNo;
-                        grdPreview.DataSource = objProject.TablePickDetailNoBillNo;
-                        return true;
-                    case 3:
-                        return ucGuideLayout.Post(() => objProject.PostBillDataNoBillNo(objProject.TablePickDetailNoBillNo), ReturnWelcomePage);
-                    default:
-                        return OtherCheckBeforNextSet(curStep);
-                }
+                case 1:
+                    lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsCheckStep2");
+                    objProject.CheckDifType = rdoCheckDifType.SelectedIndex;
+                    objProject.GetPersonTaskInfo(SysParam.StaticServerDate, 11, objProject.CurStockID);
+                    grdPicker.DataSource = objProject.TableCheckPersonTaskInfo;
+                    grdStorerJob.DataSource = objProject.TablePickDetailNoBillNo;
+                    return true;
+                case 2:
+                    lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsCheckStep3");
+                    objProject.CreatePreview();
+                    txtBillNo.Text = objProject.BillNo;
+                    grdPreview.DataSource = objProject.TablePickDetailNoBillNo;
+                    return true;
+                case 3:
+                    return ucGuideLayout.Post(() => objProject.PostBillDataNoBillNo(objProject.TablePickDetailNoBillNo), ReturnWelcomePage);
+                default:
+                    return OtherCheckBeforNextSet(curStep);
             }
-            catch (Exception Exc)
-            {
-                HKMessageBox.Show(Exc.Message);
-                return false;
-            }
-        }
-
-        protected override bool OperationActionForPrior(int curStep)
-        {
-            if (curStep == 0) this.ReturnWelcomePage.Invoke();
-            return true;
         }
         #endregion
 
@@ -131,12 +106,8 @@ namespace FrmWMS.WMSProject
         /// </summary>
         private void BtnRefresh_Click(object sender, EventArgs e)
         {
-            if (pluStockID.IDValue.Trim() == string.Empty)
-            {
-                HKMessageBox.Show(FrmWMS_GetRes.GetInfo("CheckStockName") + HKMsgInfo.GetResString(HKTipInfo.StrEmpty));
-                return;
-            }
-            try
+            if (!ucGuideLayout.CheckStock(pluStockID)) return;
+            ucGuideLayout.Try(() =>
             {
                 objProject.CurStockID = pluStockID.IDValue.Trim();
                 objProject.CurStockCode = pluStockID.CodeTextEdit.Text.Trim();
@@ -144,11 +115,8 @@ namespace FrmWMS.WMSProject
                 objProject.GetPersonPickDetailNoBillNo(objProject.CurStockID, Convert.ToString(gluPasswayID.EditValue), Convert.ToString(gluSubAreaID.EditValue),
                     txtMinStorerCode.Text.Trim(), txtMaxStorerCode.Text.Trim());
                 grdStorer.DataSource = objProject.TablePickDetailNoBillNo;
-            }
-            catch (Exception ex)
-            {
-                HKMessageBox.Show(ex.Message);
-            }
+                return true;
+            });
         }
 
         /// <summary>
@@ -156,32 +124,14 @@ namespace FrmWMS.WMSProject
         /// </summary>
         private void BtnSelect_Click(object sender, EventArgs e)
         {
-            DataRow picker = objProject.TableCheckPersonTaskInfo == null ? null : objProject.TableCheckPersonTaskInfo.Select("IsSelect = 1").FirstOrDefault();
-            if (picker == null)
-            {
-                HKMessageBox.Show(FrmWMS_GetRes.GetInfo("ckTaskNoAssignPersonnel"));
-                return;
-            }
-            DataTable storers = objProject.TablePickDetailNoBillNo;
-            DataRow[] rows = storers.Select("IsSelect = 1");
-            foreach (DataRow dr in rows.Length > 0 ? rows : storers.Select("Isnull(PersonnelID,'') = ''"))
-            {
-                foreach (string c in new[] { "PersonnelID", "PersonnelCode", "PersonnelName" }) dr[c] = picker[c];
-                dr["IsSelect"] = 0;
-            }
+            ucGuideLayout.AssignPerson(objProject.TableCheckPersonTaskInfo, objProject.TablePickDetailNoBillNo, "PersonnelID", "PersonnelCode", "PersonnelName");
         }
 
         #region//方法重载
-        protected override void BtnSelectAll_Click(object sender, EventArgs e) { ucGuideLayout.SetSelect(CurTable(), v => 1); }
-
-        protected override void BtnSelectReverse_Click(object sender, EventArgs e) { ucGuideLayout.SetSelect(CurTable(), v => v == 1 ? 0 : 1); }
-
-        protected override void BtnUnSelectAll_Click(object sender, EventArgs e) { ucGuideLayout.SetSelect(CurTable(), v => 0); }
-
         /// <summary>
         /// 当前页可勾选的表(分配人员时的储位)
         /// </summary>
-        private DataTable CurTable()
+        protected override DataTable CurTable()
         {
             return tabControl.SelectedTabPage == tabPage2 ? objProject.TablePickDetailNoBillNo : null;
         }

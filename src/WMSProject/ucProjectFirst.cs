@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using CommonCls;
-using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using FacPUB;
 using FrmPUB;
@@ -13,17 +12,15 @@ namespace FrmWMS.WMSProject
     /// <summary>
     /// 一般收货任务向导:选择入库单 → 上架规则 → 分配人员 → 预览并生成任务
     /// </summary>
-    public partial class ucProjectFirst : ucGuideBase
+    public partial class ucProjectFirst : ucGuideTaskPage
     {
         private ProjectFirstBusiness objProject = null;
-        private System.Action ReturnWelcomePage = null;//返回功能首页回调方法(WMS作业完成后要调用该方法)
         private const string InBillTypes = "'Pur_Receipt','Sal_Reject','Inv_MovOut'";
 
         public ucProjectFirst(Form parentForm, Action action)
-            : base(parentForm)
+            : base(parentForm, action)
         {
             InitializeComponent();
-            this.ReturnWelcomePage = action;
         }
 
         #region //初始化
@@ -38,13 +35,8 @@ namespace FrmWMS.WMSProject
 
         protected override void InitControl()
         {
-            this.pnlBottomLeft.Visible = true;
-            tabControl.ShowTabHeader = DefaultBoolean.False;
-            lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsFirstStep1");
+            InitFirstStep("WmsFirstStep1", pluStockID);
             dteBillDateS.EditValue = SysParam.StaticServerShortDate.AddDays(-7);
-            pluStockID.IDValue = SysParam.WmsStockID;
-            pluStockID.CodeTextEdit.Text = SysParam.WmsStockCode;
-            pluStockID.NameTextEdit.Text = SysParam.WmsStockName;
             rdoInWhere.SelectedIndex = 0;
             rdoExtentCode.SelectedIndex = 0;
             rdoTaskType.SelectedIndex = 0;
@@ -70,12 +62,7 @@ namespace FrmWMS.WMSProject
             switch (curStep)
             {
                 case 0:
-                    if (pluStockID.IDValue.Trim() == string.Empty)
-                    {
-                        HKMessageBox.Show(FrmWMS_GetRes.GetInfo("CheckStockName") + HKMsgInfo.GetResString(HKTipInfo.StrEmpty));
-                        return false;
-                    }
-                    return ucGuideLayout.CheckSelected(objProject.TablePur_BillList, FrmGetRes.GetInfo("ckDataForExec"));
+                    return ucGuideLayout.CheckStock(pluStockID) && ucGuideLayout.CheckSelected(objProject.TablePur_BillList, FrmGetRes.GetInfo("ckDataForExec"));
                 case 2:
                     return ucGuideLayout.CheckSelected(objProject.TableCheckPersonTaskInfo, FrmWMS_GetRes.GetInfo("ckTaskNoAssignPersonnel"))
                         && (rdoInWhere.SelectedIndex != 0 || ucGuideLayout.CheckSelected(objProject.TableInPersonTaskInfo, FrmWMS_GetRes.GetInfo("ckTaskNoAssignPersonnel")));
@@ -84,53 +71,39 @@ namespace FrmWMS.WMSProject
             }
         }
 
-        protected override bool OperationActionForNext(int curStep)
+        protected override bool NextStep(int curStep)
         {
-            try
+            switch (curStep + 1)
             {
-                switch (curStep + 1)
-                {
-                    case 1:
-                        lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsFirstStep2");
-                        objProject.GetPurBillSizeTable();
-                        grdMaterial.DataSource = objProject.DTMaterialCollect;
-                        lblMatCount.Text = string.Format("{0} / {1}", objProject.MatCountInfo[0], objProject.MatCountInfo[1]);
-                        return true;
-                    case 2:
-                        lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsFirstStep3");
-                        objProject.InWhere = rdoInWhere.SelectedIndex;
-                        objProject.ClearCalcResult();
-                        if (objProject.InWhere == 0 && !objProject.CalculateTaskProject(rdoExtentCode.SelectedIndex, string.Empty))
-                            return false;
-                        grdInStorer.DataSource = objProject.TableInStorerSize;
-                        foreach (int taskType in new[] { 0, 1, 4 })
-                            objProject.GetPersonTaskInfo(SysParam.StaticServerDate, taskType, objProject.CurInStockID);
-                        BindPerson();
-                        return true;
-                    case 3:
-                        lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsFirstStep4");
-                        objProject.ProjectDate = SysParam.StaticServerShortDate.ToString("yyyy-MM-dd");
-                        objProject.CreatePreview();
-                        txtBillNo.Text = objProject.BillNo;
-                        grdPreview.DataSource = objProject.TablePersonInfo;
-                        return true;
-                    case 4:
-                        return ucGuideLayout.Post(objProject.PostBillData, ReturnWelcomePage);
-                    default:
-                        return OtherCheckBeforNextSet(curStep);
-                }
+                case 1:
+                    lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsFirstStep2");
+                    objProject.GetPurBillSizeTable();
+                    grdMaterial.DataSource = objProject.DTMaterialCollect;
+                    lblMatCount.Text = string.Format("{0} / {1}", objProject.MatCountInfo[0], objProject.MatCountInfo[1]);
+                    return true;
+                case 2:
+                    lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsFirstStep3");
+                    objProject.InWhere = rdoInWhere.SelectedIndex;
+                    objProject.ClearCalcResult();
+                    if (objProject.InWhere == 0 && !objProject.CalculateTaskProject(rdoExtentCode.SelectedIndex, string.Empty))
+                        return false;
+                    grdInStorer.DataSource = objProject.TableInStorerSize;
+                    foreach (int taskType in new[] { 0, 1, 4 })
+                        objProject.GetPersonTaskInfo(SysParam.StaticServerDate, taskType, objProject.CurInStockID);
+                    BindPerson();
+                    return true;
+                case 3:
+                    lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsFirstStep4");
+                    objProject.ProjectDate = SysParam.StaticServerShortDate.ToString("yyyy-MM-dd");
+                    objProject.CreatePreview();
+                    txtBillNo.Text = objProject.BillNo;
+                    grdPreview.DataSource = objProject.TablePersonInfo;
+                    return true;
+                case 4:
+                    return ucGuideLayout.Post(objProject.PostBillData, ReturnWelcomePage);
+                default:
+                    return OtherCheckBeforNextSet(curStep);
             }
-            catch (Exception Exc)
-            {
-                HKMessageBox.Show(Exc.Message);
-                return false;
-            }
-        }
-
-        protected override bool OperationActionForPrior(int curStep)
-        {
-            if (curStep == 0) this.ReturnWelcomePage.Invoke();
-            return true;
         }
         #endregion
 
@@ -149,31 +122,20 @@ namespace FrmWMS.WMSProject
         private void BtnRefreshBill_Click(object sender, EventArgs e)
         {
             if (pluStockID.IDValue.Trim() == string.Empty) return;
-            try
+            ucGuideLayout.Try(() =>
             {
-                string filter = dteBillDateS.EditValue == null ? string.Empty
-                    : " And A.BillDate >= '" + Convert.ToDateTime(dteBillDateS.EditValue).ToString("yyyy-MM-dd") + "'";
                 objProject.GetPur_BillTable(pluStockID.IDValue.Trim(), pluStockID.CodeTextEdit.Text.Trim(),
-                    new string[] { SysParam.Company, pluStockID.IDValue.Trim(), InBillTypes, filter });
+                    new string[] { SysParam.Company, pluStockID.IDValue.Trim(), InBillTypes, ucGuideLayout.DateFilter(dteBillDateS) });
                 grdBill.DataSource = objProject.TablePur_BillList.DefaultView;
-            }
-            catch (Exception ex)
-            {
-                HKMessageBox.Show(ex.Message);
-            }
+                return true;
+            });
         }
 
         #region//方法重载
-        protected override void BtnSelectAll_Click(object sender, EventArgs e) { ucGuideLayout.SetSelect(CurTable(), v => 1); }
-
-        protected override void BtnSelectReverse_Click(object sender, EventArgs e) { ucGuideLayout.SetSelect(CurTable(), v => v == 1 ? 0 : 1); }
-
-        protected override void BtnUnSelectAll_Click(object sender, EventArgs e) { ucGuideLayout.SetSelect(CurTable(), v => 0); }
-
         /// <summary>
         /// 当前页可勾选的表(单据或人员)
         /// </summary>
-        private DataTable CurTable()
+        protected override DataTable CurTable()
         {
             return tabControl.SelectedTabPage == tabPage1 ? objProject.TablePur_BillList
                 : tabControl.SelectedTabPage == tabPage3 ? grdPerson.DataSource as DataTable : null;

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using CommonCls;
-using DevExpress.Utils;
 using FacPUB;
 using FrmPUB;
 
@@ -12,17 +10,15 @@ namespace FrmWMS.WMSProject
     /// <summary>
     /// 收分理货任务向导:选择采购入库单 → 选择出库单 → 播种储位与优先级 → 计算并分配拣货员 → 复核人及作业人员 → 预览并生成任务
     /// </summary>
-    public partial class ucProjectSecond : ucGuideBase
+    public partial class ucProjectSecond : ucGuideTaskPage
     {
         private ProjectSecondBusiness objProject = null;
-        private System.Action ReturnWelcomePage = null;//返回功能首页回调方法(WMS作业完成后要调用该方法)
         private const string OutBillTypes = "'Sal_Ship','Inv_MovReq'";
 
         public ucProjectSecond(Form parentForm, Action action)
-            : base(parentForm)
+            : base(parentForm, action)
         {
             InitializeComponent();
-            this.ReturnWelcomePage = action;
         }
 
         #region //初始化
@@ -37,13 +33,8 @@ namespace FrmWMS.WMSProject
 
         protected override void InitControl()
         {
-            this.pnlBottomLeft.Visible = true;
-            tabControl.ShowTabHeader = DefaultBoolean.False;
-            lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsSecondStep1");
+            InitFirstStep("WmsSecondStep1", pluStockID);
             dteBillDateS.EditValue = SysParam.StaticServerShortDate.AddDays(-7);
-            pluStockID.IDValue = SysParam.WmsStockID;
-            pluStockID.CodeTextEdit.Text = SysParam.WmsStockCode;
-            pluStockID.NameTextEdit.Text = SysParam.WmsStockName;
             rdoSowingType.SelectedIndex = 0;
             rdoPickType.SelectedIndex = 0;
             rdoInRule.SelectedIndex = 0;
@@ -77,25 +68,14 @@ namespace FrmWMS.WMSProject
             switch (curStep)
             {
                 case 0:
-                    if (pluStockID.IDValue.Trim() == string.Empty)
-                    {
-                        HKMessageBox.Show(FrmWMS_GetRes.GetInfo("CheckStockName") + HKMsgInfo.GetResString(HKTipInfo.StrEmpty));
-                        return false;
-                    }
-                    return ucGuideLayout.CheckSelected(objProject.TablePur_BillList, FrmGetRes.GetInfo("ckDataForExec"));
+                    return ucGuideLayout.CheckStock(pluStockID) && ucGuideLayout.CheckSelected(objProject.TablePur_BillList, FrmGetRes.GetInfo("ckDataForExec"));
                 case 1:
                     return ucGuideLayout.CheckSelected(objProject.TableOut_BillList, FrmGetRes.GetInfo("ckDataForExec"));
                 case 3:
-                    if (objProject.TablePickJobDetail.Select("Isnull(PersonnelID,'') = ''").Length == 0) return true;
-                    HKMessageBox.Show(FrmWMS_GetRes.GetInfo("ckTaskNoAssign"), FrmGetRes.GetInfo("formBaseTitle1"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return false;
+                    return ucGuideLayout.CheckAssigned(objProject.TablePickJobDetail, "PersonnelID", FrmWMS_GetRes.GetInfo("ckTaskNoAssign"));
                 case 4:
-                    if (objProject.TableSourceBillInfo.Select("Isnull(RecheckID,'') = ''").Length > 0)
-                    {
-                        HKMessageBox.Show(noPerson, FrmGetRes.GetInfo("formBaseTitle1"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        return false;
-                    }
-                    return ucGuideLayout.CheckSelected(objProject.TableCheckPersonTaskInfo, noPerson)
+                    return ucGuideLayout.CheckAssigned(objProject.TableSourceBillInfo, "RecheckID", noPerson)
+                        && ucGuideLayout.CheckSelected(objProject.TableCheckPersonTaskInfo, noPerson)
                         && (objProject.TableOutJobDetail.Rows.Count == 0 || ucGuideLayout.CheckSelected(objProject.TableOutPersonTaskInfo, noPerson))
                         && (objProject.TableInStorerSize.Rows.Count == 0 || ucGuideLayout.CheckSelected(objProject.TableInPersonTaskInfo, noPerson));
                 default:
@@ -103,80 +83,57 @@ namespace FrmWMS.WMSProject
             }
         }
 
-        protected override bool OperationActionForNext(int curStep)
+        protected override bool NextStep(int curStep)
         {
-            try
+            switch (curStep + 1)
             {
-                switch (curStep + 1)
-                {
-                    case 1:
-                        lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsSecondStep2");
-                        objProject.GetClassifyInfo(false, false);
-                        objProject.GetOut_BillTable(new string[] { SysParam.Company, objProject.CurOutStockID, OutBillTypes, DateFilter() });
-                        grdOutBill.DataSource = objProject.TableOut_BillList.DefaultView;
-                        lblMatCount.Text = string.Format("{0} / {1}", objProject.MatCountInfo[0], objProject.MatCountInfo[1]);
-                        return true;
-                    case 2:
-                        lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsSecondStep3");
-                        objProject.CreateSowingAndPriority(rdoSowingType.SelectedIndex);
-                        grdSowing.DataSource = objProject.TableSowingNo;
-                        grdPriority.DataSource = objProject.TablePriority;
-                        return true;
-                    case 3:
-                        lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsSecondStep4");
-                        string result = objProject.CalculateTaskProject(SysParam.StaticServerShortDate.ToString("yyyy-MM-dd"), 0, 0, string.Empty, rdoInRule.SelectedIndex, rdoPickType.SelectedIndex);
-                        if (result != "0")
-                        {
-                            HKMessageBox.Show(result);
-                            return false;
-                        }
-                        objProject.GetPickOutJobDetail();
-                        objProject.GetPersonTaskInfo(SysParam.StaticServerDate, 2, objProject.CurOutStockID);
-                        grdPickJob.DataSource = objProject.TablePickJobDetail;
-                        grdPicker.DataSource = objProject.TablePickPersonTaskInfo;
-                        return true;
-                    case 4:
-                        lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsSecondStep5");
-                        foreach (int taskType in new[] { 0, 1, 3, 4, 5 })
-                            objProject.GetPersonTaskInfo(SysParam.StaticServerDate, taskType, objProject.CurOutStockID);
-                        objProject.GetSourceBillData();
-                        grdSourceBill.DataSource = objProject.TableSourceBillInfo;
-                        BindPerson();
-                        return true;
-                    case 5:
-                        lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsSecondStep6");
-                        objProject.CreatePreview();
-                        txtBillNo.Text = objProject.BillNo;
-                        grdPreview.DataSource = objProject.TablePersonInfo;
-                        return true;
-                    case 6:
-                        return ucGuideLayout.Post(() => objProject.PostBillData(0), ReturnWelcomePage);
-                    default:
-                        return OtherCheckBeforNextSet(curStep);
-                }
+                case 1:
+                    lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsSecondStep2");
+                    objProject.GetClassifyInfo(false, false);
+                    objProject.GetOut_BillTable(new string[] { SysParam.Company, objProject.CurOutStockID, OutBillTypes, ucGuideLayout.DateFilter(dteBillDateS) });
+                    grdOutBill.DataSource = objProject.TableOut_BillList.DefaultView;
+                    lblMatCount.Text = string.Format("{0} / {1}", objProject.MatCountInfo[0], objProject.MatCountInfo[1]);
+                    return true;
+                case 2:
+                    lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsSecondStep3");
+                    objProject.CreateSowingAndPriority(rdoSowingType.SelectedIndex);
+                    grdSowing.DataSource = objProject.TableSowingNo;
+                    grdPriority.DataSource = objProject.TablePriority;
+                    return true;
+                case 3:
+                    lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsSecondStep4");
+                    string result = objProject.CalculateTaskProject(SysParam.StaticServerShortDate.ToString("yyyy-MM-dd"), 0, 0, string.Empty, rdoInRule.SelectedIndex, rdoPickType.SelectedIndex);
+                    if (result != "0")
+                    {
+                        HKMessageBox.Show(result);
+                        return false;
+                    }
+                    objProject.GetPickOutJobDetail();
+                    objProject.GetPersonTaskInfo(SysParam.StaticServerDate, 2, objProject.CurOutStockID);
+                    grdPickJob.DataSource = objProject.TablePickJobDetail;
+                    grdPicker.DataSource = objProject.TablePickPersonTaskInfo;
+                    return true;
+                case 4:
+                    lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsSecondStep5");
+                    foreach (int taskType in new[] { 0, 1, 3, 4, 5 })
+                        objProject.GetPersonTaskInfo(SysParam.StaticServerDate, taskType, objProject.CurOutStockID);
+                    objProject.GetSourceBillData();
+                    grdSourceBill.DataSource = objProject.TableSourceBillInfo;
+                    BindPerson();
+                    return true;
+                case 5:
+                    lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsSecondStep6");
+                    objProject.CreatePreview();
+                    txtBillNo.Text = objProject.BillNo;
+                    grdPreview.DataSource = objProject.TablePersonInfo;
+                    return true;
+                case 6:
+                    return ucGuideLayout.Post(() => objProject.PostBillData(0), ReturnWelcomePage);
+                default:
+                    return OtherCheckBeforNextSet(curStep);
             }
-            catch (Exception Exc)
-            {
-                HKMessageBox.Show(Exc.Message);
-                return false;
-            }
-        }
-
-        protected override bool OperationActionForPrior(int curStep)
-        {
-            if (curStep == 0) this.ReturnWelcomePage.Invoke();
-            return true;
         }
         #endregion
-
-        /// <summary>
-        /// 单据日期条件
-        /// </summary>
-        private string DateFilter()
-        {
-            return dteBillDateS.EditValue == null ? string.Empty
-                : " And A.BillDate >= '" + Convert.ToDateTime(dteBillDateS.EditValue).ToString("yyyy-MM-dd") + "'";
-        }
 
         /// <summary>
         /// 刷新采购入库单列表
@@ -184,15 +141,12 @@ namespace FrmWMS.WMSProject
         private void BtnRefreshBill_Click(object sender, EventArgs e)
         {
             if (pluStockID.IDValue.Trim() == string.Empty) return;
-            try
+            ucGuideLayout.Try(() =>
             {
-                objProject.GetPur_BillTable(DateFilter(), pluStockID.IDValue.Trim(), pluStockID.CodeTextEdit.Text.Trim());
+                objProject.GetPur_BillTable(ucGuideLayout.DateFilter(dteBillDateS), pluStockID.IDValue.Trim(), pluStockID.CodeTextEdit.Text.Trim());
                 grdPurBill.DataSource = objProject.TablePur_BillList.DefaultView;
-            }
-            catch (Exception ex)
-            {
-                HKMessageBox.Show(ex.Message);
-            }
+                return true;
+            });
         }
 
         /// <summary>
@@ -210,18 +164,7 @@ namespace FrmWMS.WMSProject
         /// </summary>
         private void BtnSelect_Click(object sender, EventArgs e)
         {
-            DataRow picker = objProject.TablePickPersonTaskInfo == null ? null : objProject.TablePickPersonTaskInfo.Select("IsSelect = 1").FirstOrDefault();
-            if (picker == null)
-            {
-                HKMessageBox.Show(FrmWMS_GetRes.GetInfo("ckTaskNoAssignPersonnel"));
-                return;
-            }
-            DataRow[] rows = objProject.TablePickJobDetail.Select("IsSelect = 1");
-            foreach (DataRow dr in rows.Length > 0 ? rows : objProject.TablePickJobDetail.Select("Isnull(PersonnelID,'') = ''"))
-            {
-                dr["PersonnelID"] = picker["PersonnelID"];
-                dr["IsSelect"] = 0;
-            }
+            ucGuideLayout.AssignPerson(objProject.TablePickPersonTaskInfo, objProject.TablePickJobDetail, "PersonnelID");
         }
 
         /// <summary>
@@ -229,29 +172,17 @@ namespace FrmWMS.WMSProject
         /// </summary>
         private void BtnSelectRechecker_Click(object sender, EventArgs e)
         {
-            DataRow person = objProject.TableRecheckPersonTaskInfo == null ? null : objProject.TableRecheckPersonTaskInfo.Select("IsSelect = 1").FirstOrDefault();
-            if (person == null)
-            {
-                HKMessageBox.Show(FrmWMS_GetRes.GetInfo("ckTaskNoAssignPersonnel"));
-                return;
-            }
-            string recheckerID = person["PersonnelID"].ToString();
-            if (ucGuideLayout.Selected(objProject.TableSourceBillInfo) == 0) ucGuideLayout.SetSelect(objProject.TableSourceBillInfo, v => 1);
+            string recheckerID = ucGuideLayout.PersonForSourceBills(objProject.TableRecheckPersonTaskInfo, objProject.TableSourceBillInfo);
+            if (recheckerID == null) return;
             objProject.BindingRechecker(recheckerID);
             objProject.SetSourceBillRecheckerBatch(recheckerID);
         }
 
         #region//方法重载
-        protected override void BtnSelectAll_Click(object sender, EventArgs e) { ucGuideLayout.SetSelect(CurTable(), v => 1); }
-
-        protected override void BtnSelectReverse_Click(object sender, EventArgs e) { ucGuideLayout.SetSelect(CurTable(), v => v == 1 ? 0 : 1); }
-
-        protected override void BtnUnSelectAll_Click(object sender, EventArgs e) { ucGuideLayout.SetSelect(CurTable(), v => 0); }
-
         /// <summary>
         /// 当前页可勾选的表(入库单、出库单、拣货明细或来源单)
         /// </summary>
-        private DataTable CurTable()
+        protected override DataTable CurTable()
         {
             return tabControl.SelectedTabPage == tabPage1 ? objProject.TablePur_BillList
                 : tabControl.SelectedTabPage == tabPage2 ? objProject.TableOut_BillList

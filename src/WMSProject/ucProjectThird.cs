@@ -1,9 +1,7 @@
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using CommonCls;
-using DevExpress.Utils;
 using FacPUB;
 using FrmPUB;
 
@@ -12,17 +10,15 @@ namespace FrmWMS.WMSProject
     /// <summary>
     /// 一般出货任务向导:选择出库单 → 播种储位 → 计算拣货明细并分配拣货员 → 预览并生成任务
     /// </summary>
-    public partial class ucProjectThird : ucGuideBase
+    public partial class ucProjectThird : ucGuideTaskPage
     {
         private ProjectThirdBusiness objProject = null;
-        private System.Action ReturnWelcomePage = null;//返回功能首页回调方法(WMS作业完成后要调用该方法)
         private const string OutBillTypes = "'Sal_Ship','Inv_MovReq','Pur_Reject'";
 
         public ucProjectThird(Form parentForm, Action action)
-            : base(parentForm)
+            : base(parentForm, action)
         {
             InitializeComponent();
-            this.ReturnWelcomePage = action;
         }
 
         #region //初始化
@@ -37,13 +33,8 @@ namespace FrmWMS.WMSProject
 
         protected override void InitControl()
         {
-            this.pnlBottomLeft.Visible = true;
-            tabControl.ShowTabHeader = DefaultBoolean.False;
-            lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsThirdStep1");
+            InitFirstStep("WmsThirdStep1", pluStockID);
             dteBillDateS.EditValue = SysParam.StaticServerShortDate.AddDays(-7);
-            pluStockID.IDValue = SysParam.WmsStockID;
-            pluStockID.CodeTextEdit.Text = SysParam.WmsStockCode;
-            pluStockID.NameTextEdit.Text = SysParam.WmsStockName;
             rdoSowingType.SelectedIndex = 0;
             rdoPickType.SelectedIndex = 0;
             BtnRefreshBill.Click += new EventHandler(BtnRefreshBill_Click);
@@ -75,62 +66,43 @@ namespace FrmWMS.WMSProject
                         HKMessageBox.Show(FrmGetRes.GetInfo("ckDataForExec"));
                         return false;
                     }
-                    if (objProject.TablePickDetail.Select("Isnull(PersonnelID,'') = ''").Length > 0)
-                    {
-                        HKMessageBox.Show(FrmWMS_GetRes.GetInfo("ckTaskNoAssign"), FrmGetRes.GetInfo("formBaseTitle1"), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        return false;
-                    }
-                    return true;
+                    return ucGuideLayout.CheckAssigned(objProject.TablePickDetail, "PersonnelID", FrmWMS_GetRes.GetInfo("ckTaskNoAssign"));
                 default:
                     return OtherCheckBeforNextSet(curStep);
             }
         }
 
-        protected override bool OperationActionForNext(int curStep)
+        protected override bool NextStep(int curStep)
         {
-            try
+            switch (curStep + 1)
             {
-                switch (curStep + 1)
-                {
-                    case 1:
-                        lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsThirdStep2");
-                        objProject.GetOutBillSizeTable();
-                        objProject.CreateSowingNo(false, rdoSowingType.SelectedIndex, rdoPickType.SelectedIndex);
-                        grdSowing.DataSource = objProject.TableSowingNo;
-                        return true;
-                    case 2:
-                        lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsThirdStep3");
-                        objProject.CurProjectDate = SysParam.StaticServerShortDate.ToString("yyyy-MM-dd");
-                        if (objProject.CalculateTaskProject(string.Empty, string.Empty) == "-1") return false;
-                        grdPickJob.DataSource = objProject.TablePickDetail;
-                        objProject.GetPersonTaskInfo(SysParam.StaticServerDate, 2, objProject.CurOutStockID);
-                        objProject.GetPersonTaskInfo(SysParam.StaticServerDate, 5, objProject.CurOutStockID);
-                        objProject.GetSourceBillData();
-                        grdPicker.DataSource = objProject.TablePickPersonTaskInfo;
-                        return true;
-                    case 3:
-                        lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsThirdStep4");
-                        objProject.CreatePreview();
-                        txtBillNo.Text = objProject.BillNo;
-                        grdPreview.DataSource = objProject.TablePersonInfo;
-                        return true;
-                    case 4:
-                        return ucGuideLayout.Post(objProject.PostBillData, ReturnWelcomePage);
-                    default:
-                        return OtherCheckBeforNextSet(curStep);
-                }
+                case 1:
+                    lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsThirdStep2");
+                    objProject.GetOutBillSizeTable();
+                    objProject.CreateSowingNo(false, rdoSowingType.SelectedIndex, rdoPickType.SelectedIndex);
+                    grdSowing.DataSource = objProject.TableSowingNo;
+                    return true;
+                case 2:
+                    lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsThirdStep3");
+                    objProject.CurProjectDate = SysParam.StaticServerShortDate.ToString("yyyy-MM-dd");
+                    if (objProject.CalculateTaskProject(string.Empty, string.Empty) == "-1") return false;
+                    grdPickJob.DataSource = objProject.TablePickDetail;
+                    objProject.GetPersonTaskInfo(SysParam.StaticServerDate, 2, objProject.CurOutStockID);
+                    objProject.GetPersonTaskInfo(SysParam.StaticServerDate, 5, objProject.CurOutStockID);
+                    objProject.GetSourceBillData();
+                    grdPicker.DataSource = objProject.TablePickPersonTaskInfo;
+                    return true;
+                case 3:
+                    lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsThirdStep4");
+                    objProject.CreatePreview();
+                    txtBillNo.Text = objProject.BillNo;
+                    grdPreview.DataSource = objProject.TablePersonInfo;
+                    return true;
+                case 4:
+                    return ucGuideLayout.Post(objProject.PostBillData, ReturnWelcomePage);
+                default:
+                    return OtherCheckBeforNextSet(curStep);
             }
-            catch (Exception Exc)
-            {
-                HKMessageBox.Show(Exc.Message);
-                return false;
-            }
-        }
-
-        protected override bool OperationActionForPrior(int curStep)
-        {
-            if (curStep == 0) this.ReturnWelcomePage.Invoke();
-            return true;
         }
         #endregion
 
@@ -140,18 +112,13 @@ namespace FrmWMS.WMSProject
         private void BtnRefreshBill_Click(object sender, EventArgs e)
         {
             if (pluStockID.IDValue.Trim() == string.Empty) return;
-            try
+            ucGuideLayout.Try(() =>
             {
-                string filter = dteBillDateS.EditValue == null ? string.Empty
-                    : " And A.BillDate >= '" + Convert.ToDateTime(dteBillDateS.EditValue).ToString("yyyy-MM-dd") + "'";
                 objProject.GetOut_BillTable(pluStockID.IDValue.Trim(), pluStockID.CodeTextEdit.Text.Trim(),
-                    new string[] { SysParam.Company, pluStockID.IDValue.Trim(), OutBillTypes, filter });
+                    new string[] { SysParam.Company, pluStockID.IDValue.Trim(), OutBillTypes, ucGuideLayout.DateFilter(dteBillDateS) });
                 grdBill.DataSource = objProject.TableOut_BillList.DefaultView;
-            }
-            catch (Exception ex)
-            {
-                HKMessageBox.Show(ex.Message);
-            }
+                return true;
+            });
         }
 
         /// <summary>
@@ -159,31 +126,14 @@ namespace FrmWMS.WMSProject
         /// </summary>
         private void BtnSelect_Click(object sender, EventArgs e)
         {
-            DataRow picker = objProject.TablePickPersonTaskInfo == null ? null : objProject.TablePickPersonTaskInfo.Select("IsSelect = 1").FirstOrDefault();
-            if (picker == null)
-            {
-                HKMessageBox.Show(FrmWMS_GetRes.GetInfo("ckTaskNoAssignPersonnel"));
-                return;
-            }
-            DataRow[] rows = objProject.TablePickDetail.Select("IsSelect = 1");
-            foreach (DataRow dr in rows.Length > 0 ? rows : objProject.TablePickDetail.Select("Isnull(PersonnelID,'') = ''"))
-            {
-                dr["PersonnelID"] = picker["PersonnelID"];
-                dr["IsSelect"] = 0;
-            }
+            ucGuideLayout.AssignPerson(objProject.TablePickPersonTaskInfo, objProject.TablePickDetail, "PersonnelID");
         }
 
         #region//方法重载
-        protected override void BtnSelectAll_Click(object sender, EventArgs e) { ucGuideLayout.SetSelect(CurTable(), v => 1); }
-
-        protected override void BtnSelectReverse_Click(object sender, EventArgs e) { ucGuideLayout.SetSelect(CurTable(), v => v == 1 ? 0 : 1); }
-
-        protected override void BtnUnSelectAll_Click(object sender, EventArgs e) { ucGuideLayout.SetSelect(CurTable(), v => 0); }
-
         /// <summary>
         /// 当前页可勾选的表(单据或拣货明细)
         /// </summary>
-        private DataTable CurTable()
+        protected override DataTable CurTable()
         {
             return tabControl.SelectedTabPage == tabPage1 ? objProject.TableOut_BillList
                 : tabControl.SelectedTabPage == tabPage3 ? objProject.TablePickDetail : null;
