@@ -66,17 +66,7 @@ namespace FrmWMS.MaterialScan
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (keyData == Keys.Enter || keyData == Keys.F12)
-            {
-                this.ConfirmQty();
-                return true;
-            }
-            if (keyData == Keys.Escape)
-            {
-                this.DialogResult = DialogResult.Cancel;
-                return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
+            return FrmWMS_DialogHelper.HandleKeys(this, keyData == Keys.Enter ? Keys.F12 : keyData, this.ConfirmQty) || base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
 

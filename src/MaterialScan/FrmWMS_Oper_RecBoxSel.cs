@@ -103,17 +103,7 @@ Order By b.BoxCode, a.Sequence ";
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (keyData == Keys.F12)
-            {
-                this.ConfirmSelect();
-                return true;
-            }
-            if (keyData == Keys.Escape)
-            {
-                this.DialogResult = DialogResult.Cancel;
-                return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
+            return FrmWMS_DialogHelper.HandleKeys(this, keyData, this.ConfirmSelect) || base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace FrmWMS.MaterialScan
@@ -44,17 +43,7 @@ namespace FrmWMS.MaterialScan
         #region 按键处理
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (keyData == Keys.F12)
-            {
-                this.DialogResult = DialogResult.OK;
-                return true;
-            }
-            if (keyData == Keys.Escape)
-            {
-                this.DialogResult = DialogResult.Cancel;
-                return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
+            return FrmWMS_DialogHelper.HandleKeys(this, keyData, () => this.DialogResult = DialogResult.OK) || base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
 
@@ -80,11 +69,7 @@ namespace FrmWMS.MaterialScan
             this.grdDetail.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvDetail });
             // gvDetail
             this.gvDetail.GridControl = this.grdDetail;
-            foreach (string[] c in new string[][] { new[] { "MaterialCode", "货号" }, new[] { "MaterialShortName", "品名" }, new[] { "SizeName", "尺码" },
-                new[] { "BarCode", "条码" }, new[] { "Qty", "箱内数量" }, new[] { "RecQty", "复核数量" } })
-            {
-                this.gvDetail.Columns.Add(new GridColumn { FieldName = c[0], Caption = c[1], Visible = true, VisibleIndex = this.gvDetail.Columns.Count });
-            }
+            FrmWMS_DialogHelper.AddColumns(this.gvDetail, "MaterialCode", "货号", "MaterialShortName", "品名", "SizeName", "尺码", "BarCode", "条码", "Qty", "箱内数量", "RecQty", "复核数量");
             // BtnOK
             this.BtnOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.BtnOK.Location = new Point(358, 300);

@@ -163,24 +163,7 @@ namespace FrmWMS.MaterialScan
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            switch (keyData)
-            {
-                case Keys.F7:
-                    this.txtBarCode.Focus();
-                    this.txtBarCode.SelectAll();
-                    return true;
-                case Keys.F8:
-                    this.txtQty.Focus();
-                    this.txtQty.SelectAll();
-                    return true;
-                case Keys.F12:
-                    this.ConfirmQty();
-                    return true;
-                case Keys.Escape:
-                    this.DialogResult = DialogResult.Cancel;
-                    return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
+            return FrmWMS_DialogHelper.HandleKeys(this, keyData, this.ConfirmQty, this.txtBarCode, this.txtQty) || base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
 

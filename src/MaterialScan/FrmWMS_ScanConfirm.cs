@@ -42,17 +42,7 @@ namespace FrmWMS.MaterialScan
         #region 按键处理
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            if (keyData == Keys.F12 || (keyData == Keys.Enter && this.ConfirmType == 0))
-            {
-                this.DialogResult = DialogResult.OK;
-                return true;
-            }
-            if (keyData == Keys.Escape)
-            {
-                this.DialogResult = DialogResult.Cancel;
-                return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
+            return FrmWMS_DialogHelper.HandleKeys(this, keyData == Keys.Enter && this.ConfirmType == 0 ? Keys.F12 : keyData, () => this.DialogResult = DialogResult.OK) || base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
 

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace FrmWMS.MaterialScan
@@ -107,20 +106,7 @@ namespace FrmWMS.MaterialScan
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
-            switch (keyData)
-            {
-                case Keys.F7:
-                    this.txtStorerCode.Focus();
-                    this.txtStorerCode.SelectAll();
-                    return true;
-                case Keys.F12:
-                    this.SelectRow();
-                    return true;
-                case Keys.Escape:
-                    this.DialogResult = DialogResult.Cancel;
-                    return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
+            return FrmWMS_DialogHelper.HandleKeys(this, keyData, this.SelectRow, this.txtStorerCode) || base.ProcessCmdKey(ref msg, keyData);
         }
         #endregion
 
@@ -152,11 +138,7 @@ namespace FrmWMS.MaterialScan
             this.grdDetail.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvDetail });
             // gvDetail
             this.gvDetail.GridControl = this.grdDetail;
-            foreach (string[] c in new string[][] { new[] { "StorerCode", "储位" }, new[] { "MaterialCode", "货号" }, new[] { "MaterialShortName", "品名" },
-                new[] { "SizeName", "尺码" }, new[] { "BarCode", "条码" }, new[] { "StorerQty", "库存数量" } })
-            {
-                this.gvDetail.Columns.Add(new GridColumn { FieldName = c[0], Caption = c[1], Visible = true, VisibleIndex = this.gvDetail.Columns.Count });
-            }
+            FrmWMS_DialogHelper.AddColumns(this.gvDetail, "StorerCode", "储位", "MaterialCode", "货号", "MaterialShortName", "品名", "SizeName", "尺码", "BarCode", "条码", "StorerQty", "库存数量");
             // lblMessage
             this.lblMessage.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
             this.lblMessage.Font = new Font("微软雅黑", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
