@@ -10,6 +10,7 @@ using FrmWMS.MaterialScan;
 using FrmWMSHost;
 using SqlServer;
 using Xunit;
+using static FrmWMS.Tests.ScreenDriver;
 
 namespace FrmWMS.Tests
 {
@@ -181,26 +182,11 @@ namespace FrmWMS.Tests
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lookup.CodeTextEdit, new object[] { new KeyEventArgs(Keys.Enter) });
         }
 
-        static T Get<T>(object owner, string name) where T : class
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
         static void Call(object owner, string method, params object[] args)
         {
             try { owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args); }
             catch (TargetInvocationException ex) { throw ex.InnerException; }
             Application.DoEvents();
-        }
-
-        static object[] Column(string sql)
-        {
-            return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
         }
 
         static object Cell(string sql) { return Column(sql)[0]; }

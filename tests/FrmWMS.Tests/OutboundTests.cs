@@ -11,6 +11,7 @@ using FrmWMS.MaterialScan;
 using FrmWMSHost;
 using SqlServer;
 using Xunit;
+using static FrmWMS.Tests.ScreenDriver;
 
 namespace FrmWMS.Tests
 {
@@ -181,32 +182,12 @@ namespace FrmWMS.Tests
             return form;
         }
 
-        /// <summary>Types into a field and presses Enter (its KeyPress handler).</summary>
-        static void Enter(Form form, string field, string text)
-        {
-            TextEdit edit = Get<TextEdit>(form, field);
-            edit.Text = text;
-            Call(form, field + "_KeyPress", edit, new KeyPressEventArgs('\r'));
-        }
-
-        static T Get<T>(object owner, string name) where T : class
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
         static void Call(object owner, string method, params object[] args)
         {
             MethodInfo m = owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             try { m.Invoke(owner, args); }
             catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
         }
-
-        static object[] Column(string sql) { return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToArray(); }
 
         static object[] Row(string sql) { return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows[0].ItemArray; }
 

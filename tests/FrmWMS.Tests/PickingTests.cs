@@ -13,6 +13,7 @@ using FrmWMS.MaterialScan;
 using FrmWMSHost;
 using SqlServer;
 using Xunit;
+using static FrmWMS.Tests.ScreenDriver;
 
 namespace FrmWMS.Tests
 {
@@ -167,40 +168,12 @@ namespace FrmWMS.Tests
             return form;
         }
 
-        /// <summary>Picks the lookup row whose field has the value, through its popup.</summary>
-        static void Pick(GridLookUpEdit lookup, string field, string value)
-        {
-            lookup.ShowPopup();
-            var view = lookup.Properties.View;
-            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetRowCellValue(i, field).ToString() == value);
-            lookup.ClosePopup();
-            Application.DoEvents();
-        }
-
         /// <summary>Types a code into a field and presses Enter.</summary>
         static void Enter(Form form, string field, string text, string handler = null)
         {
             TextEdit edit = Get<TextEdit>(form, field);
             edit.Text = text;
             Call(form, handler ?? field + "_KeyPress", edit, new KeyPressEventArgs('\r'));
-        }
-
-        static T Get<T>(object owner, string name) where T : class
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        static void Call(object owner, string method, params object[] args)
-        {
-            MethodInfo m = owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            try { m.Invoke(owner, args); }
-            catch (TargetInvocationException ex) { throw ex.InnerException; }
-            Application.DoEvents();
         }
 
         static object[] Column(string sql)

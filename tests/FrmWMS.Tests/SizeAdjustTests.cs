@@ -11,6 +11,7 @@ using FrmWMS.MaterialScan;
 using FrmWMSHost;
 using SqlServer;
 using Xunit;
+using static FrmWMS.Tests.ScreenDriver;
 
 namespace FrmWMS.Tests
 {
@@ -158,29 +159,6 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
         {
             lookup.CodeTextEdit.Text = code;
             Call(lookup.CodeTextEdit, "OnKeyDown", new KeyEventArgs(Keys.Enter));
-        }
-
-        static T Get<T>(object owner, string name) where T : class
-        {
-            for (Type t = owner.GetType(); t != null; t = t.BaseType)
-            {
-                FieldInfo f = t.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (f != null) return (T)f.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        static void Call(object owner, string method, params object[] args)
-        {
-            MethodInfo m = owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-            try { m.Invoke(owner, args); }
-            catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
-            Application.DoEvents();
-        }
-
-        static object[] Column(string sql)
-        {
-            return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
         }
     }
 }
