@@ -260,6 +260,7 @@ namespace FrmWMS.MaterialScan
             this.btnPrintTest.Size = new System.Drawing.Size(87, 25);
             this.btnPrintTest.TabIndex = 285;
             this.btnPrintTest.Text = "打印测试";
+            this.btnPrintTest.Click += new System.EventHandler(this.btnPrintTest_Click);
             // 
             // speLabelSet
             // 

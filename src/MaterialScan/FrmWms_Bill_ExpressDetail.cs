@@ -158,9 +158,9 @@ namespace FrmWMS.MaterialScan
                                                                                select DISTINCT  0 as IsSelect,a.BoxID as BoxCode,a.WaveBillNo,b.StockID,bs.StockName,vci.ConsigneeName,a.VendCustID as ConsigneeID, b.BoxWeight Weight, 0 Cubage, 1 BoxCount  from  Wms_MaterialBoxDetail a
    inner join Wms_MaterialBoxMaster b
    on a.CompanyID = b.CompanyID and a.BoxID = b.BoxID
-   left join  vwWMS_ConsigneeInfo vci on vci.CompanyID = '0000000' or vci.CompanyID = 'HK' 
+   left join  vwWMS_ConsigneeInfo vci on vci.CompanyID = '0000000' or vci.CompanyID = '{0}' 
    and  a.VendCustID =vci.ConsigneeID
-   left join Bas_Stock  bs on bs.CompanyID ='HK' and b.StockID =bs.StockID   where 1=1 and BoxType = '3'  {1}", SysParam.Company,sqlWhere);
+   left join Bas_Stock  bs on bs.CompanyID ='{0}' and b.StockID =bs.StockID   where 1=1 and BoxType = '3'  {1}", SysParam.Company,sqlWhere);
             DataTable dt = FacPUB.Wordbook.ExecutQuery(sql);
             this.gridExpressDetail.DataSource = dt;
         }

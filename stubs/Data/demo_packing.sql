@@ -7,8 +7,7 @@
 -- (type 5); PK-OUT-01's picking and sowing are finished; on PK-OUT-02 Sam Picker (P002) has sown and P001
 -- picks and packs (by customer the packer holds the customer's open picking task).
 -- Packed box prefix PK (type 3), box sizes, the courier Swift Express (EXP1) of South Shop, the
--- count-check location DS-01 (StorerKind 2), and the report layouts of src/PrintModle as print templates
--- (Bas_PrintTemplate; the workstation's print settings name them).
+-- count-check location DS-01 (StorerKind 2). The print templates are in demo_printtemplates.sql.
 
 Insert Into Bas_InterCompany (VendCustID, CompanyID, ShortName, VendCustCode, VendCustName, AllowUsed, VendCustType, Address)
 Values ('EXP1', '01', 'Swift Express', 'E01', 'Swift Express Co.', 1, '2', '8 Courier Way')
@@ -65,58 +64,4 @@ Union All Select '01', 'PKS02', '0001', 'PK-OUT-01', '2', 'M003', 'JN200-BLK', '
 Union All Select '01', 'PKS03', '0001', 'PK-OUT-02', '2', 'M001', 'TS100-RED', 'TS100 red', 'Z1', '6901000000011', 2, 'PK-SS-03', 'Sal_Ship', 'WC01', '1 North Road', 'L012', 2, 0
 Union All Select '01', 'PKB01', '0001', 'PK-OUT-01', '3', 'M003', 'JN200-BLK', 'JN200 black', 'Z2', '6901000000073', 2, 'PK-SS-02', 'Sal_Ship', 'WC02', '2 South Road', 'L013', 0, 0
 Union All Select '01', 'PKB02', '0001', 'PK-OUT-01', '3', 'M003', 'JN200-BLK', 'JN200 black', 'Z2', '6901000000073', 1, 'PK-SS-02', 'Sal_Ship', 'WC02', '2 South Road', 'L013', 0, 0
-GO
-Insert Into Bas_PrintTemplate (PrtTmpID, AllowUsed, CompanyID, Content, FileType, ModuleCode, PrtTmpName) Values ('WMS_BoxUp', 1, '01', N'<?xml version="1.0" encoding="utf-8"?>
-<!-- Box label (WMS_PrintData.PrintMaterialBoxUp, template BoxUpPrintTemplateID): a label per box of WMS_Rec, its lines by the relation BoxDetail. -->
-<Report Name="WMS_MaterialBoxUpPrint" DataMember="WMS_Rec">
-  <Field Source="Company.CompanyName" />
-  <Field Source="WMS_Rec.BoxCode" Barcode="Code128" />
-  <Field Source="WMS_Rec.WaveBillNo" />
-  <Field Source="WMS_Rec.SourceBillNo" />
-  <Field Source="WMS_Rec.VendCustName" />
-  <Field Source="WMS_Rec.SowingStorerCode" />
-  <Detail DataMember="WMS_Rec.BoxDetail">
-    <Field Source="WMS_RecDetail.MaterialCode" />
-    <Field Source="WMS_RecDetail.MaterialShortName" />
-    <Field Source="WMS_RecDetail.SizeName" />
-    <Field Source="WMS_RecDetail.Qty" />
-  </Detail>
-</Report>', 'repx', 'WMS_BoxUp', 'Box label')
-Insert Into Bas_PrintTemplate (PrtTmpID, AllowUsed, CompanyID, Content, FileType, ModuleCode, PrtTmpName) Values ('WMS_BoxUp2', 1, '01', N'<?xml version="1.0" encoding="utf-8"?>
-<!-- Second box label (parameter WM0013, template BoxUp2PrintTemplateID): the receiver''s label of each box of WMS_Rec. -->
-<Report Name="WMS_MaterialBoxUpPrint2" DataMember="WMS_Rec">
-  <Field Source="Company.CompanyName" />
-  <Field Source="WMS_Rec.BoxCode" Barcode="Code128" />
-  <Field Source="WMS_Rec.VendCustName" />
-  <Field Source="WMS_Rec.SourceBillNo" />
-</Report>', 'repx', 'WMS_BoxUp2', 'Box label (receiver)')
-Insert Into Bas_PrintTemplate (PrtTmpID, AllowUsed, CompanyID, Content, FileType, ModuleCode, PrtTmpName) Values ('WMS_BoxUpDetail', 1, '01', N'<?xml version="1.0" encoding="utf-8"?>
-<!-- Packing list (WMS_PrintData "WMS_MaterialBoxUpDetailPrint", template BoxUpDetailPrintTemplateID): a page per source bill of BoxMaster, its boxes'' lines by the relation Box. -->
-<Report Name="WMS_MaterialBoxUpDetailPrint" DataMember="BoxMaster">
-  <Field Source="Company.CompanyName" />
-  <Field Source="BoxMaster.BillNo" />
-  <Field Source="BoxMaster.SourceBillNo" />
-  <Field Source="BoxMaster.VendCustName" />
-  <Field Source="BoxMaster.BoxCount" />
-  <Field Source="BoxMaster.Qty" />
-  <Detail DataMember="BoxMaster.Box">
-    <Field Source="BoxDetail.BoxCode" />
-    <Field Source="BoxDetail.MaterialCode" />
-    <Field Source="BoxDetail.MaterialShortName" />
-    <Field Source="BoxDetail.SizeName" />
-    <Field Source="BoxDetail.Qty" />
-  </Detail>
-</Report>', 'repx', 'WMS_BoxUpDetail', 'Packing list')
-Insert Into Bas_PrintTemplate (PrtTmpID, AllowUsed, CompanyID, Content, FileType, ModuleCode, PrtTmpName) Values ('WMS_BoxCode', 1, '01', N'<?xml version="1.0" encoding="utf-8"?>
-<!-- Box code label (WMS_PrintData "WMS_PrintBoxCode", template BoxCodeTemplateID): a label per row of WMS_BoxCode. -->
-<Report Name="WMS_BoxCode" DataMember="WMS_BoxCode">
-  <Field Source="Company.CompanyName" />
-  <Field Source="WMS_BoxCode.BoxCode" Barcode="Code128" />
-</Report>', 'repx', 'WMS_BoxCode', 'Box code label')
-Insert Into Bas_PrintTemplate (PrtTmpID, AllowUsed, CompanyID, Content, FileType, ModuleCode, PrtTmpName) Values ('WMS_StorerCode', 1, '01', N'<?xml version="1.0" encoding="utf-8"?>
-<!-- Location label (WMS_PrintData "WMS_PrintStorerCode", template StorerCodeTemplateID): a label per location row, which the code names WMS_BoxCode. -->
-<Report Name="WMS_StorerCode" DataMember="WMS_BoxCode">
-  <Field Source="WMS_BoxCode.StorerCode" Barcode="Code128" />
-  <Field Source="WMS_BoxCode.ShowCode" />
-</Report>', 'repx', 'WMS_StorerCode', 'Location label')
 GO

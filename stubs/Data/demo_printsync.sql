@@ -2,7 +2,7 @@
 -- printer and scale settings (label printer kinds, baud rates, scale models), two ERP source bills the WMS
 -- holds and may give back (purchase receipt PR-BM01 and sales return SR-BM01 of warehouse S01), and the client
 -- versions: 1.0.0 recorded here, 1.0.1 published by the server. Location labels print the locations of
--- demo.sql (e.g. A-01-01, A-01-02) with the packing area's Bas_PrintTemplate row WMS_StorerCode.
+-- demo.sql (e.g. A-01-01, A-01-02) with the Bas_PrintTemplate row WMS_StorerCode (demo_printtemplates.sql).
 
 Insert Into Sys_State (StateFixFlag, StateType, StateId, CNStateName, ENStateName)
 Select 'WMS_PrintDevice', '0', 0, 'TSC', 'TSC'

@@ -56,7 +56,3 @@ Union All Select '01', 'SWBOX00001', '0003', 'SW-W001', '4', 'M001', 'TS100-RED'
 Union All Select '01', 'XDBOX00001', '0001', 'XD-W001', '1', 'M003', 'JN200-BLK', 'JN200 black', 'Z2', '6901000000073', 2, 'XD-SS-01', 'Sal_Ship', 'SC01', 'L012', 0, 0
 Union All Select '01', 'XDBOX00001', '0002', 'XD-W001', '0', 'M003', 'JN200-BLK', 'JN200 black', 'Z3', '6901000000080', 1, 'XD-PR-01', 'Pur_Receipt', 'V001', '', 0, 0
 GO
-Insert Into Bas_PrintTemplate (PrtTmpID, AllowUsed, CompanyID, Content, FileType, ModuleCode, PrtTmpName)
-Values ('SOWLIST', 1, '01', '<XtraReportsLayoutSerializer Name="SowingList"><Bands><Detail Fields="MaterialCode,SizeName,SowingData,SumQty" /></Bands></XtraReportsLayoutSerializer>',
-    'repx', 'WMS_PrintSowList', 'Sowing list')
-GO
