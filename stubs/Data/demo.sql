@@ -1,7 +1,8 @@
 -- Demo data for trying the screens (T-SQL, run after db/ and stubs/Platform/platform.sql): one company,
 -- a user with personnel, two warehouses with their location tree (areas, passages, locations of each
 -- kind, movable locations), materials in colours and sizes with barcodes, and stock on locations.
--- Location kinds (StorerKind): 0 shelf, 1 receiving, 2 classify/put-away, 3 sowing, 4 cross-dock;
+-- Location kinds (StorerKind): 0 the warehouse's one temporary location (AJ, which put-away and adjustments
+-- start from), 1 receiving, 2 storage (shelves, classify, put-away), 3 sowing, 4 cross-dock;
 -- ExtentCode 4 marks a movable location (ParentStorerID = the location it stands on).
 
 Insert Into Bas_Company (CompanyID, CompanyName) Values ('01', 'Demo Trading Co.')
@@ -52,22 +53,22 @@ Select '01', 'PW1', 'P1', 'Passage 1' Union All Select '01', 'PW2', 'P2', 'Passa
 GO
 Insert Into Wms_Bas_Storer (CompanyID, StorerID, StockID, StorerCode, StorerName, StorerKind, ExtentCode, AllowUsed, IsFrozen,
     ParentStorerID, SubAreaID, PassagewayID, StorerDirec, PrintCount, PrintStatus, CardID, KindID, ModelID, SeasonID)
-Select '01', 'L001', 'S01', 'A-01-01', 'Shelf A-01-01', '0', '0', 1, 0, '', 'A01', 'PW1', '2', 0, 0, '', '', '', ''
-Union All Select '01', 'L002', 'S01', 'A-01-02', 'Shelf A-01-02', '0', '0', 1, 0, '', 'A01', 'PW1', '3', 0, 0, '', '', '', ''
-Union All Select '01', 'L003', 'S01', 'A-02-01', 'Shelf A-02-01', '0', '1', 1, 0, '', 'A01', 'PW2', '2', 0, 0, 'BR1', 'TOP', '', ''
-Union All Select '01', 'L004', 'S01', 'B-01-01', 'Bulk B-01-01', '0', '0', 1, 0, '', 'A02', 'PW2', '2', 0, 0, '', '', '', ''
-Union All Select '01', 'L005', 'S01', 'B-01-02', 'Bulk B-01-02 (frozen)', '0', '0', 1, 1, '', 'A02', 'PW2', '3', 0, 0, '', '', '', ''
-Union All Select '01', 'L006', 'S01', 'B-01-03', 'Bulk B-01-03 (not in use)', '0', '0', 0, 0, '', 'A02', 'PW2', '3', 0, 0, '', '', '', ''
+Select '01', 'L001', 'S01', 'A-01-01', 'Shelf A-01-01', '2', '0', 1, 0, '', 'A01', 'PW1', '2', 0, 0, '', '', '', ''
+Union All Select '01', 'L002', 'S01', 'A-01-02', 'Shelf A-01-02', '2', '0', 1, 0, '', 'A01', 'PW1', '3', 0, 0, '', '', '', ''
+Union All Select '01', 'L003', 'S01', 'A-02-01', 'Shelf A-02-01', '2', '1', 1, 0, '', 'A01', 'PW2', '2', 0, 0, 'BR1', 'TOP', '', ''
+Union All Select '01', 'L004', 'S01', 'B-01-01', 'Bulk B-01-01', '2', '0', 1, 0, '', 'A02', 'PW2', '2', 0, 0, '', '', '', ''
+Union All Select '01', 'L005', 'S01', 'B-01-02', 'Bulk B-01-02 (frozen)', '2', '0', 1, 1, '', 'A02', 'PW2', '3', 0, 0, '', '', '', ''
+Union All Select '01', 'L006', 'S01', 'B-01-03', 'Bulk B-01-03 (not in use)', '2', '0', 0, 0, '', 'A02', 'PW2', '3', 0, 0, '', '', '', ''
 Union All Select '01', 'L010', 'S01', 'RCV-01', 'Receiving 1', '1', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
 Union All Select '01', 'L011', 'S01', 'CLS-01', 'Classify 1', '2', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
 Union All Select '01', 'L012', 'S01', 'SOW-01', 'Sowing 1', '3', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
 Union All Select '01', 'L013', 'S01', 'SOW-02', 'Sowing 2', '3', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
 Union All Select '01', 'L014', 'S01', 'CN-01', 'Cross-dock 1', '4', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
 Union All Select '01', 'L015', 'S01', 'AJ', 'Adjustment', '0', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
-Union All Select '01', 'L020', 'S01', 'MV-01', 'Movable rack 1 (on A-01-01)', '0', '4', 1, 0, 'L001', 'A01', 'PW1', '', 0, 0, '', '', '', ''
-Union All Select '01', 'L021', 'S01', 'MV-02', 'Movable rack 2 (down)', '0', '4', 1, 0, '', 'A01', 'PW1', '', 0, 0, '', '', '', ''
-Union All Select '01', 'L101', 'S02', 'C-01-01', 'Shelf C-01-01', '0', '0', 1, 0, '', 'A03', 'PW3', '2', 0, 0, '', '', '', ''
-Union All Select '01', 'L102', 'S02', 'C-01-02', 'Shelf C-01-02', '0', '0', 1, 0, '', 'A03', 'PW3', '3', 0, 0, '', '', '', ''
+Union All Select '01', 'L020', 'S01', 'MV-01', 'Movable rack 1 (on A-01-01)', '2', '4', 1, 0, 'L001', 'A01', 'PW1', '', 0, 0, '', '', '', ''
+Union All Select '01', 'L021', 'S01', 'MV-02', 'Movable rack 2 (down)', '2', '4', 1, 0, '', 'A01', 'PW1', '', 0, 0, '', '', '', ''
+Union All Select '01', 'L101', 'S02', 'C-01-01', 'Shelf C-01-01', '2', '0', 1, 0, '', 'A03', 'PW3', '2', 0, 0, '', '', '', ''
+Union All Select '01', 'L102', 'S02', 'C-01-02', 'Shelf C-01-02', '2', '0', 1, 0, '', 'A03', 'PW3', '3', 0, 0, '', '', '', ''
 Union All Select '01', 'L110', 'S02', 'RCV-11', 'Receiving 11', '1', '0', 1, 0, '', 'A03', 'PW3', '', 0, 0, '', '', '', ''
 Union All Select '01', 'L112', 'S02', 'SOW-11', 'Sowing 11', '3', '0', 1, 0, '', 'A03', 'PW3', '', 0, 0, '', '', '', ''
 Union All Select '01', 'L115', 'S02', 'AJ', 'Adjustment', '0', '0', 1, 0, '', 'A03', 'PW3', '', 0, 0, '', '', '', ''

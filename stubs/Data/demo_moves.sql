@@ -11,8 +11,8 @@ Insert Into Wms_Bas_Storer (CompanyID, StorerID, StockID, StorerCode, StorerName
     ParentStorerID, SubAreaID, PassagewayID, StorerDirec, PrintCount, PrintStatus, CardID, KindID, ModelID, SeasonID)
 Select '01', 'L040', 'S01', 'PA-01', 'Put-away 1', '2', '0', 1, 0, '', 'A02', 'PW2', '', 0, 0, '', '', '', ''
 Union All Select '01', 'L041', 'S01', 'PA-02', 'Put-away 2', '2', '0', 1, 0, '', 'A02', 'PW2', '', 0, 0, '', '', '', ''
-Union All Select '01', 'L042', 'S01', 'MV-03', 'Movable cage 3 (down)', '0', '4', 1, 0, '', 'A01', 'PW1', '', 0, 0, '', '', '', ''
-Union All Select '01', 'L043', 'S01', 'BOX-001', 'Box BOX-001 (kept as a location)', '0', '0', 1, 0, '', 'A02', 'PW2', '', 0, 0, '', '', '', ''
+Union All Select '01', 'L042', 'S01', 'MV-03', 'Movable cage 3 (down)', '2', '4', 1, 0, '', 'A01', 'PW1', '', 0, 0, '', '', '', ''
+Union All Select '01', 'L043', 'S01', 'BOX-001', 'Box BOX-001 (kept as a location)', '2', '0', 1, 0, '', 'A02', 'PW2', '', 0, 0, '', '', '', ''
 GO
 Insert Into Wms_Inv_MaterialStorer (CompanyID, StockID, StorerID, MaterialID, SizeID, Sequence, StorerQty)
 Select '01', 'S01', 'L040', 'M001', 'Z1', 0, 6

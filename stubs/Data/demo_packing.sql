@@ -5,12 +5,12 @@
 -- the boxes PK00000901 (x2) and PK00000902 (x1)). PK-OUT-02 packs by customer (SowingType 1): North Shop's
 -- TS100 red S x2 (6901000000011) sown on SOW-01 for PK-SS-03. Alex Worker (P001) has the packing tasks
 -- (type 5); PK-OUT-01's picking and sowing are finished; on PK-OUT-02 Sam Picker (P002) has sown and P001
--- picks and packs (by customer the packer holds the customer's open picking task).
--- Packed box prefix PK (type 3), box sizes, the courier Swift Express (EXP1) of South Shop, the
+-- has picked and packs (by customer the packer holds the customer's picking task, finished before packing).
+-- Packed box prefix PK (type 3), box sizes, the courier Harbour Express (EXP1) of South Shop, the
 -- count-check location DS-01 (StorerKind 2). The print templates are in demo_printtemplates.sql.
 
 Insert Into Bas_InterCompany (VendCustID, CompanyID, ShortName, VendCustCode, VendCustName, AllowUsed, VendCustType, Address)
-Values ('EXP1', '01', 'Swift Express', 'E01', 'Swift Express Co.', 1, '2', '8 Courier Way')
+Values ('EXP1', '01', 'Harbour Express', 'E03', 'Harbour Express Co.', 1, '2', '8 Courier Way')
 Insert Into Bas_InterCompanyParam (CompanyID, VendCustID, VendProperty) Values ('01', 'EXP1', '4')
 Insert Into Bas_Shop (CompanyID, StockID, ExpressID, ShopCode) Values ('01', 'S01', 'EXP1', 'C002')
 GO
@@ -39,9 +39,9 @@ Select '01', 'PK-OUT-01', '0001', '2', 'P001', '', '', 2, 0, 8, 1, GetDate()
 Union All Select '01', 'PK-OUT-01', '0002', '3', 'P001', '', '', 2, 0, 8, 1, GetDate()
 Union All Select '01', 'PK-OUT-01', '0003', '5', 'P001', 'PK-SS-01', 'Sal_Ship', 0, 0, 0, 0, Null
 Union All Select '01', 'PK-OUT-01', '0004', '5', 'P001', 'PK-SS-02', 'Sal_Ship', 0, 0, 0, 0, Null
-Union All Select '01', 'PK-OUT-02', '0001', '2', 'P001', 'PK-SS-03', 'Sal_Ship', 0, 0, 2, 0, Null
+Union All Select '01', 'PK-OUT-02', '0001', '2', 'P001', 'PK-SS-03', 'Sal_Ship', 2, 0, 2, 1, GetDate()
 Union All Select '01', 'PK-OUT-02', '0002', '3', 'P002', '', '', 2, 0, 2, 1, GetDate()
-Union All Select '01', 'PK-OUT-02', '0003', '5', 'P001', '', '', 0, 0, 0, 0, Null
+Union All Select '01', 'PK-OUT-02', '0003', '5', 'P001', 'PK-SS-03', 'Sal_Ship', 0, 0, 0, 0, Null
 Insert Into Wms_PickTaskPickDetail (CompanyID, BillNo, Sequence, SourceBillNo, SourceBillTypeID, MaterialID, MaterialCode, MaterialShortName, SizeID, UnitID,
     Qty, PickQty, NoConfirmQty, SowingQty, ExpStorerID, ExpStorerCode, SowingStorerID, SowingNo, VendCustID, OutStatus, PersonnelID)
 Select '01', 'PK-OUT-01', '0001', 'PK-SS-01', 'Sal_Ship', 'M001', 'TS100-RED', 'TS100 red', 'Z2', 'PCS', 2, 2, 0, 2, 'L001', 'A-01-01', 'L012', 'SOW-01', 'WC01', '0', 'P001'

@@ -3,7 +3,8 @@
 --   PIK-W01 picked by location (CheckType 1, PickType 1): PK-01-01 TS100 red M x2 (6 on hand), PK-01-02 TS100
 --           blue M x1 and JN200 black M x1; Alex Worker (P001) picks (task 2, with Sam Picker P002) and sows (3)
 --   PIK-V01 picked virtually (CheckType 4): its pick log plans PK-01-01 TS100 red M x3 (2 picked) and PK-01-02
---           TS100 blue M x2 (none picked yet); P001's picking is finished
+--           TS100 blue M x2 (none picked yet); P001's picking is finished; with its out line (TS100 blue M x2 to SOW-01)
+--           the wave leaves the sowing type open, so P001's sowing task asks for it (FrmWMS_SelSowingType)
 -- Two more personnel of S01 for picking groups (Lee Loader P021, Max Mover P022); Sam Picker is in P001's
 -- picking group of the whole wave PIK-W01.
 
@@ -46,6 +47,9 @@ Union All Select '01', 'PIK-W01', '0002', 'PIK-SS-01', 'Sal_Ship', 'M002', 'TS10
 Union All Select '01', 'PIK-W01', '0003', 'PIK-SS-01', 'Sal_Ship', 'M003', 'JN200-BLK', 'JN200 black', 'Z2', 'PCS', 1, 0, 1, 0, 'LPK2', 'PK-01-02', 'L012', 'SOW-01', 'C001', '0', 'P001'
 Union All Select '01', 'PIK-V01', '0001', 'PIK-SS-01', 'Sal_Ship', 'M001', 'TS100-RED', 'TS100 red', 'Z2', 'PCS', 3, 2, 1, 0, 'LPK1', 'PK-01-01', 'L012', 'SOW-01', 'C001', '0', 'P001'
 Union All Select '01', 'PIK-V01', '0002', 'PIK-SS-01', 'Sal_Ship', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 2, 0, 2, 0, 'LPK2', 'PK-01-02', 'L012', 'SOW-01', 'C001', '0', 'P001'
+Insert Into Wms_PickTaskOutDetail (CompanyID, BillNo, Sequence, SourceBillNo, SourceBillTypeID, MaterialID, MaterialCode, MaterialShortName, SizeID, UnitID,
+    Qty, OutQty, OutStatus, SowingNo, SowingStorerID, VendCustID)
+Values ('01', 'PIK-V01', '0001', 'PIK-SS-01', 'Sal_Ship', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 2, 0, '0', 'SOW-01', 'L012', 'C001')
 GO
 Insert Into Wms_PickDetailLog (CompanyID, StockID, PickStorerID, PersonnelID, WaveBillNo, MaterialID, SizeID, BarCode, Qty, PickQty)
 Select '01', 'S01', 'LPK1', 'P001', 'PIK-V01', 'M001', 'Z2', '6901000000028', 3, 2
