@@ -26,7 +26,11 @@ namespace FrmWMS.Tests
         {
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
+            try
             {
+                Form settings = Open("WMS_PrintBarParamSet");
+                Pick(Get<GridLookUpEdit>(settings, "gluOutTranPrintTemplateID"), "PrtTmpID", "WMS_OutTran");
+                Get<SimpleButton>(settings, "btnSave").PerformClick();
                 Form tran = Open("WMS_MaterialOutTran");
                 Enter(tran, "txtBoxCode", "OB-BOX-01");
                 Enter(tran, "txtBoxCode", "OB-BOX-04");
@@ -35,12 +39,13 @@ namespace FrmWMS.Tests
                 Assert.Equal(FrmWMS_GetRes.GetInfo("BoxCode") + "[OB-BOX-01]" + FrmWMS_GetRes.GetInfo("WMS_MaterialOutTran2"), dialogs.Last);
                 Enter(tran, "txtTransPers", "Rita Receiver");
                 Enter(tran, "txtBoxCode", "OB-BOX-02");
+                int spooled = Spooled();
                 Call(tran, "BtnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(spooled + 1, Spooled()); // the handover sheet, printed after the handover
                 Assert.Equal(new object[] { "OB-OUT-01", "OB-SS-01", "Rita Receiver", "1" },
                     Row("Select WaveBillNo, SourceBillNo, TransPers, TaskStatus From Wms_MaterialOutTranMaster"));
                 Assert.Equal(new object[] { "OB-BOX-01", "OB-BOX-02" }, Column("Select BoxCode From Wms_MaterialOutTranDetail Order By Seq"));
 
-                int spooled = Spooled();
                 dialogs.Drive<FrmWMS_PrintOutTran>(print =>
                 {
                     Get<TextEdit>(print, "txtProjectNo").Text = "OB-OUT-01";
@@ -48,8 +53,9 @@ namespace FrmWMS.Tests
                     Call(print, "Print", 1);
                 });
                 Call(tran, "BtnPrint_Click", null, EventArgs.Empty);
-                Assert.True(Spooled() > spooled);
+                Assert.Equal(spooled + 2, Spooled());
             }
+            finally { File.Delete(WMS_PrintBarSet.WmsPrintParamSetPath); }
         }
 
         [Fact]
@@ -169,6 +175,33 @@ namespace FrmWMS.Tests
                 Call(express, "BtnPost_ItemClick", null, null);
                 Assert.Equal(new object[] { "EX01", "OC01", "S01" }, Row("Select ExpressID, ConsigneeID, ShipperID From Wms_ExpressBillMaster"));
                 Assert.Equal(new object[] { "OB-BOX-01", "OB-BOX-02" }, Column("Select BoxCode From Wms_ExpressBillDetail Order By BoxCode"));
+
+                Get<HK.Controls.PopupLookUpEdit>(express, "pluPrintTmp").IDValue = "WMS_ExpressSingle";
+                int spooled = Spooled();
+                Call(express, "btnPrintEx_Click", null, EventArgs.Empty);
+                Assert.Equal(spooled + 1, Spooled());
+            }
+        }
+
+        [Fact]
+        public void OffersThePackedBoxesOfTheConsigneeWithTheirNames()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form express = Open("WMS_PrintExpressSingle");
+                Call(express, "BtnNew_ItemClick", null, null);
+                Enter(express, "txtBoxCodes", "OB-BOX-01");
+                DataTable boxes = null;
+                dialogs.Drive<FrmWms_Bill_ExpressDetail>(detail =>
+                {
+                    Get<DateEdit>(detail, "dteTaskDateE").EditValue = DateTime.Today.AddDays(1); // boxes packed today
+                    Get<SimpleButton>(detail, "BtnQuery").PerformClick();
+                    boxes = (DataTable)Get<DevExpress.XtraGrid.GridControl>(detail, "gridExpressDetail").DataSource;
+                });
+                Call(express, "btnDetailNew_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "Main warehouse East Shop Ltd." }, boxes.Rows.Cast<DataRow>().Where(r => r["BoxCode"].ToString() == "OBX01")
+                    .Select(r => r["StockName"] + " " + r["ConsigneeName"]));
             }
         }
 

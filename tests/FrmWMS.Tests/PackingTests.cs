@@ -46,6 +46,19 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void PacksTheCustomersTaskOfAWavePackedByCustomer()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                object source = Column("Select SourceBillNo From Wms_PickTaskPerson Where BillNo = 'PK-OUT-02' And Sequence = '0003'")[0];
+                dialogs.Drive<FrmWMS_MaterialBoxUp>(task => Pack(task, "6901000000011", "6901000000011"));
+                WMS_ProjectTask.CallProjectTask("5", "PK-OUT-02", source.ToString(), "Sal_Ship", () => { });
+                Assert.Equal(new object[] { 2m }, Column("Select Qty From Wms_MaterialBoxDetail Where BoxType = '3' And SourceBillNo = 'PK-SS-03'"));
+            }
+        }
+
+        [Fact]
         public void RefusesAnItemThatIsNotOnTheSourceBill()
         {
             TestDatabase.Start();
@@ -172,10 +185,10 @@ namespace FrmWMS.Tests
                     print.Show();
                     Call(print, "BtnRefresh_ItemClick", null, null);
                     DataTable rows = (DataTable)Get<object>(print, "dtMaster");
-                    foreach (DataRow r in rows.Rows) r["Flag"] = r["StorerCode"].ToString() == "A-01-01" || r["StorerCode"].ToString() == "DS-01" ? 1 : 0;
+                    foreach (DataRow r in rows.Rows) r["Flag"] = r["StorerCode"].ToString() == "A-02-01" || r["StorerCode"].ToString() == "DS-01" ? 1 : 0;
                     Call(print, "BtnPrint_ItemClick", null, null);
                     string spool = File.ReadAllText(settings.NewSpool().Single());
-                    Assert.Contains("A-01-01", spool);
+                    Assert.Contains("A-02-01", spool);
                     Assert.Contains("DS-01", spool);
                     Assert.DoesNotContain("[StorerCode", spool);
                 }

@@ -88,6 +88,17 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void PrintsATestLabelOnTheLabelPrinter()
+        {
+            Form screen = Screen("WMS_PrintBarParamSet");
+            Find<CheckEdit>(screen, "chkUsedDevice").Checked = true;
+            Find<LookUpEdit>(screen, "luePrintPort").EditValue = "COM1";
+            Find<SimpleButton>(screen, "btnPrintTest").PerformClick();
+
+            Assert.Contains("PRINT TEST", File.ReadAllText(Directory.GetFiles(StandInSettings.SpoolFolder).Single()));
+        }
+
+        [Fact]
         public void ReleasesAHeldErpBillSoThatItNoLongerLists()
         {
             // The WMS runs on a database of its own (the release refuses otherwise); the host does not set it yet.

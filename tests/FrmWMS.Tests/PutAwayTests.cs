@@ -27,12 +27,15 @@ namespace FrmWMS.Tests
                 Assert.Equal(2m, ScanSession.Value("Select StorerQty From Wms_Inv_MaterialStorer Where StorerID = 'LPUT1' And MaterialID = 'M001' And SizeID = 'Z1'"));
                 Assert.Equal(2m, ScanSession.Value("Select InQty From Wms_PickTaskInDetail Where BillNo = 'PA-W001' And Sequence = '0001'"));
 
+                int lines = 0;
                 scan.Drive<FrmWMS_MaterialPutShelfBox>(box =>
                 {
                     scan.Enter(box, "txtBoxCode", "PA000001");
+                    lines = ScanSession.Get<DataTable>(box, "dtPutSelfLog").Rows.Count;
                     scan.Enter(box, "txtBarCode", "6901000000059", "6901000000059");
                 });
                 WMS_ProjectTask.CallProjectTask("4", "PA-W001", "", "", () => { });
+                Assert.Equal(2, lines);
                 Assert.Equal(2m, ScanSession.Value("Select StorerQty From Wms_Inv_MaterialStorer Where StorerID = 'LPUT2' And MaterialID = 'M002'"));
                 Assert.Equal(2m, ScanSession.Value("Select SowingQty From Wms_MaterialBoxDetail Where BoxID = 'PABOX00001' And Sequence = '0002'"));
                 Assert.Equal(4m, ScanSession.Value("Select InQty From Wms_PickTaskPerson Where BillNo = 'PA-W001' And TaskType = '4'"));

@@ -108,6 +108,19 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void ErpReceivingOffersAStoreOutsideTheWmsWithItsWave()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form confirm = Screen("SDInvRec_Confirm");
+                PickCode(Get<HK.Controls.PopupLookUpEdit>(confirm, "plu_StockID"), "W04");
+                Call(confirm, "BtnSearch_ItemClick", null, null);
+                Assert.Equal(new object[] { "ERP-W001" }, ((DataTable)Get<object>(confirm, "dtMaster")).Rows.Cast<DataRow>().Select(r => r["BillNo"]).ToArray());
+            }
+        }
+
+        [Fact]
         public void SavesAndAuditsABoxAdjustmentBill()
         {
             TestDatabase.Start();

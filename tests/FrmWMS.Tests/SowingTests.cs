@@ -36,6 +36,19 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void TheSowingTaskOfAWaveThatLeavesTheTypeOpenAsksForIt()
+        {
+            using (var scan = new ScanSession())
+            {
+                bool putAway = false;
+                scan.Drive<FrmWMS_SelSowingType>(select => ScreenDriver.Call(select, "SelectType", 2));
+                scan.Drive<FrmWMS_MaterialSowPutSelfScan>(form => putAway = true);
+                WMS_ProjectTask.CallProjectTask("3", "PIK-V01", "", "", () => { });
+                Assert.True(putAway);
+            }
+        }
+
+        [Fact]
         public void PrintsTheSowingListToTheSpoolAndFinishesTheSowing()
         {
             string spool = StandInSettings.SpoolFolder, temp = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"))).FullName;
