@@ -3,6 +3,8 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
+using System.Linq;
 
 namespace DevExpress.XtraEditors.Controls
 {
@@ -116,10 +118,41 @@ namespace DevExpress.XtraEditors.Mask
 {
     public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
 
+    /// <summary>An input mask. A numeric mask is a number format ("n0", "#,##0.00") for positive numbers, then
+    /// optionally ";" and a part for negative ones; an empty negative part ("n0;") refuses negative numbers.</summary>
     public class MaskProperties
     {
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
         public bool UseMaskAsDisplayFormat { get; set; }
+
+        /// <summary>The number format of a numeric mask (its positive part).</summary>
+        internal string NumericFormat { get { return (EditMask ?? "").Split(';')[0]; } }
+
+        /// <summary>Whether typed text fits the numeric mask so far; value is its number (null while empty or a lone sign).</summary>
+        internal bool TryNumber(string text, out object value)
+        {
+            value = null;
+            text = text.Trim();
+            string[] parts = (EditMask ?? "").Split(';');
+            bool negative = parts.Length == 1 || parts[1].Length > 0;
+            if (text.Length == 0 || (text == "-" && negative)) return true;
+            NumberFormatInfo n = NumberFormatInfo.CurrentInfo;
+            if (!decimal.TryParse(text, NumberStyles.Number, n, out decimal d) || (d < 0 && !negative)) return false;
+            int point = text.IndexOf(n.NumberDecimalSeparator, StringComparison.Ordinal);
+            if (point >= 0 && text.Length - point - n.NumberDecimalSeparator.Length > Decimals(parts[0], n)) return false;
+            value = d;
+            return true;
+        }
+
+        /// <summary>The decimal places a number format allows: a standard format's precision ("n2"; "d" none), else the digits after its point.</summary>
+        private static int Decimals(string format, NumberFormatInfo n)
+        {
+            if (format.Length == 0) return int.MaxValue;
+            if (char.IsLetter(format[0]) && format.Skip(1).All(char.IsDigit))
+                return char.ToLowerInvariant(format[0]) == 'd' ? 0 : format.Length > 1 ? int.Parse(format.Substring(1)) : n.NumberDecimalDigits;
+            int point = format.IndexOf('.');
+            return point < 0 ? 0 : format.Skip(point + 1).Count(ch => ch == '0' || ch == '#');
+        }
     }
 }

@@ -98,6 +98,7 @@ namespace DevExpress.XtraEditors
     {
         internal readonly TextBox Box = new TextBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.FixedSingle };
         private bool showing;
+        private string typed = ""; // the text last shown or taken
 
         public TextEdit() : this(new RepositoryItemTextEdit()) { }
         protected TextEdit(RepositoryItemTextEdit properties) : base(properties)
@@ -113,26 +114,36 @@ namespace DevExpress.XtraEditors
         protected override Size DefaultSize { get { return new Size(100, 20); } }
         public override string Text { get { return Box.Text; } set { EditValue = value; } }
 
-        /// <summary>Typed text becomes the value at once (editors whose value is not text take it on Enter or on leaving).</summary>
-        protected virtual void OnBoxTextChanged() { SetEditValue(Box.Text); }
+        /// <summary>Typed text becomes the value at once, a number under a numeric mask; text that does not fit the mask
+        /// is refused (editors whose value is not text take it on Enter or on leaving).</summary>
+        protected virtual void OnBoxTextChanged()
+        {
+            if (Properties.ParseText(Box.Text, out object value)) { typed = Box.Text; SetEditValue(value); }
+            else ShowText(typed);
+        }
         protected virtual void CommitText() { }
 
         protected override void ShowValue()
         {
             string text = Box.Focused ? EditText() : Item.GetDisplayText(EditValue);
-            if (Box.Text == text) return;
+            if (Box.Text != text) ShowText(text);
+        }
+
+        private void ShowText(string text)
+        {
             showing = true;
             int caret = Box.SelectionStart;
-            Box.Text = text;
+            Box.Text = typed = text;
             Box.SelectionStart = Math.Min(caret, text.Length);
             showing = false;
         }
 
-        /// <summary>The text shown while the user edits (EditFormat, or the display text).</summary>
+        /// <summary>The text shown while the user edits (the typed text of the value, EditFormat, or the display text).</summary>
         protected virtual string EditText()
         {
             object v = EditValue;
             if (v is string s) return s;
+            if (Properties.ParseText(Box.Text, out object shown) && Equals(shown, v)) return Box.Text;
             var f = Properties.EditFormat;
             return f.FormatType != FormatType.None && !string.IsNullOrEmpty(f.FormatString) ? f.Format(v) : Item.GetDisplayText(v);
         }
@@ -717,6 +728,7 @@ namespace DevExpress.XtraEditors
     /// <summary>The panel that a PopupContainerEdit shows as its popup.</summary>
     public class PopupContainerControl : PanelControl
     {
+        public PopupContainerControl() { Visible = false; } // shown only as the popup of its editor
         public PopupBaseEdit OwnerEdit { get; internal set; }
     }
 

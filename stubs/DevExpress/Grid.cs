@@ -407,7 +407,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(focused, fieldName); }
         public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(focused, column); }
 
-        /// <summary>The text a cell shows: the column editor's text, else the column's DisplayFormat.</summary>
+        /// <summary>The text a cell shows: the column's DisplayFormat where set (not over a list's text), else the column editor's text.</summary>
         public string GetRowCellDisplayText(int rowHandle, string fieldName)
         {
             GridColumn column = Columns[fieldName];
@@ -418,7 +418,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         internal static string DisplayText(GridColumn column, object v)
         {
-            if (column.ColumnEdit != null && !(column.ColumnEdit is RepositoryItemCheckEdit)) return column.ColumnEdit.GetDisplayText(v);
+            bool formatted = column.DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(column.DisplayFormat.FormatString);
+            if (column.ColumnEdit != null && !(column.ColumnEdit is RepositoryItemCheckEdit) && (!formatted || column.ColumnEdit is RepositoryItemLookUpEditBase || column.ColumnEdit is RepositoryItemComboBox))
+                return column.ColumnEdit.GetDisplayText(v);
             return column.DisplayFormat.Format(v);
         }
 
@@ -718,6 +720,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.SelectionChanged += (s, e) => { if (!syncing && g.MultiSelect) { selected.Clear(); foreach (DataGridViewRow r in g.SelectedRows) selected.Add(r.Index); } };
                 g.CellBeginEdit += Grid_CellBeginEdit;
                 g.CurrentCellDirtyStateChanged += Grid_DirtyStateChanged;
+                g.CellContentClick += Grid_CellContentClick;
                 g.CellValueChanged += Grid_CellValueChanged;
                 g.EditingControlShowing += Grid_EditingControlShowing;
                 g.CellFormatting += Grid_CellFormatting;
@@ -776,6 +779,11 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (Appearance.Row.BackColor != Color.Empty) g.DefaultCellStyle.BackColor = Appearance.Row.BackColor;
                 if (Appearance.Row.ForeColor != Color.Empty) g.DefaultCellStyle.ForeColor = Appearance.Row.ForeColor;
                 if (Appearance.HeaderPanel.HasFont) g.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
+                // Rows and headers as high as their fonts (Mono draws no cell text that does not fit).
+                g.RowTemplate.Height = Math.Max(22, (g.DefaultCellStyle.Font ?? g.Font).Height + 6);
+                foreach (DataGridViewRow r in g.Rows) r.Height = g.RowTemplate.Height;
+                g.ColumnHeadersHeight = Math.Max(23, VisibleColumns.Where(c => c.AppearanceHeader.HasFont).Select(c => c.AppearanceHeader.Font)
+                    .Concat(new[] { g.ColumnHeadersDefaultCellStyle.Font ?? g.Font }).Max(f => f.Height) + 8);
                 GridControl.Caption.Visible = OptionsView.ShowViewCaption;
                 GridControl.Caption.Text = ViewCaption;
                 GridControl.Caption.Height = ViewCaptionHeight > 0 ? ViewCaptionHeight : 20;
@@ -867,18 +875,33 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             var g = Grid;
             if (g.CurrentCell == null || !g.IsCurrentCellDirty) return;
-            if (g.CurrentCell is DataGridViewCheckBoxCell || g.CurrentCell is DataGridViewComboBoxCell)
+            if (g.CurrentCell is DataGridViewCheckBoxCell || g.CurrentCell is DataGridViewComboBoxCell) PostCurrentCell();
+        }
+
+        /// <summary>A click on a check box ticks it in edit mode without marking the cell dirty (Mono): it is posted at once too.</summary>
+        private void Grid_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            var g = Grid;
+            if (g.CurrentCell is DataGridViewCheckBoxCell && g.IsCurrentCellInEditMode && g.CurrentCell.RowIndex == e.RowIndex) PostCurrentCell();
+        }
+
+        /// <summary>Raises the column editor's EditValueChanging (may refuse) and CellValueChanging, then posts the cell's value.</summary>
+        private void PostCurrentCell()
+        {
+            var g = Grid;
+            GridColumn c = ColumnAt(g.CurrentCell.ColumnIndex);
+            object value;
+            if (g.CurrentCell is DataGridViewCheckBoxCell)
             {
-                GridColumn c = ColumnAt(g.CurrentCell.ColumnIndex);
-                object value = g.CurrentCell is DataGridViewCheckBoxCell
-                    ? ((bool)g.CurrentCell.EditedFormattedValue ? ((RepositoryItemCheckEdit)c.ColumnEdit).ValueChecked : ((RepositoryItemCheckEdit)c.ColumnEdit).ValueUnchecked)
-                    : ((DataGridViewComboBoxCell)g.CurrentCell).Value;
-                if (g.CurrentCell is DataGridViewComboBoxCell && g.EditingControl is ComboBox cb) value = cb.SelectedValue ?? cb.SelectedItem;
-                object old = GetRowCellValue(g.CurrentCell.RowIndex, c?.FieldName);
-                if (c?.ColumnEdit != null && !c.ColumnEdit.RaiseChanging(this, old, ref value)) { g.CancelEdit(); return; }
-                CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(g.CurrentCell.RowIndex, c, value));
-                g.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                object shown = g.CurrentCell.EditedFormattedValue;
+                bool on = shown is CheckState state ? state == CheckState.Checked : Convert.ToBoolean(shown);
+                value = on ? ((RepositoryItemCheckEdit)c.ColumnEdit).ValueChecked : ((RepositoryItemCheckEdit)c.ColumnEdit).ValueUnchecked;
             }
+            else value = g.EditingControl is ComboBox cb ? cb.SelectedValue ?? cb.SelectedItem : g.CurrentCell.Value;
+            object old = GetRowCellValue(g.CurrentCell.RowIndex, c?.FieldName);
+            if (c?.ColumnEdit != null && !c.ColumnEdit.RaiseChanging(this, old, ref value)) { g.CancelEdit(); return; }
+            CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(g.CurrentCell.RowIndex, c, value));
+            g.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
         private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -892,7 +915,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             GridControl.Footer.Invalidate();
         }
 
-        /// <summary>Typing in a cell raises the column editor's EditValueChanging (may refuse) and CellValueChanging.</summary>
+        /// <summary>Typing in a cell raises the column editor's EditValueChanging (may refuse) and CellValueChanging; text that
+        /// does not fit the editor's numeric mask is refused, and the number is handed on.</summary>
         private void Grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             var g = Grid;
@@ -904,7 +928,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             changed = (s, a) =>
             {
                 object value = box.Text;
-                if (c?.ColumnEdit != null && !c.ColumnEdit.RaiseChanging(this, last, ref value)) { box.Text = last; box.SelectionStart = last.Length; return; }
+                if ((c?.ColumnEdit as RepositoryItemTextEdit)?.ParseText(box.Text, out value) == false || (c?.ColumnEdit != null && !c.ColumnEdit.RaiseChanging(this, last, ref value)))
+                { box.Text = last; box.SelectionStart = last.Length; return; }
                 last = box.Text;
                 CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(row, c, value));
             };

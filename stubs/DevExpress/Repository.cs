@@ -65,8 +65,15 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (value == null || value == DBNull.Value) return "";
             if (DisplayFormat.FormatType != FormatType.None && !string.IsNullOrEmpty(DisplayFormat.FormatString)) return DisplayFormat.Format(value);
-            if (Mask.UseMaskAsDisplayFormat && Mask.MaskType == MaskType.Numeric && !string.IsNullOrEmpty(Mask.EditMask)) return FormatInfo.Apply(Mask.EditMask, value);
+            if (Mask.UseMaskAsDisplayFormat && Mask.MaskType == MaskType.Numeric && !string.IsNullOrEmpty(Mask.EditMask)) return FormatInfo.Apply(Mask.NumericFormat, value);
             return Convert.ToString(value);
+        }
+
+        /// <summary>The value typed text gives: its number under a numeric mask (false where the text does not fit the mask), else the text.</summary>
+        internal bool ParseText(string text, out object value)
+        {
+            value = text;
+            return Mask.MaskType != MaskType.Numeric || Mask.TryNumber(text, out value);
         }
     }
 
