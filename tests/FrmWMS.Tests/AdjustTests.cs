@@ -38,7 +38,8 @@ namespace FrmWMS.Tests
                 Call(move, "lklSelectAll_LinkClicked", null, null);
                 Call(move, "BtnSelInStorer_Click", null, EventArgs.Empty);
                 Call(move, "btnRightToLeft_Click", null, EventArgs.Empty);
-                for (int i = 0; i < lines.RowCount; i++) lines.SetRowCellValue(i, "InQty", lines.GetRowCellValue(i, "Qty"));
+                // The new quantity under its numeric mask: a letter is refused, then the bin quantity is typed.
+                for (int i = 0; i < lines.RowCount; i++) TypeInCell(lines, i, "InQty", "x", Convert.ToInt32(lines.GetRowCellValue(i, "Qty")).ToString());
                 Call(move, "BtnOK_Click", null, EventArgs.Empty);
 
                 Assert.Equal(new object[] { "L001 M001 9", "L002 M002 11", "L120 M001 3", "L120 M002 4" },

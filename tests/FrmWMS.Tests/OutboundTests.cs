@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CommonCls;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using FrmWMS.MaterialScan;
 using FrmWMSHost;
 using SqlServer;
@@ -110,8 +111,8 @@ namespace FrmWMS.Tests
 
                 Form confirm = Open("WMS_MaterialOutConfirm");
                 Call(confirm, "BtnSearch_ItemClick", null, null);
-                DataTable master = Get<DataTable>(confirm, "dtMaster");
-                master.Select("SourceBillNo = 'OB-SS-01'")[0]["Flag"] = 1;
+                GridView bills = Get<GridView>(confirm, "gvMaster");
+                ClickCell(bills, Enumerable.Range(0, bills.RowCount).Single(i => bills.GetRowCellValue(i, "SourceBillNo").ToString() == "OB-SS-01"), "Flag");
                 Call(confirm, "BtnConfim_ItemClick", null, null);
                 Assert.Equal(FrmWMS_Base.GetInfo("WMS_MaterialOutConfirm1"), dialogs.Last);
                 Assert.Equal(new object[] { "OB-OUT-01", "S01" }, Row("Select WaveBillNo, StockID From SD_Inv_OutMaster Where SourceBillNo = 'OB-SS-01'"));

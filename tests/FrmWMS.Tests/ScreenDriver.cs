@@ -1,9 +1,11 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using SqlServer;
 
 namespace FrmWMS.Tests
@@ -49,6 +51,28 @@ namespace FrmWMS.Tests
                 ?? owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             try { m.Invoke(owner, args); }
             catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
+            Application.DoEvents();
+        }
+
+        /// <summary>Clicks a cell of a grid with the mouse (down, up, click), as a user ticks a check box.</summary>
+        public static void ClickCell(GridView view, int rowHandle, string fieldName)
+        {
+            DataGridView grid = view.GridControl.Controls.OfType<DataGridView>().Single();
+            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[fieldName].Index, rowHandle, false);
+            var e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null).Invoke(grid, new object[] { e });
+            Application.DoEvents();
+        }
+
+        /// <summary>Types texts into a cell of a grid, each replacing the one before, then leaves the cell.</summary>
+        public static void TypeInCell(GridView view, int rowHandle, string fieldName, params string[] texts)
+        {
+            DataGridView grid = view.GridControl.Controls.OfType<DataGridView>().Single();
+            grid.CurrentCell = grid.Rows[rowHandle].Cells[fieldName];
+            grid.BeginEdit(true);
+            foreach (string text in texts) grid.EditingControl.Text = text;
+            grid.EndEdit();
             Application.DoEvents();
         }
 
