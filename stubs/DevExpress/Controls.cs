@@ -129,10 +129,10 @@ namespace DevExpress.XtraEditors.Mask
         /// <summary>The number format of a numeric mask (its positive part).</summary>
         internal string NumericFormat { get { return (EditMask ?? "").Split(';')[0]; } }
 
-        /// <summary>Whether typed text fits the numeric mask so far; value is its number (null while empty or a lone sign).</summary>
+        /// <summary>Whether typed text fits the numeric mask so far; value is its number (the text while empty or a lone sign).</summary>
         internal bool TryNumber(string text, out object value)
         {
-            value = null;
+            value = text;
             text = text.Trim();
             string[] parts = (EditMask ?? "").Split(';');
             bool negative = parts.Length == 1 || parts[1].Length > 0;
