@@ -14,6 +14,13 @@ namespace FrmWMSHost
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // As the ERP shell does, an error that a screen does not catch is shown, and the program goes on.
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+            Application.ThreadException += (sender, e) =>
+            {
+                Console.Error.WriteLine(e.Exception);
+                MessageBox.Show(e.Exception.Message, "FrmWMSHost", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            };
             try
             {
                 HostSession.Start(StandInSettings.DatabaseFile);
