@@ -332,11 +332,13 @@ namespace DevExpress.XtraGrid.Views.Base
         internal IList Rows { get { return rows; } }
         internal DataView DataView { get { return rows as DataView; } }
 
+        /// <summary>The data shown: for a table, the DataView of its rows (as DevExpress gives it).</summary>
         public object DataSource
         {
-            get { return GridControl != null ? GridControl.DataSource : ownDataSource; }
+            get { return DataView ?? Source; }
             set { if (GridControl != null) GridControl.DataSource = value; else { ownDataSource = value; OnDataSourceChanged(); } }
         }
+        private object Source { get { return GridControl != null ? GridControl.DataSource : ownDataSource; } }
 
         internal override void Attach() { OnDataSourceChanged(); }
 
@@ -344,7 +346,7 @@ namespace DevExpress.XtraGrid.Views.Base
         internal virtual void OnDataSourceChanged()
         {
             if (rows is IBindingList old) old.ListChanged -= RowsChanged;
-            object ds = DataSource;
+            object ds = Source;
             rows = ds is DataTable t ? t.DefaultView : ds is DataSet set && set.Tables.Count > 0 ? set.Tables[0].DefaultView
                 : ds is IListSource ls ? ls.GetList() : ds as IList ?? new object[0];
             if (rows is IBindingList bl) bl.ListChanged += RowsChanged;

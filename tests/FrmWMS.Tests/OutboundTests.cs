@@ -172,6 +172,29 @@ namespace FrmWMS.Tests
             }
         }
 
+        [Fact]
+        public void AddsABoxToTheWaybillThroughTheDetailDialog()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form express = Open("WMS_PrintExpressSingle");
+                Call(express, "BtnNew_ItemClick", null, null);
+                Enter(express, "txtBoxCodes", "OB-BOX-01");
+                dialogs.Drive<FrmWms_Bill_ExpressDetail>(detail =>
+                {
+                    Get<DateEdit>(detail, "dteTaskDateE").EditValue = DateTime.Today.AddDays(1);
+                    Call(detail, "BtnQuery_Click", null, EventArgs.Empty);
+                    var boxes = Get<DevExpress.XtraGrid.Views.Grid.GridView>(detail, "gvExpressDetail");
+                    boxes.SetRowCellValue(Enumerable.Range(0, boxes.RowCount).First(i => boxes.GetRowCellValue(i, "WaveBillNo").ToString() == "OB-OUT-02"), "IsSelect", 1);
+                    Call(detail, "BtnSure_Click", null, EventArgs.Empty);
+                });
+                Get<SimpleButton>(express, "btnDetailNew").PerformClick();
+                Call(express, "BtnPost_ItemClick", null, null);
+                Assert.Equal(new object[] { "OB-OUT-01", "OB-OUT-02" }, Column("Select WaveBillNo From Wms_ExpressBillDetail Order By WaveBillNo"));
+            }
+        }
+
         #region helpers
         /// <summary>Shows the screen registered under the module code, as the host opens it.</summary>
         static Form Open(string moduleCode)
