@@ -99,6 +99,51 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
             }
         }
 
+        [Fact]
+        public void AMaterialCodeTypedIntoANewLineIsLookedUpWhenTheCellIsLeft()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            using (Form bill = HostSession.CreateScreen("WMS_InvSizeAjust"))
+            {
+                bill.Show();
+                NewLine(bill);
+                DataGridView grid = Get<Control>(bill, "grdDetailBase").Controls.OfType<DataGridView>().First();
+                grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == "MaterialCode");
+                grid.BeginEdit(true);
+                foreach (char key in "TS100-BLU") ((TextBox)grid.EditingControl).AppendText(key.ToString());
+                grid.EndEdit();
+                Application.DoEvents();
+                Assert.Empty(dialogs.Texts);
+                Assert.Equal("M002", Get<GridView>(bill, "gvDetailBase").GetRowCellValue(0, "MaterialID"));
+            }
+        }
+
+        [Fact]
+        public void ANewBillAfterAnAuditedOneShowsItsBillDateAndTakesLines()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            using (Form bill = OpenBill("SA-DEMO-01"))
+            {
+                Call(bill, "barMenuAudit_ItemClick", null, null);
+                dialogs.Texts.Clear();
+                NewLine(bill);
+                Assert.Empty(dialogs.Texts);
+                Assert.Equal(1, Get<GridView>(bill, "gvDetailBase").RowCount);
+            }
+        }
+
+        /// <summary>新增 on W01 (ERP warehouse W01, size mix-up) and 追加 of a line.</summary>
+        static void NewLine(Form bill)
+        {
+            Call(bill, "BtnNew_ItemClick", null, null);
+            PickCode(Get<HK.Controls.PopupLookUpEdit>(bill, "pluOSStockID"), "W01");
+            PickCode(Get<HK.Controls.PopupLookUpEdit>(bill, "pluStockID"), "W01");
+            Get<LookUpEdit>(bill, "lueAdjustType").EditValue = 1;
+            Call(bill, "MenuAdd_Click", null, EventArgs.Empty);
+        }
+
         /// <summary>
         /// A new bill on W01 (ERP warehouse W01, size mix-up): one line, A-01-01 chosen through the location
         /// picker and TS100 red taken from it, with the quantities of sizes S and M.
@@ -107,11 +152,7 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
         {
             Form bill = HostSession.CreateScreen("WMS_InvSizeAjust");
             bill.Show();
-            Call(bill, "BtnNew_ItemClick", null, null);
-            PickCode(Get<HK.Controls.PopupLookUpEdit>(bill, "pluOSStockID"), "W01");
-            PickCode(Get<HK.Controls.PopupLookUpEdit>(bill, "pluStockID"), "W01");
-            Get<LookUpEdit>(bill, "lueAdjustType").EditValue = 1;
-            Call(bill, "MenuAdd_Click", null, EventArgs.Empty);
+            NewLine(bill);
             Get<GridView>(bill, "gvDetailBase").SetRowCellValue(0, "StorerCode", "A-01-01");
             dialogs.Drive<FrmWMS_StorerSelect>(picker =>
             {

@@ -12,8 +12,11 @@
 //         BillStatus, Checker, CheckerName, CheckDate set, objBill.SaveBill, RefreshBillData.
 //   RefreshWindows(x) → SetModify(x) → SetModifyMastTable(x), SetModifyDetailTable(x), CtlOperateBtns(x).
 //   Detail rows: RowChanged(Add) → DetailNewRecord, ColumnChanging → DetailColumnChangeing, ColumnChanged →
-//   DetailColumnChanged (MaterialCode → GetMaterialInfo), RowDeleted → DetailRowDeleted; master ColumnChanged →
-//   MasterColumnChanged; the detail grid's focus → DetailPositionChanged; its CellValueChanging → gvDetailBase_CellValueChanging.
+//   DetailColumnChanged, RowDeleted → DetailRowDeleted; master ColumnChanged → MasterColumnChanged; the detail
+//   grid's focus → DetailPositionChanged; its CellValueChanging → gvDetailBase_CellValueChanging; the end of an
+//   edit of its MaterialCode cell (CellValueChanged) → GetMaterialInfo.
+//   A change of an open bill's master or detail rows, once the handler that made it has run, puts a user with
+//   the add right in edit mode (RefreshWindows(true)), so the change can be saved.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -51,7 +54,7 @@ namespace FrmPUB
         private readonly GridView gvBillList = new GridView();
         /// <summary>Pop-up menu of the detail grids: add and delete a detail row.</summary>
         protected ContextMenuStrip GridMenu = new ContextMenuStrip();
-        private bool editing, loading, pageByCode, bound, inMaterialInfo;
+        private bool editing, loading, pageByCode, bound, inMaterialInfo, showingMaster, checkPending;
 
         public FrmBillBasePage()
         {
@@ -110,7 +113,9 @@ namespace FrmPUB
             txtBillNo.Tag = "999";
             pnlEditMast.Controls.Add(lbl_BillNo);
             pnlEditMast.Controls.Add(txtBillNo);
-            billSignatureGroup = new Panel { Dock = DockStyle.Right, Width = 300, Name = "billSignatureGroup" };
+            // The platform's signature panel: the stand-in has no signatures to show, so it stays hidden and never lies
+            // over the controls that screens put in pnlCheck (Mono would stack it above them).
+            billSignatureGroup = new Panel { Dock = DockStyle.Right, Width = 300, Name = "billSignatureGroup", Visible = false };
             label15 = new Label { AutoSize = true, Location = new System.Drawing.Point(10, 12), Name = "label15" };
             pnlCheck.Controls.Add(billSignatureGroup);
             pnlCheck.Controls.Add(label15);
@@ -138,14 +143,14 @@ namespace FrmPUB
             objBill.DetailSetBinding(this);
             Text = lblBillName.Text = objBill.BillTitle;
             ifHaveAddRight = FacSYS.Permission.FunctionPopedom(moduleCode, "Add");
-            objBill.MastTable.ColumnChanged += (s, e) => { if (!loading) MasterColumnChanged(e.Row, e.Column); };
+            objBill.MastTable.ColumnChanged += (s, e) => { ShowMasterValue(e.Row, e.Column); if (!loading) { MasterColumnChanged(e.Row, e.Column); BillDataChanged(); } };
             DataTable detail = objBill.DetailTable;
             if (detail != null)
             {
-                detail.RowChanged += (s, e) => { if (!loading && e.Action == DataRowAction.Add) OnDetailNewRecord(e.Row); };
+                detail.RowChanged += (s, e) => { if (!loading && e.Action == DataRowAction.Add) { OnDetailNewRecord(e.Row); BillDataChanged(); } };
                 detail.ColumnChanging += (s, e) => { if (!loading) DetailColumnChangeing(detail.TableName, e.Row, e.Column); };
-                detail.ColumnChanged += (s, e) => { if (!loading) OnDetailColumnChanged(e.Row, e.Column); };
-                detail.RowDeleted += (s, e) => { if (!loading) OnDetailRowDeleted(e.Row); };
+                detail.ColumnChanged += (s, e) => { if (!loading) { OnDetailColumnChanged(e.Row, e.Column); BillDataChanged(); } };
+                detail.RowDeleted += (s, e) => { if (!loading) { OnDetailRowDeleted(e.Row); BillDataChanged(); } };
             }
             SetToolBarLanguage();
         }
@@ -233,6 +238,53 @@ namespace FrmPUB
         }
 
         bool HasBill { get { return objBill != null && objBill.MastTable.Rows.Count > 0 && objBill.MastTable.Rows[0].RowState != DataRowState.Deleted; } }
+
+        /// <summary>
+        /// Shows a master value set by code in the controls bound to its field (under Mono a binding manager stops
+        /// passing row changes on to its controls once an edit of it has ended, e.g. by a save). The control being
+        /// typed in keeps its text.
+        /// </summary>
+        void ShowMasterValue(DataRow row, DataColumn column)
+        {
+            if (showingMaster || row.RowState == DataRowState.Detached || objBill.MasterPoint == null) return;
+            showingMaster = true;
+            try
+            {
+                foreach (Binding b in objBill.MasterPoint.Bindings)
+                    if (string.Equals(b.BindingMemberInfo.BindingField, column.ColumnName, StringComparison.OrdinalIgnoreCase) && !b.Control.ContainsFocus) b.ReadValue();
+            }
+            finally { showingMaster = false; }
+        }
+
+        /// <summary>
+        /// The open bill's rows changed outside edit mode: once the handler that changed them has run, a user with
+        /// the add right gets edit mode (Save, Cancel) if the bill still differs from the one read.
+        /// </summary>
+        void BillDataChanged()
+        {
+            if (editing || checkPending || !IsHandleCreated) return;
+            checkPending = true;
+            BeginInvoke((Action)(() =>
+            {
+                checkPending = false;
+                if (IsDisposed || editing || !ifHaveAddRight || !HasBill || objBill.MastTable.Rows[0].RowState == DataRowState.Added) return;
+                if (Changed(objBill.MastTable) || Changed(objBill.DetailTable)) RefreshWindows(true);
+            }));
+        }
+
+        /// <summary>True when a row was added or deleted, or holds a value other than the one read.</summary>
+        static bool Changed(DataTable table)
+        {
+            if (table == null) return false;
+            foreach (DataRow row in table.Rows)
+            {
+                if (row.RowState == DataRowState.Added || row.RowState == DataRowState.Deleted) return true;
+                if (row.RowState == DataRowState.Modified)
+                    foreach (DataColumn c in table.Columns)
+                        if (!Equals(row[c, DataRowVersion.Original], row[c])) return true;
+            }
+            return false;
+        }
         #endregion
 
         #region toolbar
@@ -491,6 +543,7 @@ namespace FrmPUB
                 DetailPositionChanged(objBill.DetailCurDR, index);
             };
             view.CellValueChanging += gvDetailBase_CellValueChanging;
+            view.CellValueChanged += (s, e) => { if (e.Column != null) MaterialChanged(e.Column.FieldName); };
         }
 
         protected virtual void DetailPositionChanged(DataRowView detailCurRow, int rowNo) { }
@@ -502,10 +555,10 @@ namespace FrmPUB
             if (detail != null && view.Columns.Count == 0) SetBillGrid.AddColumns(objBill.DetailGetFieldInfo(detail.TableName), view, detail);
         }
 
-        /// <summary>A change of MaterialCode makes the page look the material up (GetMaterialInfo).</summary>
-        protected void MaterialChanged(DataColumn column)
+        /// <summary>The end of an edit of a MaterialCode cell makes the page look the material up (GetMaterialInfo).</summary>
+        void MaterialChanged(string fieldName)
         {
-            if (inMaterialInfo || !string.Equals(column.ColumnName, "MaterialCode", StringComparison.OrdinalIgnoreCase)) return;
+            if (inMaterialInfo || !string.Equals(fieldName, "MaterialCode", StringComparison.OrdinalIgnoreCase)) return;
             inMaterialInfo = true;
             try { GetMaterialInfo(); } finally { inMaterialInfo = false; }
         }

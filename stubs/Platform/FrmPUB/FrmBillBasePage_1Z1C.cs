@@ -45,7 +45,7 @@ namespace FrmPUB
         protected virtual void DetailColumnChanged(DataRow detailCurRow, DataColumn currentColumn) { }
         protected virtual void DetailRowDeleted(DataRow detailCurRow) { }
         private protected override void OnDetailNewRecord(DataRow row) { DetailNewRecord(row); }
-        private protected override void OnDetailColumnChanged(DataRow row, DataColumn column) { DetailColumnChanged(row, column); MaterialChanged(column); }
+        private protected override void OnDetailColumnChanged(DataRow row, DataColumn column) { DetailColumnChanged(row, column); }
         private protected override void OnDetailRowDeleted(DataRow row) { DetailRowDeleted(row); }
     }
 }

@@ -65,6 +65,5 @@ namespace FrmPUB
         protected virtual void DetailRowDeleted(string modulecode, DataRow detailCurRow) { }
         private protected override void OnDetailNewRecord(DataRow row) { DetailNewRecord(row.Table.TableName, row); }
         private protected override void OnDetailRowDeleted(DataRow row) { DetailRowDeleted(row.Table.TableName, row); }
-        private protected override void OnDetailColumnChanged(DataRow row, DataColumn column) { MaterialChanged(column); }
     }
 }

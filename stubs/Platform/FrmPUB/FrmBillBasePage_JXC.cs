@@ -1,6 +1,7 @@
 // Stand-in for the ERP platform (FrmPUB): bill page of a stock bill: master, detail grid of materials and
 // the size group (jxcSize) of the focused detail row (its DetailRow). See FrmBillBasePage for the order of
-// the virtual calls; a changed MaterialCode calls GetMaterialInfo, which the screen answers with EvaluateMaterial.
+// the virtual calls; a MaterialCode typed into the grid calls GetMaterialInfo when its cell's edit ends, which the
+// screen answers with EvaluateMaterial.
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
@@ -81,6 +82,6 @@ namespace FrmPUB
         protected virtual void DetailColumnChanged(DataRow detailCurRow, DataColumn currentColumn) { }
         private protected override void OnDetailRowFocused(DataRowView row) { jxcSize.DetailRow = row; }
         private protected override void OnDetailNewRecord(DataRow row) { DetailNewRecord(row); }
-        private protected override void OnDetailColumnChanged(DataRow row, DataColumn column) { DetailColumnChanged(row, column); MaterialChanged(column); }
+        private protected override void OnDetailColumnChanged(DataRow row, DataColumn column) { DetailColumnChanged(row, column); }
     }
 }
