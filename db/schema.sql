@@ -611,7 +611,7 @@ Create Table Wms_LogSendSowingInfo (
     ErrorMsg         varchar(999),
     ISOK             bit,
     LogInfo1         varchar(max),
-    ModifyDTM        datetime
+    ModifyDTM        datetime Default GetDate()
 )
 GO
 
@@ -992,7 +992,8 @@ Create Table Wms_PickTaskMaster (
     ProjectType   varchar(10),
     Remark        nvarchar(200),
     SowingType    varchar(10),
-    StockID       varchar(20)
+    StockID       varchar(20),
+    Primary Key (CompanyID, BillNo)
 )
 GO
 

@@ -36,13 +36,14 @@ namespace AppServer
         }
 
         /// <summary>
-        /// Next bill number: parameters CompanyID, stock code, date part (e.g. yyMMdd). The number is
-        /// stock code + date part + a 4-digit serial counted per module, stock and date part.
+        /// Next wave number (the wizard's kinds all write Wms_PickTaskMaster): parameters CompanyID, stock code,
+        /// date part (e.g. yyMMdd). The number is stock code + date part + a 4-digit serial counted in one
+        /// series per stock and date part, whichever kind asks.
         /// </summary>
         public DataSet GetBillNo(string[] parameters, DataSet data)
         {
             string prefix = parameters[1] + parameters[2];
-            return Result(prefix + FacPUB.Wordbook.GetMaxCodeByCompany(parameters[0], ModuleCode + ":" + prefix, 1, 4));
+            return Result(prefix + FacPUB.Wordbook.GetMaxCodeByCompany(parameters[0], "Wms_PickTaskMaster:" + prefix, 1, 4));
         }
 
         /// <summary>A data set with one table holding one cell (column Result).</summary>

@@ -6,6 +6,7 @@
 // locations; clearing and importing count results. Counted = Wms_MaterialCheckLog, book =
 // Wms_Inv_MaterialStorer on the count's locations (those of Wms_PickTaskCheckDetail and those counted).
 // Check detail ConfirmStatus (WMS_CheckStatus): 0 to confirm, 1 confirmed, 2 stock updated.
+// Also the count scan's log bill (WMS_MaterialStoreCheck), whose save counts on the counter's task.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -330,5 +331,27 @@ Where S.CompanyID = @CompanyID And S.StockID = @StockID And S.StorerCode = @Stor
         }
 
         #endregion
+    }
+
+    /// <summary>Count log bill of the count scan (FrmWMS_MaterialStoreCheck): its save counts on the counter's task.</summary>
+    public partial class WMS_MaterialStoreCheck : ServerLogic
+    {
+        /// <summary>
+        /// Check of the count log's save (data table 0 the new log rows: WaveBillNo, SourceBillNo, PersonnelID,
+        /// Qty): adds the counted quantity to the person's count task (TaskType 11 InQty, which a recount takes
+        /// back); an empty table.
+        /// </summary>
+        public DataSet SaveBillCheck(string[] parameters, DataSet data)
+        {
+            var batch = new WriteBatch();
+            foreach (DataRow r in data.Tables[0].Rows)
+                if (r.RowState == DataRowState.Added)
+                    batch.Add("Update Wms_PickTaskPerson Set InQty = IsNull(InQty, 0) + {0} Where CompanyID = {1} And BillNo = {2} And TaskType = '11' And SourceBillNo = {3} And PersonnelID = {4}",
+                        r["Qty"], r["CompanyID"], r["WaveBillNo"], r["SourceBillNo"], r["PersonnelID"]);
+            batch.Run();
+            DataSet ds = new DataSet();
+            ds.Tables.Add(new DataTable("Table"));
+            return ds;
+        }
     }
 }

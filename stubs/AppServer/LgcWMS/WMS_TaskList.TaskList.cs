@@ -24,19 +24,12 @@ Union All Select BillNo, '4', '', '', Sum(IsNull(Qty,0)), Sum(IsNull(InQty,0)) F
 Union All Select BillNo, '5', SourceBillNo, SourceBillTypeID, Sum(IsNull(Qty,0)), Sum(IsNull(OutQty,0)) From Wms_PickTaskOutDetail Where CompanyID = @CompanyID Group By BillNo, SourceBillNo, SourceBillTypeID
 Union All Select BillNo, '13', SourceBillNo, SourceBillTypeID, Sum(IsNull(Qty,0)), Sum(IsNull(ConfirmQty,0)) From Wms_PickTaskCrStockDetail Where CompanyID = @CompanyID Group By BillNo, SourceBillNo, SourceBillTypeID";
 
-        /// <summary>ERP bill tables whose WMS status follows the warehouse work, by source bill type.</summary>
-        private static readonly string[,] ErpBillTables =
-        {
-            { "Pur_Receipt", "SD_Pur_ReceiptMaster" }, { "Sal_Reject", "SD_Sal_RejectMaster" }, { "Inv_MovIn", "SD_Inv_MoveMaster" },
-            { "Inv_MovOut", "SD_Inv_MoveMaster" }, { "WW_ArrNotice", "PM_WW_ArrNoticeMaster" }, { "Sal_Ship", "SD_Sal_ShipMaster" },
-            { "Pur_Reject", "SD_Pur_RejectMaster" }, { "Inv_MovReq", "SD_Inv_MoveReqMaster" }, { "Inv_QtckReq", "SD_Inv_QTOutReqMaster" },
-            { "WW_TransRejectNotice", "PM_WW_TransRejectNoticeMaster" }
-        };
-
         /// <summary>
         /// The worker's tasks: parameters CompanyID, PersonnelID, filter (the screen's " And …" conditions on
         /// A = Wms_PickTaskMaster and B = Wms_PickTaskPerson), StockID. Tables: 0 the tasks (one row per
-        /// person task, with the wave's quantities, co-workers and contained bills); 1 the ERP bills of the
+        /// person task, with the wave's quantities, co-workers and contained bills; SelfFinQty what the person's
+        /// scans did: the task's InQty (receiving, put-away, count) or OutQty (picking, sowing), the goods packed
+        /// (5) or moved (13) for its source bill); 1 the ERP bills of the
         /// listed tasks (BillNo, CompanyID, SourceBillNo, BillTypeID, TaskType, in the order
         /// TaskListBusiness adds its rows); 2 the bills each listed wave contains (BillNo, Direction,
         /// SourceBillNo, SourceBillTypeID, ManualBillNo, ExchangeObject).
@@ -48,7 +41,11 @@ Union All Select BillNo, '13', SourceBillNo, SourceBillTypeID, Sum(IsNull(Qty,0)
             DataSet ds = SqlDatabase.ExecuteBatch(@"
 Select A.BillNo, A.StockID, B.TaskType, B.TaskStatus, A.CheckType, A.ProjectDate, IsNull(B.SourceBillNo, '') As SourceBillNo,
     IsNull(B.SourceBillTypeID, '') As SourceBillTypeID, B.PersonnelID, B.Sequence As RowIndex, B.BegDate, B.EndDate,
-    IsNull(B.InQty, 0) + IsNull(B.OutQty, 0) As SelfFinQty
+    Case When B.TaskType In ('2', '3') Then IsNull(B.OutQty, 0)
+        When B.TaskType = '5' Then (Select IsNull(Sum(D.Qty), 0) From Wms_MaterialBoxDetail D Inner Join Wms_MaterialBoxMaster M On M.CompanyID = D.CompanyID And M.BoxID = D.BoxID
+            Where D.CompanyID = B.CompanyID And D.WaveBillNo = B.BillNo And D.BoxType = '3' And D.SourceBillNo = B.SourceBillNo And M.PersonnelID = B.PersonnelID)
+        When B.TaskType = '13' Then (Select IsNull(Sum(D.ConfirmQty), 0) From Wms_PickTaskCrStockDetail D Where D.CompanyID = B.CompanyID And D.BillNo = B.BillNo And D.SourceBillNo = B.SourceBillNo)
+        Else IsNull(B.InQty, 0) End As SelfFinQty
 From Wms_PickTaskMaster A Inner Join Wms_PickTaskPerson B On B.CompanyID = A.CompanyID And B.BillNo = A.BillNo
 Where A.CompanyID = @CompanyID And B.PersonnelID = @PersonnelID And A.StockID = @StockID " + parameters[2] + @"
 Order By A.ProjectDate Desc, A.BillNo, B.Sequence
@@ -188,13 +185,8 @@ End", TaskSql.Params("@CompanyID", parameters[0], "@BillNo", parameters[1], "@Pe
         /// </summary>
         public DataSet SyncBillWmsStatus(string[] parameters, DataSet data)
         {
-            var sql = new System.Text.StringBuilder("Create Table #BillListTable (BillNo varchar(40), CompanyID varchar(20), SourceBillNo varchar(40), BillTypeID varchar(40), TaskType varchar(10))\n");
-            sql.AppendLine(parameters[2]);
-            for (int i = 0; i < ErpBillTables.GetLength(0); i++)
-                sql.AppendLine("Update A Set A.WmsStatus = 3 From " + ErpBillTables[i, 1] + " As A Inner Join #BillListTable As B On A.CompanyID = B.CompanyID And A.BillNo = B.SourceBillNo"
-                    + " Where B.CompanyID = @CompanyID And B.BillTypeID = '" + ErpBillTables[i, 0] + "' And IsNull(A.WmsStatus, 0) < 3");
-            sql.AppendLine("Drop Table #BillListTable");
-            SqlDatabase.ExecuteBatch(sql.ToString(), TaskSql.Params("@CompanyID", parameters[0]));
+            SqlDatabase.ExecuteBatch("Create Table #BillListTable (BillNo varchar(40), CompanyID varchar(20), SourceBillNo varchar(40), BillTypeID varchar(40), TaskType varchar(10))\n"
+                + parameters[2] + "\n" + TaskSql.ErpWmsStatusSql(3, "BillTypeID"), TaskSql.Params("@CompanyID", parameters[0]));
             return Result("0");
         }
 
@@ -306,6 +298,29 @@ Update Wms_PickTaskMaster Set ProjectStatus = Case
     When Not Exists (Select 1 From Wms_PickTaskPerson B Where B.CompanyID = @CompanyID And B.BillNo = @BillNo And B.TaskStatus <> 2) Then 2
     When Exists (Select 1 From Wms_PickTaskPerson B Where B.CompanyID = @CompanyID And B.BillNo = @BillNo And B.TaskStatus > 0) Then 1 Else 0 End
 Where CompanyID = @CompanyID And BillNo = @BillNo";
+
+        /// <summary>ERP bill tables whose WMS status follows the warehouse work, by source bill type.</summary>
+        private static readonly string[,] ErpBillTables =
+        {
+            { "Pur_Receipt", "SD_Pur_ReceiptMaster" }, { "Sal_Reject", "SD_Sal_RejectMaster" }, { "Inv_MovIn", "SD_Inv_MoveMaster" },
+            { "Inv_MovOut", "SD_Inv_MoveMaster" }, { "WW_ArrNotice", "PM_WW_ArrNoticeMaster" }, { "Sal_Ship", "SD_Sal_ShipMaster" },
+            { "Pur_Reject", "SD_Pur_RejectMaster" }, { "Inv_MovReq", "SD_Inv_MoveReqMaster" }, { "Inv_QtckReq", "SD_Inv_QTOutReqMaster" },
+            { "WW_TransRejectNotice", "PM_WW_TransRejectNoticeMaster" }
+        };
+
+        /// <summary>
+        /// Sets WmsStatus <paramref name="status"/> (where lower) on the ERP bills of company @CompanyID listed in
+        /// #BillListTable, each in the master table of its bill type (column <paramref name="typeColumn"/>), and drops #BillListTable.
+        /// </summary>
+        public static string ErpWmsStatusSql(int status, string typeColumn)
+        {
+            var sql = new System.Text.StringBuilder();
+            for (int i = 0; i < ErpBillTables.GetLength(0); i++)
+                sql.AppendLine("Update A Set A.WmsStatus = " + status + " From " + ErpBillTables[i, 1] + " As A Inner Join #BillListTable As B On A.CompanyID = B.CompanyID And A.BillNo = B.SourceBillNo"
+                    + " Where B.CompanyID = @CompanyID And B." + typeColumn + " = '" + ErpBillTables[i, 0] + "' And IsNull(A.WmsStatus, 0) < " + status);
+            sql.AppendLine("Drop Table #BillListTable");
+            return sql.ToString();
+        }
 
         /// <summary>Parameters from name/value pairs ("@Name", value, …); null values become DBNull.</summary>
         public static Dictionary<string, object> Params(params object[] pairs)

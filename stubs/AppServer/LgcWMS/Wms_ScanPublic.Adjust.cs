@@ -21,20 +21,21 @@ namespace AppServer.LgcWMS
 
         /// <summary>
         /// Lines of a source bill still to move (task 13): parameters CompanyID, wave, name, SourceBillNo,
-        /// SourceBillTypeID. Flag, the line's keys, OutStorerCode, MaterialCode, MaterialShortName, SizeName,
-        /// Qty (left to move), InStorerID, InStorerCode and InQty (chosen by the user).
+        /// SourceBillTypeID, PersonnelID, UserID. Flag, the line's keys, OutStorerCode, MaterialCode, MaterialShortName, SizeName,
+        /// Qty (left to move), InStorerID, InStorerCode and InQty (chosen by the user), PersonnelID and Operator (the mover, for the log).
         /// </summary>
         public DataSet Search_WMS_MaterialCrStock(string[] parameters)
         {
             return Query(@"Select Cast(0 As int) As Flag, D.CompanyID, D.BillNo, D.Sequence, D.SourceBillNo, D.SourceBillTypeID, D.OutStockID, D.OutStorerID, IsNull(S.StorerCode, '') As OutStorerCode,
     D.InStockID, D.MaterialID, M.MaterialCode, M.MaterialShortName, D.SizeID, Z.SizeName, Z.SizeCode, IsNull(D.Qty, 0) - IsNull(D.ConfirmQty, 0) As Qty,
-    '' As InStorerID, '' As InStorerCode, Cast(0 As numeric(24,6)) As InQty
+    '' As InStorerID, '' As InStorerCode, Cast(0 As numeric(24,6)) As InQty, @PersonnelID As PersonnelID, @UserID As Operator
 From Wms_PickTaskCrStockDetail D
 Left Join Wms_Bas_Storer S On S.CompanyID = D.CompanyID And S.StorerID = D.OutStorerID
 Left Join SD_Mat_Material M On M.MaterialID = D.MaterialID Left Join SD_Mat_Size Z On Z.SizeID = D.SizeID
 Where D.CompanyID = @CompanyID And D.BillNo = @BillNo And D.SourceBillNo = @SourceBillNo And D.SourceBillTypeID = @SourceBillTypeID
     And IsNull(D.OutStatus, '0') = '0' And IsNull(D.Qty, 0) > IsNull(D.ConfirmQty, 0)
-Order By OutStorerCode, M.MaterialCode, Z.SizeCode", "@CompanyID", parameters[0], "@BillNo", parameters[1], "@SourceBillNo", parameters[3], "@SourceBillTypeID", parameters[4]);
+Order By OutStorerCode, M.MaterialCode, Z.SizeCode", "@CompanyID", parameters[0], "@BillNo", parameters[1], "@SourceBillNo", parameters[3], "@SourceBillTypeID", parameters[4],
+                "@PersonnelID", parameters[5], "@UserID", parameters[6]);
         }
 
         /// <summary>
@@ -60,7 +61,7 @@ From Wms_PickTaskCrStockDetail D Where D.CompanyID = @CompanyID And D.BillNo = @
                 MoveStock(batch, r["CompanyID"], r["InStockID"], r["InStorerID"], r["MaterialID"], r["SizeID"], qty);
                 batch.Add("Update Wms_PickTaskCrStockDetail Set ConfirmQty = IsNull(ConfirmQty, 0) + {3}, InStorerID = {4} Where CompanyID = {0} And BillNo = {1} And Sequence = {2}",
                     r["CompanyID"], r["BillNo"], r["Sequence"], qty, r["InStorerID"]);
-                AddMoveLog(batch, r["CompanyID"], r["InStockID"], 5, r["BillNo"], r["OutStorerID"], r["InStorerID"], "", "", r["SourceBillNo"].ToString(), r["MaterialID"], r["SizeID"], qty);
+                AddMoveLog(batch, r["CompanyID"], r["InStockID"], 5, r["BillNo"], r["OutStorerID"], r["InStorerID"], r["PersonnelID"], r["Operator"], r["SourceBillNo"].ToString(), r["MaterialID"], r["SizeID"], qty);
             }
             batch.Run();
             return new DataSet();

@@ -209,14 +209,14 @@ Where s.CompanyID = @CompanyID And s.StockID = @StockID And s.AllowUsed = 1 And 
         }
 
         /// <summary>
-        /// Runs the client's #BillListTable inserts (source bills of a posted task); the source bills' WmsStatus in
-        /// the ERP was already set by the post on this same database, so "0".
+        /// Parameters CompanyID, SystemLanguage, the client's #BillListTable inserts (source bills of a posted task):
+        /// those bills get WMS status 2 (placed in a wave) in the ERP; "0" when done.
         /// </summary>
         public static DataSet SyncBillWmsStatus(string[] a)
         {
             Run(@"Create Table #BillListTable (CompanyID varchar(20), Sequence varchar(10), SourceBillTypeID varchar(40), SourceBillNo varchar(40),
     WmsStatus int, ManualBillNo varchar(40), ObjectCode varchar(20))
-" + a[2], new Dictionary<string, object>());
+" + a[2] + "\n" + TaskSql.ErpWmsStatusSql(2, "SourceBillTypeID"), new Dictionary<string, object> { { "@CompanyID", a[0] } });
             DataTable t = new DataTable("Table");
             t.Columns.Add("Result");
             t.Rows.Add("0");
