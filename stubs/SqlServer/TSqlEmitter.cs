@@ -324,10 +324,17 @@ namespace SqlServer
                 if (x.IsName) return Column(null, x.V, sources);
                 if (x.IsCase)
                 {
-                    int then = Lexer.IndexOf(x.Kids, 0, "THEN");
-                    if (then < 0) return null;
-                    int end = Lexer.IndexOf(x.Kids, then, "WHEN", "ELSE");
-                    return Infer(x.Kids.GetRange(then + 1, (end < 0 ? x.Kids.Count : end) - then - 1), sources);
+                    // as SQL Server: the type of highest precedence among the THEN and ELSE results (of those told; NULL has none)
+                    var results = new List<string>();
+                    for (int at = Lexer.IndexOf(x.Kids, 0, "THEN", "ELSE"); at >= 0; )
+                    {
+                        int end = Lexer.IndexOf(x.Kids, at + 1, "WHEN", "ELSE");
+                        var result = x.Kids.GetRange(at + 1, (end < 0 ? x.Kids.Count : end) - at - 1);
+                        string type = Infer(result, sources);
+                        if (type != null) results.Add(type);
+                        at = end < 0 ? -1 : x.Kids[end].Is("ELSE") ? end : Lexer.IndexOf(x.Kids, end, "THEN");
+                    }
+                    return results.Count == 0 ? null : Widest(results);
                 }
                 if (x.IsSubquery)
                 {
@@ -374,7 +381,12 @@ namespace SqlServer
                 if (end < e.Count && (e[end].K != TK.Op || e[end].V.Length > 1)) return null;
                 i = end + 1;
             }
-            if (types.Any(t => t == null)) return null;
+            return types.Any(t => t == null) ? null : Widest(types);
+        }
+
+        /// <summary>The type of highest precedence among known types (datetime, float, decimal, bigint, int; text only when all are text).</summary>
+        private static string Widest(List<string> types)
+        {
             var clr = types.Select(Functions.ClrType).ToList();
             if (clr.All(t => t == typeof(string))) return "varchar";
             if (clr.Contains(typeof(DateTime))) return "datetime";

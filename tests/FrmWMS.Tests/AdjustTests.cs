@@ -45,7 +45,7 @@ namespace FrmWMS.Tests
                     Column("Select StorerID + ' ' + MaterialID + ' ' + Cast(Cast(StorerQty As int) As varchar(10)) From Wms_Inv_MaterialStorer Where SizeID = 'Z2' And StorerID In ('L001', 'L002', 'L120') Order By StorerID, MaterialID"));
                 Assert.Equal(new object[] { 3m, 4m }, Column("Select ConfirmQty From Wms_PickTaskCrStockDetail Where BillNo = 'ADJ-01' Order By Sequence"));
                 Assert.Equal(new object[] { 2 }, Column("Select TaskStatus From Wms_PickTaskPerson Where BillNo = 'ADJ-01'"));
-                Assert.Equal(new object[] { "A-01-01 C-02-01 跨仓调整 3", "A-01-02 C-02-01 跨仓调整 4" },
+                Assert.Equal(new object[] { "A-01-01 C-02-01 跨仓调整 3 P001 admin", "A-01-02 C-02-01 跨仓调整 4 P001 admin" },
                     Log());
             }
         }
@@ -106,7 +106,7 @@ Insert Into Wms_Inv_StorerMoveLogDetail (MoveLogID, DetailID, MaterialID, SizeID
         /// <summary>The adjustment log rows: old and new location, type, quantity.</summary>
         static object[] Log()
         {
-            return Column(@"Select os.StorerCode + ' ' + ns.StorerCode + ' ' + s.CNStateName + ' ' + Cast(Cast(d.Qty As int) As varchar(10)) From Wms_Inv_StorerMoveLogMaster m
+            return Column(@"Select os.StorerCode + ' ' + ns.StorerCode + ' ' + s.CNStateName + ' ' + Cast(Cast(d.Qty As int) As varchar(10)) + ' ' + m.PersonnelID + ' ' + m.UserID From Wms_Inv_StorerMoveLogMaster m
 Inner Join Wms_Inv_StorerMoveLogDetail d On d.MoveLogID = m.MoveLogID Inner Join Wms_Bas_Storer os On os.StorerID = m.OldStorerID Inner Join Wms_Bas_Storer ns On ns.StorerID = m.NewStorerID
 Inner Join Sys_State s On s.StateFixFlag = 'WMS_StorerMoveType' And s.StateType = Cast(m.MoveType As varchar(10)) Order By m.MoveLogID");
         }
