@@ -100,8 +100,8 @@ namespace FrmWMS.Tests
             return t.Rows[0][0].ToString();
         }
 
-        [Fact]
-        public void GeneralReceivingCreatesReceiptTask()
+        /// <summary>Posts a general receiving wave of PR-W001 (check P001, put-away P002); gives back the guide.</summary>
+        private static Form PostReceiving()
         {
             Control page = StartWizard(out Form guide, 0);
             object business = Field(page, "objProject");
@@ -113,6 +113,29 @@ namespace FrmWMS.Tests
             Tick(Prop(business, "TableInPersonTaskInfo"), "PersonnelID = 'P002'");
             Next(page);
             Next(page);
+            return guide;
+        }
+
+        /// <summary>Posts a general outbound wave of SS-W001 (picker P002); gives back the guide.</summary>
+        private static Form PostOutbound()
+        {
+            Control page = StartWizard(out Form guide, 2);
+            object business = Field(page, "objProject");
+            Tick(Prop(business, "TableOut_BillList"), "BillNo = 'SS-W001'");
+            Next(page);
+            Next(page);
+            Assert.Equal(2, Step(page));
+            Tick(Prop(business, "TablePickPersonTaskInfo"), "PersonnelID = 'P002'");
+            ((SimpleButton)Field(page, "BtnSelect")).PerformClick();
+            Next(page);
+            Next(page);
+            return guide;
+        }
+
+        [Fact]
+        public void GeneralReceivingCreatesReceiptTask()
+        {
+            Form guide = PostReceiving();
             string bill = TaskOf("PR-W001");
             Assert.Equal(3, Db("Select * From Wms_PickTaskReceiptDetail Where BillNo = '" + bill + "'").Rows.Count);
             Assert.Equal(3, Db("Select * From Wms_PickTaskInDetail Where BillNo = '" + bill + "'").Rows.Count);
@@ -152,28 +175,32 @@ namespace FrmWMS.Tests
                 + "' Order By SourceBillNo, MaterialID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + Convert.ToInt32(r[2]))));
             Assert.Equal(2, Db("Select * From Wms_PickTaskInDetail Where BillNo = '" + bill + "'").Rows.Count);
             Assert.Equal("0:P001 2:P002 3:P001 4:P002 5:P001 5:P001", string.Join(" ", Db("Select TaskType, PersonnelID From Wms_PickTaskPerson Where BillNo = '" + bill + "' Order By Sequence").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
+            // The source bills' WMS status follows in the background sync.
+            for (int i = 0; i < 100 && Db("Select WmsStatus From SD_Pur_ReceiptMaster Where BillNo = 'PR-W001'").Rows[0][0].ToString() != "2"; i++) System.Threading.Thread.Sleep(50);
+            Assert.Equal("2", Db("Select WmsStatus From SD_Pur_ReceiptMaster Where BillNo = 'PR-W001'").Rows[0][0].ToString());
             guide.Close();
         }
 
         [Fact]
         public void GeneralOutboundCreatesPickTask()
         {
-            Control page = StartWizard(out Form guide, 2);
-            object business = Field(page, "objProject");
-            Tick(Prop(business, "TableOut_BillList"), "BillNo = 'SS-W001'");
-            Next(page);
-            Next(page);
-            Assert.Equal(2, Step(page));
-            Tick(Prop(business, "TablePickPersonTaskInfo"), "PersonnelID = 'P002'");
-            ((SimpleButton)Field(page, "BtnSelect")).PerformClick();
-            Next(page);
-            Next(page);
+            Form guide = PostOutbound();
             string bill = TaskOf("SS-W001");
             Assert.Equal("L001:M001:3:P002 L002:M002:2:P002", string.Join(" ", Db("Select ExpStorerID, MaterialID, Qty, PersonnelID From Wms_PickTaskPickDetail Where BillNo = '" + bill
                 + "' Order By MaterialID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + Convert.ToInt32(r[2]) + ":" + r[3])));
             Assert.Equal("2:P002 5:P002", string.Join(" ", Db("Select TaskType, PersonnelID From Wms_PickTaskPerson Where BillNo = '" + bill + "' Order By Sequence").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
             Assert.Equal("2", Db("Select WmsStatus From SD_Sal_ShipMaster Where BillNo = 'SS-W001'").Rows[0][0].ToString());
             guide.Close();
+        }
+
+        [Fact]
+        public void WavesOfTwoKindsOnOneDayGetTheirOwnNumbers()
+        {
+            PostReceiving().Close();
+            PostOutbound().Close();
+            Assert.NotEqual(TaskOf("PR-W001"), TaskOf("SS-W001"));
+            Assert.Equal(new[] { "0", "2" }, Db("Select ProjectType From Wms_PickTaskMaster Where BillNo In ('" + TaskOf("PR-W001") + "', '" + TaskOf("SS-W001") + "') Order By ProjectType")
+                .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         [Fact]
