@@ -103,7 +103,7 @@ Insert Into Wms_Inv_StorerMoveLogDetail (MoveLogID, DetailID, MaterialID, SizeID
             }
         }
 
-        /// <summary>The adjustment log rows: old and new location, type, quantity.</summary>
+        /// <summary>The adjustment log rows: old and new location, type, quantity, staff and user.</summary>
         static object[] Log()
         {
             return Column(@"Select os.StorerCode + ' ' + ns.StorerCode + ' ' + s.CNStateName + ' ' + Cast(Cast(d.Qty As int) As varchar(10)) + ' ' + m.PersonnelID + ' ' + m.UserID From Wms_Inv_StorerMoveLogMaster m

@@ -34,6 +34,8 @@ namespace FrmWMS.Tests
                 Assert.Equal("[B-01-01]" + FrmWMS_GetRes.GetInfo("IsNotInCheck"), dialogs.Texts.Last().Substring(dialogs.Texts.Last().IndexOf('[')));
                 Assert.Equal(new object[] { "A-01-01 M001 Z1 10", "A-01-01 M001 Z2 12", "A-01-02 M001 Z3 8", "A-01-02 M002 Z2 14" },
                     Column("Select StorerCode + ' ' + MaterialID + ' ' + SizeID + ' ' + Cast(Cast(Qty As int) As varchar(10)) From Wms_MaterialCheckLog Where WaveBillNo = 'CNT-01' And PersonnelID = 'P001' Order By StorerCode, MaterialID, SizeID"));
+                // The count task holds what was counted (a recount takes a location's part back off it).
+                Assert.Equal(new object[] { 44 }, Column("Select Cast(InQty As int) From Wms_PickTaskPerson Where BillNo = 'CNT-01' And TaskType = '11' And PersonnelID = 'P001'"));
             }
         }
 

@@ -114,6 +114,8 @@ namespace FrmWMS.Tests
             using (var dialogs = new Dialogs())
             {
                 ReceiveBox(Open("WMS_MaterialStyleRec"), "RX000001", "6901000000011", "6901000000011");
+                // The receipt was confirmed before the box is adjusted: the audit corrects the confirmed lines.
+                SqlDatabase.ExecuteBatch("Update Wms_PickTaskReceiptDetail Set ReceiptStatus = '2' Where BillNo = 'RCV-W001'");
                 Form adjust = Screen("WMS_Oper_RecBoxAdjust");
                 Call(adjust, "BtnNew_ItemClick", null, null);
                 PickCode(Get<HK.Controls.PopupLookUpEdit>(adjust, "pluStockID"), "W01");

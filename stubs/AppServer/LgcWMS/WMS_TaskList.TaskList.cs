@@ -27,9 +27,8 @@ Union All Select BillNo, '13', SourceBillNo, SourceBillTypeID, Sum(IsNull(Qty,0)
         /// <summary>
         /// The worker's tasks: parameters CompanyID, PersonnelID, filter (the screen's " And …" conditions on
         /// A = Wms_PickTaskMaster and B = Wms_PickTaskPerson), StockID. Tables: 0 the tasks (one row per
-        /// person task, with the wave's quantities, co-workers and contained bills; SelfFinQty what the person's
-        /// scans did: the task's InQty (receiving, put-away, count) or OutQty (picking, sowing), the goods packed
-        /// (5) or moved (13) for its source bill); 1 the ERP bills of the
+        /// person task, with the wave's quantities, co-workers and contained bills; SelfFinQty what the person
+        /// did, see TaskSql.PersonDoneSql); 1 the ERP bills of the
         /// listed tasks (BillNo, CompanyID, SourceBillNo, BillTypeID, TaskType, in the order
         /// TaskListBusiness adds its rows); 2 the bills each listed wave contains (BillNo, Direction,
         /// SourceBillNo, SourceBillTypeID, ManualBillNo, ExchangeObject).
@@ -41,11 +40,7 @@ Union All Select BillNo, '13', SourceBillNo, SourceBillTypeID, Sum(IsNull(Qty,0)
             DataSet ds = SqlDatabase.ExecuteBatch(@"
 Select A.BillNo, A.StockID, B.TaskType, B.TaskStatus, A.CheckType, A.ProjectDate, IsNull(B.SourceBillNo, '') As SourceBillNo,
     IsNull(B.SourceBillTypeID, '') As SourceBillTypeID, B.PersonnelID, B.Sequence As RowIndex, B.BegDate, B.EndDate,
-    Case When B.TaskType In ('2', '3') Then IsNull(B.OutQty, 0)
-        When B.TaskType = '5' Then (Select IsNull(Sum(D.Qty), 0) From Wms_MaterialBoxDetail D Inner Join Wms_MaterialBoxMaster M On M.CompanyID = D.CompanyID And M.BoxID = D.BoxID
-            Where D.CompanyID = B.CompanyID And D.WaveBillNo = B.BillNo And D.BoxType = '3' And D.SourceBillNo = B.SourceBillNo And M.PersonnelID = B.PersonnelID)
-        When B.TaskType = '13' Then (Select IsNull(Sum(D.ConfirmQty), 0) From Wms_PickTaskCrStockDetail D Where D.CompanyID = B.CompanyID And D.BillNo = B.BillNo And D.SourceBillNo = B.SourceBillNo)
-        Else IsNull(B.InQty, 0) End As SelfFinQty
+    Case " + TaskSql.PersonDoneSql + @" As SelfFinQty
 From Wms_PickTaskMaster A Inner Join Wms_PickTaskPerson B On B.CompanyID = A.CompanyID And B.BillNo = A.BillNo
 Where A.CompanyID = @CompanyID And B.PersonnelID = @PersonnelID And A.StockID = @StockID " + parameters[2] + @"
 Order By A.ProjectDate Desc, A.BillNo, B.Sequence
@@ -263,7 +258,7 @@ Order By A.ProjectDate Desc, A.BillNo", p);
         /// Staff work on one wave per stage: parameters CompanyID, BillNo. Eight tables, in the order receipt
         /// (0), classify (1), pick (2), sowing (3), put-away (4), recheck/packing (5), count (11), adjustment
         /// (13): Sequence, PersonnelID, TaskStatus, BegDate, EndDate, FinishedQty (picked quantity for picking,
-        /// else the task's in + out quantity), SourceBillTypeID, SourceBillNo, ExchangeObject, SowingStorerCode.
+        /// else as TaskSql.PersonDoneSql), SourceBillTypeID, SourceBillNo, ExchangeObject, SowingStorerCode.
         /// </summary>
         public DataSet GetMgPersTaskListTable(string[] parameters, DataSet data)
         {
@@ -274,7 +269,7 @@ Order By A.ProjectDate Desc, A.BillNo", p);
 Select B.Sequence, B.PersonnelID, B.TaskStatus, B.BegDate, B.EndDate,
     Case When B.TaskType = '2' Then (Select IsNull(Sum(D.PickQty), 0) From Wms_PickTaskPickDetail D Where D.CompanyID = B.CompanyID And D.BillNo = B.BillNo
         And D.PersonnelID = B.PersonnelID And (IsNull(B.SourceBillNo, '') = '' Or D.SourceBillNo = B.SourceBillNo))
-        Else IsNull(B.InQty, 0) + IsNull(B.OutQty, 0) End As FinishedQty,
+        " + TaskSql.PersonDoneSql + @" As FinishedQty,
     IsNull(B.SourceBillTypeID, '') As SourceBillTypeID, IsNull(B.SourceBillNo, '') As SourceBillNo,
     IsNull((Select Top 1 C.ExchangeObject From Wms_PickTaskContainBillList C Where C.CompanyID = B.CompanyID And C.BillNo = B.BillNo And C.SourceBillNo = B.SourceBillNo), '') As ExchangeObject,
     IsNull((Select Top 1 S.StorerCode From Wms_PickTaskPickDetail D Inner Join Wms_Bas_Storer S On S.CompanyID = D.CompanyID And S.StorerID = D.SowingStorerID
@@ -298,6 +293,17 @@ Update Wms_PickTaskMaster Set ProjectStatus = Case
     When Not Exists (Select 1 From Wms_PickTaskPerson B Where B.CompanyID = @CompanyID And B.BillNo = @BillNo And B.TaskStatus <> 2) Then 2
     When Exists (Select 1 From Wms_PickTaskPerson B Where B.CompanyID = @CompanyID And B.BillNo = @BillNo And B.TaskStatus > 0) Then 1 Else 0 End
 Where CompanyID = @CompanyID And BillNo = @BillNo";
+
+        /// <summary>
+        /// The WHEN branches and END of a Case giving what person task B did, from what its scans write: InQty
+        /// (receiving, put-away, count), OutQty (picking, sowing), the goods the person packed (5) and those moved
+        /// for its source bill (13). (The wizard keeps the recheck and adjustment task's quantity in OutQty.)
+        /// </summary>
+        public const string PersonDoneSql = @"When B.TaskType In ('2', '3') Then IsNull(B.OutQty, 0)
+        When B.TaskType = '5' Then (Select IsNull(Sum(D.Qty), 0) From Wms_MaterialBoxDetail D Inner Join Wms_MaterialBoxMaster M On M.CompanyID = D.CompanyID And M.BoxID = D.BoxID
+            Where D.CompanyID = B.CompanyID And D.WaveBillNo = B.BillNo And D.BoxType = '3' And D.SourceBillNo = B.SourceBillNo And M.PersonnelID = B.PersonnelID)
+        When B.TaskType = '13' Then (Select IsNull(Sum(D.ConfirmQty), 0) From Wms_PickTaskCrStockDetail D Where D.CompanyID = B.CompanyID And D.BillNo = B.BillNo And D.SourceBillNo = B.SourceBillNo)
+        Else IsNull(B.InQty, 0) End";
 
         /// <summary>ERP bill tables whose WMS status follows the warehouse work, by source bill type.</summary>
         private static readonly string[,] ErpBillTables =

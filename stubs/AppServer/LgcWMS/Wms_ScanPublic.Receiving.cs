@@ -429,15 +429,16 @@ Union All Select Top 1 1 From Wms_MaterialBoxDetail Where CompanyID = @c And Wav
 
         /// <summary>
         /// Counts a received quantity (negative: taken back) on the open receipt lines of the material and
-        /// size (of the source bill when there is one), each up to its quantity and the rest on the last;
+        /// size (of the source bill when there is one; with <paramref name="anyStatus"/>, as a box adjustment
+        /// does, the confirmed lines too), each up to its quantity and the rest on the last;
         /// without such a line a new one is added (CreateType '2' with a source bill, '1' without). Lines
         /// of neither the source bill nor received goods left empty go. Also counts it on the person's task.
         /// </summary>
         internal static void CountReceived(WriteBatch batch, DataTable lines, string company, string wave, string source, string sourceType, string vendCust,
-            string mat, string size, decimal qty, string personnelID)
+            string mat, string size, decimal qty, string personnelID, bool anyStatus = false)
         {
             var open = lines.Rows.Cast<DataRow>().Where(l => l.RowState != DataRowState.Deleted && Same(l["MaterialID"], mat) && Same(l["SizeID"], size)
-                && (l["ReceiptStatus"] is DBNull || l["ReceiptStatus"].ToString() == "0")
+                && (anyStatus || l["ReceiptStatus"] is DBNull || l["ReceiptStatus"].ToString() == "0")
                 && (source == "" || Same(l["SourceBillNo"], source) && Same(l["SourceBillTypeID"], sourceType))).ToList();
             decimal rest = qty;
             if (qty > 0)
@@ -603,7 +604,8 @@ Where CompanyID = {1} And BoxID = {2} And MaterialID = {3} And SizeID = {4} And 
         /// <summary>
         /// Check of the bill's save (data: the changed rows of the master, the box lines and the locations):
         /// a saved adjustment may not take a box line below zero; the audit (BillStatus 0 to 1) adds each
-        /// line's AdjustQty to its box line and to the wave's received quantities. No rows back when it may
+        /// line's AdjustQty to its box line and to the wave's received quantities (its receipt lines, confirmed
+        /// or not). No rows back when it may
         /// be saved, else the message.
         /// </summary>
         public DataSet SaveBillCheck(string[] parameters, DataSet data)
@@ -630,7 +632,7 @@ Inner Join Wms_MaterialBoxMaster m On m.CompanyID = d.CompanyID And m.BoxID = d.
                     decimal adjust = Convert.ToDecimal(r["AdjustQty"]);
                     batch.Add("Update Wms_MaterialBoxDetail Set Qty = Qty + {0} Where CompanyID = {1} And BoxID = {2} And Sequence = {3}", adjust, company, r["BoxID"], r["Sequence"]);
                     Wms_ScanPublic.CountReceived(batch, receipt, company, wave, r["SourceBillNo"].ToString(), r["SourceBillTypeID"].ToString(), r["VendCustID"].ToString(),
-                        r["MaterialID"].ToString(), r["SizeID"].ToString(), adjust, r["PersonnelID"].ToString());
+                        r["MaterialID"].ToString(), r["SizeID"].ToString(), adjust, r["PersonnelID"].ToString(), true);
                 }
                 Wms_ScanPublic.WriteReceiptLines(batch, receipt);
                 batch.Run();
