@@ -49,9 +49,6 @@ namespace FrmWMS.MaterialScan
 
             this.InitControls();
             this.InitLookUpData();
-            FrmWMSPublic.BindStock(this.pluStockID);
-            this.pluStockID.DataModuleCode = "Stock";
-            this.pluStockID.BindIDField = "StockID";
             this.pluStockID.LookUpClose += new HK.Controls.LookUpControl.UCLookUpBase.LookUpClosed(pluStockID_LookUpClose);
             this.BindProBillData();
             this.InitgvDetailControl();

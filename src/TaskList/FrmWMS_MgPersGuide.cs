@@ -198,16 +198,6 @@ namespace FrmWMS.TaskList
             }
         }
 
-        // 初始化查询条件：仓库默认为当前仓库
-        protected override void InitLookUpData()
-        {
-            FrmWMSPublic.BindStock(pluStockID);
-            pluStockID.FormModuleCode = "WMS_ProjectGuide";
-            pluStockID.IDValue = FacPUB.SysParam.WmsStockID;
-            pluStockID.CodeTextEdit.Text = FacPUB.SysParam.WmsStockCode;
-            pluStockID.NameTextEdit.Text = FacPUB.SysParam.WmsStockName;
-        }
-
         protected override void InitControl()
         {
             // The default range is the server's date and the three days before it. For example, a

@@ -28,18 +28,33 @@ Create Table Sys_UserRight (
 )
 GO
 -- Data modules (FacPUB.LookUpData/BaseData): a named query; callers filter its rows with a condition.
--- The query may use @CompanyID, @StockID and @Language (the session's values).
+-- The query may use @CompanyID, @StockID and @Language (the session's values). IDField, CodeField and
+-- NameField are the columns a look-up editor set up by the platform (Sys_FieldLookUp) takes and shows.
 Create Table Sys_DataModule (
     DataModuleCode varchar(50) Not Null Primary Key,
     DataModuleName nvarchar(100) Not Null,
-    SqlText nvarchar(4000) Not Null
+    SqlText nvarchar(4000) Not Null,
+    IDField varchar(50) Not Null Default '',
+    CodeField varchar(50) Not Null Default '',
+    NameField varchar(50) Not Null Default ''
+)
+GO
+-- Field look-ups (the platform's set-up of a screen's look-up editors, FrmToolBarBase.SetFieldLookUps): an
+-- editor named plu/lue + field (plu_StockID, lueProjectType) that its designer leaves without a data module
+-- and that no code binds takes the rows of DataModuleCode narrowed by DataFilter. ModuleCode = the screen's.
+Create Table Sys_FieldLookUp (
+    ModuleCode varchar(50) Not Null,
+    FieldName varchar(50) Not Null,
+    DataModuleCode varchar(50) Not Null,
+    DataFilter nvarchar(1000) Not Null Default '',
+    Primary Key (ModuleCode, FieldName)
 )
 GO
 -- Bill modules (FacBill): one row per table of a bill. The master row (TableKind 'Master') names the
 -- bill-number field, the title and the logic module of the bill's server operations; detail rows
 -- (TableKind 'Detail' or 'Size', MasterModuleCode = the bill's code) hold CompanyID and that field too.
 Create Table Sys_BillModule (
-    ModuleCode varchar(50) Not Null Primary Key,
+    ModuleCode varchar(50) Not Null,
     MasterModuleCode varchar(50) Not Null Default '',
     TableKind varchar(10) Not Null,
     TableName varchar(100) Not Null,
@@ -49,7 +64,8 @@ Create Table Sys_BillModule (
     LogicName varchar(100) Not Null Default '',
     AssemblyName varchar(50) Not Null Default 'LgcWMS',
     SortNo int Not Null Default 0,
-    SelectSql nvarchar(1000) Not Null Default ''  -- query the part is read from ('' = the table): its columns and names
+    SelectSql nvarchar(1000) Not Null Default '',  -- query the part is read from ('' = the table): its columns and names
+    Primary Key (ModuleCode, MasterModuleCode)    -- a detail code may serve several bills
 )
 GO
 -- Numbering (Wordbook.GetMaxCodeByCompany, server GetBillNo): last number per company and bill type.
@@ -77,6 +93,7 @@ Insert Into Sys_Module (ModuleCode, ModuleName, ClassName, Argument, SortNo)
 Select 'WMS_PersonTaskList', 'My tasks', 'FrmWMS.TaskList.FrmWMS_PersonTaskList', '', 1
 Union All Select 'WMS_MgPersGuide', 'Staff work monitor', 'FrmWMS.TaskList.FrmWMS_MgPersGuide', '', 2
 Union All Select 'WMS_TaskProjectList', 'Wave bills', 'FrmWMS.WMSProject.FrmWMS_TaskProjectList', '', 3
+Union All Select 'SDInvRec_ProjectList', 'Wave bills (ERP receiving)', 'FrmWMS.WMSProject.FrmWMS_TaskProjectList', '', 3
 Union All Select 'WMS_ProjectGuide', 'Task creation wizard', 'FrmWMS.WMSProject.FrmWMS_ProjectGuide', '', 4
 Union All Select 'WMS_MaterialStyleRec', 'Receiving scan', 'FrmWMS.MaterialScan.FrmWMS_MaterialStyleRec', '', 5
 Union All Select 'WMS_MaterialStyleMeg', 'Receipt merge', 'FrmWMS.MaterialScan.FrmWMS_MaterialStyleMeg', '', 6
@@ -158,6 +175,12 @@ GO
 Update Sys_BillModule Set SelectSql = 'Select a.*, p.PersonnelCode, p.PersonnelName From Wms_PickTaskPerson a Left Join Bas_Personnel p On p.CompanyID = a.CompanyID And p.PersonnelID = a.PersonnelID'
 Where ModuleCode = 'PersonTaskDetail'
 GO
+-- The wave bills of ERP receiving (SDInvRec_ProjectList) are those of WMS_TaskProjectList.
+Insert Into Sys_BillModule (ModuleCode, MasterModuleCode, TableKind, TableName, KeyFields, BillNoField, BillTitle, LogicName, AssemblyName, SortNo, SelectSql)
+Select Case When MasterModuleCode = '' Then 'SDInvRec_ProjectList' Else ModuleCode End, Case When MasterModuleCode = '' Then '' Else 'SDInvRec_ProjectList' End,
+    TableKind, TableName, KeyFields, BillNoField, BillTitle, LogicName, AssemblyName, SortNo, SelectSql
+From Sys_BillModule Where ModuleCode = 'WMS_TaskProjectList' Or MasterModuleCode = 'WMS_TaskProjectList'
+GO
 
 -- Data modules: the codes the module passes to LookUpData/BaseData/HKEMLookUpData/SetLookUpEdit and the
 -- lookup binders. Each query gives the columns the callers show, filter on and read.
@@ -182,6 +205,30 @@ Union All Select 'TranCompany', 'Couriers', 'Select * From vwSD_VendorManerage W
 Union All Select 'SysState', 'States', 'Select *, CNStateName As StateName From Sys_State'
 Union All Select 'BillType', 'Bill types', 'Select * From Sys_BillType'
 Union All Select 'PrintTemplate', 'Print templates', 'Select * From Bas_PrintTemplate Where CompanyID = @CompanyID'
+GO
+Update Sys_DataModule Set IDField = 'StockID', CodeField = 'StockCode', NameField = 'StockName' Where DataModuleCode = 'Stock'
+Update Sys_DataModule Set IDField = 'PersonnelID', CodeField = 'PersonnelCode', NameField = 'PersonnelName' Where DataModuleCode = 'Personnel'
+Update Sys_DataModule Set IDField = 'VendCustID', CodeField = 'VendCustCode', NameField = 'ShortName' Where DataModuleCode = 'CustomerAndVendor'
+Update Sys_DataModule Set IDField = 'StateID', CodeField = 'StateType', NameField = 'StateName' Where DataModuleCode = 'SysState'
+GO
+
+-- The look-ups of the screens' fields (filters of the wave list, the staff monitor and the staff statistics,
+-- warehouses of the box adjustment). In/out warehouses are those that are objects of stock moves.
+Insert Into Sys_FieldLookUp (ModuleCode, FieldName, DataModuleCode, DataFilter)
+Select 'WMS_TaskProjectList', 'StockID', 'Stock', ''
+Union All Select 'WMS_TaskProjectList', 'InOutStock', 'Stock', 'IsObject = 1 And StockCode <> ''OOSS'' And AllowUsed = 1 And IsStorer = 1'
+Union All Select 'WMS_TaskProjectList', 'InVendCustID', 'CustomerAndVendor', ''
+Union All Select 'WMS_TaskProjectList', 'ProjectType', 'SysState', 'StateFixFlag = ''ProjectTypeList'''
+Union All Select 'WMS_TaskProjectList', 'ProjectStatus', 'SysState', 'StateFixFlag = ''ProjectStatus'''
+Union All Select 'WMS_MgPersGuide', 'TaskStatus', 'SysState', 'StateFixFlag = ''WmsTaskStatus'''
+Union All Select 'WMS_PersonTaskGroup', 'StockID', 'Stock', ''
+Union All Select 'WMS_PersonTaskGroup', 'Personnel', 'Personnel', ''
+Union All Select 'WMS_PersonTaskGroup', 'Type', 'SysState', 'StateFixFlag = ''TaskType'' And StateID <> -1'
+Union All Select 'WMS_Oper_RecBoxAdjust', 'StockID', 'Stock', ''
+GO
+Insert Into Sys_FieldLookUp (ModuleCode, FieldName, DataModuleCode, DataFilter)
+Select 'SDInvRec_ProjectList', FieldName, DataModuleCode, DataFilter From Sys_FieldLookUp Where ModuleCode = 'WMS_TaskProjectList'
+Union All Select 'WMS_MgPersGuide', FieldName, DataModuleCode, DataFilter From Sys_FieldLookUp Where ModuleCode = 'WMS_TaskProjectList' And FieldName <> 'ProjectStatus'
 GO
 
 -- Titles of data-module fields (Wordbook.GetSingleTitle) and texts of FacPUB.Resource.

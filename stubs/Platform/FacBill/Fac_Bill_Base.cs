@@ -230,10 +230,10 @@ namespace FacBill
             foreach (Part d in details) d.Manager = bindingContext[d.View];
         }
 
-        /// <summary>Lists the bills meeting the conditions (" and ..." clauses) into BillListTable.</summary>
+        /// <summary>Lists the bills meeting the conditions (" and ..." clauses, which may name the master table A) into BillListTable.</summary>
         public void GetBillList(Form form, List<string> where)
         {
-            DataTable list = SqlDatabase.ExecuteBatch("Select * From " + master.TableName + " Where 1 = 1 " + string.Join(" ", where)
+            DataTable list = SqlDatabase.ExecuteBatch("Select * From " + master.TableName + " A Where 1 = 1 " + string.Join(" ", where)
                 + " Order By " + BillNoFieldName + " Desc").Tables[0];
             BillListTable.Clear();
             BillListTable.Merge(list, false, MissingSchemaAction.Add);

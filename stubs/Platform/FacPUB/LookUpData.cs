@@ -1,7 +1,8 @@
 // Stand-in for the ERP platform's FacPUB.LookUpData and FacPUB.BaseData: base data by data-module code.
 // A data-module code (Stock, Material, Storer, Personnel, ...) names a query in Sys_DataModule
 // (stubs/Platform/platform.sql); the caller's condition filters its rows. A query may use @CompanyID,
-// @StockID and @Language, which take the session's values.
+// @StockID and @Language, which take the session's values. Sys_FieldLookUp names the data module of a
+// screen's field (the look-up editors that the platform sets up).
 using System.Collections.Generic;
 using System.Data;
 using SqlServer;
@@ -13,10 +14,20 @@ namespace FacPUB
     /// </summary>
     public static class LookUpData
     {
-        /// <summary>Rows of a data module that meet the filter (SQL condition; empty = all).</summary>
+        /// <summary>Rows of a data module that meet the filter (SQL condition; empty = all); no data module, no rows (null).</summary>
         public static DataTable GetBaseData(string moduleCode, string dataModuleCode, string filter)
         {
-            return BaseData.Query(dataModuleCode, filter, null);
+            return string.IsNullOrEmpty(dataModuleCode) ? null : BaseData.Query(dataModuleCode, filter, null);
+        }
+
+        /// <summary>The look-up that the screen's module gives a field (Sys_FieldLookUp: DataModuleCode, DataFilter,
+        /// with the data module's IDField, CodeField and NameField), or null.</summary>
+        public static DataRow GetFieldLookUp(string moduleCode, string fieldName)
+        {
+            DataTable lookUp = SqlDatabase.ExecuteBatch("Select f.DataModuleCode, f.DataFilter, d.IDField, d.CodeField, d.NameField From Sys_FieldLookUp f"
+                + " Inner Join Sys_DataModule d On d.DataModuleCode = f.DataModuleCode Where f.ModuleCode = @Module And f.FieldName = @Field",
+                new Dictionary<string, object> { { "@Module", moduleCode ?? "" }, { "@Field", fieldName } }).Tables[0];
+            return lookUp.Rows.Count == 0 ? null : lookUp.Rows[0];
         }
 
         /// <summary>The first row whose field equals the value, or null.</summary>

@@ -157,18 +157,10 @@ namespace FrmPUB
             if (objBill != null) RefreshWindows(editing);
         }
 
-        /// <summary>The lookups of the filter and edit panels call plu_LookUpOpen, plu_LookUpRefresh and plu_LookUpOpenBase.</summary>
+        /// <summary>The look-up editors of the filter and edit panels get their data modules and handlers (SetFieldLookUps).</summary>
         protected void InitLookUpData()
         {
-            foreach (Control panel in new Control[] { pnlFind, pnlEditMast, pnlEditMastTwo })
-                foreach (Control c in panel.Controls)
-                    if (c is HK.Controls.PopupLookUpEdit plu)
-                    {
-                        if (string.IsNullOrEmpty(plu.FormModuleCode)) plu.FormModuleCode = module;
-                        plu.LookUpOpen -= plu_LookUpOpen; plu.LookUpOpen += plu_LookUpOpen;
-                        plu.LookUpRefresh -= plu_LookUpRefresh; plu.LookUpRefresh += plu_LookUpRefresh;
-                        plu.LookUpOpenBase -= plu_LookUpOpenBase; plu.LookUpOpenBase += plu_LookUpOpenBase;
-                    }
+            foreach (Control panel in new Control[] { pnlFind, pnlEditMast, pnlEditMastTwo }) SetFieldLookUps(panel);
         }
 
         #region list and bill

@@ -1,5 +1,6 @@
 // Stand-in for the ERP platform (FrmPUB): the general query screen: toolbar, a top panel for the filters
 // and the master panel for the grids. Refresh is wired here; the screens wire the other buttons they show.
+// On loading, the platform sets up the look-up editors that the screen leaves to it (SetFieldLookUps).
 using System;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -34,6 +35,13 @@ namespace FrmPUB
             pnlTop = new PanelControl { Dock = System.Windows.Forms.DockStyle.Top, Height = 60, Name = "pnlTop" };
             Controls.Add(pnlTop);
             Controls.SetChildIndex(pnlTop, 1);
+        }
+
+        /// <summary>The platform sets up the screen's look-up editors (SetFieldLookUps) before the screen's own loading.</summary>
+        protected override void Form_Load(object sender, EventArgs e)
+        {
+            base.Form_Load(sender, e);
+            SetFieldLookUps(this);
         }
 
         protected virtual void InitControl() { }

@@ -87,6 +87,48 @@ namespace FrmPUB
             return c;
         }
 
+        /// <summary>
+        /// The platform's set-up of the look-up editors in <paramref name="container"/>. One that its designer left
+        /// without a data module and that no code has bound takes the data module that the screen's module gives its
+        /// field (name plu/lue + field; Sys_FieldLookUp): a LookUpEdit gets the rows now, a PopupLookUpEdit gets the
+        /// data module's fields and is bound to its field of the bound row. Each PopupLookUpEdit with a data module
+        /// loads its rows through plu_LookUpOpen, plu_LookUpRefresh and plu_LookUpOpenBase; the others keep the
+        /// rows the screen gives them.
+        /// </summary>
+        protected void SetFieldLookUps(Control container)
+        {
+            string moduleCode = FormModuleCode;
+            for (int i = 0; moduleCode == "" && i < CommonCls.FrmPublic.objModule.Count; i++)
+                if (CommonCls.FrmPublic.objModule[i].ClassName == GetType().FullName) moduleCode = CommonCls.FrmPublic.objModule[i].ModuleCode;
+            foreach (Control c in container.Controls)
+            {
+                string field = FieldInfo.FieldOf(c.Name);
+                if (c is HK.Controls.PopupLookUpEdit plu)
+                {
+                    DataRow lookUp = field != null && plu.DataModuleCode == "" && plu.IDField == "" && plu.DataSource == null ? FacPUB.LookUpData.GetFieldLookUp(moduleCode, field) : null;
+                    if (lookUp != null)
+                        CommonCls.HKControlBind.BindingPopupLookUpEdit(plu, lookUp["IDField"].ToString(), lookUp["CodeField"].ToString(), lookUp["NameField"].ToString(),
+                            lookUp["DataModuleCode"].ToString(), lookUp["DataFilter"].ToString(), plu.Caption, "100;100", lookUp["CodeField"] + ";" + lookUp["NameField"],
+                            FacPUB.Wordbook.GetSingleTitle(lookUp["DataModuleCode"].ToString(), lookUp["CodeField"] + ";" + lookUp["NameField"]),
+                            plu.BindIDField != "" ? plu.BindIDField : field, plu.BindCodeField, plu.BindNameField, plu.MoreSelect, plu.ControlSelectType,
+                            plu.SourceBindView, plu.SourceBindPoint, plu.IsAppendCaption, null, null, null, plu.ShowCodeField);
+                    if (string.IsNullOrEmpty(plu.FormModuleCode)) plu.FormModuleCode = moduleCode;
+                    if (plu.DataModuleCode == "") continue;
+                    plu.LookUpOpen -= plu_LookUpOpen; plu.LookUpOpen += plu_LookUpOpen;
+                    plu.LookUpRefresh -= plu_LookUpRefresh; plu.LookUpRefresh += plu_LookUpRefresh;
+                    plu.LookUpOpenBase -= plu_LookUpOpenBase; plu.LookUpOpenBase += plu_LookUpOpenBase;
+                }
+                else if (c is DevExpress.XtraEditors.LookUpEdit lue)
+                {
+                    DataRow lookUp = field != null && lue.Properties.DataSource == null ? FacPUB.LookUpData.GetFieldLookUp(moduleCode, field) : null;
+                    if (lookUp != null)
+                        CommonCls.FrmPublic.SetLookUpEdit(FacPUB.LookUpData.GetBaseData(moduleCode, lookUp["DataModuleCode"].ToString(), lookUp["DataFilter"].ToString()),
+                            lue, lookUp["IDField"].ToString(), lookUp["NameField"].ToString());
+                }
+                else if (!(c is DevExpress.XtraEditors.BaseEdit) && c.HasChildren) SetFieldLookUps(c);
+            }
+        }
+
         /// <summary>Labels named lbl_Field / lblField in <paramref name="container"/> take the field's caption from the field table.</summary>
         protected void SetControlLanguage(Control container, DataTable fieldInfoTable) { SetControlLanguage(container, fieldInfoTable, 0); }
 
@@ -121,10 +163,10 @@ namespace FrmPUB
             return null;
         }
 
-        /// <summary>The field an editor shows, from its name (txtRemark, dteBillDate, lue_Type, …), or null.</summary>
+        /// <summary>The field an editor shows, from its name (txtRemark, dteBillDate, lue_Type, plu_StockID, …), or null.</summary>
         public static string FieldOf(string name)
         {
-            foreach (string prefix in new[] { "txt", "dte", "lue", "glu", "chk", "spe", "cbo", "mmo", "rdo", "tim" })
+            foreach (string prefix in new[] { "txt", "dte", "lue", "glu", "chk", "spe", "cbo", "mmo", "rdo", "tim", "plu" })
                 if (name.StartsWith(prefix) && name.Length > prefix.Length) return name.Substring(prefix.Length).TrimStart('_');
             return null;
         }
