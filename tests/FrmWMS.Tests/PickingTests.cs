@@ -146,8 +146,11 @@ namespace FrmWMS.Tests
             using (var dialogs = new Dialogs())
             {
                 Form stats = Screen("WMS_PersonTaskGroup");
+                Choose(dialogs, Get<HK.Controls.PopupLookUpEdit>(stats, "plu_Personnel"), "Alex Worker");
+                Choose(dialogs, Get<HK.Controls.PopupLookUpEdit>(stats, "plu_Type"), "拣货");
                 Call(stats, "BtnRefresh_ItemClick", null, null);
                 GridView grid = Get<GridView>(stats, "gvDetail");
+                Assert.All(Enumerable.Range(0, grid.RowCount), i => Assert.Equal("Alex Worker Picking", grid.GetRowCellValue(i, "PersonnelName") + " " + grid.GetRowCellValue(i, "TaskTypeName")));
                 object picked = Enumerable.Range(0, grid.RowCount).Where(i => grid.GetRowCellValue(i, "PersonnelName").ToString() == "Alex Worker"
                     && grid.GetRowCellValue(i, "TaskTypeName").ToString() == "Picking" && grid.GetRowCellValue(i, "MaterialCode").ToString() == "TS100-RED").Sum(i => (decimal)grid.GetRowCellValue(i, "Qty"));
                 Assert.Equal(Column("Select Sum(PickQty) From Wms_PickTaskPickDetail Where PersonnelID = 'P001' And MaterialID = 'M001'")[0], picked);

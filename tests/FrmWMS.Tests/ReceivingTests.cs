@@ -117,7 +117,7 @@ namespace FrmWMS.Tests
                 Form adjust = Screen("WMS_Oper_RecBoxAdjust");
                 Call(adjust, "BtnNew_ItemClick", null, null);
                 PickCode(Get<HK.Controls.PopupLookUpEdit>(adjust, "pluStockID"), "W01");
-                PickCode(Get<HK.Controls.PopupLookUpEdit>(adjust, "pluWaveBillNo"), Wave);
+                Choose(dialogs, Get<HK.Controls.PopupLookUpEdit>(adjust, "pluWaveBillNo"), Wave);
                 dialogs.Drive<FrmWMS_Oper_RecBoxSel>(select => { Call(select, "SelectData", 1); Call(select, "ConfirmSelect"); });
                 Call(adjust, "BtnSelBox_Click", null, EventArgs.Empty);
                 var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(adjust, "gvDetailBase");

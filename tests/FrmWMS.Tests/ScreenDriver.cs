@@ -23,6 +23,20 @@ namespace FrmWMS.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Opens a look-up editor's list with its "..." button and chooses the row that shows the text.</summary>
+        public static void Choose(Dialogs dialogs, HK.Controls.PopupLookUpEdit lookup, string text)
+        {
+            dialogs.Drive<Form>(list =>
+            {
+                DataGridView rows = list.Controls.OfType<DataGridView>().Single();
+                rows.ClearSelection();
+                rows.Rows.Cast<DataGridViewRow>().First(r => r.Cells.Cast<DataGridViewCell>().Any(c => Convert.ToString(c.Value) == text)).Selected = true;
+                list.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+            });
+            lookup.Controls.OfType<Button>().Single(b => b.Text == "...").PerformClick();
+            Application.DoEvents();
+        }
+
         /// <summary>Types a text into a field and presses Enter (the field's KeyPress handler).</summary>
         public static void Enter(Form form, string field, string text)
         {

@@ -144,11 +144,14 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             SqlDatabase.ExecuteNonQuery("Update Wms_PickTaskPerson Set TaskStatus = 2, EndDate = GetDate() Where BillNo = 'TL-IN-01' And Sequence In ('0001', '0002')");
             using (Form monitor = HostSession.CreateScreen("WMS_MgPersGuide"))
-            using (Answering())
+            using (Dialogs dialogs = Answering())
             {
                 monitor.Show();
+                ScreenDriver.Choose(dialogs, Field<HK.Controls.PopupLookUpEdit>(monitor, "pluStockID"), "W01");
+                Field<DevExpress.XtraEditors.LookUpEdit>(monitor, "lueProjectType").Text = "收货";
                 Base<BarItem>(monitor, "BtnRefresh").PerformClick();
                 GridView waves = Field<GridView>(monitor, "gvTaskMaster");
+                Assert.All(Enumerable.Range(0, waves.RowCount), i => Assert.Equal("S01 0", waves.GetDataRow(i)["StockID"] + " " + waves.GetDataRow(i)["ProjectTypeList"]));
                 DataRow wave = Enumerable.Range(0, waves.RowCount).Select(i => waves.GetDataRow(i)).Single(r => r["BillNo"].ToString() == "TL-IN-01");
                 Assert.Equal(100m, Convert.ToDecimal(wave["RecRate"]));
                 Assert.Equal(0m, Convert.ToDecimal(wave["UpShelfRate"]));

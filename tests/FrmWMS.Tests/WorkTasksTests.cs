@@ -251,13 +251,39 @@ namespace FrmWMS.Tests
         }
 
         /// <summary>Opens the wave bill page from the host on a demo wave.</summary>
-        private static Form OpenWave(string billNo)
+        private static Form OpenWave(string billNo, string moduleCode = "WMS_TaskProjectList")
         {
-            Form list = HostSession.CreateScreen("WMS_TaskProjectList");
+            Form list = HostSession.CreateScreen(moduleCode);
             list.Show();
             Application.DoEvents();
             Call(list, "OpenBill", billNo);
             return list;
+        }
+
+        [Fact]
+        public void WaveBillPageListsTheWavesOfTheChosenWarehouseAndType()
+        {
+            Form list = HostSession.CreateScreen("WMS_TaskProjectList");
+            list.Show();
+            Application.DoEvents();
+            ScreenDriver.Choose(dialogs, (HK.Controls.PopupLookUpEdit)Field(list, "plu_StockID"), "W01");
+            ((LookUpEdit)Field(list, "lueProjectType")).Text = "发货";
+            ((DevExpress.XtraBars.BarItem)Field(list, "BtnRefresh")).PerformClick();
+            DataRow[] waves = ((FacBill.Fac_Bill_Base)Field(list, "objBill")).BillListTable.Select();
+            Assert.Contains(waves, w => w["BillNo"].ToString() == "WT-OUT-01");
+            Assert.All(waves, w => Assert.Equal("S01 2", w["StockID"] + " " + w["ProjectType"]));
+            Call(list, "OpenBill", "WT-OUT-01");
+            Assert.Equal("Main warehouse", ((HK.Controls.PopupLookUpEdit)Field(list, "pluStockID")).NameValue);
+            list.Close();
+        }
+
+        [Fact]
+        public void ErpReceivingWaveBillPageShowsReceivingWithoutPutAway()
+        {
+            Form list = OpenWave("TL-IN-01", "SDInvRec_ProjectList");
+            Assert.True(((DevExpress.XtraTab.XtraTabPage)Field(list, "detailPage4")).PageVisible);
+            Assert.False(((DevExpress.XtraTab.XtraTabPage)Field(list, "detailPage5")).PageVisible);
+            list.Close();
         }
 
         [Fact]

@@ -6,6 +6,7 @@
 // handler, the rows of DataModuleCode come from FacPUB.LookUpData.GetBaseData(FormModuleCode, DataModuleCode,
 // DataFilter). FilterCondition narrows the rows on the client. Picking rows sets IDValue/CodeValue/NameValue
 // (several joined by ","), writes them to the current row of SourceBindView (Bind*Field) and raises LookUpClose.
+// An ID shown without its code and name (set in code, or of the bound row) gets them from DataSource or the data module.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -104,15 +105,16 @@ namespace HK.Controls
         public string BindNameField { get; set; } = "";
         public DataView SourceBindView { get; set; }
 
-        /// <summary>Position in SourceBindView of the row the values are bound to; moving it shows that row's values.</summary>
+        /// <summary>Position in SourceBindView of the row the values are bound to; moving it (or new rows) shows that row's values.</summary>
         public BindingManagerBase SourceBindPoint
         {
             get { return sourceBindPoint; }
             set
             {
-                if (sourceBindPoint != null) sourceBindPoint.PositionChanged -= SourcePositionChanged;
+                if (sourceBindPoint != null) sourceBindPoint.CurrentItemChanged -= SourcePositionChanged;
                 sourceBindPoint = value;
-                if (sourceBindPoint != null) sourceBindPoint.PositionChanged += SourcePositionChanged;
+                if (sourceBindPoint != null) sourceBindPoint.CurrentItemChanged += SourcePositionChanged;
+                SourcePositionChanged(this, EventArgs.Empty);
             }
         }
 
@@ -146,11 +148,22 @@ namespace HK.Controls
             nameEdit.Properties.ReadOnly = readOnly || textReadOnly;
             button.Enabled = !readOnly;
             captionLabel.Visible = Caption != "";
-            if (IDValue.Trim() != "" && CodeValue == "" && NameValue == "" && DataSource != null && DataSource.Columns.Contains(IDField))
+            ShowCodeAndName();
+        }
+
+        /// <summary>Shows code and name of a set ID that has none: from DataSource, or (without one) the data module's row.</summary>
+        private void ShowCodeAndName()
+        {
+            if (IDValue.Trim() == "" || CodeValue != "" || NameValue != "") return;
+            DataRow[] rows = new DataRow[0];
+            if (DataSource != null && DataSource.Columns.Contains(IDField))
+                rows = Rows().Where(r => IDValue.Split(',').Contains(Convert.ToString(r[IDField]), StringComparer.OrdinalIgnoreCase)).ToArray();
+            else if (DataSource == null && DataModuleCode != "" && IDField != "")
             {
-                DataRow[] rows = Rows().Where(r => IDValue.Split(',').Contains(Convert.ToString(r[IDField]), StringComparer.OrdinalIgnoreCase)).ToArray();
-                if (rows.Length > 0) ShowValues(rows);
+                DataRowView row = FacPUB.LookUpData.GetDataRecord(FormModuleCode, DataModuleCode, IDField, IDValue);
+                if (row != null) rows = new[] { row.Row };
             }
+            if (rows.Length > 0) ShowValues(rows);
         }
 
         #region Picking
@@ -235,6 +248,7 @@ namespace HK.Controls
             IDValue = value(BindIDField);
             CodeValue = value(BindCodeField);
             NameValue = value(BindNameField);
+            ShowCodeAndName();
         }
         #endregion
 
