@@ -9,7 +9,7 @@ namespace FrmWMS.Tests
     /// <summary>
     /// Answers in the user's place while a test drives the screens: the platform's message boxes (OK, Yes to a
     /// question) and, when the message loop idles, the newest modal dialog not seen yet: a driver given for its
-    /// type (or a base type other than Form, whose driver works the platform's plain windows) works it and then closes it; any other is answered OK (Yes where a message box of the module asks).
+    /// type (else one for a base type) works it and then closes it; any other is answered OK (Yes where a message box of the module asks).
     /// Keeps the texts shown; Dispose stops answering, disposes the forms left open and reports the drivers' errors.
     /// </summary>
     sealed class Dialogs : IDisposable
@@ -46,7 +46,7 @@ namespace FrmWMS.Tests
             Opened.Add(dialog.GetType().Name);
             Action<Form> drive;
             if (!drivers.TryGetValue(dialog.GetType(), out drive))
-                drive = drivers.Where(d => d.Key != typeof(Form) && d.Key.IsInstanceOfType(dialog)).Select(d => d.Value).FirstOrDefault();
+                drive = drivers.Where(d => d.Key.IsInstanceOfType(dialog)).Select(d => d.Value).FirstOrDefault();
             if (drive != null)
             {
                 dialog.BeginInvoke(new Action(() =>
