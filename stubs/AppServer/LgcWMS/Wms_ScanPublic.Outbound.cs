@@ -158,6 +158,7 @@ Group By b.WaveBillNo, b.SourceBillNo, b.SourceBillTypeID, b.BoxID, h.BoxCode, o
             boxes.Columns.Add("OutStatusName", typeof(string));
             foreach (DataRow r in boxes.Rows)
                 r["OutStatusName"] = Scalar("Select IsNull(ENStateName, CNStateName) From Sys_State Where StateFixFlag = 'WMS_OutBoxStatus' And StateType = @s", "@s", r["OutStatus"]);
+            boxes.TableName = "Table1";
             ds.Tables.Add(boxes.Copy());
             return ds;
         }
