@@ -123,6 +123,30 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void ConfirmsABoxHandedOverByBoxIntoAnErpOutBill()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form tran = Open("WMS_MaterialBoxTran");
+                Get<RadioGroup>(tran, "rdgPickType").SelectedIndex = 0;
+                Get<GridLookUpEdit>(tran, "gluExpress").EditValue = "EX02";
+                Enter(tran, "txtBoxCode", "OB-BOX-03");
+                Call(tran, "BtnOK_Click", null, EventArgs.Empty);
+
+                Form confirm = Open("WMS_MaterialOutConfirmBox");
+                Get<TextEdit>(confirm, "txtSourceBillno").Text = "OB-SS-02";
+                Call(confirm, "BtnSearch_ItemClick", null, null);
+                Get<DataTable>(confirm, "dtBoxDetail").Rows[0]["BoxSelect"] = 1;
+                Call(confirm, "BtnBoxConfirm_ItemClick", null, null);
+                Assert.Equal(FrmWMS_Base.GetInfo("WMS_MaterialOutConfirm1"), dialogs.Last);
+                Assert.Equal(new object[] { "SO00000001", "OB-OUT-01", "S01" }, Row("Select BillNo, WaveBillNo, StockID From SD_Inv_OutMaster Where SourceBillNo = 'OB-SS-02'"));
+                Assert.Equal(new object[] { "SO00000001" }, Column("Select OutBillNo From Wms_MaterialOutTranBoxDetail Where BoxID = 'OBX03'"));
+                Assert.Equal(19m, Column("Select ActualQty From SD_Inv_MaterialDetailSize Where StockID = 'S01' And MaterialID = 'M003' And SizeID = 'Z2'")[0]);
+            }
+        }
+
+        [Fact]
         public void AllowsAWaveForBoxHandover()
         {
             TestDatabase.Start();
