@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CommonCls;
 using DevExpress.XtraEditors;
@@ -55,6 +57,22 @@ namespace FrmWMS.Tests
                 Enter(rec, "txtBarCode2", "6901000000073");
                 Assert.Equal(string.Format(FrmWMS_GetRes.GetInfo("WMS_MaterialRec31"), "JN200-BLK"), dialogs.Last);
                 Assert.Empty(Column(Boxes));
+            }
+        }
+
+        [Fact]
+        public void PrintsTheLabelOfABoxOfTwoBinsAfterSaving()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form rec = Open("WMS_MaterialStyleRec");
+                Get<CheckEdit>(rec, "chkIsPrint").Checked = true;
+                string[] before = Directory.GetFiles(StandIn.StandInSettings.SpoolFolder);
+                ReceiveBox(rec, "RX000001", "6901000000011", "6901000000059");
+                string label = File.ReadAllText(Directory.GetFiles(StandIn.StandInSettings.SpoolFolder).Except(before).Single());
+                Assert.Single(Regex.Matches(label, "<WMS_Rec>"));
+                Assert.Contains("RX000001", label);
             }
         }
 

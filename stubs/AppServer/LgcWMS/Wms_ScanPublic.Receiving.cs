@@ -218,15 +218,19 @@ Where m.CompanyID = @c And m.BoxID = @b Order By d.Sequence", "@c", company, "@b
             return Query(BoxLinesSql((parameters[2] == "0" ? "d.WaveBillNo In " : "d.BoxID In ") + list), args.ToArray());
         }
 
-        /// <summary>Boxes (table 0) and their lines (table 1) of the box details matching the condition.</summary>
+        /// <summary>
+        /// Boxes (table 0, one row per box; a mixed box shows the least of its lines' wave, source bill, partner and
+        /// bin) and their lines (table 1) of the box details matching the condition.
+        /// </summary>
         static string BoxLinesSql(string condition)
         {
             const string from = @" From Wms_MaterialBoxMaster m Inner Join Wms_MaterialBoxDetail d On d.CompanyID = m.CompanyID And d.BoxID = m.BoxID
 Left Join Bas_InterCompany v On v.VendCustID = d.VendCustID Left Join Wms_Bas_Storer s On s.CompanyID = d.CompanyID And s.StorerID = d.SowingStorerID
 Left Join Bas_Personnel p On p.CompanyID = m.CompanyID And p.PersonnelID = m.PersonnelID Left Join Bas_Stock k On k.CompanyID = m.CompanyID And k.StockID = m.StockID
 Left Join SD_Mat_Size z On z.SizeID = d.SizeID Where m.CompanyID = @c And ";
-            return "Select Distinct Cast(0 As int) Flag, m.BoxID, m.BoxCode, d.WaveBillNo, d.SourceBillNo, d.SourceBillTypeID, d.VendCustID, v.VendCustName, d.SowingStorerID, s.StorerCode SowingStorerCode,"
-                + " k.StockName, p.PersonnelName, m.ModifyDTM" + from + condition + " Order By m.BoxCode" + Environment.NewLine
+            return "Select Cast(0 As int) Flag, m.BoxID, m.BoxCode, Min(d.WaveBillNo) WaveBillNo, Min(d.SourceBillNo) SourceBillNo, Min(d.SourceBillTypeID) SourceBillTypeID,"
+                + " Min(d.VendCustID) VendCustID, Min(v.VendCustName) VendCustName, Min(d.SowingStorerID) SowingStorerID, Min(s.StorerCode) SowingStorerCode,"
+                + " k.StockName, p.PersonnelName, m.ModifyDTM" + from + condition + " Group By m.BoxID, m.BoxCode, k.StockName, p.PersonnelName, m.ModifyDTM Order By m.BoxCode" + Environment.NewLine
                 + "Select m.BoxID, m.BoxCode, d.WaveBillNo, d.Sequence, d.BoxType, d.MaterialID, d.MaterialCode, d.MaterialShortName, d.SizeID, z.SizeName, d.BarCode, d.Qty, d.SowingQty,"
                 + " d.SourceBillNo, d.SourceBillTypeID, v.VendCustName, s.StorerCode SowingStorerCode, p.PersonnelName OperateNode" + from + condition + " Order By m.BoxCode, d.Sequence";
         }
