@@ -68,6 +68,25 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void TakesOneSownItemBackFromTheSowingList()
+        {
+            using (var scan = new ScanSession())
+            {
+                scan.Drive<FrmWMS_MaterialSowScan>(form => scan.Enter(form, "txtBarCode", "6901000000028", "6901000000028"));
+                WMS_ProjectTask.CallProjectTask("3", "SW-W001", "", "", () => { });
+                scan.Drive<FrmWMS_MaterialPickTaskDel>(delete =>
+                {
+                    ScanSession.Get<DataTable>(delete, "dtMaster").Rows[0]["Flag"] = 1;
+                    Invoke(delete, "BtnDeleteOne_Click");
+                });
+                Invoke(scan.Open("WMS_PrintSowList", "SW-W001"), "BtnDelete_Click");
+                Assert.Equal(new object[] { 1m, 0m, 0m }, ScanSession.Column("Select SowingQty From Wms_PickTaskPickDetail Where BillNo = 'SW-W001' Order By Sequence"));
+                Assert.Equal(1m, ScanSession.Value("Select SowingQty From Wms_MaterialBoxDetail Where BoxID = 'SWBOX00001' And Sequence = '0001'"));
+                Assert.Equal(1m, ScanSession.Value("Select OutQty From Wms_PickTaskPerson Where BillNo = 'SW-W001' And TaskType = '3'"));
+            }
+        }
+
+        [Fact]
         public void PushesTheSowingOrdersToTheLdSystemAndThePickRowsToTheServer()
         {
             using (var push = new Push())

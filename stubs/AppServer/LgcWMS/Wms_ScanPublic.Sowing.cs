@@ -1,6 +1,7 @@
 // Stand-in for the application server's Wms_ScanPublic operations (sowing): the sowing rows of a wave
 // (WMS_GetMaterialSowingData, WMS_GetMaterialSowingData2), the sowing / put-away / merge of counted rows
-// (WMS_MaterialSowTask), the sowing log bill's check (WMS_MaterialSowScan, FrmWMS_MaterialSowScan2), and the
+// (WMS_MaterialSowTask), taking a sowing back (FrmWMS_MaterialPickTaskDel in sow mode: WMS_GetMaterialSowData4Delete,
+// WMS_DeleteMaterialSowData), the sowing log bill's check (WMS_MaterialSowScan, FrmWMS_MaterialSowScan2), and the
 // push lists of FrmWMS_SendSowingInfo (Send_GetOutStorer, Send_OutStorer, Send_CreateOutStorer).
 // Sowing rows: mode "0" are the wave's picked lines (Wms_PickTaskPickDetail) per material, size and sowing
 // location (Qty = picked); mode "1" are the lines of a box of the wave: OperType '0' sow (BoxType 1/4 with a
@@ -114,6 +115,54 @@ Order By OperType, ExpSowingStorerCode, MaterialCode, SizeCode",
             batch.Run();
             return new DataSet();
         }
+
+        /// <summary>Sown quantity of a wave's pick line D that can be taken back: its SowingQty, at most what is sown of its item onto its location and not packed.</summary>
+        const string SowCanDeleteQty = @"(Select Case When IsNull(D.SowingQty, 0) < U.Qty Then IsNull(D.SowingQty, 0) Else U.Qty End
+    From (Select (Select IsNull(Sum(P.SowingQty), 0) From Wms_PickTaskPickDetail P Where P.CompanyID = D.CompanyID And P.BillNo = D.BillNo And P.MaterialID = D.MaterialID
+            And P.SizeID = D.SizeID And P.SowingStorerID = D.SowingStorerID)
+        - (Select IsNull(Sum(B.SowBoxQty), 0) From Wms_MaterialBoxDetail B Where B.CompanyID = D.CompanyID And B.WaveBillNo = D.BillNo And B.MaterialID = D.MaterialID
+            And B.SizeID = D.SizeID And B.SowingStorerID = D.SowingStorerID And B.BoxType In ('1','2','4','5')) As Qty) U)";
+
+        /// <summary>
+        /// The sown pick lines of a wave that can be taken back (FrmWMS_MaterialPickTaskDel, sow mode): parameters
+        /// CompanyID, StockID, UserID, PersonnelID, wave. One table, a row per pick line with something sown:
+        /// Flag 0, Sequence, CanDeleteQty, MaterialID, MaterialCode, MaterialShortName, SizeName, BarCode, PickQty,
+        /// SowingQty, ExpStorerCode (pick location), SowingStorerCode, SourceBillNo, ExchangeObject.
+        /// </summary>
+        public DataSet WMS_GetMaterialSowData4Delete(string[] parameters, DataSet data)
+        {
+            return Query(@"Select Cast(0 As int) As Flag, D.Sequence, Cast(" + SowCanDeleteQty + @" As numeric(24,6)) As CanDeleteQty, D.MaterialID, D.MaterialCode,
+    D.MaterialShortName, Z.SizeName, IsNull(B.BarCode, '') As BarCode, D.PickQty, D.SowingQty, D.ExpStorerCode, IsNull(S.StorerCode, D.SowingNo) As SowingStorerCode,
+    D.SourceBillNo, D.ExchangeObject
+From Wms_PickTaskPickDetail D Inner Join Wms_PickTaskMaster M On M.CompanyID = D.CompanyID And M.BillNo = D.BillNo
+Left Join SD_Mat_Size Z On Z.SizeID = D.SizeID
+Left Join SD_Mat_MaterialSize B On B.MaterialID = D.MaterialID And B.SizeID = D.SizeID
+Left Join Wms_Bas_Storer S On S.CompanyID = D.CompanyID And S.StorerID = D.SowingStorerID
+Where D.CompanyID = @c And D.BillNo = @w And (@s = '' Or M.StockID = @s) And IsNull(D.SowingQty, 0) > 0
+Order By SowingStorerCode, D.MaterialCode, Z.SizeCode, D.Sequence", "@c", parameters[0], "@s", parameters[1], "@w", parameters[4]);
+        }
+
+        /// <summary>
+        /// Takes back what was sown from a wave's pick line: parameters CompanyID, StockID, UserID, PersonnelID,
+        /// wave, pick line Sequence, quantity, move type (unused when sowing). The line, the wave's boxes of its
+        /// location (what is not packed) and the person's sowing task count it off. No table back when done; a
+        /// one-column table with the message when more is asked than can be taken back.
+        /// </summary>
+        public DataSet WMS_DeleteMaterialSowData(string[] parameters, DataSet data)
+        {
+            DataTable line = Query(@"Select D.MaterialID, D.SizeID, D.SowingStorerID, " + SowCanDeleteQty + @" As CanDeleteQty From Wms_PickTaskPickDetail D
+Where D.CompanyID = @c And D.BillNo = @w And D.Sequence = @q", "@c", parameters[0], "@w", parameters[4], "@q", parameters[5]).Tables[0];
+            decimal qty = decimal.Parse(parameters[6], CultureInfo.InvariantCulture);
+            decimal can = line.Rows.Count == 0 ? 0 : Convert.ToDecimal(line.Rows[0]["CanDeleteQty"]);
+            if (qty <= 0 || qty > can) return Result("Only " + can.ToString("0") + " of this sowing can be taken back; " + qty.ToString("0") + " refused.");
+            DataRow r = line.Rows[0];
+            var batch = new WriteBatch();
+            string refusal = Sowing.Sow(batch, parameters[0], parameters[4], "", "", r["MaterialID"].ToString(), r["SizeID"].ToString(), r["SowingStorerID"].ToString(),
+                parameters[3], -qty, false, parameters[5]);
+            if (refusal != null) return Result(refusal);
+            batch.Run();
+            return new DataSet();
+        }
         #endregion
 
         #region push of sowing and pick rows
@@ -223,19 +272,20 @@ Order By X.WaveBillNo, X.DataType, SowingStorerCode",
         /// <summary>
         /// Adds the statements sowing <paramref name="qty"/> (taking it back when negative) of a material and
         /// size onto a sowing location: from the given box (its line <paramref name="boxSequence"/> or any
-        /// line for that location) or, without a box, from the wave's picked lines, which must have it (a
-        /// merge only counts the box line). The refusal message, else null.
+        /// line for that location) or, without a box, from the wave's picked lines (the line
+        /// <paramref name="pickSequence"/> when given), which must have it (a merge only counts the box line).
+        /// What is packed from a box line is not taken back. The refusal message, else null.
         /// </summary>
         public static string Sow(WriteBatch batch, string company, string wave, string boxID, string boxSequence, string mat, string size, string storerID,
-            string personnelID, decimal qty, bool merge)
+            string personnelID, decimal qty, bool merge, string pickSequence = "")
         {
-            DataTable box = PutAway.Q(@"Select BoxID, Sequence, IsNull(Qty, 0) - IsNull(SowingQty, 0) As Room, IsNull(SowingQty, 0) As Done From Wms_MaterialBoxDetail
+            DataTable box = PutAway.Q(@"Select BoxID, Sequence, IsNull(Qty, 0) - IsNull(SowingQty, 0) As Room, IsNull(SowingQty, 0) - IsNull(SowBoxQty, 0) As Done From Wms_MaterialBoxDetail
 Where CompanyID = @c And WaveBillNo = @w And MaterialID = @m And SizeID = @z And IsNull(SowingStorerID, '') = @s And BoxType In ('1','4','6','7')
     And (@b = '' Or BoxID = @b) And (@q = '' Or Sequence = @q) Order By BoxID, Sequence",
                 "@c", company, "@w", wave, "@m", mat, "@z", size, "@s", storerID, "@b", boxID, "@q", boxSequence);
             DataTable pick = PutAway.Q(@"Select Sequence, IsNull(PickQty, 0) - IsNull(SowingQty, 0) As Room, IsNull(SowingQty, 0) As Done From Wms_PickTaskPickDetail
-Where CompanyID = @c And BillNo = @w And MaterialID = @m And SizeID = @z And SowingStorerID = @s Order By Sequence",
-                "@c", company, "@w", wave, "@m", mat, "@z", size, "@s", storerID);
+Where CompanyID = @c And BillNo = @w And MaterialID = @m And SizeID = @z And SowingStorerID = @s And (@q = '' Or Sequence = @q) Order By Sequence",
+                "@c", company, "@w", wave, "@m", mat, "@z", size, "@s", storerID, "@q", pickSequence);
             bool fromBox = boxID != "";
             decimal left = Allocate(fromBox ? box : pick, qty);
             if (left != 0)
