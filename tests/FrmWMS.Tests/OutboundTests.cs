@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CommonCls;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using FrmWMS.MaterialScan;
 using FrmWMSHost;
 using SqlServer;
@@ -110,8 +111,8 @@ namespace FrmWMS.Tests
 
                 Form confirm = Open("WMS_MaterialOutConfirm");
                 Call(confirm, "BtnSearch_ItemClick", null, null);
-                DataTable master = Get<DataTable>(confirm, "dtMaster");
-                master.Select("SourceBillNo = 'OB-SS-01'")[0]["Flag"] = 1;
+                GridView bills = Get<GridView>(confirm, "gvMaster");
+                ClickCell(bills, Enumerable.Range(0, bills.RowCount).Single(i => bills.GetRowCellValue(i, "SourceBillNo").ToString() == "OB-SS-01"), "Flag");
                 Call(confirm, "BtnConfim_ItemClick", null, null);
                 Assert.Equal(FrmWMS_Base.GetInfo("WMS_MaterialOutConfirm1"), dialogs.Last);
                 Assert.Equal(new object[] { "OB-OUT-01", "S01" }, Row("Select WaveBillNo, StockID From SD_Inv_OutMaster Where SourceBillNo = 'OB-SS-01'"));
@@ -193,6 +194,29 @@ namespace FrmWMS.Tests
                 Call(express, "BtnPost_ItemClick", null, null);
                 Assert.Equal(new object[] { "EX01", "OC01", "S01" }, Row("Select ExpressID, ConsigneeID, ShipperID From Wms_ExpressBillMaster"));
                 Assert.Equal(new object[] { "OB-BOX-01", "OB-BOX-02" }, Column("Select BoxCode From Wms_ExpressBillDetail Order By BoxCode"));
+            }
+        }
+
+        [Fact]
+        public void AddsABoxToTheWaybillThroughTheDetailDialog()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form express = Open("WMS_PrintExpressSingle");
+                Call(express, "BtnNew_ItemClick", null, null);
+                Enter(express, "txtBoxCodes", "OB-BOX-01");
+                dialogs.Drive<FrmWms_Bill_ExpressDetail>(detail =>
+                {
+                    Get<DateEdit>(detail, "dteTaskDateE").EditValue = DateTime.Today.AddDays(1);
+                    Call(detail, "BtnQuery_Click", null, EventArgs.Empty);
+                    var boxes = Get<DevExpress.XtraGrid.Views.Grid.GridView>(detail, "gvExpressDetail");
+                    boxes.SetRowCellValue(Enumerable.Range(0, boxes.RowCount).First(i => boxes.GetRowCellValue(i, "WaveBillNo").ToString() == "OB-OUT-02"), "IsSelect", 1);
+                    Call(detail, "BtnSure_Click", null, EventArgs.Empty);
+                });
+                Get<SimpleButton>(express, "btnDetailNew").PerformClick();
+                Call(express, "BtnPost_ItemClick", null, null);
+                Assert.Equal(new object[] { "OB-OUT-01", "OB-OUT-02" }, Column("Select WaveBillNo From Wms_ExpressBillDetail Order By WaveBillNo"));
             }
         }
 
