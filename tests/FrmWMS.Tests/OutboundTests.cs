@@ -138,7 +138,7 @@ namespace FrmWMS.Tests
                 Form confirm = Open("WMS_MaterialOutConfirmBox");
                 Get<TextEdit>(confirm, "txtSourceBillno").Text = "OB-SS-02";
                 Call(confirm, "BtnSearch_ItemClick", null, null);
-                Get<DataTable>(confirm, "dtBoxDetail").Rows[0]["BoxSelect"] = 1;
+                ClickCell(Get<GridView>(confirm, "gvBoxDetail"), 0, "BoxSelect");
                 Call(confirm, "BtnBoxConfirm_ItemClick", null, null);
                 Assert.Equal(FrmWMS_Base.GetInfo("WMS_MaterialOutConfirm1"), dialogs.Last);
                 Assert.Equal(new object[] { "SO00000001", "OB-OUT-01", "S01" }, Row("Select BillNo, WaveBillNo, StockID From SD_Inv_OutMaster Where SourceBillNo = 'OB-SS-02'"));

@@ -76,7 +76,7 @@ namespace FrmWMS.Tests
                 WMS_ProjectTask.CallProjectTask("3", "SW-W001", "", "", () => { });
                 scan.Drive<FrmWMS_MaterialPickTaskDel>(delete =>
                 {
-                    ScanSession.Get<DataTable>(delete, "dtMaster").Rows[0]["Flag"] = 1;
+                    ScreenDriver.ClickCell(ScanSession.Get<DevExpress.XtraGrid.Views.Grid.GridView>(delete, "gvDetail"), 0, "Flag");
                     Invoke(delete, "BtnDeleteOne_Click");
                 });
                 Invoke(scan.Open("WMS_PrintSowList", "SW-W001"), "BtnDelete_Click");
