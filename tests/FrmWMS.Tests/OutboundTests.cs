@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CommonCls;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using FrmWMS.MaterialScan;
 using FrmWMSHost;
 using SqlServer;
@@ -116,8 +117,8 @@ namespace FrmWMS.Tests
 
                 Form confirm = Open("WMS_MaterialOutConfirm");
                 Call(confirm, "BtnSearch_ItemClick", null, null);
-                DataTable master = Get<DataTable>(confirm, "dtMaster");
-                master.Select("SourceBillNo = 'OB-SS-01'")[0]["Flag"] = 1;
+                GridView bills = Get<GridView>(confirm, "gvMaster");
+                ClickCell(bills, Enumerable.Range(0, bills.RowCount).Single(i => bills.GetRowCellValue(i, "SourceBillNo").ToString() == "OB-SS-01"), "Flag");
                 Call(confirm, "BtnConfim_ItemClick", null, null);
                 Assert.Equal(FrmWMS_Base.GetInfo("WMS_MaterialOutConfirm1"), dialogs.Last);
                 Assert.Equal(new object[] { "OB-OUT-01", "S01" }, Row("Select WaveBillNo, StockID From SD_Inv_OutMaster Where SourceBillNo = 'OB-SS-01'"));
@@ -125,6 +126,30 @@ namespace FrmWMS.Tests
                 Assert.Equal(new object[] { 3, 2 }, Column("Select WmsStatus From SD_Sal_ShipMaster Where BillNo In ('OB-SS-01', 'OB-SS-02') Order By BillNo").Select(Convert.ToInt32).Cast<object>().ToArray());
                 Assert.Equal(new object[] { "2" }, Column("Select Distinct OutStatus From Wms_PickTaskPickDetail Where SourceBillNo = 'OB-SS-01'"));
                 Assert.Equal(18m, Column("Select ActualQty From SD_Inv_MaterialDetailSize Where StockID = 'S01' And MaterialID = 'M001' And SizeID = 'Z2'")[0]);
+            }
+        }
+
+        [Fact]
+        public void ConfirmsABoxHandedOverByBoxIntoAnErpOutBill()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form tran = Open("WMS_MaterialBoxTran");
+                Get<RadioGroup>(tran, "rdgPickType").SelectedIndex = 0;
+                Get<GridLookUpEdit>(tran, "gluExpress").EditValue = "EX02";
+                Enter(tran, "txtBoxCode", "OB-BOX-03");
+                Call(tran, "BtnOK_Click", null, EventArgs.Empty);
+
+                Form confirm = Open("WMS_MaterialOutConfirmBox");
+                Get<TextEdit>(confirm, "txtSourceBillno").Text = "OB-SS-02";
+                Call(confirm, "BtnSearch_ItemClick", null, null);
+                ClickCell(Get<GridView>(confirm, "gvBoxDetail"), 0, "BoxSelect");
+                Call(confirm, "BtnBoxConfirm_ItemClick", null, null);
+                Assert.Equal(FrmWMS_Base.GetInfo("WMS_MaterialOutConfirm1"), dialogs.Last);
+                Assert.Equal(new object[] { "SO00000001", "OB-OUT-01", "S01" }, Row("Select BillNo, WaveBillNo, StockID From SD_Inv_OutMaster Where SourceBillNo = 'OB-SS-02'"));
+                Assert.Equal(new object[] { "SO00000001" }, Column("Select OutBillNo From Wms_MaterialOutTranBoxDetail Where BoxID = 'OBX03'"));
+                Assert.Equal(19m, Column("Select ActualQty From SD_Inv_MaterialDetailSize Where StockID = 'S01' And MaterialID = 'M003' And SizeID = 'Z2'")[0]);
             }
         }
 
@@ -202,6 +227,29 @@ namespace FrmWMS.Tests
                 Call(express, "btnDetailNew_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "Main warehouse East Shop Ltd." }, boxes.Rows.Cast<DataRow>().Where(r => r["BoxCode"].ToString() == "OBX01")
                     .Select(r => r["StockName"] + " " + r["ConsigneeName"]));
+            }
+        }
+
+        [Fact]
+        public void AddsABoxToTheWaybillThroughTheDetailDialog()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form express = Open("WMS_PrintExpressSingle");
+                Call(express, "BtnNew_ItemClick", null, null);
+                Enter(express, "txtBoxCodes", "OB-BOX-01");
+                dialogs.Drive<FrmWms_Bill_ExpressDetail>(detail =>
+                {
+                    Get<DateEdit>(detail, "dteTaskDateE").EditValue = DateTime.Today.AddDays(1);
+                    Call(detail, "BtnQuery_Click", null, EventArgs.Empty);
+                    var boxes = Get<DevExpress.XtraGrid.Views.Grid.GridView>(detail, "gvExpressDetail");
+                    boxes.SetRowCellValue(Enumerable.Range(0, boxes.RowCount).First(i => boxes.GetRowCellValue(i, "WaveBillNo").ToString() == "OB-OUT-02"), "IsSelect", 1);
+                    Call(detail, "BtnSure_Click", null, EventArgs.Empty);
+                });
+                Get<SimpleButton>(express, "btnDetailNew").PerformClick();
+                Call(express, "BtnPost_ItemClick", null, null);
+                Assert.Equal(new object[] { "OB-OUT-01", "OB-OUT-02" }, Column("Select WaveBillNo From Wms_ExpressBillDetail Order By WaveBillNo"));
             }
         }
 

@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CommonCls;
 using DevExpress.XtraEditors;
@@ -55,6 +57,22 @@ namespace FrmWMS.Tests
                 Enter(rec, "txtBarCode2", "6901000000073");
                 Assert.Equal(string.Format(FrmWMS_GetRes.GetInfo("WMS_MaterialRec31"), "JN200-BLK"), dialogs.Last);
                 Assert.Empty(Column(Boxes));
+            }
+        }
+
+        [Fact]
+        public void PrintsTheLabelOfABoxOfTwoBinsAfterSaving()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form rec = Open("WMS_MaterialStyleRec");
+                Get<CheckEdit>(rec, "chkIsPrint").Checked = true;
+                string[] before = Directory.GetFiles(StandIn.StandInSettings.SpoolFolder);
+                ReceiveBox(rec, "RX000001", "6901000000011", "6901000000059");
+                string label = File.ReadAllText(Directory.GetFiles(StandIn.StandInSettings.SpoolFolder).Except(before).Single());
+                Assert.Single(Regex.Matches(label, "<WMS_Rec>"));
+                Assert.Contains("RX000001", label);
             }
         }
 
@@ -127,10 +145,12 @@ namespace FrmWMS.Tests
             using (var dialogs = new Dialogs())
             {
                 ReceiveBox(Open("WMS_MaterialStyleRec"), "RX000001", "6901000000011", "6901000000011");
+                // The receipt was confirmed before the box is adjusted: the audit corrects the confirmed lines.
+                SqlDatabase.ExecuteBatch("Update Wms_PickTaskReceiptDetail Set ReceiptStatus = '2' Where BillNo = 'RCV-W001'");
                 Form adjust = Screen("WMS_Oper_RecBoxAdjust");
                 Call(adjust, "BtnNew_ItemClick", null, null);
                 PickCode(Get<HK.Controls.PopupLookUpEdit>(adjust, "pluStockID"), "W01");
-                PickCode(Get<HK.Controls.PopupLookUpEdit>(adjust, "pluWaveBillNo"), Wave);
+                Choose(dialogs, Get<HK.Controls.PopupLookUpEdit>(adjust, "pluWaveBillNo"), Wave);
                 dialogs.Drive<FrmWMS_Oper_RecBoxSel>(select => { Call(select, "SelectData", 1); Call(select, "ConfirmSelect"); });
                 Call(adjust, "BtnSelBox_Click", null, EventArgs.Empty);
                 var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(adjust, "gvDetailBase");

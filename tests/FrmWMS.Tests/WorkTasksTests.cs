@@ -100,8 +100,8 @@ namespace FrmWMS.Tests
             return t.Rows[0][0].ToString();
         }
 
-        [Fact]
-        public void GeneralReceivingCreatesReceiptTask()
+        /// <summary>Posts a general receiving wave of PR-W001 (check P001, put-away P002); gives back the guide.</summary>
+        private static Form PostReceiving()
         {
             Control page = StartWizard(out Form guide, 0);
             object business = Field(page, "objProject");
@@ -113,6 +113,29 @@ namespace FrmWMS.Tests
             Tick(Prop(business, "TableInPersonTaskInfo"), "PersonnelID = 'P002'");
             Next(page);
             Next(page);
+            return guide;
+        }
+
+        /// <summary>Posts a general outbound wave of SS-W001 (picker P002); gives back the guide.</summary>
+        private static Form PostOutbound()
+        {
+            Control page = StartWizard(out Form guide, 2);
+            object business = Field(page, "objProject");
+            Tick(Prop(business, "TableOut_BillList"), "BillNo = 'SS-W001'");
+            Next(page);
+            Next(page);
+            Assert.Equal(2, Step(page));
+            Tick(Prop(business, "TablePickPersonTaskInfo"), "PersonnelID = 'P002'");
+            ((SimpleButton)Field(page, "BtnSelect")).PerformClick();
+            Next(page);
+            Next(page);
+            return guide;
+        }
+
+        [Fact]
+        public void GeneralReceivingCreatesReceiptTask()
+        {
+            Form guide = PostReceiving();
             string bill = TaskOf("PR-W001");
             Assert.Equal(3, Db("Select * From Wms_PickTaskReceiptDetail Where BillNo = '" + bill + "'").Rows.Count);
             Assert.Equal(3, Db("Select * From Wms_PickTaskInDetail Where BillNo = '" + bill + "'").Rows.Count);
@@ -152,28 +175,32 @@ namespace FrmWMS.Tests
                 + "' Order By SourceBillNo, MaterialID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + Convert.ToInt32(r[2]))));
             Assert.Equal(2, Db("Select * From Wms_PickTaskInDetail Where BillNo = '" + bill + "'").Rows.Count);
             Assert.Equal("0:P001 2:P002 3:P001 4:P002 5:P001 5:P001", string.Join(" ", Db("Select TaskType, PersonnelID From Wms_PickTaskPerson Where BillNo = '" + bill + "' Order By Sequence").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
+            // The source bills' WMS status follows in the background sync.
+            for (int i = 0; i < 100 && Db("Select WmsStatus From SD_Pur_ReceiptMaster Where BillNo = 'PR-W001'").Rows[0][0].ToString() != "2"; i++) System.Threading.Thread.Sleep(50);
+            Assert.Equal("2", Db("Select WmsStatus From SD_Pur_ReceiptMaster Where BillNo = 'PR-W001'").Rows[0][0].ToString());
             guide.Close();
         }
 
         [Fact]
         public void GeneralOutboundCreatesPickTask()
         {
-            Control page = StartWizard(out Form guide, 2);
-            object business = Field(page, "objProject");
-            Tick(Prop(business, "TableOut_BillList"), "BillNo = 'SS-W001'");
-            Next(page);
-            Next(page);
-            Assert.Equal(2, Step(page));
-            Tick(Prop(business, "TablePickPersonTaskInfo"), "PersonnelID = 'P002'");
-            ((SimpleButton)Field(page, "BtnSelect")).PerformClick();
-            Next(page);
-            Next(page);
+            Form guide = PostOutbound();
             string bill = TaskOf("SS-W001");
             Assert.Equal("L001:M001:3:P002 L002:M002:2:P002", string.Join(" ", Db("Select ExpStorerID, MaterialID, Qty, PersonnelID From Wms_PickTaskPickDetail Where BillNo = '" + bill
                 + "' Order By MaterialID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + Convert.ToInt32(r[2]) + ":" + r[3])));
             Assert.Equal("2:P002 5:P002", string.Join(" ", Db("Select TaskType, PersonnelID From Wms_PickTaskPerson Where BillNo = '" + bill + "' Order By Sequence").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1])));
             Assert.Equal("2", Db("Select WmsStatus From SD_Sal_ShipMaster Where BillNo = 'SS-W001'").Rows[0][0].ToString());
             guide.Close();
+        }
+
+        [Fact]
+        public void WavesOfTwoKindsOnOneDayGetTheirOwnNumbers()
+        {
+            PostReceiving().Close();
+            PostOutbound().Close();
+            Assert.NotEqual(TaskOf("PR-W001"), TaskOf("SS-W001"));
+            Assert.Equal(new[] { "0", "2" }, Db("Select ProjectType From Wms_PickTaskMaster Where BillNo In ('" + TaskOf("PR-W001") + "', '" + TaskOf("SS-W001") + "') Order By ProjectType")
+                .Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
         [Fact]
@@ -251,13 +278,39 @@ namespace FrmWMS.Tests
         }
 
         /// <summary>Opens the wave bill page from the host on a demo wave.</summary>
-        private static Form OpenWave(string billNo)
+        private static Form OpenWave(string billNo, string moduleCode = "WMS_TaskProjectList")
         {
-            Form list = HostSession.CreateScreen("WMS_TaskProjectList");
+            Form list = HostSession.CreateScreen(moduleCode);
             list.Show();
             Application.DoEvents();
             Call(list, "OpenBill", billNo);
             return list;
+        }
+
+        [Fact]
+        public void WaveBillPageListsTheWavesOfTheChosenWarehouseAndType()
+        {
+            Form list = HostSession.CreateScreen("WMS_TaskProjectList");
+            list.Show();
+            Application.DoEvents();
+            ScreenDriver.Choose(dialogs, (HK.Controls.PopupLookUpEdit)Field(list, "plu_StockID"), "W01");
+            ((LookUpEdit)Field(list, "lueProjectType")).Text = "发货";
+            ((DevExpress.XtraBars.BarItem)Field(list, "BtnRefresh")).PerformClick();
+            DataRow[] waves = ((FacBill.Fac_Bill_Base)Field(list, "objBill")).BillListTable.Select();
+            Assert.Contains(waves, w => w["BillNo"].ToString() == "WT-OUT-01");
+            Assert.All(waves, w => Assert.Equal("S01 2", w["StockID"] + " " + w["ProjectType"]));
+            Call(list, "OpenBill", "WT-OUT-01");
+            Assert.Equal("Main warehouse", ((HK.Controls.PopupLookUpEdit)Field(list, "pluStockID")).NameValue);
+            list.Close();
+        }
+
+        [Fact]
+        public void ErpReceivingWaveBillPageShowsReceivingWithoutPutAway()
+        {
+            Form list = OpenWave("TL-IN-01", "SDInvRec_ProjectList");
+            Assert.True(((DevExpress.XtraTab.XtraTabPage)Field(list, "detailPage4")).PageVisible);
+            Assert.False(((DevExpress.XtraTab.XtraTabPage)Field(list, "detailPage5")).PageVisible);
+            list.Close();
         }
 
         [Fact]
@@ -268,6 +321,26 @@ namespace FrmWMS.Tests
             Assert.Equal(0, Db("Select BillNo From Wms_PickTaskMaster Where BillNo = 'WT-OUT-01' Union All Select BillNo From Wms_PickTaskPerson Where BillNo = 'WT-OUT-01'"
                 + " Union All Select BillNo From Wms_PickTaskPickDetail Where BillNo = 'WT-OUT-01' Union All Select BillNo From Wms_PickTaskContainBillList Where BillNo = 'WT-OUT-01'").Rows.Count);
             Assert.Equal("0", Db("Select WmsStatus From SD_Sal_ShipMaster Where BillNo = 'SS-W002'").Rows[0][0].ToString());
+            list.Close();
+        }
+
+        [Fact]
+        public void WaveBillPageSavesStaffChosenOnTheOpenWave()
+        {
+            Form list = OpenWave("TL-IN-01");
+            ((DevExpress.XtraTab.XtraTabControl)Field(list, "subTab")).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Field(list, "detailPage4");
+            Application.DoEvents();
+            dialogs.Drive<FrmPUB.FrmPubSelectData>(picker =>
+            {
+                var left = (DataGridView)Field(picker, "left");
+                left.ClearSelection();
+                left.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem)["PersonnelID"].ToString() == "P021").Selected = true;
+                foreach (string button in new[] { ">>", "确定" }) picker.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<Button>().Single(b => b.Text == button).PerformClick();
+            });
+            Call(list, "BtnSelectReceipt_Click", null, EventArgs.Empty);
+            Application.DoEvents();
+            ((DevExpress.XtraBars.BarItem)Field(list, "BtnPost")).PerformClick();
+            Assert.Equal("P001 P002 P021", string.Join(" ", Db("Select PersonnelID From Wms_PickTaskPerson Where BillNo = 'TL-IN-01' And TaskType = '0' Order By Sequence").Rows.Cast<DataRow>().Select(r => r[0])));
             list.Close();
         }
 

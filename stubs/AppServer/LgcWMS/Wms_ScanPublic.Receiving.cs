@@ -218,15 +218,19 @@ Where m.CompanyID = @c And m.BoxID = @b Order By d.Sequence", "@c", company, "@b
             return Query(BoxLinesSql((parameters[2] == "0" ? "d.WaveBillNo In " : "d.BoxID In ") + list), args.ToArray());
         }
 
-        /// <summary>Boxes (table 0) and their lines (table 1) of the box details matching the condition.</summary>
+        /// <summary>
+        /// Boxes (table 0, one row per box; a mixed box shows the least of its lines' wave, source bill, partner and
+        /// bin) and their lines (table 1) of the box details matching the condition.
+        /// </summary>
         static string BoxLinesSql(string condition)
         {
             const string from = @" From Wms_MaterialBoxMaster m Inner Join Wms_MaterialBoxDetail d On d.CompanyID = m.CompanyID And d.BoxID = m.BoxID
 Left Join Bas_InterCompany v On v.VendCustID = d.VendCustID Left Join Wms_Bas_Storer s On s.CompanyID = d.CompanyID And s.StorerID = d.SowingStorerID
 Left Join Bas_Personnel p On p.CompanyID = m.CompanyID And p.PersonnelID = m.PersonnelID Left Join Bas_Stock k On k.CompanyID = m.CompanyID And k.StockID = m.StockID
 Left Join SD_Mat_Size z On z.SizeID = d.SizeID Where m.CompanyID = @c And ";
-            return "Select Distinct Cast(0 As int) Flag, m.BoxID, m.BoxCode, d.WaveBillNo, d.SourceBillNo, d.SourceBillTypeID, d.VendCustID, v.VendCustName, d.SowingStorerID, s.StorerCode SowingStorerCode,"
-                + " k.StockName, p.PersonnelName, m.ModifyDTM" + from + condition + " Order By m.BoxCode" + Environment.NewLine
+            return "Select Cast(0 As int) Flag, m.BoxID, m.BoxCode, Min(d.WaveBillNo) WaveBillNo, Min(d.SourceBillNo) SourceBillNo, Min(d.SourceBillTypeID) SourceBillTypeID,"
+                + " Min(d.VendCustID) VendCustID, Min(v.VendCustName) VendCustName, Min(d.SowingStorerID) SowingStorerID, Min(s.StorerCode) SowingStorerCode,"
+                + " k.StockName, p.PersonnelName, m.ModifyDTM" + from + condition + " Group By m.BoxID, m.BoxCode, k.StockName, p.PersonnelName, m.ModifyDTM Order By m.BoxCode" + Environment.NewLine
                 + "Select m.BoxID, m.BoxCode, d.WaveBillNo, d.Sequence, d.BoxType, d.MaterialID, d.MaterialCode, d.MaterialShortName, d.SizeID, z.SizeName, d.BarCode, d.Qty, d.SowingQty,"
                 + " d.SourceBillNo, d.SourceBillTypeID, v.VendCustName, s.StorerCode SowingStorerCode, p.PersonnelName OperateNode" + from + condition + " Order By m.BoxCode, d.Sequence";
         }
@@ -429,15 +433,16 @@ Union All Select Top 1 1 From Wms_MaterialBoxDetail Where CompanyID = @c And Wav
 
         /// <summary>
         /// Counts a received quantity (negative: taken back) on the open receipt lines of the material and
-        /// size (of the source bill when there is one), each up to its quantity and the rest on the last;
+        /// size (of the source bill when there is one; with <paramref name="anyStatus"/>, as a box adjustment
+        /// does, the confirmed lines too), each up to its quantity and the rest on the last;
         /// without such a line a new one is added (CreateType '2' with a source bill, '1' without). Lines
         /// of neither the source bill nor received goods left empty go. Also counts it on the person's task.
         /// </summary>
         internal static void CountReceived(WriteBatch batch, DataTable lines, string company, string wave, string source, string sourceType, string vendCust,
-            string mat, string size, decimal qty, string personnelID)
+            string mat, string size, decimal qty, string personnelID, bool anyStatus = false)
         {
             var open = lines.Rows.Cast<DataRow>().Where(l => l.RowState != DataRowState.Deleted && Same(l["MaterialID"], mat) && Same(l["SizeID"], size)
-                && (l["ReceiptStatus"] is DBNull || l["ReceiptStatus"].ToString() == "0")
+                && (anyStatus || l["ReceiptStatus"] is DBNull || l["ReceiptStatus"].ToString() == "0")
                 && (source == "" || Same(l["SourceBillNo"], source) && Same(l["SourceBillTypeID"], sourceType))).ToList();
             decimal rest = qty;
             if (qty > 0)
@@ -603,7 +608,8 @@ Where CompanyID = {1} And BoxID = {2} And MaterialID = {3} And SizeID = {4} And 
         /// <summary>
         /// Check of the bill's save (data: the changed rows of the master, the box lines and the locations):
         /// a saved adjustment may not take a box line below zero; the audit (BillStatus 0 to 1) adds each
-        /// line's AdjustQty to its box line and to the wave's received quantities. No rows back when it may
+        /// line's AdjustQty to its box line and to the wave's received quantities (its receipt lines, confirmed
+        /// or not). No rows back when it may
         /// be saved, else the message.
         /// </summary>
         public DataSet SaveBillCheck(string[] parameters, DataSet data)
@@ -630,7 +636,7 @@ Inner Join Wms_MaterialBoxMaster m On m.CompanyID = d.CompanyID And m.BoxID = d.
                     decimal adjust = Convert.ToDecimal(r["AdjustQty"]);
                     batch.Add("Update Wms_MaterialBoxDetail Set Qty = Qty + {0} Where CompanyID = {1} And BoxID = {2} And Sequence = {3}", adjust, company, r["BoxID"], r["Sequence"]);
                     Wms_ScanPublic.CountReceived(batch, receipt, company, wave, r["SourceBillNo"].ToString(), r["SourceBillTypeID"].ToString(), r["VendCustID"].ToString(),
-                        r["MaterialID"].ToString(), r["SizeID"].ToString(), adjust, r["PersonnelID"].ToString());
+                        r["MaterialID"].ToString(), r["SizeID"].ToString(), adjust, r["PersonnelID"].ToString(), true);
                 }
                 Wms_ScanPublic.WriteReceiptLines(batch, receipt);
                 batch.Run();
