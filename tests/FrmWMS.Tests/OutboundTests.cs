@@ -209,28 +209,6 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
-        public void OffersThePackedBoxesOfTheConsigneeWithTheirNames()
-        {
-            TestDatabase.Start();
-            using (var dialogs = new Dialogs())
-            {
-                Form express = Open("WMS_PrintExpressSingle");
-                Call(express, "BtnNew_ItemClick", null, null);
-                Enter(express, "txtBoxCodes", "OB-BOX-01");
-                DataTable boxes = null;
-                dialogs.Drive<FrmWms_Bill_ExpressDetail>(detail =>
-                {
-                    Get<DateEdit>(detail, "dteTaskDateE").EditValue = DateTime.Today.AddDays(1); // boxes packed today
-                    Get<SimpleButton>(detail, "BtnQuery").PerformClick();
-                    boxes = (DataTable)Get<DevExpress.XtraGrid.GridControl>(detail, "gridExpressDetail").DataSource;
-                });
-                Call(express, "btnDetailNew_Click", null, EventArgs.Empty);
-                Assert.Equal(new[] { "Main warehouse East Shop Ltd." }, boxes.Rows.Cast<DataRow>().Where(r => r["BoxCode"].ToString() == "OBX01")
-                    .Select(r => r["StockName"] + " " + r["ConsigneeName"]));
-            }
-        }
-
-        [Fact]
         public void AddsABoxToTheWaybillThroughTheDetailDialog()
         {
             TestDatabase.Start();
@@ -239,16 +217,20 @@ namespace FrmWMS.Tests
                 Form express = Open("WMS_PrintExpressSingle");
                 Call(express, "BtnNew_ItemClick", null, null);
                 Enter(express, "txtBoxCodes", "OB-BOX-01");
+                string names = null;
                 dialogs.Drive<FrmWms_Bill_ExpressDetail>(detail =>
                 {
                     Get<DateEdit>(detail, "dteTaskDateE").EditValue = DateTime.Today.AddDays(1);
                     Call(detail, "BtnQuery_Click", null, EventArgs.Empty);
                     var boxes = Get<DevExpress.XtraGrid.Views.Grid.GridView>(detail, "gvExpressDetail");
-                    boxes.SetRowCellValue(Enumerable.Range(0, boxes.RowCount).First(i => boxes.GetRowCellValue(i, "WaveBillNo").ToString() == "OB-OUT-02"), "IsSelect", 1);
+                    int row = Enumerable.Range(0, boxes.RowCount).First(i => boxes.GetRowCellValue(i, "WaveBillNo").ToString() == "OB-OUT-02");
+                    names = boxes.GetRowCellValue(row, "StockName") + " " + boxes.GetRowCellValue(row, "ConsigneeName");
+                    boxes.SetRowCellValue(row, "IsSelect", 1);
                     Call(detail, "BtnSure_Click", null, EventArgs.Empty);
                 });
                 Get<SimpleButton>(express, "btnDetailNew").PerformClick();
                 Call(express, "BtnPost_ItemClick", null, null);
+                Assert.Equal("Main warehouse East Shop Ltd.", names);
                 Assert.Equal(new object[] { "OB-OUT-01", "OB-OUT-02" }, Column("Select WaveBillNo From Wms_ExpressBillDetail Order By WaveBillNo"));
             }
         }
