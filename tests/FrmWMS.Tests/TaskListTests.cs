@@ -157,14 +157,18 @@ namespace FrmWMS.Tests
                 Assert.Equal(0m, Convert.ToDecimal(wave["UpShelfRate"]));
                 Assert.Equal(50m, Convert.ToDecimal(wave["TotalRate"]));
                 Assert.Equal(2, Convert.ToInt32(wave["PersonCount"]));
-                DataRow outbound = Enumerable.Range(0, waves.RowCount).Select(i => waves.GetDataRow(i)).Single(r => r["BillNo"].ToString() == "TL-OUT-01");
-                Assert.Equal(33.33m, Math.Round(Convert.ToDecimal(outbound["PickRate"]), 2));
 
                 // Focusing the wave shows its staff work per stage: both receivers finished.
                 waves.FocusedRowHandle = Enumerable.Range(0, waves.RowCount).First(i => waves.GetDataRow(i) == wave);
                 var receipt = (DataView)Field<Control>(monitor, "grdReceipt").GetType().GetProperty("DataSource").GetValue(Field<Control>(monitor, "grdReceipt"));
                 Assert.Equal(new[] { "P001", "P002" }, receipt.Cast<DataRowView>().Select(r => r["PersonnelID"].ToString()));
                 Assert.All(receipt.Cast<DataRowView>(), r => Assert.NotEqual(DBNull.Value, r["EndDate"]));
+
+                // An outbound wave's pick rate keeps its decimals.
+                Field<DevExpress.XtraEditors.LookUpEdit>(monitor, "lueProjectType").Text = "发货";
+                Base<BarItem>(monitor, "BtnRefresh").PerformClick();
+                DataRow outbound = Enumerable.Range(0, waves.RowCount).Select(i => waves.GetDataRow(i)).Single(r => r["BillNo"].ToString() == "TL-OUT-01");
+                Assert.Equal(33.33m, Math.Round(Convert.ToDecimal(outbound["PickRate"]), 2));
             }
         }
     }
