@@ -56,6 +56,16 @@ namespace FrmWMS.WMSProject
             }
         }
 
+        /// <summary>
+        /// 设置可编辑列(editor 不为空时作为该列的编辑器)
+        /// </summary>
+        public static void SetEditable(DevExpress.XtraGrid.Columns.GridColumn column, DevExpress.XtraEditors.Repository.RepositoryItem editor)
+        {
+            if (editor != null) column.ColumnEdit = editor;
+            column.ColumnEdit.ReadOnly = column.OptionsColumn.ReadOnly = false;
+            column.OptionsColumn.AllowEdit = true;
+        }
+
         /// <summary>Sets IsSelect of every row of a table (null: nothing) from its old value (empty: 0).</summary>
         public static void SetSelect(System.Data.DataTable table, System.Func<int, int> value)
         {

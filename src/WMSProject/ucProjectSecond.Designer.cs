@@ -11,6 +11,10 @@ namespace FrmWMS.WMSProject
             this.pluStockID = new HK.Controls.PopupLookUpEdit();
             this.dteBillDateS = new DevExpress.XtraEditors.DateEdit();
             this.BtnRefreshBill = new DevExpress.XtraEditors.SimpleButton();
+            this.chkClassify = new DevExpress.XtraEditors.CheckEdit();
+            this.BtnSplitClassify = new DevExpress.XtraEditors.SimpleButton();
+            this.BtnDelClassify = new DevExpress.XtraEditors.SimpleButton();
+            this.rpsStorerID = new DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit();
             this.rdoSowingType = new DevExpress.XtraEditors.RadioGroup();
             this.rdoPickType = new DevExpress.XtraEditors.RadioGroup();
             this.rdoInRule = new DevExpress.XtraEditors.RadioGroup();
@@ -26,12 +30,16 @@ namespace FrmWMS.WMSProject
             this.rdoTaskType.Properties.Items.AddRange(new[] { new DevExpress.XtraEditors.Controls.RadioGroupItem(5, "出库复核"), new DevExpress.XtraEditors.Controls.RadioGroupItem(0, "收货复核"),
                 new DevExpress.XtraEditors.Controls.RadioGroupItem(1, "理货"), new DevExpress.XtraEditors.Controls.RadioGroupItem(3, "下架"), new DevExpress.XtraEditors.Controls.RadioGroupItem(4, "上架") });
             this.BtnRefreshBill.Text = "刷新";
+            this.chkClassify.Text = "理货";
+            this.BtnSplitClassify.Text = "拆分";
+            this.BtnDelClassify.Text = "删除";
             this.BtnSelect.Text = "选择";
             this.BtnSelectRechecker.Text = "指定复核人";
             ucGuideLayout.AddGrid(this.tabPage1, System.Windows.Forms.DockStyle.Fill, out this.grdPurBill, out this.gvPurBill);
-            ucGuideLayout.AddBar(this.tabPage1, this.pluStockID, this.dteBillDateS, this.BtnRefreshBill);
+            ucGuideLayout.AddBar(this.tabPage1, this.pluStockID, this.dteBillDateS, this.BtnRefreshBill, this.chkClassify);
             ucGuideLayout.AddGrid(this.tabPage2, System.Windows.Forms.DockStyle.Fill, out this.grdOutBill, out this.gvOutBill);
-            ucGuideLayout.AddBar(this.tabPage2, this.rdoSowingType, this.rdoPickType, this.rdoInRule, this.lblMatCount);
+            ucGuideLayout.AddBar(this.tabPage2, this.rdoSowingType, this.rdoPickType, this.rdoInRule, this.lblMatCount, this.BtnSplitClassify, this.BtnDelClassify);
+            ucGuideLayout.AddGrid(this.tabPage2, System.Windows.Forms.DockStyle.Top, out this.grdClassify, out this.gvClassify);
             ucGuideLayout.AddGrid(this.tabPage3, System.Windows.Forms.DockStyle.Fill, out this.grdSowing, out this.gvSowing);
             ucGuideLayout.AddGrid(this.tabPage3, System.Windows.Forms.DockStyle.Top, out this.grdPriority, out this.gvPriority);
             ucGuideLayout.AddGrid(this.tabPage4, System.Windows.Forms.DockStyle.Fill, out this.grdPickJob, out this.gvPickJob);
@@ -47,11 +55,13 @@ namespace FrmWMS.WMSProject
         private DevExpress.XtraTab.XtraTabPage tabPage3, tabPage4, tabPage5, tabPage6;
         private HK.Controls.PopupLookUpEdit pluStockID;
         private DevExpress.XtraEditors.DateEdit dteBillDateS;
-        private DevExpress.XtraEditors.SimpleButton BtnRefreshBill, BtnSelect, BtnSelectRechecker;
+        private DevExpress.XtraEditors.SimpleButton BtnRefreshBill, BtnSelect, BtnSelectRechecker, BtnSplitClassify, BtnDelClassify;
+        private DevExpress.XtraEditors.CheckEdit chkClassify;
+        private DevExpress.XtraEditors.Repository.RepositoryItemGridLookUpEdit rpsStorerID;
         private DevExpress.XtraEditors.RadioGroup rdoSowingType, rdoPickType, rdoInRule, rdoTaskType;
         private System.Windows.Forms.Label lblMatCount;
         private DevExpress.XtraEditors.TextEdit txtBillNo;
-        private DevExpress.XtraGrid.GridControl grdPurBill, grdOutBill, grdSowing, grdPriority, grdPickJob, grdPicker, grdSourceBill, grdPerson, grdPreview;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvPurBill, gvOutBill, gvSowing, gvPriority, gvPickJob, gvPicker, gvSourceBill, gvPerson, gvPreview;
+        private DevExpress.XtraGrid.GridControl grdPurBill, grdOutBill, grdSowing, grdPriority, grdPickJob, grdPicker, grdSourceBill, grdPerson, grdPreview, grdClassify;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvPurBill, gvOutBill, gvSowing, gvPriority, gvPickJob, gvPicker, gvSourceBill, gvPerson, gvPreview, gvClassify;
     }
 }

@@ -8,7 +8,7 @@ using FrmPUB;
 namespace FrmWMS.WMSProject
 {
     /// <summary>
-    /// 收分理货任务向导:选择采购入库单 → 选择出库单 → 播种储位与优先级 → 计算并分配拣货员 → 复核人及作业人员 → 预览并生成任务
+    /// 收分理货任务向导:选择采购入库单(及是否理货) → 选择出库单(理货时指定理货储位) → 播种储位与优先级 → 计算并分配拣货员 → 复核人及作业人员 → 预览并生成任务
     /// </summary>
     public partial class ucProjectSecond : ucGuideTaskPage
     {
@@ -43,8 +43,13 @@ namespace FrmWMS.WMSProject
             BtnRefreshBill.Click += new EventHandler(BtnRefreshBill_Click);
             BtnSelect.Click += new EventHandler(BtnSelect_Click);
             BtnSelectRechecker.Click += new EventHandler(BtnSelectRechecker_Click);
+            BtnSplitClassify.Click += new EventHandler(BtnSplitClassify_Click);
+            BtnDelClassify.Click += new EventHandler(BtnDelClassify_Click);
             ucGuideLayout.SetColumns(gvPurBill, "IsSelect", "BillNo:单号", "ManualBillNo:单据编号", "BillDate:单据日期", "ExchangeObject:往来对象", "Qty:数量");
             ucGuideLayout.SetColumns(gvOutBill, "IsSelect", "BillNo:单号", "BillTypeID:单据类型", "ManualBillNo:单据编号", "BillDate:单据日期", "ExchangeObject:往来对象", "Qty:数量");
+            ucGuideLayout.SetColumns(gvClassify, "MaterialCode:货品编码", "MaterialShortName:货品名称", "SizeID:尺码", "Qty:数量", "StorerID:理货储位");
+            ucGuideLayout.SetEditable(gvClassify.Columns["Qty"], null);
+            ucGuideLayout.SetEditable(gvClassify.Columns["StorerID"], rpsStorerID);
             ucGuideLayout.SetColumns(gvSowing, "BillTypeID:单据类型", "ObjectName:播种对象", "ExchangeObject:往来对象", "SowingStorerID:播种储位");
             ucGuideLayout.SetColumns(gvPriority, "ShowNo:序号", "ObjectTypeName:对象类型", "ObjectName:对象", "SortNo:优先级");
             ucGuideLayout.SetColumns(gvPickJob, "IsSelect", "SourceBillNo:来源单号", "ExpStorerCode:拣货储位", "MaterialCode:货品编码", "SizeID:尺码", "Qty:数量", "PersonnelID:拣货员");
@@ -70,12 +75,14 @@ namespace FrmWMS.WMSProject
                 case 0:
                     return ucGuideLayout.CheckStock(pluStockID) && ucGuideLayout.CheckSelected(objProject.TablePur_BillList, FrmGetRes.GetInfo("ckDataForExec"));
                 case 1:
-                    return ucGuideLayout.CheckSelected(objProject.TableOut_BillList, FrmGetRes.GetInfo("ckDataForExec"));
+                    return ucGuideLayout.CheckSelected(objProject.TableOut_BillList, FrmGetRes.GetInfo("ckDataForExec"))
+                        && (!chkClassify.Checked || ucGuideLayout.CheckAssigned(objProject.TableClassifyMat, "StorerID", FrmWMS_GetRes.GetInfo("StorerCode") + HKMsgInfo.GetResString(HKTipInfo.StrEmpty)));
                 case 3:
                     return ucGuideLayout.CheckAssigned(objProject.TablePickJobDetail, "PersonnelID", FrmWMS_GetRes.GetInfo("ckTaskNoAssign"));
                 case 4:
                     return ucGuideLayout.CheckAssigned(objProject.TableSourceBillInfo, "RecheckID", noPerson)
                         && ucGuideLayout.CheckSelected(objProject.TableCheckPersonTaskInfo, noPerson)
+                        && (!chkClassify.Checked || ucGuideLayout.CheckSelected(objProject.TableClassifyPersonTaskInfo, noPerson))
                         && (objProject.TableOutJobDetail.Rows.Count == 0 || ucGuideLayout.CheckSelected(objProject.TableOutPersonTaskInfo, noPerson))
                         && (objProject.TableInStorerSize.Rows.Count == 0 || ucGuideLayout.CheckSelected(objProject.TableInPersonTaskInfo, noPerson));
                 default:
@@ -89,7 +96,10 @@ namespace FrmWMS.WMSProject
             {
                 case 1:
                     lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsSecondStep2");
-                    objProject.GetClassifyInfo(false, false);
+                    objProject.GetClassifyInfo(chkClassify.Checked, chkClassify.Checked);
+                    FrmPublic.SetLookUpEdit(new DataView(objProject.TableBasStorer, "StorerKind = '2'", "StorerCode", DataViewRowState.CurrentRows).ToTable(), "", rpsStorerID, "StorerCode;StorerName", "StorerID", "StorerCode", false);
+                    grdClassify.DataSource = objProject.TableClassifyMat;
+                    grdClassify.Visible = BtnSplitClassify.Visible = BtnDelClassify.Visible = chkClassify.Checked;
                     objProject.GetOut_BillTable(new string[] { SysParam.Company, objProject.CurOutStockID, OutBillTypes, ucGuideLayout.DateFilter(dteBillDateS) });
                     grdOutBill.DataSource = objProject.TableOut_BillList.DefaultView;
                     lblMatCount.Text = string.Format("{0} / {1}", objProject.MatCountInfo[0], objProject.MatCountInfo[1]);
@@ -176,6 +186,27 @@ namespace FrmWMS.WMSProject
             if (recheckerID == null) return;
             objProject.BindingRechecker(recheckerID);
             objProject.SetSourceBillRecheckerBatch(recheckerID);
+        }
+
+        /// <summary>
+        /// 拆分:在当前理货行前加一行同货品尺码的理货行(数量 0),以便分到多个理货储位
+        /// </summary>
+        private void BtnSplitClassify_Click(object sender, EventArgs e)
+        {
+            DataRow dr = gvClassify.GetFocusedDataRow();
+            if (dr != null) objProject.SplitClassifyRow(dr);
+        }
+
+        /// <summary>
+        /// 删除当前理货行(同货品尺码的最后一行不能删除)
+        /// </summary>
+        private void BtnDelClassify_Click(object sender, EventArgs e)
+        {
+            DataRow dr = gvClassify.GetFocusedDataRow();
+            if (dr == null) return;
+            if (objProject.DelClassifyRow(dr) == "0")
+                ucGuideLayout.Warn(FrmWMS_GetRes.GetInfo("DeleteFailed"));
+            objProject.TableClassifyMat.AcceptChanges();
         }
 
         #region//方法重载
