@@ -1812,7 +1812,7 @@ AND    a.TaskStatus < '2'
             hideColumns = new string[] { 
                 "IsSelect","Qty","RemainQty","CardID", 
                 CalcStoreColumnName,
-                "SeriesID","ItemID","SeasonID" };
+                "SeriesID","ItemID","SeasonID","SubAreaID","PassagewayID" };
             SetColumnReadOnlyProperty(dtClassifyMat, hideColumns);
             sqlCommandList = FuncLib.GetAllRowSaveSql("Wms_PickTaskStyleStorerDetail", dtClassifyMat);
             sqlList.AddRange(sqlCommandList);
@@ -2226,6 +2226,8 @@ Inner Join Wms_Bas_Storer As B On A.CompanyID = B.CompanyID And A.ExpStorerID = 
                 FuncLib.CreateColumn(dtClassifyMat, "StorerCode", DbType.String);
                 FuncLib.CreateColumn(dtClassifyMat, "Qty", DbType.Int32);
                 FuncLib.CreateColumn(dtClassifyMat, "RemainQty", DbType.Int32);
+                FuncLib.CreateColumn(dtClassifyMat, "SubAreaID", DbType.String);
+                FuncLib.CreateColumn(dtClassifyMat, "PassagewayID", DbType.String);
             }
 
             dtClassifyMat.Clear(); // 清除数据

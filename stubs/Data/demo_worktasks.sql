@@ -1,7 +1,7 @@
 -- Demo data of the work-task area (wave bills and the task-creation wizard), run after demo.sql.
 -- ERP source bills the wizard builds tasks from: headers and size rows as the ERP hands them to the WMS
 -- (SD_WMS_SourceBill / SD_WMS_SourceBillDetail, read by the WMS_Project* operations; the SD_*Master
--- rows carry the bills' WmsStatus that a posted task sets), free sowing locations of S01, a count bill, a count warehouse (S03) whose
+-- rows carry the bills' WmsStatus that a posted task sets), free sowing locations of S01, a second classify location, a count bill, a count warehouse (S03) whose
 -- stock lies on storage locations (StorerKind 2) only, and the customers and vendors of the bills.
 
 Insert Into Bas_InterCompany (VendCustID, CompanyID, ShortName, VendCustCode, VendCustName, AllowUsed, VendCustType, Address)
@@ -27,6 +27,8 @@ Union All Select '01', 'L303', 'S03', 'D-01-03', 'Storage D-01-03', '2', '0', 1,
 -- free sowing locations of S01 for the wizard's outbound tasks (SOW-01/02 are held by open demo waves)
 Union All Select '01', 'L016', 'S01', 'SOW-03', 'Sowing 3', '3', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
 Union All Select '01', 'L017', 'S01', 'SOW-04', 'Sowing 4', '3', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
+-- a second classify location of S01, beside CLS-01, for the receive+classify wizard
+Union All Select '01', 'L018', 'S01', 'CLS-02', 'Classify 2', '2', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
 GO
 Insert Into Wms_Inv_MaterialStorer (CompanyID, StockID, StorerID, MaterialID, SizeID, Sequence, StorerQty)
 Select '01', 'S03', 'L301', 'M001', 'Z1', 0, 4 Union All Select '01', 'S03', 'L302', 'M003', 'Z3', 0, 6

@@ -156,6 +156,55 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void ReceiveWithClassifySowsShipmentFromClassifyLocation()
+        {
+            Control page = StartWizard(out Form guide, 1);
+            object business = Field(page, "objProject");
+            Tick(Prop(business, "TablePur_BillList"), "BillNo In ('PR-W001', 'PR-W002')");
+            ((CheckEdit)Field(page, "chkClassify")).Checked = true;
+            Next(page);
+            Tick(Prop(business, "TableOut_BillList"), "BillNo = 'SS-W001'");
+            // classify rows JN200 M, TS100-BLU M, TS100-RED S (5), TS100-RED M: TS100-RED S is split (the new row comes
+            // in front), 3 on CLS-01 and 2 on CLS-02
+            var classify = (DevExpress.XtraGrid.Views.Grid.GridView)Field(page, "gvClassify");
+            classify.FocusedRowHandle = 2;
+            ((SimpleButton)Field(page, "BtnSplitClassify")).PerformClick();
+            classify.SetRowCellValue(2, "Qty", 2);
+            classify.SetRowCellValue(3, "Qty", 3);
+            for (int i = 0; i < classify.RowCount; i++) classify.SetRowCellValue(i, "StorerID", i == 2 ? "L018" : "L011");
+            Next(page);
+            Next(page);
+            Assert.Equal(3, Step(page));
+            Tick(Prop(business, "TablePickPersonTaskInfo"), "PersonnelID = 'P002'");
+            ((SimpleButton)Field(page, "BtnSelect")).PerformClick();
+            Next(page);
+            Tick(Prop(business, "TableRecheckPersonTaskInfo"), "PersonnelID = 'P001'");
+            ((SimpleButton)Field(page, "BtnSelectRechecker")).PerformClick();
+            Tick(Prop(business, "TableCheckPersonTaskInfo"), "PersonnelID = 'P001'");
+            Tick(Prop(business, "TableClassifyPersonTaskInfo"), "PersonnelID = 'P001'");
+            Tick(Prop(business, "TableInPersonTaskInfo"), "PersonnelID = 'P002'");
+            Next(page);
+            Next(page);
+            string bill = TaskOf("SS-W001");
+            Assert.Equal(bill, TaskOf("PR-W002"));
+            Assert.Equal("1", Db("Select Classify From Wms_PickTaskMaster Where BillNo = '" + bill + "'").Rows[0][0].ToString());
+            Assert.Equal("M001:Z1:CLS-01 M001:Z1:CLS-02 M001:Z2:CLS-01 M002:Z2:CLS-01 M003:Z2:CLS-01", string.Join(" ", Db("Select MaterialID, SizeID, StorerCode From Wms_PickTaskStyleStorerDetail Where BillNo = '"
+                + bill + "' Order By MaterialID, SizeID, StorerCode").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2])));
+            // the shipment is sown from one classify row per material, the one with the least quantity; the rest is picked from stock
+            Assert.Equal("L001:M001:1:L016:P002 L018:M001:2:L016:P002 L011:M002:2:L016:P002", string.Join(" ", Db("Select ExpStorerID, MaterialID, Qty, SowingStorerID, PersonnelID From Wms_PickTaskPickDetail Where BillNo = '"
+                + bill + "' Order By MaterialID, ExpStorerID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + Convert.ToInt32(r[2]) + ":" + r[3] + ":" + r[4])));
+            Assert.Equal(0, Db("Select * From Wms_PickTaskOutDetail Where BillNo = '" + bill + "'").Rows.Count);
+            Assert.Equal("M001:Z1:3 M001:Z2:5 M002:Z2:2 M003:Z2:6", string.Join(" ", Db("Select MaterialID, SizeID, Sum(Qty) From Wms_PickTaskInDetail Where BillNo = '" + bill
+                + "' Group By MaterialID, SizeID Order By MaterialID, SizeID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + Convert.ToInt32(r[2]))));
+            guide.Close();
+            Form tasks = HostSession.CreateScreen("WMS_PersonTaskList");
+            tasks.Show();
+            var list = (DevExpress.XtraGrid.Views.Grid.GridView)Field(tasks, "gvTaskMaster");
+            Assert.Equal("0 1 5", string.Join(" ", Enumerable.Range(0, list.RowCount).Select(i => list.GetDataRow(i)).Where(r => r["BillNo"].ToString() == bill).Select(r => r["TaskType"]).OrderBy(t => t)));
+            tasks.Close();
+        }
+
+        [Fact]
         public void GeneralOutboundCreatesPickTask()
         {
             Control page = StartWizard(out Form guide, 2);
