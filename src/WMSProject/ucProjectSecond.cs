@@ -45,6 +45,7 @@ namespace FrmWMS.WMSProject
             BtnSelectRechecker.Click += new EventHandler(BtnSelectRechecker_Click);
             BtnSplitClassify.Click += new EventHandler(BtnSplitClassify_Click);
             BtnDelClassify.Click += new EventHandler(BtnDelClassify_Click);
+            gvClassify.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(gvClassify_CellValueChanged);
             ucGuideLayout.SetColumns(gvPurBill, "IsSelect", "BillNo:单号", "ManualBillNo:单据编号", "BillDate:单据日期", "ExchangeObject:往来对象", "Qty:数量");
             ucGuideLayout.SetColumns(gvOutBill, "IsSelect", "BillNo:单号", "BillTypeID:单据类型", "ManualBillNo:单据编号", "BillDate:单据日期", "ExchangeObject:往来对象", "Qty:数量");
             ucGuideLayout.SetColumns(gvClassify, "MaterialCode:货品编码", "MaterialShortName:货品名称", "SizeID:尺码", "Qty:数量", "StorerID:理货储位");
@@ -195,6 +196,18 @@ namespace FrmWMS.WMSProject
         {
             DataRow dr = gvClassify.GetFocusedDataRow();
             if (dr != null) objProject.SplitClassifyRow(dr);
+        }
+
+        /// <summary>
+        /// 选择理货储位后带出储位编码、分区和通道
+        /// </summary>
+        private void gvClassify_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
+        {
+            if (e.Column == null || e.Column.FieldName != "StorerID") return;
+            DataRow dr = gvClassify.GetDataRow(e.RowHandle);
+            foreach (DataRow storer in objProject.TableBasStorer.Select("StorerID = '" + Convert.ToString(e.Value).Replace("'", "''") + "'"))
+                foreach (string column in new[] { "StorerCode", "SubAreaID", "PassagewayID" })
+                    dr[column] = storer[column];
         }
 
         /// <summary>
