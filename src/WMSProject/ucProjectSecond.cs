@@ -48,9 +48,9 @@ namespace FrmWMS.WMSProject
             gvClassify.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(gvClassify_CellValueChanged);
             ucGuideLayout.SetColumns(gvPurBill, "IsSelect", "BillNo:单号", "ManualBillNo:单据编号", "BillDate:单据日期", "ExchangeObject:往来对象", "Qty:数量");
             ucGuideLayout.SetColumns(gvOutBill, "IsSelect", "BillNo:单号", "BillTypeID:单据类型", "ManualBillNo:单据编号", "BillDate:单据日期", "ExchangeObject:往来对象", "Qty:数量");
-            ucGuideLayout.SetColumns(gvClassify, "MaterialCode:货品编码", "MaterialShortName:货品名称", "SizeID:尺码", "Qty:数量", "StorerID:理货储位");
+            ucGuideLayout.SetColumns(gvClassify, "MaterialCode:货品编码", "MaterialShortName:货品名称", "SizeID:尺码", "Qty:数量", "StorerCode:理货储位");
             ucGuideLayout.SetEditable(gvClassify.Columns["Qty"], null);
-            ucGuideLayout.SetEditable(gvClassify.Columns["StorerID"], rpsStorerID);
+            ucGuideLayout.SetEditable(gvClassify.Columns["StorerCode"], rpsStorerID);
             ucGuideLayout.SetColumns(gvSowing, "BillTypeID:单据类型", "ObjectName:播种对象", "ExchangeObject:往来对象", "SowingStorerID:播种储位");
             ucGuideLayout.SetColumns(gvPriority, "ShowNo:序号", "ObjectTypeName:对象类型", "ObjectName:对象", "SortNo:优先级");
             ucGuideLayout.SetColumns(gvPickJob, "IsSelect", "SourceBillNo:来源单号", "ExpStorerCode:拣货储位", "MaterialCode:货品编码", "SizeID:尺码", "Qty:数量", "PersonnelID:拣货员");
@@ -98,7 +98,7 @@ namespace FrmWMS.WMSProject
                 case 1:
                     lblStepTitle.Text = FrmWMS_GetRes.GetInfo("WmsSecondStep2");
                     objProject.GetClassifyInfo(chkClassify.Checked, chkClassify.Checked);
-                    FrmPublic.SetLookUpEdit(new DataView(objProject.TableBasStorer, "StorerKind = '2'", "StorerCode", DataViewRowState.CurrentRows).ToTable(), "", rpsStorerID, "StorerCode;StorerName", "StorerID", "StorerCode", false);
+                    FrmPublic.SetLookUpEdit(new DataView(objProject.TableBasStorer, "StorerKind = '2'", "StorerCode", DataViewRowState.CurrentRows).ToTable(), "", rpsStorerID, "StorerCode;StorerName", "StorerCode", "StorerCode", false);
                     grdClassify.DataSource = objProject.TableClassifyMat;
                     grdClassify.Visible = BtnSplitClassify.Visible = BtnDelClassify.Visible = chkClassify.Checked;
                     objProject.GetOut_BillTable(new string[] { SysParam.Company, objProject.CurOutStockID, OutBillTypes, ucGuideLayout.DateFilter(dteBillDateS) });
@@ -199,14 +199,14 @@ namespace FrmWMS.WMSProject
         }
 
         /// <summary>
-        /// 选择理货储位后带出储位编码、分区和通道
+        /// 选择理货储位(编码)后带出储位ID、分区和通道
         /// </summary>
         private void gvClassify_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
-            if (e.Column == null || e.Column.FieldName != "StorerID") return;
+            if (e.Column == null || e.Column.FieldName != "StorerCode") return;
             DataRow dr = gvClassify.GetDataRow(e.RowHandle);
-            foreach (DataRow storer in objProject.TableBasStorer.Select("StorerID = '" + Convert.ToString(e.Value).Replace("'", "''") + "'"))
-                foreach (string column in new[] { "StorerCode", "SubAreaID", "PassagewayID" })
+            foreach (DataRow storer in objProject.TableBasStorer.Select("StorerKind = '2' And StorerCode = '" + Convert.ToString(e.Value).Replace("'", "''") + "'"))
+                foreach (string column in new[] { "StorerID", "SubAreaID", "PassagewayID" })
                     dr[column] = storer[column];
         }
 

@@ -171,7 +171,7 @@ namespace FrmWMS.Tests
             ((SimpleButton)Field(page, "BtnSplitClassify")).PerformClick();
             classify.SetRowCellValue(2, "Qty", 2);
             classify.SetRowCellValue(3, "Qty", 3);
-            for (int i = 0; i < classify.RowCount; i++) classify.SetRowCellValue(i, "StorerID", i == 2 ? "L018" : "L011");
+            for (int i = 0; i < classify.RowCount; i++) classify.SetRowCellValue(i, "StorerCode", i == 2 ? "CLS-02" : "CLS-01");
             Next(page);
             Next(page);
             Assert.Equal(3, Step(page));
