@@ -122,6 +122,22 @@ namespace FrmWMS.Tests
             guide.Close();
         }
 
+        /// <summary>Receive+classify from its pick step on: P002 picks, P001 rechecks, checks the receipt and does the
+        /// task of the staff table given; P002 puts away; then the preview and the post.</summary>
+        private static void AssignStaffAndPost(Control page, object business, string staffTable)
+        {
+            Tick(Prop(business, "TablePickPersonTaskInfo"), "PersonnelID = 'P002'");
+            ((SimpleButton)Field(page, "BtnSelect")).PerformClick();
+            Next(page);
+            Tick(Prop(business, "TableRecheckPersonTaskInfo"), "PersonnelID = 'P001'");
+            ((SimpleButton)Field(page, "BtnSelectRechecker")).PerformClick();
+            Tick(Prop(business, "TableCheckPersonTaskInfo"), "PersonnelID = 'P001'");
+            Tick(Prop(business, staffTable), "PersonnelID = 'P001'");
+            Tick(Prop(business, "TableInPersonTaskInfo"), "PersonnelID = 'P002'");
+            Next(page);
+            Next(page);
+        }
+
         [Fact]
         public void ReceiveAndClassifyCrossDocksReceiptToShipments()
         {
@@ -133,16 +149,7 @@ namespace FrmWMS.Tests
             Next(page);
             Next(page);
             Assert.Equal(3, Step(page));
-            Tick(Prop(business, "TablePickPersonTaskInfo"), "PersonnelID = 'P002'");
-            ((SimpleButton)Field(page, "BtnSelect")).PerformClick();
-            Next(page);
-            Tick(Prop(business, "TableRecheckPersonTaskInfo"), "PersonnelID = 'P001'");
-            ((SimpleButton)Field(page, "BtnSelectRechecker")).PerformClick();
-            Tick(Prop(business, "TableCheckPersonTaskInfo"), "PersonnelID = 'P001'");
-            Tick(Prop(business, "TableOutPersonTaskInfo"), "PersonnelID = 'P001'");
-            Tick(Prop(business, "TableInPersonTaskInfo"), "PersonnelID = 'P002'");
-            Next(page);
-            Next(page);
+            AssignStaffAndPost(page, business, "TableOutPersonTaskInfo");
             Assert.Equal(0, ((DevExpress.XtraTab.XtraTabControl)Field(guide, "tabControl")).SelectedTabPageIndex);
             string bill = TaskOf("SS-W003");
             Assert.Equal(bill, TaskOf("PR-W001"));
@@ -175,16 +182,7 @@ namespace FrmWMS.Tests
             Next(page);
             Next(page);
             Assert.Equal(3, Step(page));
-            Tick(Prop(business, "TablePickPersonTaskInfo"), "PersonnelID = 'P002'");
-            ((SimpleButton)Field(page, "BtnSelect")).PerformClick();
-            Next(page);
-            Tick(Prop(business, "TableRecheckPersonTaskInfo"), "PersonnelID = 'P001'");
-            ((SimpleButton)Field(page, "BtnSelectRechecker")).PerformClick();
-            Tick(Prop(business, "TableCheckPersonTaskInfo"), "PersonnelID = 'P001'");
-            Tick(Prop(business, "TableClassifyPersonTaskInfo"), "PersonnelID = 'P001'");
-            Tick(Prop(business, "TableInPersonTaskInfo"), "PersonnelID = 'P002'");
-            Next(page);
-            Next(page);
+            AssignStaffAndPost(page, business, "TableClassifyPersonTaskInfo");
             string bill = TaskOf("SS-W001");
             Assert.Equal(bill, TaskOf("PR-W002"));
             Assert.Equal("1", Db("Select Classify From Wms_PickTaskMaster Where BillNo = '" + bill + "'").Rows[0][0].ToString());
