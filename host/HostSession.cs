@@ -20,7 +20,7 @@ namespace FrmWMSHost
         public static readonly string[] DatabaseScripts = { "schema.sql", "platform.sql", "procedures.sql" };
 
         /// <summary>
-        /// Opens the database (making it from db/ when the file is missing), signs in and fills the registry.
+        /// Opens the database (making it from db/ and the layouts of PrintModle/ when the file is missing), signs in and fills the registry.
         /// </summary>
         public static void Start(string databaseFile)
         {
@@ -34,6 +34,10 @@ namespace FrmWMSHost
                 Array.Sort(demo, StringComparer.Ordinal);
                 scripts.AddRange(demo);
                 SqlDatabase.CreateDatabase(databaseFile, scripts.ToArray());
+                // The demo print templates take their layouts from the module's own, in PrintModle\ beside the program.
+                foreach (string layout in Directory.GetFiles(Path.Combine(StandInSettings.BaseDirectory, "PrintModle"), "*.repx"))
+                    SqlDatabase.ExecuteNonQuery("Update Bas_PrintTemplate Set Content = @Content Where PrtTmpID = @PrtTmpID",
+                        new Dictionary<string, object> { { "@Content", File.ReadAllText(layout) }, { "@PrtTmpID", Path.GetFileNameWithoutExtension(layout) } });
             }
             SignIn(StandInSettings.Setting("Company", "01"), StandInSettings.Setting("UserID", "admin"),
                 StandInSettings.Setting("PersonnelID", "P001"), StandInSettings.Setting("StockID", "S01"));
