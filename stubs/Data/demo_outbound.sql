@@ -45,13 +45,13 @@ Select '01', 'OB-OUT-01', '0001', '6', 'P001', 'OB-SS-01', 'Sal_Ship', 0, 0, 0, 
 Union All Select '01', 'OB-OUT-01', '0002', '6', 'P001', 'OB-SS-02', 'Sal_Ship', 0, 0, 0, 0, Null
 Union All Select '01', 'OB-OUT-01', '0003', '7', 'P001', 'OB-SS-01', 'Sal_Ship', 0, 0, 0, 0, Null
 GO
--- Picked lines, not yet shipped (OutStatus 0).
+-- Picked and sown lines (the wave picks first, then sows: SowingQty = PickQty), not yet shipped (OutStatus 0).
 Insert Into Wms_PickTaskPickDetail (CompanyID, BillNo, Sequence, SourceBillNo, SourceBillTypeID, MaterialID, MaterialCode, MaterialShortName, SizeID, UnitID,
     Qty, PickQty, NoConfirmQty, SowingQty, ExpStorerID, ExpStorerCode, VendCustID, OutStatus, PersonnelID)
-Select '01', 'OB-OUT-01', '0001', 'OB-SS-01', 'Sal_Ship', 'M001', 'TS100-RED', 'TS100 red', 'Z2', 'PCS', 2, 2, 0, 0, 'L001', 'A-01-01', 'OC01', '0', 'P001'
-Union All Select '01', 'OB-OUT-01', '0002', 'OB-SS-01', 'Sal_Ship', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 3, 3, 0, 0, 'L002', 'A-01-02', 'OC01', '0', 'P001'
-Union All Select '01', 'OB-OUT-01', '0003', 'OB-SS-02', 'Sal_Ship', 'M003', 'JN200-BLK', 'JN200 black', 'Z2', 'PCS', 1, 1, 0, 0, 'L004', 'B-01-01', 'OC02', '0', 'P001'
-Union All Select '01', 'OB-OUT-02', '0001', 'OB-SS-03', 'Sal_Ship', 'M001', 'TS100-RED', 'TS100 red', 'Z1', 'PCS', 1, 1, 0, 0, 'L001', 'A-01-01', 'OC01', '0', 'P001'
+Select '01', 'OB-OUT-01', '0001', 'OB-SS-01', 'Sal_Ship', 'M001', 'TS100-RED', 'TS100 red', 'Z2', 'PCS', 2, 2, 0, 2, 'L001', 'A-01-01', 'OC01', '0', 'P001'
+Union All Select '01', 'OB-OUT-01', '0002', 'OB-SS-01', 'Sal_Ship', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 3, 3, 0, 3, 'L002', 'A-01-02', 'OC01', '0', 'P001'
+Union All Select '01', 'OB-OUT-01', '0003', 'OB-SS-02', 'Sal_Ship', 'M003', 'JN200-BLK', 'JN200 black', 'Z2', 'PCS', 1, 1, 0, 1, 'L004', 'B-01-01', 'OC02', '0', 'P001'
+Union All Select '01', 'OB-OUT-02', '0001', 'OB-SS-03', 'Sal_Ship', 'M001', 'TS100-RED', 'TS100 red', 'Z1', 'PCS', 1, 1, 0, 1, 'L001', 'A-01-01', 'OC01', '0', 'P001'
 GO
 -- Packed outbound boxes (BoxType 3).
 Insert Into Wms_MaterialBoxMaster (CompanyID, BoxID, BoxCode, BoxSize, BoxWeight, ModifyDTM, PersonnelID, StockID)
