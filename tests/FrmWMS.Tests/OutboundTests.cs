@@ -150,6 +150,10 @@ namespace FrmWMS.Tests
                 Assert.Equal(new object[] { "SO00000001", "OB-OUT-01", "S01" }, Row("Select BillNo, WaveBillNo, StockID From SD_Inv_OutMaster Where SourceBillNo = 'OB-SS-02'"));
                 Assert.Equal(new object[] { "SO00000001" }, Column("Select OutBillNo From Wms_MaterialOutTranBoxDetail Where BoxID = 'OBX03'"));
                 Assert.Equal(19m, Column("Select ActualQty From SD_Inv_MaterialDetailSize Where StockID = 'S01' And MaterialID = 'M003' And SizeID = 'Z2'")[0]);
+                // The shipment finish (OutFinish) on the bill: its sowing is done, so the wave's tasks close.
+                ClickCell(Get<GridView>(confirm, "gvMaster"), 0, "Flag");
+                Call(confirm, "BtnConfim_ItemClick", null, null);
+                Assert.Equal(new object[] { 2 }, Column("Select TaskStatus From Wms_PickTaskPerson Where BillNo = 'OB-OUT-01' And SourceBillNo = 'OB-SS-02'").Select(Convert.ToInt32).Cast<object>().ToArray());
             }
         }
 
