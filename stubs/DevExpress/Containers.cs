@@ -158,7 +158,8 @@ namespace DevExpress.XtraTab
                 b.Click += (s, e) => SelectedTabPage = page;
                 header.Items.Add(b);
             }
-            if (selected != null && !selected.PageVisible) SelectedTabPage = TabPages.FirstOrDefault(x => x.PageVisible);
+            // A hidden selected page gives way, and a page shown when none is selected is selected (as DevExpress does).
+            if (selected == null || !selected.PageVisible) SelectedTabPage = TabPages.FirstOrDefault(x => x.PageVisible);
         }
     }
 }

@@ -939,6 +939,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             box.TextChanged += changed;
             box.Leave += left;
             box.MaxLength = c?.ColumnEdit is RepositoryItemTextEdit t && t.MaxLength > 0 ? t.MaxLength : 32767;
+            // The shown text is selected, so that the first key replaces it (as on DevExpress; Mono puts the caret after it).
+            string shown = box.Text;
+            g.BeginInvoke((Action)(() => { if (box.Text == shown) box.SelectAll(); }));
         }
 
         private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
