@@ -8,7 +8,7 @@
 //   Edit: RefreshWindows(true). Cancel: reload (or back to the list for a new bill), RefreshWindows(false).
 //   Save: CheckBillData (→ CheckData), BeforeSave, objBase.SaveBill (its server check goes to SetSaveCheckResult),
 //         RefreshBillData (reload, AfterOpenBill, RefreshWindows(false)).
-//   Delete: confirm, objBase.DeleteBill, back to the list. Audit / un-audit: SetAuditCheckResult(null, "1"/"2"),
+//   Delete: confirm, objBase.DeleteBill, back to the list read again. Audit / un-audit: SetAuditCheckResult(null, "1"/"2"),
 //         BillStatus, Checker, CheckerName, CheckDate set, objBill.SaveBill, RefreshBillData.
 //   RefreshWindows(x) → SetModify(x) → SetModifyMastTable(x), SetModifyDetailTable(x), CtlOperateBtns(x).
 //   Detail rows: RowChanged(Add) → DetailNewRecord, ColumnChanging → DetailColumnChangeing, ColumnChanged →
@@ -348,6 +348,9 @@ namespace FrmPUB
             if (state != "0") { CommonCls.HKMessageBox.Show(state); return; }
             editing = false;
             RefreshWindows(false);
+            // The list is read again, so that the deleted bill leaves it.
+            objBill.GetBillList(this, billListWhere);
+            BindingBillListSource();
             ShowPage(billSchedule);
         }
 
