@@ -65,6 +65,7 @@ Create Table Sys_BillModule (
     AssemblyName varchar(50) Not Null Default 'LgcWMS',
     SortNo int Not Null Default 0,
     SelectSql nvarchar(1000) Not Null Default '',  -- query the part is read from ('' = the table): its columns and names
+    BillTypeID varchar(100) Not Null Default '',   -- bill type of a master's bills ('' = its module code)
     Primary Key (ModuleCode, MasterModuleCode)    -- a detail code may serve several bills
 )
 GO
@@ -174,6 +175,9 @@ Union All Select 'WMS_OutTranBoxBillNo', '', 'Master', 'Wms_MaterialOutTranBoxBi
 GO
 Update Sys_BillModule Set SelectSql = 'Select a.*, p.PersonnelCode, p.PersonnelName From Wms_PickTaskPerson a Left Join Bas_Personnel p On p.CompanyID = a.CompanyID And p.PersonnelID = a.PersonnelID'
 Where ModuleCode = 'PersonTaskDetail'
+GO
+-- The received box adjustment bills are of the bill type that the screen writes into them (and lists).
+Update Sys_BillModule Set BillTypeID = 'Wms_Oper_RecBoxAdj' Where ModuleCode = 'WMS_Oper_RecBoxAdjust'
 GO
 -- The wave bills of ERP receiving (SDInvRec_ProjectList) are those of WMS_TaskProjectList.
 Insert Into Sys_BillModule (ModuleCode, MasterModuleCode, TableKind, TableName, KeyFields, BillNoField, BillTitle, LogicName, AssemblyName, SortNo, SelectSql)

@@ -159,6 +159,8 @@ namespace FrmWMS.Tests
                 Assert.Equal(new object[] { -1m }, Column("Select AdjustQty From Wms_Oper_RecBoxAdjDetail"));
                 Call(adjust, "barMenuAudit_ItemClick", null, null);
                 Assert.Equal(1, Convert.ToInt32(Column("Select BillStatus From Wms_Oper_RecBoxAdjMaster")[0]));
+                Call(adjust, "BtnRefresh_ItemClick", null, null);
+                Assert.Single(Get<FacBill.Fac_Bill_Base>(adjust, "objBill").BillListTable.Rows);
                 Assert.Equal(new object[] { 1m }, Column("Select Qty From Wms_MaterialBoxDetail Where WaveBillNo = 'RCV-W001'"));
                 Assert.Equal(new object[] { 1m, 0m, 0m }, Column("Select InQty From Wms_PickTaskReceiptDetail Where BillNo = 'RCV-W001' Order By Sequence"));
             }

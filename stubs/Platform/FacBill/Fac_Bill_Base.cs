@@ -66,7 +66,7 @@ namespace FacBill
             foreach (DataRow row in ds.Tables[1].Rows) details.Add(NewPart(row));
             BillNoFieldName = info["BillNoField"].ToString();
             BillTitle = info["BillTitle"].ToString();
-            BillType = moduleCode;
+            BillType = info["BillTypeID"].ToString() != "" ? info["BillTypeID"].ToString() : moduleCode;
             logic = new FacExpandBase(moduleCode, info["LogicName"].ToString(), info["AssemblyName"].ToString());
             InitBill(true);
             BillListTable = master.Table.Clone();
@@ -94,7 +94,7 @@ namespace FacBill
         /// <summary>Bill-number column of the master.</summary>
         public string BillNoFieldName { get; private set; }
         public string BillTitle { get; set; }
-        /// <summary>Bill type of the bill (its module code).</summary>
+        /// <summary>Bill type of the bill (Sys_BillModule.BillTypeID, else its module code).</summary>
         public string BillType { get; set; }
         /// <summary>Field captions of the master (Sys_BillMasterField rows).</summary>
         public DataTable MastFieldInfoTable { get { return FieldInfo(master); } }

@@ -136,8 +136,9 @@ namespace FrmPUB
         /// <summary>Page of the bill module <paramref name="moduleCode"/>.</summary>
         public FrmBillBasePage(string moduleCode) : this()
         {
-            FormModuleCode = module = BillTypeID = moduleCode;
+            FormModuleCode = module = moduleCode;
             objBill = new Fac_Bill_2Table(moduleCode);
+            BillTypeID = objBill.BillType;
             objBase = new BillPageBase(objBill);
             objBill.PostBillCheck = SetSaveCheckResult;
             objBill.DetailSetBinding(this);
