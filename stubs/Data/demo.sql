@@ -19,6 +19,17 @@ Insert Into Bas_Stock (CompanyID, StockID, StockCode, StockName, AllowUsed, IsOb
 Select '01', 'S01', 'W01', 'Main warehouse', 1, 1, 1, 0, 1
 Union All Select '01', 'S02', 'W02', 'City warehouse', 1, 1, 1, 0, 1
 GO
+-- The ERP's bill types that source bills (and the lists naming them) use.
+Insert Into Sys_BillType (BillTypeID, BillTypeName, BillTypeNameEN)
+Select 'Pur_Receipt', N'采购收货', 'Purchase receipt'
+Union All Select 'Pur_Reject', N'采购退货', 'Purchase return'
+Union All Select 'Sal_Ship', N'销售发货', 'Sales shipment'
+Union All Select 'Sal_Reject', N'销售退货', 'Sales return'
+Union All Select 'Inv_MovReq', N'调拨申请', 'Transfer request'
+Union All Select 'Inv_MovOut', N'调拨出库', 'Transfer out'
+Union All Select 'Inv_MovIn', N'调拨入库', 'Transfer in'
+Union All Select 'Inv_Check', N'盘点', 'Stock count'
+GO
 Insert Into Bas_Unit (UnitID, UnitName) Values ('PCS', 'Piece')
 Insert Into SD_Mat_Card (CardID, CardName) Values ('BR1', 'DemoBrand')
 Insert Into SD_Mat_Kind (KindID, KindName) Values ('TOP', 'Tops')

@@ -948,7 +948,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             GridColumn c = ColumnAt(e.ColumnIndex);
             if (c == null || e.RowIndex < 0) return;
-            if (!(c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit is RepositoryItemLookUpEditBase || c.ColumnEdit is RepositoryItemComboBox))
+            if (!(c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit is RepositoryItemComboBox))
             {
                 e.Value = DisplayText(c, e.Value);
                 e.FormattingApplied = true;
