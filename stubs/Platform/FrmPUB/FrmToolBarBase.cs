@@ -51,7 +51,7 @@ namespace FrmPUB
         /// <summary>Adds a toolbar button; the click calls <paramref name="click"/> (null: the screen wires it).</summary>
         protected BarLargeButtonItem AddButton(string name, string caption, int imageIndex, ItemClickEventHandler click, bool visible = true)
         {
-            var item = new BarLargeButtonItem { Name = name, Caption = caption, Hint = caption, ImageIndex = imageIndex, PaintStyle = BarItemPaintStyle.CaptionGlyph,
+            var item = new BarLargeButtonItem { Name = name, Caption = caption, ImageIndex = imageIndex, PaintStyle = BarItemPaintStyle.CaptionGlyph,
                 Visibility = visible ? BarItemVisibility.Always : BarItemVisibility.Never };
             item.Id = barManager1.Items.Count;
             barManager1.Items.AddRange(new BarItem[] { item });
