@@ -736,6 +736,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
                 g.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
                 g.KeyDown += Grid_KeyDown;
+                g.KeyPress += Grid_KeyPress;
                 GridControl.Footer.Paint += PaintFooter;
             }
             base.Attach();
@@ -970,6 +971,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (c.ColumnEdit is RepositoryItemPopupContainerEdit) { if (CanEdit(c)) OpenCellPopup(c, e.RowIndex); }
             else if (c.ColumnEdit is RepositoryItemButtonEdit b && !(c.ColumnEdit is RepositoryItemPopupBase) && CanEdit(c))
                 b.RaiseButtonClick(this, b.Buttons.FirstOrDefault() ?? new XtraEditors.Controls.EditorButton());
+        }
+
+        /// <summary>A character typed on a cell that is not being edited opens its editor with that character (Mono's grid
+        /// leaves EditOnKeystroke out).</summary>
+        private void Grid_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            var g = Grid;
+            if (e.Handled || char.IsControl(e.KeyChar) || !(g.CurrentCell is DataGridViewTextBoxCell) || g.IsCurrentCellInEditMode) return;
+            if (!g.BeginEdit(true) || !(g.EditingControl is TextBox box)) return;
+            box.SelectedText = e.KeyChar.ToString();
+            e.Handled = true;
         }
 
         private void Grid_KeyDown(object sender, KeyEventArgs e)
