@@ -736,6 +736,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
                 g.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
                 g.KeyDown += Grid_KeyDown;
+                g.KeyPress += Grid_KeyPress;
                 GridControl.Footer.Paint += PaintFooter;
             }
             base.Attach();
@@ -939,13 +940,16 @@ namespace DevExpress.XtraGrid.Views.Grid
             box.TextChanged += changed;
             box.Leave += left;
             box.MaxLength = c?.ColumnEdit is RepositoryItemTextEdit t && t.MaxLength > 0 ? t.MaxLength : 32767;
+            // The shown text is selected, so that the first key replaces it (as on DevExpress; Mono puts the caret after it).
+            string shown = box.Text;
+            g.BeginInvoke((Action)(() => { if (box.Text == shown) box.SelectAll(); }));
         }
 
         private void Grid_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             GridColumn c = ColumnAt(e.ColumnIndex);
             if (c == null || e.RowIndex < 0) return;
-            if (!(c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit is RepositoryItemLookUpEditBase || c.ColumnEdit is RepositoryItemComboBox))
+            if (!(c.ColumnEdit is RepositoryItemCheckEdit || c.ColumnEdit is RepositoryItemComboBox))
             {
                 e.Value = DisplayText(c, e.Value);
                 e.FormattingApplied = true;
@@ -967,6 +971,17 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (c.ColumnEdit is RepositoryItemPopupContainerEdit) { if (CanEdit(c)) OpenCellPopup(c, e.RowIndex); }
             else if (c.ColumnEdit is RepositoryItemButtonEdit b && !(c.ColumnEdit is RepositoryItemPopupBase) && CanEdit(c))
                 b.RaiseButtonClick(this, b.Buttons.FirstOrDefault() ?? new XtraEditors.Controls.EditorButton());
+        }
+
+        /// <summary>A character typed on a cell that is not being edited opens its editor with that character (Mono's grid
+        /// leaves EditOnKeystroke out).</summary>
+        private void Grid_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            var g = Grid;
+            if (e.Handled || char.IsControl(e.KeyChar) || !(g.CurrentCell is DataGridViewTextBoxCell) || g.IsCurrentCellInEditMode) return;
+            if (!g.BeginEdit(true) || !(g.EditingControl is TextBox box)) return;
+            box.SelectedText = e.KeyChar.ToString();
+            e.Handled = true;
         }
 
         private void Grid_KeyDown(object sender, KeyEventArgs e)
