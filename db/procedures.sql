@@ -87,7 +87,8 @@ Begin
 End
 GO
 
--- Sowing detail of a wave for the LD sowing system (FrmWMS_SendSowingInfo): picked quantity per sowing location and barcode.
+-- Sowing detail of a wave for the LD sowing system (FrmWMS_SendSowingInfo): picked quantity per sowing location and barcode,
+-- and the quantity of the out lines (a cross-dock wave's) whose item has no pick line at that location.
 Create Procedure spWMS_GetMaterialSowingData2
     @CompanyID varchar(20),
     @BillNo    varchar(40),
@@ -101,6 +102,15 @@ Begin
     Inner Join Wms_Bas_Storer s On s.CompanyID = a.CompanyID And s.StorerID = a.SowingStorerID
     Left Join SD_Mat_MaterialSize b On b.MaterialID = a.MaterialID And b.SizeID = a.SizeID
     Where a.CompanyID = @CompanyID And a.BillNo = @BillNo And (IsNull(@StockID, '') = '' Or s.StockID = @StockID)
+    Group By a.BillNo, s.StorerCode, a.SowingStorerID, a.MaterialID, a.SizeID, b.BarCode
+    Union All
+    Select a.BillNo, s.StorerCode, a.SowingStorerID, a.MaterialID, a.SizeID, IsNull(b.BarCode, ''), Sum(IsNull(a.Qty, 0))
+    From Wms_PickTaskOutDetail a
+    Inner Join Wms_Bas_Storer s On s.CompanyID = a.CompanyID And s.StorerID = a.SowingStorerID
+    Left Join SD_Mat_MaterialSize b On b.MaterialID = a.MaterialID And b.SizeID = a.SizeID
+    Where a.CompanyID = @CompanyID And a.BillNo = @BillNo And (IsNull(@StockID, '') = '' Or s.StockID = @StockID)
+      And Not Exists (Select 1 From Wms_PickTaskPickDetail p Where p.CompanyID = a.CompanyID And p.BillNo = a.BillNo
+                      And p.SowingStorerID = a.SowingStorerID And p.MaterialID = a.MaterialID And p.SizeID = a.SizeID)
     Group By a.BillNo, s.StorerCode, a.SowingStorerID, a.MaterialID, a.SizeID, b.BarCode
 End
 GO

@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using CommonCls;
 using DevExpress.XtraEditors;
@@ -113,6 +114,17 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void PushesACrossDockWaveWithItsOutLinesAndAWaveWithBothKindsOfLinesOnce()
+        {
+            using (var push = new Push())
+            {
+                push.Send("'PIK-V01', 'XD-W001'");
+                Assert.Contains("\"qty\":2.0,\"barcode\":\"6901000000073\"", File.ReadAllText(Path.Combine(LdSowingServer.OrderFolder, "XD-W001_SOW-01.json")));
+                Assert.Single(Regex.Matches(File.ReadAllText(Path.Combine(LdSowingServer.OrderFolder, "PIK-V01_SOW-01.json")), "6901000000059"));
+            }
+        }
+
+        [Fact]
         public void AnOrderTheLdSystemHasAlreadyStartedCountsAsSent()
         {
             using (var push = new Push())
@@ -176,11 +188,11 @@ namespace FrmWMS.Tests
                 ScanSession.Get<LookUpEdit>(form, "lueSynStatus").EditValue = 3;
             }
 
-            /// <summary>Queries, ticks the rows of wave SW-W001 and pushes.</summary>
-            public void Send()
+            /// <summary>Queries, ticks the rows of the waves (quoted, comma-separated; SW-W001 unless given) and pushes.</summary>
+            public void Send(string waves = "'SW-W001'")
             {
                 Invoke(form, "BtnQuery_Click");
-                foreach (DataRow r in ScanSession.Get<DataTable>(form, "dtMaster").Select("WaveBillNo = 'SW-W001'")) r["IsSelect"] = 1;
+                foreach (DataRow r in ScanSession.Get<DataTable>(form, "dtMaster").Select("WaveBillNo In (" + waves + ")")) r["IsSelect"] = 1;
                 Invoke(form, "BtnOK_Click");
             }
 
