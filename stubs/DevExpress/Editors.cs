@@ -98,7 +98,7 @@ namespace DevExpress.XtraEditors
     {
         internal readonly TextBox Box = new TextBox { Dock = DockStyle.Fill, BorderStyle = BorderStyle.FixedSingle };
         private bool showing;
-        private string typed = ""; // the text last shown or taken
+        protected string typed = ""; // the text last shown or taken
 
         public TextEdit() : this(new RepositoryItemTextEdit()) { }
         protected TextEdit(RepositoryItemTextEdit properties) : base(properties)
@@ -396,7 +396,7 @@ namespace DevExpress.XtraEditors
 
     /// <summary>A lookup: the value is the ValueMember of a row of Properties.DataSource, the text its DisplayMember.
     /// Typed text is looked up (display or value, ignoring case) on Enter or on leaving; with TextEditStyle set to
-    /// Standard, text in no row is kept as the value (free text).</summary>
+    /// Standard, text in no row is kept as the value (free text). Until then Text is the typed text, the text in the box.</summary>
     public class LookUpEditBase : PopupBaseEdit
     {
         protected GridControl PopupGrid;
@@ -404,7 +404,7 @@ namespace DevExpress.XtraEditors
         internal RepositoryItemLookUpEditBase LookUpProperties { get { return (RepositoryItemLookUpEditBase)Item; } }
 
         protected override void OnBoxTextChanged() { }
-        public override string Text { get { return Item.GetDisplayText(EditValue); } set { EditValue = FindValue(value) ?? (LookUpProperties.FreeText ? value : null); } }
+        public override string Text { get { return Box.Text != typed ? Box.Text : Item.GetDisplayText(EditValue); } set { EditValue = FindValue(value) ?? (LookUpProperties.FreeText ? value : null); } }
 
         protected override void CommitText()
         {

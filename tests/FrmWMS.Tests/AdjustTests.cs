@@ -31,7 +31,11 @@ namespace FrmWMS.Tests
                 // The location picker: every location of the in warehouse to the right, OK.
                 dialogs.Drive<FrmWMS_MaterialCrStockSelStorer>(dialog => { Get<SimpleButton>(dialog, "btnLtoRAll").PerformClick(); Get<SimpleButton>(dialog, "BtnSure").PerformClick(); });
                 move.Show();
-                Pick(Get<GridLookUpEdit>(move, "gluProjectBillNo"), "BillNo", "ADJ-01");
+                // The wave typed and Enter: the screen finds it (no message), then it is chosen from the list.
+                var wave = Get<GridLookUpEdit>(move, "gluProjectBillNo");
+                TypeAndEnter(wave, "ADJ-01");
+                Assert.Empty(dialogs.Texts);
+                Pick(wave, "BillNo", "ADJ-01");
                 Pick(Get<GridLookUpEdit>(move, "gluSourceBillNo"), "SourceBillNo", "ADJ-MR-01");
                 GridView lines = Get<GridView>(move, "gvDetail");
                 Assert.Equal(2, lines.RowCount);

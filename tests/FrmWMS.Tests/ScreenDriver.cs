@@ -47,6 +47,16 @@ namespace FrmWMS.Tests
             Call(form, field + "_KeyPress", edit, new KeyPressEventArgs('\r'));
         }
 
+        /// <summary>Types a text into a lookup's box and presses Enter: the key reaches the box, then the lookup's KeyDown handlers.</summary>
+        public static void TypeAndEnter(LookUpEditBase lookup, string text)
+        {
+            TextBox box = lookup.Controls.OfType<TextBox>().Single();
+            box.Focus();
+            box.Text = text;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+            Application.DoEvents();
+        }
+
         /// <summary>A field of the screen (or of its bases) by name.</summary>
         public static T Get<T>(object owner, string name) where T : class
         {
