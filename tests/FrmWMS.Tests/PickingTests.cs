@@ -83,6 +83,7 @@ namespace FrmWMS.Tests
                 Call(query, "BtnDelete_Click", null, EventArgs.Empty);
                 Assert.Equal(new object[] { 1m, 1m }, Column("Select PickQty From Wms_PickDetailLog Where WaveBillNo = 'PIK-V01' And PickStorerID = 'LPK1' Union All Select PickQty From Wms_PickTaskPickDetail Where BillNo = 'PIK-V01' And Sequence = '0001'"));
                 Assert.Equal(new object[] { 7m }, Column("Select StorerQty From Wms_Inv_MaterialStorer Where StorerID = 'LPK1'"));
+                Assert.Equal(new object[] { 1m }, Column("Select OutQty From Wms_PickTaskPerson Where BillNo = 'PIK-V01' And TaskType = '2'"));
             }
         }
 

@@ -183,21 +183,21 @@ Having Sum(IsNull(L.PickQty, 0)) > 0 Order By S.StorerCode, M.MaterialCode, Z.Si
 
         /// <summary>
         /// Deletes virtual picks: parameters CompanyID, StockID, UserID, PersonnelID, wave BillNo (quoted); data =
-        /// rows PickStorerID, MaterialID, SizeID, Qty. Each quantity leaves the pick log and the wave's pick lines
-        /// (latest Sequence first) and goes back onto the location's stock. Nothing when done; a row ErrorMsg
-        /// when more is deleted than was picked.
+        /// rows PickStorerID, MaterialID, SizeID, Qty. Each quantity leaves the pick log, the wave's pick lines
+        /// (latest Sequence first) and the person's picking task (OutQty), and goes back onto the location's
+        /// stock. Nothing when done; a row ErrorMsg when more is deleted than was picked.
         /// </summary>
         public DataSet WMS_DeleteMaterialPickDataByVirtual(string[] parameters, DataSet data)
         {
             var sql = new StringBuilder("Begin Tran\n");
-            var p = TaskSql.Params("@CompanyID", parameters[0], "@StockID", parameters[1], "@BillNo", Unquoted(parameters[4]));
+            var p = TaskSql.Params("@CompanyID", parameters[0], "@StockID", parameters[1], "@PersonnelID", parameters[3], "@BillNo", Unquoted(parameters[4]));
             int n = 0, t = 0;
             foreach (DataRow row in data.Tables[0].Rows)
             {
                 decimal qty = Convert.ToDecimal(row["Qty"]);
                 DataSet ds = Query(@"Select IsNull(Sum(PickQty), 0) As PickQty From Wms_PickDetailLog
 Where CompanyID = @CompanyID And StockID = @StockID And WaveBillNo = @BillNo And PickStorerID = @StorerID And MaterialID = @MaterialID And SizeID = @SizeID
-Select Sequence, IsNull(PickQty, 0) As PickQty From Wms_PickTaskPickDetail
+Select Sequence, IsNull(PickQty, 0) As PickQty, SourceBillNo From Wms_PickTaskPickDetail
 Where CompanyID = @CompanyID And BillNo = @BillNo And ExpStorerID = @StorerID And MaterialID = @MaterialID And SizeID = @SizeID And IsNull(PickQty, 0) > 0
 Order By Sequence Desc", "@CompanyID", p["@CompanyID"], "@StockID", p["@StockID"], "@BillNo", p["@BillNo"],
                     "@StorerID", row["PickStorerID"], "@MaterialID", row["MaterialID"], "@SizeID", row["SizeID"]);
@@ -220,7 +220,11 @@ If @@RowCount = 0
                     qty -= take;
                     p["@Take_" + ++t] = take;
                     p["@Sequence_" + t] = pick["Sequence"];
-                    sql.AppendFormat("Update Wms_PickTaskPickDetail Set PickQty = PickQty - @Take_{0}, NoConfirmQty = IsNull(NoConfirmQty, 0) + @Take_{0} Where CompanyID = @CompanyID And BillNo = @BillNo And Sequence = @Sequence_{0}\n", t);
+                    p["@Source_" + t] = pick["SourceBillNo"];
+                    sql.AppendFormat(@"Update Wms_PickTaskPickDetail Set PickQty = PickQty - @Take_{0}, NoConfirmQty = IsNull(NoConfirmQty, 0) + @Take_{0} Where CompanyID = @CompanyID And BillNo = @BillNo And Sequence = @Sequence_{0}
+Update Wms_PickTaskPerson Set OutQty = IsNull(OutQty, 0) - @Take_{0} Where CompanyID = @CompanyID And BillNo = @BillNo And TaskType = '2'
+    And PersonnelID = @PersonnelID And (IsNull(SourceBillNo, '') = '' Or SourceBillNo = @Source_{0})
+", t);
                 }
                 n++;
             }
