@@ -135,6 +135,19 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
             {
+                // As in the normal flow, the handover task of OB-SS-02 is started from the task list first (its screen
+                // closed unworked); the start is reported to the ERP in the background (SyncStatus 1 when done).
+                dialogs.Drive<FrmWMS_MaterialOutTran>(screen => { });
+                Form list = Open("WMS_PersonTaskList");
+                GridView tasks = Get<GridView>(list, "gvTaskMaster");
+                tasks.FocusedRowHandle = Enumerable.Range(0, tasks.RowCount).Single(i => tasks.GetRowCellValue(i, "BillNo").ToString() == "OB-OUT-01" && tasks.GetRowCellValue(i, "RowIndex").ToString() == "0002");
+                Call(list, "BtnAudit_ItemClick", null, null);
+                for (int i = 0; i < 100 && Column("Select SyncStatus From Wms_PickTaskPerson Where BillNo = 'OB-OUT-01' And Sequence = '0002'")[0].ToString() != "1"; i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Application.DoEvents();
+                }
+
                 Form tran = Open("WMS_MaterialBoxTran");
                 Get<RadioGroup>(tran, "rdgPickType").SelectedIndex = 0;
                 Get<GridLookUpEdit>(tran, "gluExpress").EditValue = "EX02";
@@ -154,6 +167,7 @@ namespace FrmWMS.Tests
                 ClickCell(Get<GridView>(confirm, "gvMaster"), 0, "Flag");
                 Call(confirm, "BtnConfim_ItemClick", null, null);
                 Assert.Equal(new object[] { 2 }, Column("Select TaskStatus From Wms_PickTaskPerson Where BillNo = 'OB-OUT-01' And SourceBillNo = 'OB-SS-02'").Select(Convert.ToInt32).Cast<object>().ToArray());
+                Assert.Equal(new object[] { "2" }, Column("Select Distinct OutStatus From Wms_PickTaskPickDetail Where SourceBillNo = 'OB-SS-02'"));
             }
         }
 

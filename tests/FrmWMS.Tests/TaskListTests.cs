@@ -89,8 +89,8 @@ namespace FrmWMS.Tests
                 view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetDataRow(i)["RowIndex"].ToString() == "0004" && view.GetDataRow(i)["BillNo"].ToString() == "TL-IN-01");
                 Base<BarItem>(list, "BtnLock").PerformClick();
                 Assert.Equal("2", Status("TL-IN-01", "0004"));
-                // Starting the receiving task reported its purchase receipt as being worked (background sync).
-                Assert.Equal(3, Convert.ToInt32(Scalar("Select WmsStatus From SD_Pur_ReceiptMaster Where BillNo = 'TL-PR-01'")));
+                // Starting the receiving task reported its purchase receipt as being worked (background sync), not as done (3).
+                Assert.Equal(2, Convert.ToInt32(Scalar("Select WmsStatus From SD_Pur_ReceiptMaster Where BillNo = 'TL-PR-01'")));
             }
         }
 

@@ -176,12 +176,12 @@ End", TaskSql.Params("@CompanyID", parameters[0], "@BillNo", parameters[1], "@Pe
         /// <summary>
         /// After a start: parameters CompanyID, SystemLanguage, the Insert statements of the started task's ERP
         /// bills into #BillListTable (CompanyID, SourceBillNo, BillTypeID, TaskType). Those bills get WMS status
-        /// 3 (being worked in the warehouse; 2 = placed in a wave). "0" when done.
+        /// 2 (in a wave, being worked in the warehouse; 3 = done: received, shipped or cancelled). "0" when done.
         /// </summary>
         public DataSet SyncBillWmsStatus(string[] parameters, DataSet data)
         {
             SqlDatabase.ExecuteBatch("Create Table #BillListTable (BillNo varchar(40), CompanyID varchar(20), SourceBillNo varchar(40), BillTypeID varchar(40), TaskType varchar(10))\n"
-                + parameters[2] + "\n" + TaskSql.ErpWmsStatusSql(3, "BillTypeID"), TaskSql.Params("@CompanyID", parameters[0]));
+                + parameters[2] + "\n" + TaskSql.ErpWmsStatusSql(2, "BillTypeID"), TaskSql.Params("@CompanyID", parameters[0]));
             return Result("0");
         }
 
