@@ -39,6 +39,7 @@ Union All Select '01', 'OB-SS-02', 4, 'Sal_Ship', 2, GetDate(), 'S01', 'West Sho
 Union All Select '01', 'OB-SS-03', 4, 'Sal_Ship', 2, GetDate(), 'S01', 'East Shop', 'OC01', 'C101', '3 East Road', 'Eve', '555-0101', 'EX01', 0
 Insert Into SD_Inv_MaterialDetailSize (CompanyID, StockID, MaterialID, SizeID, ActualQty)
 Select '01', 'S01', 'M001', 'Z2', 20 Union All Select '01', 'S01', 'M002', 'Z2', 20 Union All Select '01', 'S01', 'M003', 'Z2', 20
+Union All Select '01', 'S01', 'M001', 'Z1', 20
 GO
 Insert Into Wms_PickTaskPerson (CompanyID, BillNo, Sequence, TaskType, PersonnelID, SourceBillNo, SourceBillTypeID, TaskStatus, InQty, OutQty, SyncStatus, EndDate)
 Select '01', 'OB-OUT-01', '0001', '6', 'P001', 'OB-SS-01', 'Sal_Ship', 0, 0, 0, 0, Null

@@ -27,11 +27,11 @@ Select '01', 'PIK-W01', GetDate(), 1, '', '1', '0', '0', '0', GetDate(), 'admin'
 Union All Select '01', 'PIK-V01', GetDate(), 1, '', '4', '0', '0', '0', GetDate(), 'admin', '1', GetDate(), 1, '2', 'Demo virtual picking', '0', 'S01'
 GO
 Insert Into Wms_PickTaskContainBillList (CompanyID, BillNo, Sequence, Direction, ExchangeObject, ManualBillNo, ObjectCode, ObjectValue, SourceBillNo, SourceBillTypeID, SyncStatus)
-Select '01', 'PIK-W01', '0001', 1, 'Demo Shop North', 'SO-8101', '', 'C001', 'PIK-SS-01', 'Sal_Ship', 1
-Union All Select '01', 'PIK-V01', '0001', 1, 'Demo Shop North', 'SO-8101', '', 'C001', 'PIK-SS-01', 'Sal_Ship', 1
+Select '01', 'PIK-W01', '0001', 1, 'Demo Shop North', 'SO-8101', '', 'WC01', 'PIK-SS-01', 'Sal_Ship', 1
+Union All Select '01', 'PIK-V01', '0001', 1, 'Demo Shop North', 'SO-8101', '', 'WC01', 'PIK-SS-01', 'Sal_Ship', 1
 GO
 Insert Into SD_Sal_ShipMaster (CompanyID, BillNo, BillStatus, BillTypeID, WmsStatus, StockID, ExchangeObject, ObjectValue)
-Values ('01', 'PIK-SS-01', 1, 'Sal_Ship', 2, 'S01', 'Demo Shop North', 'C001')
+Values ('01', 'PIK-SS-01', 1, 'Sal_Ship', 2, 'S01', 'Demo Shop North', 'WC01')
 GO
 Insert Into Wms_PickTaskPerson (CompanyID, BillNo, Sequence, TaskType, PersonnelID, SourceBillNo, SourceBillTypeID, TaskStatus, InQty, OutQty, SyncStatus, EndDate)
 Select '01', 'PIK-W01', '0001', '2', 'P001', 'PIK-SS-01', 'Sal_Ship', 0, 0, 0, 0, Null
@@ -42,14 +42,14 @@ Union All Select '01', 'PIK-V01', '0002', '3', 'P001', '', '', 0, 0, 0, 0, Null
 GO
 Insert Into Wms_PickTaskPickDetail (CompanyID, BillNo, Sequence, SourceBillNo, SourceBillTypeID, MaterialID, MaterialCode, MaterialShortName, SizeID, UnitID,
     Qty, PickQty, NoConfirmQty, SowingQty, ExpStorerID, ExpStorerCode, SowingStorerID, SowingNo, VendCustID, OutStatus, PersonnelID)
-Select '01', 'PIK-W01', '0001', 'PIK-SS-01', 'Sal_Ship', 'M001', 'TS100-RED', 'TS100 red', 'Z2', 'PCS', 2, 0, 2, 0, 'LPK1', 'PK-01-01', 'L012', 'SOW-01', 'C001', '0', 'P001'
-Union All Select '01', 'PIK-W01', '0002', 'PIK-SS-01', 'Sal_Ship', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 1, 0, 1, 0, 'LPK2', 'PK-01-02', 'L012', 'SOW-01', 'C001', '0', 'P001'
-Union All Select '01', 'PIK-W01', '0003', 'PIK-SS-01', 'Sal_Ship', 'M003', 'JN200-BLK', 'JN200 black', 'Z2', 'PCS', 1, 0, 1, 0, 'LPK2', 'PK-01-02', 'L012', 'SOW-01', 'C001', '0', 'P001'
-Union All Select '01', 'PIK-V01', '0001', 'PIK-SS-01', 'Sal_Ship', 'M001', 'TS100-RED', 'TS100 red', 'Z2', 'PCS', 3, 2, 1, 0, 'LPK1', 'PK-01-01', 'L012', 'SOW-01', 'C001', '0', 'P001'
-Union All Select '01', 'PIK-V01', '0002', 'PIK-SS-01', 'Sal_Ship', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 2, 0, 2, 0, 'LPK2', 'PK-01-02', 'L012', 'SOW-01', 'C001', '0', 'P001'
+Select '01', 'PIK-W01', '0001', 'PIK-SS-01', 'Sal_Ship', 'M001', 'TS100-RED', 'TS100 red', 'Z2', 'PCS', 2, 0, 2, 0, 'LPK1', 'PK-01-01', 'L012', 'SOW-01', 'WC01', '0', 'P001'
+Union All Select '01', 'PIK-W01', '0002', 'PIK-SS-01', 'Sal_Ship', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 1, 0, 1, 0, 'LPK2', 'PK-01-02', 'L012', 'SOW-01', 'WC01', '0', 'P001'
+Union All Select '01', 'PIK-W01', '0003', 'PIK-SS-01', 'Sal_Ship', 'M003', 'JN200-BLK', 'JN200 black', 'Z2', 'PCS', 1, 0, 1, 0, 'LPK2', 'PK-01-02', 'L012', 'SOW-01', 'WC01', '0', 'P001'
+Union All Select '01', 'PIK-V01', '0001', 'PIK-SS-01', 'Sal_Ship', 'M001', 'TS100-RED', 'TS100 red', 'Z2', 'PCS', 3, 2, 1, 0, 'LPK1', 'PK-01-01', 'L012', 'SOW-01', 'WC01', '0', 'P001'
+Union All Select '01', 'PIK-V01', '0002', 'PIK-SS-01', 'Sal_Ship', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 2, 0, 2, 0, 'LPK2', 'PK-01-02', 'L012', 'SOW-01', 'WC01', '0', 'P001'
 Insert Into Wms_PickTaskOutDetail (CompanyID, BillNo, Sequence, SourceBillNo, SourceBillTypeID, MaterialID, MaterialCode, MaterialShortName, SizeID, UnitID,
     Qty, OutQty, OutStatus, SowingNo, SowingStorerID, VendCustID)
-Values ('01', 'PIK-V01', '0001', 'PIK-SS-01', 'Sal_Ship', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 2, 0, '0', 'SOW-01', 'L012', 'C001')
+Values ('01', 'PIK-V01', '0001', 'PIK-SS-01', 'Sal_Ship', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 2, 0, '0', 'SOW-01', 'L012', 'WC01')
 GO
 Insert Into Wms_PickDetailLog (CompanyID, StockID, PickStorerID, PersonnelID, WaveBillNo, MaterialID, SizeID, BarCode, Qty, PickQty)
 Select '01', 'S01', 'LPK1', 'P001', 'PIK-V01', 'M001', 'Z2', '6901000000028', 3, 2

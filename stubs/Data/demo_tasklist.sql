@@ -18,17 +18,17 @@ Union All Select '01', 'TL-IN-02', GetDate(), 1, '', '0', '0', '0', '0', GetDate
 GO
 -- The ERP bills each wave contains (Direction 0 inbound, 1 outbound).
 Insert Into Wms_PickTaskContainBillList (CompanyID, BillNo, Sequence, Direction, ExchangeObject, ManualBillNo, ObjectCode, ObjectValue, SourceBillNo, SourceBillTypeID, SyncStatus)
-Select '01', 'TL-IN-01', '0001', 0, 'Demo Supplier', 'PO-7001', '', 'V001', 'TL-PR-01', 'Pur_Receipt', 1
-Union All Select '01', 'TL-OUT-01', '0001', 1, 'Demo Shop North', 'SO-8001', '', 'C001', 'TL-SS-01', 'Sal_Ship', 1
-Union All Select '01', 'TL-OUT-01', '0002', 1, 'Demo Shop South', 'SO-8002', '', 'C002', 'TL-SS-02', 'Sal_Ship', 1
+Select '01', 'TL-IN-01', '0001', 0, 'Demo Supplier', 'PO-7001', '', 'WV01', 'TL-PR-01', 'Pur_Receipt', 1
+Union All Select '01', 'TL-OUT-01', '0001', 1, 'Demo Shop North', 'SO-8001', '', 'WC01', 'TL-SS-01', 'Sal_Ship', 1
+Union All Select '01', 'TL-OUT-01', '0002', 1, 'Demo Shop South', 'SO-8002', '', 'WC02', 'TL-SS-02', 'Sal_Ship', 1
 Union All Select '01', 'TL-CHK-01', '0001', 0, '', '', '', '', 'TL-IC-01', 'Inv_Check', 1
 Union All Select '01', 'TL-ADJ-01', '0001', 1, 'City warehouse', '', '', 'S02', 'TL-MR-01', 'Inv_MovReq', 1
 Union All Select '01', 'TL-ADJ-01', '0002', 1, 'City warehouse', '', '', 'S02', 'TL-MR-02', 'Inv_MovReq', 1
-Union All Select '01', 'TL-IN-02', '0001', 0, 'Demo Supplier', 'PO-7002', '', 'V001', 'TL-PR-02', 'Pur_Receipt', 1
+Union All Select '01', 'TL-IN-02', '0001', 0, 'Demo Supplier', 'PO-7002', '', 'WV01', 'TL-PR-02', 'Pur_Receipt', 1
 GO
 Insert Into SD_Pur_ReceiptMaster (CompanyID, BillNo, WmsStatus) Select '01', 'TL-PR-01', 2 Union All Select '01', 'TL-PR-02', 2
 Insert Into SD_Sal_ShipMaster (CompanyID, BillNo, BillStatus, BillTypeID, WmsStatus, StockID, ExchangeObject, ObjectValue)
-Select '01', 'TL-SS-01', 1, 'Sal_Ship', 2, 'S01', 'Demo Shop North', 'C001' Union All Select '01', 'TL-SS-02', 1, 'Sal_Ship', 2, 'S01', 'Demo Shop South', 'C002'
+Select '01', 'TL-SS-01', 1, 'Sal_Ship', 2, 'S01', 'Demo Shop North', 'WC01' Union All Select '01', 'TL-SS-02', 1, 'Sal_Ship', 2, 'S01', 'Demo Shop South', 'WC02'
 Insert Into SD_Inv_CheckProjectMaster (CompanyID, BillNo, CheckBound, CheckMaterialPropertyEN) Values ('01', 'TL-CP-01', 0, '')
 Insert Into SD_Inv_CheckMaster (CompanyID, BillNo, BillStatus, IsNeedSecendCheck, IsUpdateStock, SourceBillNo) Values ('01', 'TL-IC-01', 1, 0, 0, 'TL-CP-01')
 Insert Into SD_Inv_MoveReqMaster (CompanyID, BillNo, BillStatus, BillTypeID, WmsStatus)
@@ -54,10 +54,10 @@ Union All Select '01', 'TL-IN-02', '0001', '0', 'P001', '', '', 0, 0, 0, 0, Null
 GO
 -- Stage lines: what to receive, put away, pick and sow, count, adjust.
 Insert Into Wms_PickTaskReceiptDetail (CompanyID, BillNo, Sequence, CreateType, MaterialID, SizeID, Qty, InQty, ReceiptStatus, SourceBillNo, SourceBillTypeID, VendCustID)
-Select '01', 'TL-IN-01', '0001', '0', 'M001', 'Z1', 10, 0, '0', 'TL-PR-01', 'Pur_Receipt', 'V001'
-Union All Select '01', 'TL-IN-01', '0002', '0', 'M001', 'Z2', 12, 0, '0', 'TL-PR-01', 'Pur_Receipt', 'V001'
-Union All Select '01', 'TL-IN-01', '0003', '0', 'M002', 'Z2', 6, 0, '0', 'TL-PR-01', 'Pur_Receipt', 'V001'
-Union All Select '01', 'TL-IN-02', '0001', '0', 'M001', 'Z2', 5, 0, '0', 'TL-PR-02', 'Pur_Receipt', 'V001'
+Select '01', 'TL-IN-01', '0001', '0', 'M001', 'Z1', 10, 0, '0', 'TL-PR-01', 'Pur_Receipt', 'WV01'
+Union All Select '01', 'TL-IN-01', '0002', '0', 'M001', 'Z2', 12, 0, '0', 'TL-PR-01', 'Pur_Receipt', 'WV01'
+Union All Select '01', 'TL-IN-01', '0003', '0', 'M002', 'Z2', 6, 0, '0', 'TL-PR-01', 'Pur_Receipt', 'WV01'
+Union All Select '01', 'TL-IN-02', '0001', '0', 'M001', 'Z2', 5, 0, '0', 'TL-PR-02', 'Pur_Receipt', 'WV01'
 GO
 Insert Into Wms_PickTaskInDetail (CompanyID, BillNo, Sequence, MaterialID, MaterialCode, MaterialShortName, SizeID, UnitID, Qty, InQty, ExpStorerID1)
 Select '01', 'TL-IN-01', '0001', 'M001', 'TS100-RED', 'TS100 red', 'Z1', 'PCS', 10, 0, 'L001'
@@ -66,9 +66,9 @@ Union All Select '01', 'TL-IN-01', '0003', 'M002', 'TS100-BLU', 'TS100 blue', 'Z
 GO
 Insert Into Wms_PickTaskPickDetail (CompanyID, BillNo, Sequence, SourceBillNo, SourceBillTypeID, MaterialID, MaterialCode, MaterialShortName, SizeID, UnitID,
     Qty, PickQty, NoConfirmQty, SowingQty, ExpStorerID, ExpStorerCode, SowingStorerID, SowingNo, VendCustID, OutStatus, PersonnelID)
-Select '01', 'TL-OUT-01', '0001', 'TL-SS-01', 'Sal_Ship', 'M001', 'TS100-RED', 'TS100 red', 'Z2', 'PCS', 2, 0, 2, 0, 'L001', 'A-01-01', 'L012', 'SOW-01', 'C001', '0', 'P001'
-Union All Select '01', 'TL-OUT-01', '0002', 'TL-SS-01', 'Sal_Ship', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 3, 0, 3, 0, 'L002', 'A-01-02', 'L012', 'SOW-01', 'C001', '0', 'P001'
-Union All Select '01', 'TL-OUT-01', '0003', 'TL-SS-02', 'Sal_Ship', 'M003', 'JN200-BLK', 'JN200 black', 'Z2', 'PCS', 1, 1, 0, 0, 'L004', 'B-01-01', 'L013', 'SOW-02', 'C002', '0', 'P001'
+Select '01', 'TL-OUT-01', '0001', 'TL-SS-01', 'Sal_Ship', 'M001', 'TS100-RED', 'TS100 red', 'Z2', 'PCS', 2, 0, 2, 0, 'L001', 'A-01-01', 'L012', 'SOW-01', 'WC01', '0', 'P001'
+Union All Select '01', 'TL-OUT-01', '0002', 'TL-SS-01', 'Sal_Ship', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 3, 0, 3, 0, 'L002', 'A-01-02', 'L012', 'SOW-01', 'WC01', '0', 'P001'
+Union All Select '01', 'TL-OUT-01', '0003', 'TL-SS-02', 'Sal_Ship', 'M003', 'JN200-BLK', 'JN200 black', 'Z2', 'PCS', 1, 1, 0, 0, 'L004', 'B-01-01', 'L013', 'SOW-02', 'WC02', '0', 'P001'
 GO
 Insert Into Wms_PickTaskCheckDetail (CompanyID, BillNo, Sequence, ConfirmStatus, PersonnelID, SourceBillNo, SourceBillTypeID, StorerCode, StorerID)
 Select '01', 'TL-CHK-01', '0001', '0', 'P001', 'TL-IC-01', 'Inv_Check', 'A-01-01', 'L001'
@@ -76,5 +76,5 @@ GO
 Insert Into Wms_PickTaskCrStockDetail (CompanyID, BillNo, Sequence, SourceBillNo, SourceBillTypeID, MaterialID, MaterialCode, MaterialShortName, SizeID, UnitID,
     Qty, ConfirmQty, OutStockID, OutStorerID, InStockID, InStorerID, OutStatus)
 Select '01', 'TL-ADJ-01', '0001', 'TL-MR-01', 'Inv_MovReq', 'M001', 'TS100-RED', 'TS100 red', 'Z1', 'PCS', 2, 0, 'S01', 'L001', 'S02', 'L101', '0'
-Union All Select '01', 'TL-ADJ-01', '0002', 'TL-MR-02', 'Inv_MovReq', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 1, 0, 'S01', 'L002', 'S02', 'L101', '0'
+Union All Select '01', 'TL-ADJ-01', '0002', 'TL-MR-02', 'Inv_MovReq', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 1, 1, 'S01', 'L002', 'S02', 'L101', '0'
 GO

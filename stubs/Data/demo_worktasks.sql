@@ -1,7 +1,8 @@
 -- Demo data of the work-task area (wave bills and the task-creation wizard), run after demo.sql.
 -- ERP source bills the wizard builds tasks from: headers and size rows as the ERP hands them to the WMS
 -- (SD_WMS_SourceBill / SD_WMS_SourceBillDetail, read by the WMS_Project* operations; the SD_*Master
--- rows carry the bills' WmsStatus that a posted task sets), free sowing locations of S01, a second classify location, a count bill, a count warehouse (S03) whose
+-- rows carry the bills' WmsStatus that a posted task sets), free sowing locations of S01, a second classify location,
+-- free put-away shelves of S01 for the materials' card, kind and model, a count bill, a count warehouse (S03) whose
 -- stock lies on storage locations (StorerKind 2) only, and the customers and vendors of the bills.
 
 Insert Into Bas_InterCompany (VendCustID, CompanyID, ShortName, VendCustCode, VendCustName, AllowUsed, VendCustType, Address)
@@ -29,6 +30,14 @@ Union All Select '01', 'L016', 'S01', 'SOW-03', 'Sowing 3', '3', '0', 1, 0, '', 
 Union All Select '01', 'L017', 'S01', 'SOW-04', 'Sowing 4', '3', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
 -- a second classify location of S01, beside CLS-01, for the receive+classify wizard
 Union All Select '01', 'L018', 'S01', 'CLS-02', 'Classify 2', '2', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
+-- two more free sowing locations, so that a receive+classify and a general outbound wave of one day both find some
+Union All Select '01', 'L061', 'S01', 'SOW-05', 'Sowing 5', '3', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
+Union All Select '01', 'L062', 'S01', 'SOW-06', 'Sowing 6', '3', '0', 1, 0, '', 'A02', 'PW1', '', 0, 0, '', '', '', ''
+-- free shelves of S01 for the receive+classify wizard's put-away (ShelvesCalculate matches the materials' card,
+-- kind and model): two for tops, one for bottoms
+Union All Select '01', 'L051', 'S01', 'B-02-01', 'Bulk B-02-01 (tops)', '2', '0', 1, 0, '', 'A02', 'PW2', '2', 0, 0, 'BR1', 'TOP', 'BAS', ''
+Union All Select '01', 'L052', 'S01', 'B-02-02', 'Bulk B-02-02 (tops)', '2', '0', 1, 0, '', 'A02', 'PW2', '3', 0, 0, 'BR1', 'TOP', 'BAS', ''
+Union All Select '01', 'L053', 'S01', 'B-02-03', 'Bulk B-02-03 (bottoms)', '2', '0', 1, 0, '', 'A02', 'PW2', '2', 0, 0, 'BR1', 'BTM', 'BAS', ''
 GO
 Insert Into Wms_Inv_MaterialStorer (CompanyID, StockID, StorerID, MaterialID, SizeID, Sequence, StorerQty)
 Select '01', 'S03', 'L301', 'M001', 'Z1', 0, 4 Union All Select '01', 'S03', 'L302', 'M003', 'Z3', 0, 6

@@ -154,6 +154,15 @@ namespace FrmWMS.Tests
                 ClickCell(Get<GridView>(confirm, "gvMaster"), 0, "Flag");
                 Call(confirm, "BtnConfim_ItemClick", null, null);
                 Assert.Equal(new object[] { 2 }, Column("Select TaskStatus From Wms_PickTaskPerson Where BillNo = 'OB-OUT-01' And SourceBillNo = 'OB-SS-02'").Select(Convert.ToInt32).Cast<object>().ToArray());
+                // The other wave's box (TS100 red S) goes out of the stock S01 holds.
+                Enter(tran, "txtBoxCode", "OB-BOX-04");
+                Call(tran, "BtnOK_Click", null, EventArgs.Empty);
+                Get<TextEdit>(confirm, "txtSourceBillno").Text = "OB-SS-03";
+                Call(confirm, "BtnSearch_ItemClick", null, null);
+                ClickCell(Get<GridView>(confirm, "gvBoxDetail"), 0, "BoxSelect");
+                Call(confirm, "BtnBoxConfirm_ItemClick", null, null);
+                Assert.Equal(FrmWMS_Base.GetInfo("WMS_MaterialOutConfirm1"), dialogs.Last);
+                Assert.Equal(19m, Column("Select ActualQty From SD_Inv_MaterialDetailSize Where StockID = 'S01' And MaterialID = 'M001' And SizeID = 'Z1'")[0]);
             }
         }
 

@@ -113,6 +113,10 @@ namespace FrmWMS.Tests
                 stock.IDValue = "S01";
                 Field<DevExpress.XtraEditors.LookUpEdit>(list, "lueTaskStatus").EditValue = "2";
                 Base<BarItem>(list, "BtnRefresh").PerformClick();
+                // The finished adjustment shows what was moved for its move request.
+                GridView view = Field<GridView>(list, "gvTaskMaster");
+                DataRow finished = Enumerable.Range(0, view.RowCount).Select(i => view.GetDataRow(i)).Single(r => r["BillNo"].ToString() == "TL-ADJ-01" && r["RowIndex"].ToString() == "0002");
+                Assert.Equal("1 1", Convert.ToInt32(finished["FinishedQty"]) + " " + Convert.ToInt32(finished["SelfFinQty"]));
                 dialogs.Texts.Clear();
                 Start(list, "TL-ADJ-01", "0002");
                 Assert.Equal("2", Status("TL-ADJ-01", "0002"));

@@ -218,8 +218,9 @@ namespace FrmWMS.Tests
             Assert.Equal("L001:M001:1:L016:P002 L018:M001:2:L016:P002 L011:M002:2:L016:P002", string.Join(" ", Db("Select ExpStorerID, MaterialID, Qty, SowingStorerID, PersonnelID From Wms_PickTaskPickDetail Where BillNo = '"
                 + bill + "' Order By MaterialID, ExpStorerID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + Convert.ToInt32(r[2]) + ":" + r[3] + ":" + r[4])));
             Assert.Equal(0, Db("Select * From Wms_PickTaskOutDetail Where BillNo = '" + bill + "'").Rows.Count);
-            Assert.Equal("M001:Z1:3 M001:Z2:5 M002:Z2:2 M003:Z2:6", string.Join(" ", Db("Select MaterialID, SizeID, Sum(Qty) From Wms_PickTaskInDetail Where BillNo = '" + bill
-                + "' Group By MaterialID, SizeID Order By MaterialID, SizeID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + Convert.ToInt32(r[2]))));
+            // the rest is put away onto free shelves of the materials' card, kind and model
+            Assert.Equal("M001:Z1:3:L052 M001:Z2:5:L052 M002:Z2:2:L051 M003:Z2:6:L053", string.Join(" ", Db("Select MaterialID, SizeID, Sum(Qty), IsNull(ExpStorerID1, '') From Wms_PickTaskInDetail Where BillNo = '" + bill
+                + "' Group By MaterialID, SizeID, ExpStorerID1 Order By MaterialID, SizeID").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + Convert.ToInt32(r[2]) + ":" + r[3])));
             guide.Close();
             Form tasks = HostSession.CreateScreen("WMS_PersonTaskList");
             tasks.Show();
