@@ -15,8 +15,8 @@ Insert Into Wms_PickTaskMaster (CompanyID, BillNo, BillDate, BillStatus, BillTyp
 Select '01', 'PA-W001', GetDate(), 1, '', '0', '0', '0', '0', GetDate(), 'admin', '0', GetDate(), 1, '0', 'Put-away demo', '0', 'S01'
 Union All Select '01', 'PA-W002', GetDate(), 1, '', '0', '1', '0', '0', GetDate(), 'admin', '0', GetDate(), 1, '0', 'Put-away demo (classified)', '0', 'S01'
 Insert Into Wms_PickTaskContainBillList (CompanyID, BillNo, Sequence, Direction, ExchangeObject, ManualBillNo, ObjectValue, SourceBillNo, SourceBillTypeID, SyncStatus)
-Select '01', 'PA-W001', '0001', 0, 'Demo Supplier', 'PO-7101', 'V001', 'PA-PR-01', 'Pur_Receipt', 1
-Union All Select '01', 'PA-W002', '0001', 0, 'Demo Supplier', 'PO-7102', 'V001', 'PA-PR-02', 'Pur_Receipt', 1
+Select '01', 'PA-W001', '0001', 0, 'Demo Supplier', 'PO-7101', 'WV01', 'PA-PR-01', 'Pur_Receipt', 1
+Union All Select '01', 'PA-W002', '0001', 0, 'Demo Supplier', 'PO-7102', 'WV01', 'PA-PR-02', 'Pur_Receipt', 1
 Insert Into Wms_PickTaskInDetail (CompanyID, BillNo, Sequence, MaterialID, MaterialCode, MaterialShortName, SizeID, UnitID, Qty, InQty, ExpStorerID1)
 Select '01', 'PA-W001', '0001', 'M001', 'TS100-RED', 'TS100 red', 'Z1', 'PCS', 3, 0, 'LPUT1'
 Union All Select '01', 'PA-W001', '0002', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', 'PCS', 2, 0, 'LPUT2'
@@ -29,8 +29,8 @@ Insert Into Wms_MaterialBoxMaster (CompanyID, BoxID, BoxCode, StockID, Personnel
 Values ('01', 'PABOX00001', 'PA000001', 'S01', 'P001', 'PA-PR-01', 'Pur_Receipt', GetDate())
 Insert Into Wms_MaterialBoxDetail (CompanyID, BoxID, Sequence, WaveBillNo, BoxType, MaterialID, MaterialCode, MaterialShortName, SizeID, BarCode, Qty,
     SourceBillNo, SourceBillTypeID, VendCustID, SowingStorerID, SowingQty, SowBoxQty)
-Select '01', 'PABOX00001', '0001', 'PA-W001', '0', 'M001', 'TS100-RED', 'TS100 red', 'Z1', '6901000000011', 3, 'PA-PR-01', 'Pur_Receipt', 'V001', '', 0, 0
-Union All Select '01', 'PABOX00001', '0002', 'PA-W001', '0', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', '6901000000059', 2, 'PA-PR-01', 'Pur_Receipt', 'V001', '', 0, 0
+Select '01', 'PABOX00001', '0001', 'PA-W001', '0', 'M001', 'TS100-RED', 'TS100 red', 'Z1', '6901000000011', 3, 'PA-PR-01', 'Pur_Receipt', 'WV01', '', 0, 0
+Union All Select '01', 'PABOX00001', '0002', 'PA-W001', '0', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', '6901000000059', 2, 'PA-PR-01', 'Pur_Receipt', 'WV01', '', 0, 0
 Insert Into Wms_MaterialStyleMegLog (CompanyID, LogID, WaveBillNo, BillTypeID, StockID, BoxID, MaterialID, MaterialCode, MaterialShortName, UnitID, SizeID, BarCode, Qty,
     StorerID, StorerCode, ExpStorerID, ExpStorerCode, PersonnelID, Operator, ModifyDTM)
 Values ('01', 'PAMEG00001', 'PA-W002', 'WMS_MaterialStyleMeg', 'S01', '', 'M001', 'TS100-RED', 'TS100 red', 'PCS', 'Z2', '6901000000028', 4,

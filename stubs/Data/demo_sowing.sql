@@ -22,7 +22,7 @@ Union All Select '01', 'XD-W001', GetDate(), 1, '', '0', '0', '0', '0', GetDate(
 Insert Into Wms_PickTaskContainBillList (CompanyID, BillNo, Sequence, Direction, ExchangeObject, ManualBillNo, ObjectValue, SourceBillNo, SourceBillTypeID, SyncStatus)
 Select '01', 'SW-W001', '0001', 1, 'Sowing North', 'SO-8101', 'SC01', 'SW-SS-01', 'Sal_Ship', 1
 Union All Select '01', 'SW-W001', '0002', 1, 'Sowing South', 'SO-8102', 'SC02', 'SW-SS-02', 'Sal_Ship', 1
-Union All Select '01', 'XD-W001', '0001', 0, 'Demo Supplier', 'PO-7201', 'V001', 'XD-PR-01', 'Pur_Receipt', 1
+Union All Select '01', 'XD-W001', '0001', 0, 'Demo Supplier', 'PO-7201', 'WV01', 'XD-PR-01', 'Pur_Receipt', 1
 Union All Select '01', 'XD-W001', '0002', 1, 'Sowing North', 'SO-8201', 'SC01', 'XD-SS-01', 'Sal_Ship', 1
 Insert Into SD_Sal_ShipMaster (CompanyID, BillNo, BillStatus, BillTypeID, WmsStatus, StockID, ExchangeObject, ObjectValue)
 Select '01', 'SW-SS-01', 1, 'Sal_Ship', 2, 'S01', 'Sowing North', 'SC01'
@@ -54,5 +54,5 @@ Select '01', 'SWBOX00001', '0001', 'SW-W001', '4', 'M001', 'TS100-RED', 'TS100 r
 Union All Select '01', 'SWBOX00001', '0002', 'SW-W001', '4', 'M002', 'TS100-BLU', 'TS100 blue', 'Z2', '6901000000059', 1, 'SW-SS-01', 'Sal_Ship', 'SC01', 'L012', 0, 0
 Union All Select '01', 'SWBOX00001', '0003', 'SW-W001', '4', 'M001', 'TS100-RED', 'TS100 red', 'Z2', '6901000000028', 1, 'SW-SS-02', 'Sal_Ship', 'SC02', 'L013', 0, 0
 Union All Select '01', 'XDBOX00001', '0001', 'XD-W001', '1', 'M003', 'JN200-BLK', 'JN200 black', 'Z2', '6901000000073', 2, 'XD-SS-01', 'Sal_Ship', 'SC01', 'L012', 0, 0
-Union All Select '01', 'XDBOX00001', '0002', 'XD-W001', '0', 'M003', 'JN200-BLK', 'JN200 black', 'Z3', '6901000000080', 1, 'XD-PR-01', 'Pur_Receipt', 'V001', '', 0, 0
+Union All Select '01', 'XDBOX00001', '0002', 'XD-W001', '0', 'M003', 'JN200-BLK', 'JN200 black', 'Z3', '6901000000080', 1, 'XD-PR-01', 'Pur_Receipt', 'WV01', '', 0, 0
 GO
