@@ -160,7 +160,7 @@ namespace FrmWMS.Tests
                 Call(adjust, "barMenuAudit_ItemClick", null, null);
                 Assert.Equal(1, Convert.ToInt32(Column("Select BillStatus From Wms_Oper_RecBoxAdjMaster")[0]));
                 Call(adjust, "BtnRefresh_ItemClick", null, null);
-                Assert.Single(Get<FacBill.Fac_Bill_Base>(adjust, "objBill").BillListTable.Rows);
+                Assert.Equal(new object[] { FrmPUB.FrmGetRes.GetInfo("BillStatus1") }, Get<FacBill.Fac_Bill_Base>(adjust, "objBill").BillListTable.Rows.Cast<DataRow>().Select(r => r["BillStatusName"]).ToArray());
                 Assert.Equal(new object[] { 1m }, Column("Select Qty From Wms_MaterialBoxDetail Where WaveBillNo = 'RCV-W001'"));
                 Assert.Equal(new object[] { 1m, 0m, 0m }, Column("Select InQty From Wms_PickTaskReceiptDetail Where BillNo = 'RCV-W001' Order By Sequence"));
             }

@@ -120,6 +120,29 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
         }
 
         [Fact]
+        public void ALineClearedAfterAWrongMaterialCodeKeepsItsNumberAndSavesWithTheRightCode()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            using (Form bill = HostSession.CreateScreen("WMS_InvSizeAjust"))
+            {
+                bill.Show();
+                NewLine(bill);
+                GridView lines = Get<GridView>(bill, "gvDetailBase");
+                lines.SetRowCellValue(0, "StorerCode", "A-01-01");
+                lines.SetRowCellValue(0, "StorerID", "L001");
+                TypeInCell(lines, 0, "MaterialCode", "ZZ-999");
+                Assert.Equal("[ZZ-999] formBaseInfo29", dialogs.Texts.Single());
+                TypeInCell(lines, 0, "MaterialCode", "TS100-RED");
+                SizeQty(bill, "Z1", "2");
+                SizeQty(bill, "Z2", "-2");
+                Call(bill, "BtnPost_ItemClick", null, null);
+                Assert.Single(dialogs.Texts);
+                Assert.Equal(new object[] { "0001 M001 2 -2" }, Column("Select Sequence + ' ' + MaterialID + ' ' + Cast(Cast(ProfitQty As int) As varchar(10)) + ' ' + Cast(Cast(LossQty As int) As varchar(10)) From Wms_Inv_SizeAdjustDetail Where BillNo <> 'SA-DEMO-01'"));
+            }
+        }
+
+        [Fact]
         public void ANewBillAfterAnAuditedOneShowsItsBillDateAndTakesLines()
         {
             TestDatabase.Start();

@@ -363,8 +363,15 @@ namespace FrmWMS.Tests
         [Fact]
         public void WaveBillPageDeletesWaveAndFreesItsBills()
         {
-            Form list = OpenWave("WT-OUT-01");
+            Form list = HostSession.CreateScreen("WMS_TaskProjectList");
+            list.Show();
+            Application.DoEvents();
+            ScreenDriver.Choose(dialogs, (HK.Controls.PopupLookUpEdit)Field(list, "plu_StockID"), "W01");
+            ((DevExpress.XtraBars.BarItem)Field(list, "BtnRefresh")).PerformClick();
+            Call(list, "OpenBill", "WT-OUT-01");
             ((DevExpress.XtraBars.BarItem)Field(list, "BtnDelete")).PerformClick();
+            var listed = (DevExpress.XtraGrid.Views.Grid.GridView)Field(list, "gvBillList");
+            Assert.DoesNotContain("WT-OUT-01", Enumerable.Range(0, listed.RowCount).Select(i => listed.GetRowCellValue(i, "BillNo")));
             Assert.Equal(0, Db("Select BillNo From Wms_PickTaskMaster Where BillNo = 'WT-OUT-01' Union All Select BillNo From Wms_PickTaskPerson Where BillNo = 'WT-OUT-01'"
                 + " Union All Select BillNo From Wms_PickTaskPickDetail Where BillNo = 'WT-OUT-01' Union All Select BillNo From Wms_PickTaskContainBillList Where BillNo = 'WT-OUT-01'").Rows.Count);
             Assert.Equal("0", Db("Select WmsStatus From SD_Sal_ShipMaster Where BillNo = 'SS-W002'").Rows[0][0].ToString());

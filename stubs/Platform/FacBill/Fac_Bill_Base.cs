@@ -287,13 +287,14 @@ namespace FacBill
             if (row != null) row.Delete();
         }
 
-        /// <summary>Clears the values of the current detail row, keeping the link to the bill.</summary>
+        /// <summary>Clears the values of the current detail row, keeping the link to the bill and the row's key (its Sequence).</summary>
         public void DetailClearCurrentRow()
         {
-            DataRowView row = DetailCurDR;
+            Part part = FirstDetail("Detail");
+            DataRowView row = Current(part);
             if (row == null) return;
             foreach (DataColumn column in row.Row.Table.Columns)
-                if (column.ColumnName != "CompanyID" && column.ColumnName != BillNoFieldName && !column.ReadOnly) row[column.ColumnName] = DBNull.Value;
+                if (column.ColumnName != "CompanyID" && column.ColumnName != BillNoFieldName && !part.Keys.Contains(column.ColumnName) && !column.ReadOnly) row[column.ColumnName] = DBNull.Value;
         }
 
         /// <summary>Lets the action change the bill's data in memory (nothing is saved).</summary>
@@ -395,14 +396,17 @@ namespace FacBill
             return "0";
         }
 
-        /// <summary>Deletes the saved bill (details and master); "0" or the database error.</summary>
+        /// <summary>Deletes the saved bill (details and master) and takes it out of BillListTable; "0" or the database error.</summary>
         public string DeleteBill()
         {
+            string billNo = BillNo;
             foreach (Part part in details.Concat(new[] { master }))
                 foreach (DataRow row in part.Table.Rows)
                     if (row.RowState != DataRowState.Deleted) row.Delete();
             string state = SaveBill();
-            if (state == "0") InitBill(true);
+            if (state != "0") return state;
+            foreach (DataRow row in BillListTable.Select().Where(r => r[BillNoFieldName].ToString() == billNo)) BillListTable.Rows.Remove(row);
+            InitBill(true);
             return state;
         }
         #endregion

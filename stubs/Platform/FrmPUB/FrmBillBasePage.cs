@@ -8,8 +8,9 @@
 //   Edit: RefreshWindows(true). Cancel: reload (or back to the list for a new bill), RefreshWindows(false).
 //   Save: CheckBillData (→ CheckData), BeforeSave, objBase.SaveBill (its server check goes to SetSaveCheckResult),
 //         RefreshBillData (reload, AfterOpenBill, RefreshWindows(false)).
-//   Delete: confirm, objBase.DeleteBill, back to the list read again. Audit / un-audit: SetAuditCheckResult(null, "1"/"2"),
-//         BillStatus, Checker, CheckerName, CheckDate set, objBill.SaveBill, RefreshBillData.
+//   Delete: confirm, objBase.DeleteBill (which takes the bill out of the list), back to the list.
+//   Audit / un-audit: SetAuditCheckResult(null, "1"/"2"), BillStatus, BillStatusName, Checker, CheckerName,
+//         CheckDate set, objBill.SaveBill, RefreshBillData.
 //   RefreshWindows(x) → SetModify(x) → SetModifyMastTable(x), SetModifyDetailTable(x), CtlOperateBtns(x).
 //   Detail rows: RowChanged(Add) → DetailNewRecord, ColumnChanging → DetailColumnChangeing, ColumnChanged →
 //   DetailColumnChanged, RowDeleted → DetailRowDeleted; master ColumnChanged → MasterColumnChanged; the detail
@@ -349,9 +350,6 @@ namespace FrmPUB
             if (state != "0") { CommonCls.HKMessageBox.Show(state); return; }
             editing = false;
             RefreshWindows(false);
-            // The list is read again, so that the deleted bill leaves it.
-            objBill.GetBillList(this, billListWhere);
-            BindingBillListSource();
             ShowPage(billSchedule);
         }
 
@@ -370,6 +368,7 @@ namespace FrmPUB
             bool audit = operateType == "1";
             DataRow row = objBill.MastTable.Rows[0];
             Set(row, "BillStatus", audit ? 1 : 0);
+            Set(row, "BillStatusName", FrmGetRes.GetInfo(audit ? "BillStatus1" : "BillStatus0"));
             Set(row, "Checker", audit ? (object)FacPUB.SysParam.UserID : DBNull.Value);
             Set(row, "CheckerName", audit ? (object)FacPUB.SysParam.UserName : DBNull.Value);
             Set(row, "CheckDate", audit ? (object)SqlServer.SqlDatabase.GetDate() : DBNull.Value);
