@@ -821,12 +821,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>A check box cell whose value is the bool of the column editor's ValueChecked/ValueUnchecked
-        /// (Mono's check box cell ignores TrueValue/FalseValue and formatting).</summary>
+        /// (Mono's check box cell ignores TrueValue/FalseValue and formatting); a click ticks it only where the edit
+        /// begins (Mono's cell flips what it shows though the edit was refused).</summary>
         private sealed class CheckCell : DataGridViewCheckBoxCell
         {
             private RepositoryItemCheckEdit Edit { get { return (OwningColumn?.Tag as GridColumn)?.ColumnEdit as RepositoryItemCheckEdit; } }
             protected override object GetValue(int rowIndex) { object v = base.GetValue(rowIndex); return Edit == null || v is bool ? v : Edit.IsChecked(v); }
             protected override bool SetValue(int rowIndex, object value) { var e = Edit; return base.SetValue(rowIndex, e != null && value is bool b ? (b ? e.ValueChecked : e.ValueUnchecked) : value); }
+            protected override void OnContentClick(DataGridViewCellEventArgs e) { if (IsInEditMode || DataGridView.BeginEdit(false)) base.OnContentClick(e); }
         }
 
         internal override void ShowFocus()
