@@ -831,10 +831,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             protected override void OnContentClick(DataGridViewCellEventArgs e) { if (IsInEditMode || DataGridView.BeginEdit(false)) base.OnContentClick(e); }
         }
 
+        /// <summary>Shows the focused row in the DataGridView, once it has taken a change of the rows (it hears of the change
+        /// after the view; moved before, Mono's grid loses the change or keeps a removed row as its current one).</summary>
         internal override void ShowFocus()
         {
             var g = Grid;
-            if (g == null || syncing || !IsValidRowHandle(FocusedRowHandle) || FocusedRowHandle >= g.Rows.Count) return;
+            if (g == null || syncing || !IsValidRowHandle(FocusedRowHandle) || g.Rows.Count != RowCount) return;
             DataGridViewColumn dc = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Tag == focusedColumn && x.Visible)
                 ?? g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Visible);
             if (dc == null) return;

@@ -37,7 +37,14 @@ namespace FrmWMS.Tests
                 Pick(Get<GridLookUpEdit>(box, "gluSourceBillNo"), "SourceBillNo", "PK-SS-01");
                 Pack(box, "6901000000028", "6901000000059");
 
-                dialogs.Drive<FrmWMS_MaterialBoxUp>(task => Pack(task, "6901000000028", "6901000000059", "6901000000059"));
+                dialogs.Drive<FrmWMS_MaterialBoxUp>(task =>
+                {
+                    // with differences only, the red line leaves the list when it is fully packed
+                    Get<CheckEdit>(task, "chkIsDifQty").Checked = true;
+                    Enter(task, "txtBarCode", "6901000000028");
+                    Assert.Equal(1, Get<DevExpress.XtraGrid.GridControl>(task, "grdDetail").Controls.OfType<DataGridView>().Single().Rows.Count);
+                    Pack(task, "6901000000059", "6901000000059");
+                });
                 WMS_ProjectTask.CallProjectTask("5", Wave, "PK-SS-01", "Sal_Ship", () => { });
 
                 Assert.Equal(new object[] { "PK00000001", "PK00000002" }, Column("Select Distinct m.BoxCode From Wms_MaterialBoxMaster m Inner Join Wms_MaterialBoxDetail d On d.BoxID = m.BoxID Where d.SourceBillNo = 'PK-SS-01' And d.BoxType = '3' Order By m.BoxCode"));

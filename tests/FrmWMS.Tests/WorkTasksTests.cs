@@ -202,6 +202,13 @@ namespace FrmWMS.Tests
             var classify = (DevExpress.XtraGrid.Views.Grid.GridView)Field(page, "gvClassify");
             classify.FocusedRowHandle = 2;
             ((SimpleButton)Field(page, "BtnSplitClassify")).PerformClick();
+            // TS100-RED M is split too, and its new row clicked and deleted again: the grid takes the next click
+            ScreenDriver.ClickCell(classify, 4, "MaterialCode");
+            ((SimpleButton)Field(page, "BtnSplitClassify")).PerformClick();
+            ScreenDriver.ClickCell(classify, 4, "MaterialCode");
+            ((SimpleButton)Field(page, "BtnDelClassify")).PerformClick();
+            ScreenDriver.ClickCell(classify, 3, "MaterialCode");
+            Assert.Equal(3, classify.FocusedRowHandle);
             classify.SetRowCellValue(2, "Qty", 2);
             classify.SetRowCellValue(3, "Qty", 3);
             for (int i = 0; i < classify.RowCount; i++) classify.SetRowCellValue(i, "StorerCode", i == 2 ? "CLS-02" : "CLS-01");
@@ -286,6 +293,18 @@ namespace FrmWMS.Tests
             Tick(Prop(business, "TableCheck_BillList"), "BillNo = 'CK-W001'");
             Next(page);
             Assert.Equal(1, Step(page));
+            // D-01-01 and D-01-02 given to P031 leave P032's list: the grid shows P032's one row and takes clicks
+            var counters = (DevExpress.XtraGrid.Views.Grid.GridView)Field(page, "gvPicker");
+            var jobs = (DevExpress.XtraGrid.Views.Grid.GridView)Field(page, "gvPickJob");
+            for (int i = 0; i < 2; i++)
+            {
+                ScreenDriver.ClickCell(jobs, i, "StorerCode");
+                ((SimpleButton)Field(page, "BtnSelect")).PerformClick();
+            }
+            ScreenDriver.ClickCell(counters, 1, "PersonnelCode");
+            Assert.Equal(1, jobs.GridControl.Controls.OfType<DataGridView>().Single().Rows.Count);
+            ScreenDriver.ClickCell(jobs, 0, "StorerCode");
+            ScreenDriver.ClickCell(counters, 0, "PersonnelCode");
             ((SimpleButton)Field(page, "BtnFSelectAll")).PerformClick();
             Next(page);
             Next(page);
