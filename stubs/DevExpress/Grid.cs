@@ -821,18 +821,22 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>A check box cell whose value is the bool of the column editor's ValueChecked/ValueUnchecked
-        /// (Mono's check box cell ignores TrueValue/FalseValue and formatting).</summary>
+        /// (Mono's check box cell ignores TrueValue/FalseValue and formatting); a click ticks it only where the edit
+        /// begins (Mono's cell flips what it shows though the edit was refused).</summary>
         private sealed class CheckCell : DataGridViewCheckBoxCell
         {
             private RepositoryItemCheckEdit Edit { get { return (OwningColumn?.Tag as GridColumn)?.ColumnEdit as RepositoryItemCheckEdit; } }
             protected override object GetValue(int rowIndex) { object v = base.GetValue(rowIndex); return Edit == null || v is bool ? v : Edit.IsChecked(v); }
             protected override bool SetValue(int rowIndex, object value) { var e = Edit; return base.SetValue(rowIndex, e != null && value is bool b ? (b ? e.ValueChecked : e.ValueUnchecked) : value); }
+            protected override void OnContentClick(DataGridViewCellEventArgs e) { if (IsInEditMode || DataGridView.BeginEdit(false)) base.OnContentClick(e); }
         }
 
+        /// <summary>Shows the focused row in the DataGridView, once it has taken a change of the rows (it hears of the change
+        /// after the view; moved before, Mono's grid loses the change or keeps a removed row as its current one).</summary>
         internal override void ShowFocus()
         {
             var g = Grid;
-            if (g == null || syncing || !IsValidRowHandle(FocusedRowHandle) || FocusedRowHandle >= g.Rows.Count) return;
+            if (g == null || syncing || !IsValidRowHandle(FocusedRowHandle) || g.Rows.Count != RowCount) return;
             DataGridViewColumn dc = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Tag == focusedColumn && x.Visible)
                 ?? g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Visible);
             if (dc == null) return;

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CommonCls;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using FrmWMS.MaterialScan;
 using FrmWMSHost;
 using SqlServer;
@@ -36,7 +37,14 @@ namespace FrmWMS.Tests
                 Pick(Get<GridLookUpEdit>(box, "gluSourceBillNo"), "SourceBillNo", "PK-SS-01");
                 Pack(box, "6901000000028", "6901000000059");
 
-                dialogs.Drive<FrmWMS_MaterialBoxUp>(task => Pack(task, "6901000000028", "6901000000059", "6901000000059"));
+                dialogs.Drive<FrmWMS_MaterialBoxUp>(task =>
+                {
+                    // with differences only, the red line leaves the list when it is fully packed
+                    Get<CheckEdit>(task, "chkIsDifQty").Checked = true;
+                    Enter(task, "txtBarCode", "6901000000028");
+                    Assert.Equal(1, Get<DevExpress.XtraGrid.GridControl>(task, "grdDetail").Controls.OfType<DataGridView>().Single().Rows.Count);
+                    Pack(task, "6901000000059", "6901000000059");
+                });
                 WMS_ProjectTask.CallProjectTask("5", Wave, "PK-SS-01", "Sal_Ship", () => { });
 
                 Assert.Equal(new object[] { "PK00000001", "PK00000002" }, Column("Select Distinct m.BoxCode From Wms_MaterialBoxMaster m Inner Join Wms_MaterialBoxDetail d On d.BoxID = m.BoxID Where d.SourceBillNo = 'PK-SS-01' And d.BoxType = '3' Order By m.BoxCode"));
@@ -89,6 +97,26 @@ namespace FrmWMS.Tests
                 Assert.Equal("交接完成", HKMessageBox.Shown.Last());
                 Assert.Equal(new object[] { "PKB01", "PKB02" }, Column("Select BoxID From Wms_MaterialOutTranBoxDetail Order By BoxID"));
                 Assert.Equal("EXP1", Column("Select ExpressID From Wms_MaterialOutTranBoxMaster")[0]);
+            }
+        }
+
+        [Fact]
+        public void LeavesABoxClickedInTheLockedListUnticked()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form tran = HostSession.CreateScreen("WMS_MaterialBoxTran");
+                tran.Show();
+                Get<GridLookUpEdit>(tran, "gluExpress").EditValue = "EXP1";
+                Enter(tran, "txtBoxCode", "PK00000901");
+                GridView boxes = Get<GridView>(tran, "gvDetail");
+                int other = Enumerable.Range(0, boxes.RowCount).Single(i => boxes.GetRowCellValue(i, "BoxCode").ToString() == "PK00000902");
+                ClickCell(boxes, other, "IsOut");
+                var tick = (DataGridViewCheckBoxCell)boxes.GridControl.Controls.OfType<DataGridView>().Single().Rows[other].Cells["IsOut"];
+                Assert.False(tick.EditingCellValueChanged); // what Mono's check box cell shows in place of its value
+                Call(tran, "BtnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "PKB01" }, Column("Select BoxID From Wms_MaterialOutTranBoxDetail"));
             }
         }
 
