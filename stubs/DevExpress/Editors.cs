@@ -404,6 +404,8 @@ namespace DevExpress.XtraEditors
         internal RepositoryItemLookUpEditBase LookUpProperties { get { return (RepositoryItemLookUpEditBase)Item; } }
 
         protected override void OnBoxTextChanged() { }
+        /// <summary>While the user edits, the box shows the display text of the value too, not the value (a code).</summary>
+        protected override string EditText() { return Item.GetDisplayText(EditValue); }
         public override string Text { get { return Box.Text != typed ? Box.Text : Item.GetDisplayText(EditValue); } set { EditValue = FindValue(value) ?? (LookUpProperties.FreeText ? value : null); } }
 
         protected override void CommitText()

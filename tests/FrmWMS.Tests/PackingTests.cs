@@ -90,9 +90,11 @@ namespace FrmWMS.Tests
             {
                 Form tran = HostSession.CreateScreen("WMS_MaterialBoxTran");
                 tran.Show();
-                Get<GridLookUpEdit>(tran, "gluExpress").EditValue = "EXP1";
+                var express = Get<GridLookUpEdit>(tran, "gluExpress");
+                Pick(express, "VendCustID", "EXP1");
                 Enter(tran, "txtBoxCode", "PK00000901");
                 Enter(tran, "txtBoxCode", "PK00000902");
+                Assert.Equal("Harbour Express", express.Controls.OfType<TextBox>().Single().Text); // the courier's name, not its code
                 Call(tran, "BtnOK_Click", null, EventArgs.Empty);
                 Assert.Equal("交接完成", HKMessageBox.Shown.Last());
                 Assert.Equal(new object[] { "PKB01", "PKB02" }, Column("Select BoxID From Wms_MaterialOutTranBoxDetail Order By BoxID"));
