@@ -729,6 +729,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.CellDoubleClick += Grid_CellDoubleClick;
                 g.DataError += (s, e) => e.ThrowException = false;
                 g.DataBindingComplete += (s, e) => { ShowFocus(); ShowSelection(); };
+                g.RowsRemoved += (s, e) => ShowFocus();
                 g.ColumnWidthChanged += (s, e) => GridControl.Footer.Invalidate();
                 g.Scroll += (s, e) => GridControl.Footer.Invalidate();
                 g.Click += (s, e) => Click?.Invoke(this, e);
@@ -832,7 +833,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         /// <summary>Shows the focused row in the DataGridView, once it has taken a change of the rows (it hears of the change
-        /// after the view; moved before, Mono's grid loses the change or keeps a removed row as its current one).</summary>
+        /// after the view; moved before, Mono's grid loses the change or keeps a removed row as its current one), and again
+        /// once it has removed rows (Mono's grid keeps a stale current cell then, so that a click on the row in its place
+        /// does not move the focus).</summary>
         internal override void ShowFocus()
         {
             var g = Grid;
@@ -851,10 +854,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         #region events of the DataGridView
         private GridColumn ColumnAt(int index) { var g = Grid; return g != null && index >= 0 && index < g.Columns.Count ? g.Columns[index].Tag as GridColumn : null; }
 
+        /// <summary>The user's move of the current cell moves the focus (not the grid's own, off a row it is removing).</summary>
         private void Grid_CurrentCellChanged(object sender, EventArgs e)
         {
             var g = Grid;
-            if (syncing || g?.CurrentCell == null) return;
+            if (syncing || g?.CurrentCell == null || g.Rows.Count != RowCount) return;
             focusedColumn = ColumnAt(g.CurrentCell.ColumnIndex);
             if (g.CurrentCell.RowIndex != FocusedRowHandle && !SetFocused(g.CurrentCell.RowIndex, true))
                 g.BeginInvoke((Action)ShowFocus);

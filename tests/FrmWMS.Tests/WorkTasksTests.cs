@@ -354,6 +354,14 @@ namespace FrmWMS.Tests
             return list;
         }
 
+        /// <summary>Double-clicks a wave of the list, as the user opens it.</summary>
+        private static void OpenFromList(DevExpress.XtraGrid.Views.Grid.GridView listed, int row)
+        {
+            ScreenDriver.ClickCell(listed, row, "BillNo");
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(listed.GridControl.Controls.OfType<DataGridView>().Single(), new object[] { EventArgs.Empty });
+        }
+
         [Fact]
         public void WaveBillPageListsTheWavesOfTheChosenWarehouseAndType()
         {
@@ -388,10 +396,14 @@ namespace FrmWMS.Tests
             Application.DoEvents();
             ScreenDriver.Choose(dialogs, (HK.Controls.PopupLookUpEdit)Field(list, "plu_StockID"), "W01");
             ((DevExpress.XtraBars.BarItem)Field(list, "BtnRefresh")).PerformClick();
-            Call(list, "OpenBill", "WT-OUT-01");
-            ((DevExpress.XtraBars.BarItem)Field(list, "BtnDelete")).PerformClick();
             var listed = (DevExpress.XtraGrid.Views.Grid.GridView)Field(list, "gvBillList");
+            int row = Enumerable.Range(0, listed.RowCount).Single(i => listed.GetRowCellValue(i, "BillNo").ToString() == "WT-OUT-01");
+            OpenFromList(listed, row);
+            ((DevExpress.XtraBars.BarItem)Field(list, "BtnDelete")).PerformClick();
             Assert.DoesNotContain("WT-OUT-01", Enumerable.Range(0, listed.RowCount).Select(i => listed.GetRowCellValue(i, "BillNo")));
+            // the wave listed in its place opens at the first double-click
+            OpenFromList(listed, row);
+            Assert.Equal(listed.GetRowCellValue(row, "BillNo"), ((FacBill.Fac_Bill_Base)Field(list, "objBill")).BillNo);
             Assert.Equal(0, Db("Select BillNo From Wms_PickTaskMaster Where BillNo = 'WT-OUT-01' Union All Select BillNo From Wms_PickTaskPerson Where BillNo = 'WT-OUT-01'"
                 + " Union All Select BillNo From Wms_PickTaskPickDetail Where BillNo = 'WT-OUT-01' Union All Select BillNo From Wms_PickTaskContainBillList Where BillNo = 'WT-OUT-01'").Rows.Count);
             Assert.Equal("0", Db("Select WmsStatus From SD_Sal_ShipMaster Where BillNo = 'SS-W002'").Rows[0][0].ToString());
