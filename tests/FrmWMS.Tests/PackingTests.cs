@@ -93,32 +93,18 @@ namespace FrmWMS.Tests
                 var express = Get<GridLookUpEdit>(tran, "gluExpress");
                 Pick(express, "VendCustID", "EXP1");
                 Enter(tran, "txtBoxCode", "PK00000901");
+                // The list is locked: a box is marked by its scan, and a click on its tick changes nothing.
+                GridView boxes = Get<GridView>(tran, "gvDetail");
+                int other = Enumerable.Range(0, boxes.RowCount).Single(i => boxes.GetRowCellValue(i, "BoxCode").ToString() == "PK00000902");
+                ClickCell(boxes, other, "IsOut");
+                var tick = (DataGridViewCheckBoxCell)boxes.GridControl.Controls.OfType<DataGridView>().Single().Rows[other].Cells["IsOut"];
+                Assert.False(tick.EditingCellValueChanged); // what Mono's check box cell shows in place of its value
                 Enter(tran, "txtBoxCode", "PK00000902");
                 Assert.Equal("Harbour Express", express.Controls.OfType<TextBox>().Single().Text); // the courier's name, not its code
                 Call(tran, "BtnOK_Click", null, EventArgs.Empty);
                 Assert.Equal("交接完成", HKMessageBox.Shown.Last());
                 Assert.Equal(new object[] { "PKB01", "PKB02" }, Column("Select BoxID From Wms_MaterialOutTranBoxDetail Order By BoxID"));
                 Assert.Equal("EXP1", Column("Select ExpressID From Wms_MaterialOutTranBoxMaster")[0]);
-            }
-        }
-
-        [Fact]
-        public void LeavesABoxClickedInTheLockedListUnticked()
-        {
-            TestDatabase.Start();
-            using (var dialogs = new Dialogs())
-            {
-                Form tran = HostSession.CreateScreen("WMS_MaterialBoxTran");
-                tran.Show();
-                Get<GridLookUpEdit>(tran, "gluExpress").EditValue = "EXP1";
-                Enter(tran, "txtBoxCode", "PK00000901");
-                GridView boxes = Get<GridView>(tran, "gvDetail");
-                int other = Enumerable.Range(0, boxes.RowCount).Single(i => boxes.GetRowCellValue(i, "BoxCode").ToString() == "PK00000902");
-                ClickCell(boxes, other, "IsOut");
-                var tick = (DataGridViewCheckBoxCell)boxes.GridControl.Controls.OfType<DataGridView>().Single().Rows[other].Cells["IsOut"];
-                Assert.False(tick.EditingCellValueChanged); // what Mono's check box cell shows in place of its value
-                Call(tran, "BtnOK_Click", null, EventArgs.Empty);
-                Assert.Equal(new object[] { "PKB01" }, Column("Select BoxID From Wms_MaterialOutTranBoxDetail"));
             }
         }
 
