@@ -163,6 +163,9 @@ namespace FrmWMS.Tests
                 Assert.Equal(new object[] { FrmPUB.FrmGetRes.GetInfo("BillStatus1") }, Get<FacBill.Fac_Bill_Base>(adjust, "objBill").BillListTable.Rows.Cast<DataRow>().Select(r => r["BillStatusName"]).ToArray());
                 Assert.Equal(new object[] { 1m }, Column("Select Qty From Wms_MaterialBoxDetail Where WaveBillNo = 'RCV-W001'"));
                 Assert.Equal(new object[] { 1m, 0m, 0m }, Column("Select InQty From Wms_PickTaskReceiptDetail Where BillNo = 'RCV-W001' Order By Sequence"));
+                // A new bill after one with boxes: the warehouse can be chosen again.
+                Call(adjust, "BtnNew_ItemClick", null, null);
+                Assert.False(Get<HK.Controls.PopupLookUpEdit>(adjust, "pluStockID").ReadOnly);
             }
         }
 

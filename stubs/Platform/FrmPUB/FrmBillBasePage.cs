@@ -11,7 +11,8 @@
 //   Delete: confirm, objBase.DeleteBill (which takes the bill out of the list), back to the list.
 //   Audit / un-audit: SetAuditCheckResult(null, "1"/"2"), BillStatus, BillStatusName, Checker, CheckerName,
 //         CheckDate set, objBill.SaveBill, RefreshBillData.
-//   RefreshWindows(x) → SetModify(x) → SetModifyMastTable(x), SetModifyDetailTable(x), CtlOperateBtns(x).
+//   RefreshWindows(x) → SetModify(x) → SetModifyMastTable(x) (master editors enabled, look-ups also ReadOnly = !x, which
+//   screens set again after it), SetModifyDetailTable(x), CtlOperateBtns(x).
 //   Detail rows: RowChanged(Add) → DetailNewRecord, ColumnChanging → DetailColumnChangeing, ColumnChanged →
 //   DetailColumnChanged, RowDeleted → DetailRowDeleted; master ColumnChanged → MasterColumnChanged; the detail
 //   grid's focus → DetailPositionChanged; its CellValueChanging → gvDetailBase_CellValueChanging; the end of an
@@ -467,6 +468,7 @@ namespace FrmPUB
             foreach (Control c in container.Controls)
             {
                 if (c is Label || c is LabelControl || "999".Equals(c.Tag)) continue;
+                if (c is HK.Controls.PopupLookUpEdit plu) plu.ReadOnly = !enabled;
                 if (c is BaseEdit || c is HK.Controls.PopupLookUpEdit || c is SimpleButton || c is Button) c.Enabled = enabled;
                 else if (c.HasChildren) SetEnabled(c, enabled);
             }
