@@ -133,6 +133,7 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
                 lines.SetRowCellValue(0, "StorerID", "L001");
                 TypeInCell(lines, 0, "MaterialCode", "ZZ-999");
                 Assert.Equal("[ZZ-999] formBaseInfo29", dialogs.Texts.Single());
+                Assert.Equal(DBNull.Value, lines.GetRowCellValue(0, "MaterialCode"));
                 TypeInCell(lines, 0, "MaterialCode", "TS100-RED");
                 SizeQty(bill, "Z1", "2");
                 SizeQty(bill, "Z2", "-2");
@@ -152,8 +153,10 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
                 Call(bill, "barMenuAudit_ItemClick", null, null);
                 dialogs.Texts.Clear();
                 NewLine(bill);
+                Call(bill, "MenuAdd_Click", null, EventArgs.Empty);
                 Assert.Empty(dialogs.Texts);
-                Assert.Equal(1, Get<GridView>(bill, "gvDetailBase").RowCount);
+                Assert.Equal(2, Get<GridView>(bill, "gvDetailBase").RowCount);
+                Assert.Equal(1, Get<GridView>(bill, "gvDetailBase").FocusedRowHandle);
             }
         }
 

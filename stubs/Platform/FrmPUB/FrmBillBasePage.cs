@@ -523,7 +523,10 @@ namespace FrmPUB
         #endregion
 
         #region detail grid
-        /// <summary>Shows the first detail table in the grid and keeps objBill's current detail row on the focused row.</summary>
+        /// <summary>
+        /// Shows the first detail table in the grid and keeps objBill's current detail row on the focused row, and the
+        /// focus on the current row where code moves it (a row added by 追加), as DevExpress's view follows its CurrencyManager.
+        /// </summary>
         protected void BindDetailGrid(GridControl grid, GridView view)
         {
             if (objBill.DetailTable == null) return;
@@ -539,6 +542,8 @@ namespace FrmPUB
                 OnDetailRowFocused(objBill.DetailCurDR);
                 DetailPositionChanged(objBill.DetailCurDR, index);
             };
+            BindingManagerBase current = objBill.DetailManagerPoint;
+            if (current != null) current.PositionChanged += (s, e) => { if (current.Position >= 0 && current.Count == view.RowCount) view.FocusedRowHandle = current.Position; };
             view.CellValueChanging += gvDetailBase_CellValueChanging;
             view.CellValueChanged += (s, e) => { if (e.Column != null) MaterialChanged(e.Column.FieldName); };
         }
