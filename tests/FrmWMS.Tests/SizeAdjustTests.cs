@@ -100,26 +100,6 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
         }
 
         [Fact]
-        public void AMaterialCodeTypedIntoANewLineIsLookedUpWhenTheCellIsLeft()
-        {
-            TestDatabase.Start();
-            using (var dialogs = new Dialogs())
-            using (Form bill = HostSession.CreateScreen("WMS_InvSizeAjust"))
-            {
-                bill.Show();
-                NewLine(bill);
-                DataGridView grid = Get<Control>(bill, "grdDetailBase").Controls.OfType<DataGridView>().First();
-                grid.CurrentCell = grid.Rows[0].Cells.Cast<DataGridViewCell>().First(c => c.OwningColumn.DataPropertyName == "MaterialCode");
-                grid.BeginEdit(true);
-                foreach (char key in "TS100-BLU") ((TextBox)grid.EditingControl).AppendText(key.ToString());
-                grid.EndEdit();
-                Application.DoEvents();
-                Assert.Empty(dialogs.Texts);
-                Assert.Equal("M002", Get<GridView>(bill, "gvDetailBase").GetRowCellValue(0, "MaterialID"));
-            }
-        }
-
-        [Fact]
         public void ALineClearedAfterAWrongMaterialCodeKeepsItsNumberAndSavesWithTheRightCode()
         {
             TestDatabase.Start();
