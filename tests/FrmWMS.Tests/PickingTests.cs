@@ -80,10 +80,11 @@ namespace FrmWMS.Tests
                     row.EndEdit();
                     Call(delete, "BtnDeleteOne_Click", null, EventArgs.Empty);
                 });
+                FacPUB.SysParam.PersonnelID = "P002"; // another person deletes P001's picks
                 Call(query, "BtnDelete_Click", null, EventArgs.Empty);
                 Assert.Equal(new object[] { 1m, 1m }, Column("Select PickQty From Wms_PickDetailLog Where WaveBillNo = 'PIK-V01' And PickStorerID = 'LPK1' Union All Select PickQty From Wms_PickTaskPickDetail Where BillNo = 'PIK-V01' And Sequence = '0001'"));
                 Assert.Equal(new object[] { 7m }, Column("Select StorerQty From Wms_Inv_MaterialStorer Where StorerID = 'LPK1'"));
-                Assert.Equal(new object[] { 1m }, Column("Select OutQty From Wms_PickTaskPerson Where BillNo = 'PIK-V01' And TaskType = '2'"));
+                Assert.Equal(new object[] { 1m }, Column("Select OutQty From Wms_PickTaskPerson Where BillNo = 'PIK-V01' And TaskType = '2' And PersonnelID = 'P001'"));
             }
         }
 

@@ -184,8 +184,8 @@ Having Sum(IsNull(L.PickQty, 0)) > 0 Order By S.StorerCode, M.MaterialCode, Z.Si
         /// <summary>
         /// Deletes virtual picks: parameters CompanyID, StockID, UserID, PersonnelID, wave BillNo (quoted); data =
         /// rows PickStorerID, MaterialID, SizeID, Qty. Each quantity leaves the pick log, the wave's pick lines
-        /// (latest Sequence first) and the person's picking task (OutQty), and goes back onto the location's
-        /// stock. Nothing when done; a row ErrorMsg when more is deleted than was picked.
+        /// (latest Sequence first) and the picking task of the line's person (else the session's: OutQty), and goes
+        /// back onto the location's stock. Nothing when done; a row ErrorMsg when more is deleted than was picked.
         /// </summary>
         public DataSet WMS_DeleteMaterialPickDataByVirtual(string[] parameters, DataSet data)
         {
@@ -197,9 +197,9 @@ Having Sum(IsNull(L.PickQty, 0)) > 0 Order By S.StorerCode, M.MaterialCode, Z.Si
                 decimal qty = Convert.ToDecimal(row["Qty"]);
                 DataSet ds = Query(@"Select IsNull(Sum(PickQty), 0) As PickQty From Wms_PickDetailLog
 Where CompanyID = @CompanyID And StockID = @StockID And WaveBillNo = @BillNo And PickStorerID = @StorerID And MaterialID = @MaterialID And SizeID = @SizeID
-Select Sequence, IsNull(PickQty, 0) As PickQty, SourceBillNo From Wms_PickTaskPickDetail
+Select Sequence, IsNull(PickQty, 0) As PickQty, SourceBillNo, IsNull(NullIf(PersonnelID, ''), @PersonnelID) As PersonnelID From Wms_PickTaskPickDetail
 Where CompanyID = @CompanyID And BillNo = @BillNo And ExpStorerID = @StorerID And MaterialID = @MaterialID And SizeID = @SizeID And IsNull(PickQty, 0) > 0
-Order By Sequence Desc", "@CompanyID", p["@CompanyID"], "@StockID", p["@StockID"], "@BillNo", p["@BillNo"],
+Order By Sequence Desc", "@CompanyID", p["@CompanyID"], "@StockID", p["@StockID"], "@BillNo", p["@BillNo"], "@PersonnelID", p["@PersonnelID"],
                     "@StorerID", row["PickStorerID"], "@MaterialID", row["MaterialID"], "@SizeID", row["SizeID"]);
                 if (qty <= 0 || qty > Convert.ToDecimal(ds.Tables[0].Rows[0][0]))
                     return Query("Select @Message As ErrorMsg", "@Message", string.Format("Only {0:0.##} of {1} {2} can be deleted.", ds.Tables[0].Rows[0][0], row["MaterialID"], row["SizeID"]));
@@ -221,9 +221,10 @@ If @@RowCount = 0
                     p["@Take_" + ++t] = take;
                     p["@Sequence_" + t] = pick["Sequence"];
                     p["@Source_" + t] = pick["SourceBillNo"];
+                    p["@Person_" + t] = pick["PersonnelID"];
                     sql.AppendFormat(@"Update Wms_PickTaskPickDetail Set PickQty = PickQty - @Take_{0}, NoConfirmQty = IsNull(NoConfirmQty, 0) + @Take_{0} Where CompanyID = @CompanyID And BillNo = @BillNo And Sequence = @Sequence_{0}
 Update Wms_PickTaskPerson Set OutQty = IsNull(OutQty, 0) - @Take_{0} Where CompanyID = @CompanyID And BillNo = @BillNo And TaskType = '2'
-    And PersonnelID = @PersonnelID And (IsNull(SourceBillNo, '') = '' Or SourceBillNo = @Source_{0})
+    And PersonnelID = @Person_{0} And (IsNull(SourceBillNo, '') = '' Or SourceBillNo = @Source_{0})
 ", t);
                 }
                 n++;
