@@ -9,6 +9,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using FrmWMSHost;
 using SqlServer;
 using Xunit;
+using static FrmWMS.Tests.ScreenDriver;
 
 namespace FrmWMS.Tests
 {
@@ -91,6 +92,18 @@ namespace FrmWMS.Tests
                 Assert.Equal("2", Status("TL-IN-01", "0004"));
                 // Starting the receiving task reported its purchase receipt as being worked (background sync), not as done (3).
                 Assert.Equal(2, Convert.ToInt32(Scalar("Select WmsStatus From SD_Pur_ReceiptMaster Where BillNo = 'TL-PR-01'")));
+
+                // A receipt of two sizes (a mixed box) is listed in the receiving task's detail of what this person did.
+                Form rec = HostSession.CreateScreen("WMS_MaterialStyleRec");
+                rec.Show();
+                Pick(Get<DevExpress.XtraEditors.GridLookUpEdit>(rec, "gluProjectBillNo"), "BillNo", "TL-IN-01");
+                Pick(Get<DevExpress.XtraEditors.GridLookUpEdit>(rec, "gluSourceBillNo"), "SourceBillNo", "TL-PR-01");
+                Enter(rec, "txtBarCode2", "6901000000011");
+                Enter(rec, "txtBarCode2", "6901000000028");
+                Call(rec, "BtnOK_Click", null, EventArgs.Empty);
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetDataRow(i)["RowIndex"].ToString() == "0001" && view.GetDataRow(i)["BillNo"].ToString() == "TL-IN-01");
+                DataView done = (DataView)Field<DevExpress.XtraGrid.GridControl>(list, "grdTaskDetailDif").DataSource;
+                Assert.Equal("RX00000001 RX00000001", string.Join(" ", done.Cast<DataRowView>().Select(r => r["StorerOrCaseNo"])));
             }
         }
 

@@ -104,7 +104,7 @@ Where D.CompanyID = @CompanyID And " + string.Format(waves, "D") + @"
                 case "0":
                 case "1":
                     lines = "Select '' As StorerOrCaseNo, D.MaterialID, D.SizeID, D.Qty As TaskQty, IsNull(D.InQty,0) As FinishedQty From Wms_PickTaskReceiptDetail D Where D.CompanyID = @CompanyID And D.BillNo = @BillNo";
-                    done = "Select M.BoxCode As StorerOrCaseNo, D.MaterialID, D.SizeID, D.Qty From Wms_MaterialBoxDetail D Inner Join Wms_MaterialBoxMaster M On M.CompanyID = D.CompanyID And M.BoxID = D.BoxID Where D.CompanyID = @CompanyID And D.WaveBillNo = @BillNo And M.PersonnelID = @PersonnelID And D.BoxType = '0'";
+                    done = "Select M.BoxCode As StorerOrCaseNo, D.MaterialID, D.SizeID, D.Qty From Wms_MaterialBoxDetail D Inner Join Wms_MaterialBoxMaster M On M.CompanyID = D.CompanyID And M.BoxID = D.BoxID Where D.CompanyID = @CompanyID And D.WaveBillNo = @BillNo And M.PersonnelID = @PersonnelID And D.BoxType In ('0', '1', '6', '7')";
                     break;
                 case "2":
                 case "3":
