@@ -898,7 +898,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (g.CurrentCell is DataGridViewCheckBoxCell && g.IsCurrentCellInEditMode && g.CurrentCell.RowIndex == e.RowIndex) PostCurrentCell();
         }
 
-        /// <summary>Raises the column editor's EditValueChanging (may refuse) and CellValueChanging, then posts the cell's value.</summary>
+        /// <summary>Raises the column editor's EditValueChanging (may refuse) and CellValueChanging, then posts the cell's value (a check
+        /// box's edit ends with it, as DevExpress's check editor closes: left open, Mono's grid fails when a filter removes its row).</summary>
         private void PostCurrentCell()
         {
             var g = Grid;
@@ -914,7 +915,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             object old = GetRowCellValue(g.CurrentCell.RowIndex, c?.FieldName);
             if (c?.ColumnEdit != null && !c.ColumnEdit.RaiseChanging(this, old, ref value)) { g.CancelEdit(); return; }
             CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(g.CurrentCell.RowIndex, c, value));
-            g.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            if (g.CurrentCell is DataGridViewCheckBoxCell) g.EndEdit(); else g.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
         private void Grid_CellValueChanged(object sender, DataGridViewCellEventArgs e)

@@ -67,9 +67,12 @@ Update Wms_PickTaskPerson Set TaskStatus = 2 Where BillNo = 'ADJ-01'");
                 confirm.Show();
                 Call(confirm, "BtnSearch_ItemClick", null, null);
                 GridView tasks = Get<GridView>(confirm, "gvMaster");
-                tasks.SetRowCellValue(Enumerable.Range(0, tasks.RowCount).Single(i => tasks.GetRowCellValue(i, "BillNo").ToString() == "ADJ-01"), "Flag", 1);
+                // ADJ-MR-01 and the finished TL-MR-02 ticked with the mouse; the list keeps its three rows after the confirm.
+                foreach (string bill in new[] { "ADJ-MR-01", "TL-MR-02" })
+                    ClickCell(tasks, Enumerable.Range(0, tasks.RowCount).Single(i => tasks.GetRowCellValue(i, "SourceBillNo").ToString() == bill), "Flag");
                 Call(confirm, "BtnConfim_ItemClick", null, null);
                 Assert.Equal(FrmWMS_GetRes.GetInfo("WMS_MaterialCrStockConfirm3"), dialogs.Texts.Last());
+                Assert.Equal(3, ShownRows(tasks));
                 Assert.Equal(new object[] { "S01 S02 ADJ-MR-01" }, Column("Select OutStockID + ' ' + InStockID + ' ' + SourceBillNo From SD_Inv_MoveMaster Where WaveBillNo = 'ADJ-01'"));
                 Assert.Equal(new object[] { 3m, 4m }, Column("Select d.Qty From SD_Inv_MoveDetail d Inner Join SD_Inv_MoveMaster m On m.BillNo = d.BillNo Where m.WaveBillNo = 'ADJ-01' Order By d.MaterialID"));
                 Assert.Equal(new object[] { "2" }, Column("Select Distinct OutStatus From Wms_PickTaskCrStockDetail Where BillNo = 'ADJ-01'"));

@@ -177,6 +177,14 @@ namespace FrmWMS.Tests
                 Call(confirm, "BtnBoxConfirm_ItemClick", null, null);
                 Assert.Equal(FrmWMS_Base.GetInfo("WMS_MaterialOutConfirm1"), dialogs.Last);
                 Assert.Equal(19m, Column("Select ActualQty From SD_Inv_MaterialDetailSize Where StockID = 'S01' And MaterialID = 'M001' And SizeID = 'Z1'")[0]);
+                // Its finish ticked with the mouse in the whole list: the list is reloaded with all its rows.
+                Get<TextEdit>(confirm, "txtSourceBillno").Text = "";
+                Call(confirm, "BtnSearch_ItemClick", null, null);
+                GridView bills = Get<GridView>(confirm, "gvMaster");
+                ClickCell(bills, Enumerable.Range(0, bills.RowCount).Single(i => bills.GetRowCellValue(i, "SourceBillNo").ToString() == "OB-SS-03"), "Flag");
+                Call(confirm, "BtnConfim_ItemClick", null, null);
+                Assert.Equal(FrmWMS_Base.GetInfo("WMS_MaterialOutConfirm1"), dialogs.Last);
+                Assert.Equal(bills.RowCount, ShownRows(bills));
             }
         }
 

@@ -89,6 +89,12 @@ namespace FrmWMS.Tests
             Application.DoEvents();
         }
 
+        /// <summary>The rows a grid shows.</summary>
+        public static int ShownRows(GridView view)
+        {
+            return view.GridControl.Controls.OfType<DataGridView>().Single().Rows.Count;
+        }
+
         /// <summary>Types texts into a cell of a grid, each replacing the one before, then leaves the cell.</summary>
         public static void TypeInCell(GridView view, int rowHandle, string fieldName, params string[] texts)
         {
