@@ -621,9 +621,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
         public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
         public bool IsRowSelected(int rowHandle) { return GetSelectedRows().Contains(rowHandle); }
-        public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle)) { selected.Add(rowHandle); ShowSelection(); } }
-        public void UnselectRow(int rowHandle) { selected.Remove(rowHandle); ShowSelection(); }
-        public void SelectAll() { for (int i = 0; i < RowCount; i++) selected.Add(i); ShowSelection(); }
+        /// <summary>Without MultiSelect these do nothing, as on DevExpress: a single-select view's selection is its focused row.</summary>
+        public void SelectRow(int rowHandle) { if (OptionsSelection.MultiSelect && IsValidRowHandle(rowHandle)) { selected.Add(rowHandle); ShowSelection(); } }
+        public void UnselectRow(int rowHandle) { if (OptionsSelection.MultiSelect) { selected.Remove(rowHandle); ShowSelection(); } }
+        public void SelectAll() { if (!OptionsSelection.MultiSelect) return; for (int i = 0; i < RowCount; i++) selected.Add(i); ShowSelection(); }
         public void ClearSelection() { selected.Clear(); ShowSelection(); }
         public void SelectCell(int rowHandle, GridColumn column) { FocusedColumn = column; FocusedRowHandle = rowHandle; SelectRow(rowHandle); }
 
@@ -738,6 +739,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 g.DoubleClick += (s, e) => DoubleClick?.Invoke(this, e);
                 g.MouseUp += (s, e) => MouseUp?.Invoke(this, e);
                 g.MouseDown += (s, e) => MouseDown?.Invoke(this, e);
+                g.MouseDown += Grid_MouseDown;
                 g.KeyDown += Grid_KeyDown;
                 g.KeyPress += Grid_KeyPress;
                 GridControl.Footer.Paint += PaintFooter;
@@ -864,6 +866,15 @@ namespace DevExpress.XtraGrid.Views.Grid
             focusedColumn = ColumnAt(g.CurrentCell.ColumnIndex);
             if (g.CurrentCell.RowIndex != FocusedRowHandle && !SetFocused(g.CurrentCell.RowIndex, true))
                 g.BeginInvoke((Action)ShowFocus);
+        }
+
+        /// <summary>A click on a row's header focuses the row (Mono's grid only selects it, leaving its current cell).</summary>
+        private void Grid_MouseDown(object sender, MouseEventArgs e)
+        {
+            var g = Grid;
+            if (g == null || g.Rows.Count != RowCount) return;
+            DataGridView.HitTestInfo hit = g.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0) SetFocused(hit.RowIndex, true);
         }
 
         /// <summary>Whether the cells of a column may be edited (view and column options, ShowingEditor).</summary>

@@ -51,6 +51,8 @@ namespace FrmWMS.Tests
             Form down = Screen("Wms_StoreMoveDwLog");
             Enter(down, "txtStorerCode", "PA-01");
             foreach (string barcode in new[] { "6901000000011", "6901000000011", "6901000000059" }) Enter(down, "txtBarCode", barcode);
+            // The single-select list shows only the line scanned last (focused) as selected.
+            Assert.Equal(new[] { 2 }, Get<DevExpress.XtraGrid.Views.Grid.GridView>(down, "gvDetail").GridControl.Controls.OfType<DataGridView>().Single().SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index));
             Call(down, "BtnOK_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "M001 Z1 4", "M001 Z2 4", "M002 Z2 4" }, Rows("Select MaterialID, SizeID, StorerQty From Wms_Inv_MaterialStorer Where StorerID = 'L040' Order By MaterialID, SizeID"));
 

@@ -78,11 +78,11 @@ namespace FrmWMS.Tests
             Application.DoEvents();
         }
 
-        /// <summary>Clicks a cell of a grid with the mouse (down, up, click), as a user ticks a check box.</summary>
+        /// <summary>Clicks a cell of a grid with the mouse (down, up, click), as a user ticks a check box; the row's header without a field.</summary>
         public static void ClickCell(GridView view, int rowHandle, string fieldName)
         {
             DataGridView grid = view.GridControl.Controls.OfType<DataGridView>().Single();
-            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[fieldName].Index, rowHandle, false);
+            Rectangle cell = grid.GetCellDisplayRectangle(fieldName == null ? -1 : grid.Columns[fieldName].Index, rowHandle, false);
             var e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
             foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
                 typeof(DataGridView).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(MouseEventArgs) }, null).Invoke(grid, new object[] { e });

@@ -85,8 +85,8 @@ namespace FrmWMS.Tests
                     Assert.Equal("1", Status(task[0], task[1]));
                 }
 
-                // Finishing the put-away task (no finish checks) marks it finished.
-                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetDataRow(i)["RowIndex"].ToString() == "0004" && view.GetDataRow(i)["BillNo"].ToString() == "TL-IN-01");
+                // Finishing the put-away task (no finish checks), focused by a click on its row header, marks it finished.
+                ScreenDriver.ClickCell(view, Enumerable.Range(0, view.RowCount).First(i => view.GetDataRow(i)["RowIndex"].ToString() == "0004" && view.GetDataRow(i)["BillNo"].ToString() == "TL-IN-01"), null);
                 Base<BarItem>(list, "BtnLock").PerformClick();
                 Assert.Equal("2", Status("TL-IN-01", "0004"));
                 // Starting the receiving task reported its purchase receipt as being worked (background sync), not as done (3).
