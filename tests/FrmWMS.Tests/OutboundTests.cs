@@ -188,6 +188,7 @@ namespace FrmWMS.Tests
             {
                 Form waves = Open("WMS_MaterialOutTranBoxBillNo");
                 Get<DevExpress.XtraBars.BarItem>(waves, "BtnNew").PerformClick();
+                Assert.True(Get<CheckEdit>(waves, "chkAllowUsed").Checked);
                 Get<TextEdit>(waves, "txtWaveBillNo").Text = "OB-OUT-01";
                 Get<DevExpress.XtraBars.BarItem>(waves, "BtnSave").PerformClick();
                 Assert.Equal(new object[] { "OB-OUT-01", "OB-OUT-02" }, Column("Select WaveBillNo From Wms_MaterialOutTranBoxBillNo Order By WaveBillNo"));

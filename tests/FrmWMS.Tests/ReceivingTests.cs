@@ -159,6 +159,8 @@ namespace FrmWMS.Tests
                 Assert.Equal(new object[] { -1m }, Column("Select AdjustQty From Wms_Oper_RecBoxAdjDetail"));
                 Call(adjust, "barMenuAudit_ItemClick", null, null);
                 Assert.Equal(1, Convert.ToInt32(Column("Select BillStatus From Wms_Oper_RecBoxAdjMaster")[0]));
+                // An audited bill can be neither edited nor deleted.
+                Assert.False(Get<DevExpress.XtraBars.BarItem>(adjust, "BtnEdit").Enabled || Get<DevExpress.XtraBars.BarItem>(adjust, "BtnDelete").Enabled);
                 Call(adjust, "BtnRefresh_ItemClick", null, null);
                 Assert.Equal(new object[] { FrmPUB.FrmGetRes.GetInfo("BillStatus1") }, Get<FacBill.Fac_Bill_Base>(adjust, "objBill").BillListTable.Rows.Cast<DataRow>().Select(r => r["BillStatusName"]).ToArray());
                 Assert.Equal(new object[] { 1m }, Column("Select Qty From Wms_MaterialBoxDetail Where WaveBillNo = 'RCV-W001'"));

@@ -90,6 +90,7 @@ namespace FrmPUB
             if (ObjSingle == null) return;
             ObjSingle.AddNew();
             InitFieldValue();
+            foreach (Binding b in ObjSingle.ManagerPoint.Bindings) b.ReadValue();
             CtlEditControls(false);
             CtlOperateBtns(false);
         }
