@@ -50,7 +50,9 @@ namespace DevExpress.XtraGrid
             Controls.Add(Grid);
             Controls.Add(Caption);
             Controls.Add(Footer);
-            Grid.MouseDown += (s, e) => OnMouseDown(e);
+            // A click focuses the grid, also where no control of the form has the focus (as after a dialog: Mono's grid
+            // then only becomes its container's active control, and the keys typed next reach no cell).
+            Grid.MouseDown += (s, e) => { if (!Grid.ContainsFocus) Grid.Focus(); OnMouseDown(e); };
             Grid.MouseUp += (s, e) => OnMouseUp(e);
             Grid.KeyDown += (s, e) => OnKeyDown(e);
             Grid.Click += (s, e) => OnClick(e);
