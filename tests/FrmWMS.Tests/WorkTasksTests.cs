@@ -404,6 +404,7 @@ namespace FrmWMS.Tests
             // the wave listed in its place opens at the first double-click
             OpenFromList(listed, row);
             Assert.Equal(listed.GetRowCellValue(row, "BillNo"), ((FacBill.Fac_Bill_Base)Field(list, "objBill")).BillNo);
+            Assert.True(((DevExpress.XtraBars.BarItem)Field(list, "BtnDelete")).Enabled); // a wave of BillStatus 1 too: the page does not audit
             Assert.Equal(0, Db("Select BillNo From Wms_PickTaskMaster Where BillNo = 'WT-OUT-01' Union All Select BillNo From Wms_PickTaskPerson Where BillNo = 'WT-OUT-01'"
                 + " Union All Select BillNo From Wms_PickTaskPickDetail Where BillNo = 'WT-OUT-01' Union All Select BillNo From Wms_PickTaskContainBillList Where BillNo = 'WT-OUT-01'").Rows.Count);
             Assert.Equal("0", Db("Select WmsStatus From SD_Sal_ShipMaster Where BillNo = 'SS-W002'").Rows[0][0].ToString());

@@ -476,7 +476,8 @@ namespace FrmPUB
 
         protected virtual void SetModifyDetailTable(bool canModify) { }
 
-        /// <summary>Toolbar state: editing (Save, Cancel) or browsing (New; Edit, Delete and Audit while not audited, else un-audit).</summary>
+        /// <summary>Toolbar state: editing (Save, Cancel) or browsing (New; Edit, Delete and Audit while not audited, else un-audit;
+        /// a page that hides Audit, as the wave bills, keeps Edit and Delete whatever its BillStatus).</summary>
         protected virtual void CtlOperateBtns(bool EnableState)
         {
             editing = EnableState;
@@ -484,7 +485,7 @@ namespace FrmPUB
             BtnPost.Enabled = BtnCancel.Enabled = EnableState;
             BtnNew.Enabled = !EnableState && ifHaveAddRight;
             BtnRefresh.Enabled = !EnableState;
-            BtnEdit.Enabled = BtnDelete.Enabled = !EnableState && open && ifHaveAddRight && BillStatus == "0";
+            BtnEdit.Enabled = BtnDelete.Enabled = !EnableState && open && ifHaveAddRight && (BillStatus == "0" || BtnAudit.Visibility == BarItemVisibility.Never);
             BtnAudit.Enabled = barMenuAudit.Enabled = !EnableState && open && BillStatus == "0";
             barBackAudit.Enabled = !EnableState && open && BillStatus != "0";
         }
