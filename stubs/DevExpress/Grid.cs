@@ -837,7 +837,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Shows the focused row in the DataGridView, once it has taken a change of the rows (it hears of the change
         /// after the view; moved before, Mono's grid loses the change or keeps a removed row as its current one), and again
         /// once it has removed rows (Mono's grid keeps a stale current cell then, so that a click on the row in its place
-        /// does not move the focus).</summary>
+        /// does not move the focus). The grid's list position follows: Mono's grid, removing its current row, sets it one row
+        /// past the row in its place, and the next change of the list moved the focus there.</summary>
         internal override void ShowFocus()
         {
             var g = Grid;
@@ -846,7 +847,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 ?? g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(x => x.Visible);
             if (dc == null) return;
             syncing = true;
-            try { g.CurrentCell = g.Rows[FocusedRowHandle].Cells[dc.Index]; }
+            try { g.CurrentCell = g.Rows[FocusedRowHandle].Cells[dc.Index]; g.BindingContext[g.DataSource, g.DataMember].Position = FocusedRowHandle; }
             catch (InvalidOperationException) { }
             finally { syncing = false; }
             ShowSelection();

@@ -201,16 +201,18 @@ namespace FrmWMS.Tests
             using (var dialogs = new Dialogs())
             {
                 Form couriers = Open("WMS_BatchSelShopToExp");
+                // C101 (first row) clicked and moved with ">", then ">" again: it moves C102, the row in its place that the code selects
                 dialogs.Drive<FrmWMS_MaterialCrStockSelStorer>(select =>
                 {
-                    DataRow row = select.DtSelected.NewRow();
-                    row["VendCustID"] = "OC01"; row["VendCustCode"] = "C101"; row["VendCustName"] = "East Shop Ltd.";
-                    select.DtSelected.Rows.Add(row);
+                    ClickCell(Get<GridView>(select, "gvUnSelect"), 0, "VendCustCode");
+                    Get<SimpleButton>(select, "btnLtoRSingle").PerformClick();
+                    Get<SimpleButton>(select, "btnLtoRSingle").PerformClick();
                     Call(select, "BtnSure_Click", null, EventArgs.Empty);
                 });
                 Call(couriers, "BtnSelCust_Click", null, EventArgs.Empty);
                 Call(couriers, "BtnPost_ItemClick", null, null);
-                Assert.Equal(new object[] { "EX01", "OC01", 0 }, Row("Select ExpressID, ConsigneeID, ConsigneeType From Wms_Bas_ConsigneeOfExpress").Select(v => v is long ? (object)Convert.ToInt32(v) : v).ToArray());
+                Assert.Equal(new object[] { "EX01", "OC01", 0 }, Row("Select ExpressID, ConsigneeID, ConsigneeType From Wms_Bas_ConsigneeOfExpress Order By ConsigneeID").Select(v => v is long ? (object)Convert.ToInt32(v) : v).ToArray());
+                Assert.Equal(new object[] { "OC01", "OC02" }, Column("Select ConsigneeID From Wms_Bas_ConsigneeOfExpress Order By ConsigneeID"));
             }
         }
 
