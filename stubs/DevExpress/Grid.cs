@@ -934,9 +934,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         private void Grid_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
             var g = Grid;
-            // Mono's list editor keeps the choice of the cell edited before it: a cell with no value opens with none (set
-            // twice, as its list's position puts the first back to row 0).
-            if (e.Control is ComboBox cb && Convert.ToString(g.CurrentCell?.Value) == "") cb.SelectedIndex = cb.SelectedIndex = -1;
+            // Mono's list editor keeps the choice of the cell edited before it: it opens on the cell's own value, or on none
+            // (set twice, as its list's position puts a first -1 back to row 0).
+            if (e.Control is ComboBox cb) cb.SelectedIndex = cb.SelectedIndex = cb.FindStringExact(Convert.ToString(g.CurrentCell?.FormattedValue));
             if (!(e.Control is TextBox box) || g.CurrentCell == null) return;
             GridColumn c = ColumnAt(g.CurrentCell.ColumnIndex);
             int row = g.CurrentCell.RowIndex;
