@@ -154,7 +154,11 @@ namespace FrmWMS.Tests
                 dialogs.Drive<FrmWMS_Oper_RecBoxSel>(select => { Call(select, "SelectData", 1); Call(select, "ConfirmSelect"); });
                 Call(adjust, "BtnSelBox_Click", null, EventArgs.Empty);
                 var grid = Get<DevExpress.XtraGrid.Views.Grid.GridView>(adjust, "gvDetailBase");
-                grid.SetRowCellValue(0, "AdjustQty", -1m);
+                // Typed and saved while the cell's editor is still open.
+                DataGridView cells = grid.GridControl.Controls.OfType<DataGridView>().Single();
+                cells.CurrentCell = cells.Rows[0].Cells["AdjustQty"];
+                cells.BeginEdit(true);
+                cells.EditingControl.Text = "-1";
                 Call(adjust, "BtnPost_ItemClick", null, null);
                 Assert.Equal(new object[] { -1m }, Column("Select AdjustQty From Wms_Oper_RecBoxAdjDetail"));
                 Call(adjust, "barMenuAudit_ItemClick", null, null);

@@ -387,6 +387,8 @@ namespace FrmPUB
         {
             Control ctl = GetFocusedControl();
             if (ctl != null) { pnlEditMast.Focus(); ctl.Focus(); }
+            // A grid cell's open editor is posted too (leaving the grid does not end its edit under Mono).
+            for (Control c = ctl; c != null; c = c.Parent) (c as DataGridView)?.EndEdit();
             objBill.MasterPoint?.EndCurrentEdit();
             objBill.DetailManagerPoint?.EndCurrentEdit();
         }
