@@ -877,7 +877,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             var g = Grid;
             if (g == null || g.Rows.Count != RowCount) return;
             DataGridView.HitTestInfo hit = g.HitTest(e.X, e.Y);
-            if (hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0) SetFocused(hit.RowIndex, true);
+            if (hit.Type != DataGridViewHitTestType.RowHeader || hit.RowIndex < 0) return;
+            PostEditor(); // the open cell's value is posted (CellValueChanged) before the focus moves, as a click on a cell does
+            SetFocused(hit.RowIndex, true);
         }
 
         /// <summary>Whether the cells of a column may be edited (view and column options, ShowingEditor).</summary>

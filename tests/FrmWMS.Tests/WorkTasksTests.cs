@@ -211,12 +211,13 @@ namespace FrmWMS.Tests
             Assert.Equal(3, classify.FocusedRowHandle);
             classify.SetRowCellValue(2, "Qty", 2);
             classify.SetRowCellValue(3, "Qty", 3);
-            // CLS-01 chosen from the list on row 0, then the list opened on row 1 and on row 0 and left without a choice: the
-            // cells stay as they were
+            // CLS-01 chosen from the list on row 0 and left by a row header click, then the list opened on row 1 and on row 0
+            // and left without a choice: the cells stay as they were
             ScreenDriver.ClickCell(classify, 0, "StorerCode");
             ScreenDriver.ClickCell(classify, 0, "StorerCode");
             var cell = (ComboBox)classify.GridControl.Controls.OfType<DataGridView>().Single().EditingControl;
             cell.SelectedIndex = cell.FindStringExact("CLS-01");
+            ScreenDriver.ClickCell(classify, 1, null);
             foreach (int row in new[] { 1, 1, 0, 0, 2 }) ScreenDriver.ClickCell(classify, row, "StorerCode");
             Assert.Equal("CLS-01:L011|:", string.Join("|", new[] { 0, 1 }.Select(i => classify.GetRowCellValue(i, "StorerCode") + ":" + classify.GetRowCellValue(i, "StorerID"))));
             Next(page);
