@@ -187,7 +187,7 @@ namespace DevExpress.XtraEditors.Repository
         {
             if (value == null || value == DBNull.Value) return NullText;
             object row = GetRowByKeyValue(value);
-            if (row == null) return FreeText ? Convert.ToString(value) : ""; // a value in no row shows nothing (free text shows itself)
+            if (row == null) return FreeText && !string.IsNullOrWhiteSpace(Convert.ToString(value)) ? Convert.ToString(value) : ""; // a value in no row shows nothing (free text kept from typing shows itself, a blank one nothing)
             return Convert.ToString(Field(row, string.IsNullOrEmpty(DisplayMember) ? ValueMember : DisplayMember));
         }
     }

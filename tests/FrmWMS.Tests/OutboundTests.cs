@@ -76,10 +76,15 @@ namespace FrmWMS.Tests
 
                 int spooled = Spooled();
                 string refused = null;
+                int found = -1;
                 dialogs.Drive<FrmWMS_MaterialLoadCardTranPrint>(print =>
                 {
-                    Get<LookUpEdit>(print, "lueCarCode").Text = "TRUCK-7";
+                    Get<DateEdit>(print, "dteDateBegin").EditValue = DateTime.Today.AddDays(-1); // a window around now at any hour
+                    Get<DateEdit>(print, "dteDateEnd").EditValue = DateTime.Today.AddDays(1);
+                    ClickAndType(Get<LookUpEdit>(print, "lueCarCode"), "TRUCK-7");
+                    ClickAndType(Get<LookUpEdit>(print, "lueTransPers"), "Rita Receiver");
                     Call(print, "btnRefresh_Click", null, EventArgs.Empty);
+                    found = Get<GridView>(print, "gvDetail").RowCount;
                     Call(print, "btnSubmit_Click", null, EventArgs.Empty);
                 });
                 dialogs.Drive<FrmWMS_MaterialLoadCardTran>(load =>
@@ -99,6 +104,7 @@ namespace FrmWMS.Tests
                 Assert.Equal(string.Format(FrmWMS_GetRes.GetInfo("LoadCar_BoxNotInOutTran"), "OB-BOX-01"), refused);
                 Assert.Equal(new object[] { "OB-SS-02", "Dan Driver", "TRUCK-7" }, Row("Select SourceBillNo, Driver, CarCode From Wms_MaterialLoadCardTranMaster"));
                 Assert.Equal(new object[] { "OB-BOX-03" }, Column("Select BoxCode From Wms_MaterialLoadCardTranDetail"));
+                Assert.Equal(1, found); // the saved load's box, by the car code and deliverer typed into the print dialog
                 Assert.True(Spooled() > spooled);
             }
         }

@@ -57,6 +57,16 @@ namespace FrmWMS.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Clicks into an editor's box (the caret goes after the text it shows) and types a text there.</summary>
+        public static void ClickAndType(TextEdit edit, string text)
+        {
+            TextBox box = edit.Controls.OfType<TextBox>().Single();
+            box.Focus();
+            box.Select(box.TextLength, 0);
+            box.SelectedText = text;
+            Application.DoEvents();
+        }
+
         /// <summary>A field of the screen (or of its bases) by name.</summary>
         public static T Get<T>(object owner, string name) where T : class
         {
