@@ -759,6 +759,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var ds = DataView != null ? (object)DataView : Rows;
                 if (g.DataSource != ds) g.DataSource = ds;
+                // Back to the first column: Mono's grid scrolls sideways only by its current cell or its scroll bar, and keeps
+                // its first shown column while the columns are built again.
+                if (g.CurrentCell != null) g.CurrentCell = g[0, g.CurrentCell.RowIndex];
                 g.Columns.Clear();
                 var table = DataView?.Table;
                 foreach (GridColumn c in VisibleColumns)

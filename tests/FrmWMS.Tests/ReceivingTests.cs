@@ -122,6 +122,15 @@ namespace FrmWMS.Tests
                 Assert.Equal(new object[] { "2" }, Column("Select Distinct ReceiptStatus From Wms_PickTaskReceiptDetail Where BillNo = 'RCV-W001'"));
                 Assert.Equal(3, Convert.ToInt32(Column("Select WmsStatus From SD_Pur_ReceiptMaster Where BillNo = 'PR-R001'")[0]));
                 Assert.Equal(before + 1, Convert.ToDecimal(Column(erpStock)[0]));
+                // The detail grid scrolled sideways by its scroll bar's arrow, then 查询 again: the detail still shows its lines.
+                DataGridView detail = Get<DevExpress.XtraGrid.GridControl>(confirm, "grdDetail").Controls.OfType<DataGridView>().Single();
+                detail.Refresh();
+                HScrollBar bar = detail.Controls.OfType<HScrollBar>().Single();
+                for (int i = 0; i < 3; i++) typeof(ScrollBar).GetMethod("SmallIncrement", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, null);
+                Assert.True(detail.HorizontalScrollingOffset > 0);
+                Call(confirm, "BtnSearch_ItemClick", null, null);
+                detail.DrawToBitmap(new System.Drawing.Bitmap(detail.Width, detail.Height), detail.ClientRectangle);
+                Assert.Equal(3, detail.Rows.Count);
             }
         }
 
