@@ -79,10 +79,11 @@ namespace DevExpress.XtraGrid
             }
         }
 
+        /// <summary>The same object again changes nothing: the view keeps its rows and focused row, as on DevExpress.</summary>
         public object DataSource
         {
             get { return dataSource; }
-            set { dataSource = value; (mainView as ColumnView)?.OnDataSourceChanged(); }
+            set { if (value == dataSource) return; dataSource = value; (mainView as ColumnView)?.OnDataSourceChanged(); }
         }
 
         public void RefreshDataSource() { (mainView as ColumnView)?.RefreshData(); }

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using CommonCls;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
 using FrmWMS.MaterialScan;
 using FrmWMSHost;
 using SqlServer;
@@ -110,6 +111,9 @@ namespace FrmWMS.Tests
         {
             Form move = Screen("WMS_MaterialMove");
             Enter(move, "txtStorerCode", "BOX-001");
+            Enter(move, "txtBarCode", "6901000000035");
+            Enter(move, "txtBarCode", "6901000000042");
+            Assert.Equal(1, Get<GridView>(move, "gvDetail").FocusedRowHandle);
             Call(move, "BtnScanAll_Click", null, EventArgs.Empty);
             Enter(move, "txtNewStorerCode", "PA-02");
             Assert.Equal("库存移动成功", HKMessageBox.Shown.Last());
