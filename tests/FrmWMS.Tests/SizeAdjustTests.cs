@@ -79,6 +79,45 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
         }
 
         [Fact]
+        public void RightAfterTheAuditTheToolbarIsAsForTheReopenedBill()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            using (Form bill = OpenBill("SA-DEMO-01"))
+            {
+                Call(bill, "barMenuAudit_ItemClick", null, null);
+                Assert.Contains("删除 False", Toolbar(bill));
+                using (Form reopened = OpenBill("SA-DEMO-01"))
+                    Assert.Equal(Toolbar(reopened), Toolbar(bill));
+            }
+        }
+
+        [Fact]
+        public void ADeleteRefusedForABillAuditedMeanwhileKeepsItsLines()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            using (Form bill = OpenBill("SA-DEMO-01"))
+            {
+                using (Form other = OpenBill("SA-DEMO-01"))
+                    Call(other, "barMenuAudit_ItemClick", null, null);
+                Call(bill, "BtnDelete_ItemClick", null, null);
+                Assert.Contains("is audited", dialogs.Texts.Last());
+                Assert.DoesNotContain("-1", dialogs.Texts);
+                Get<DevExpress.XtraTab.XtraTabControl>(bill, "tabControl").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(bill, "billEdit");
+                Application.DoEvents();
+                Assert.Equal(1, ShownRows(Get<GridView>(bill, "gvDetailBase")));
+                Assert.Equal(new object[] { 1 }, Column("Select Count(*) From Wms_Inv_SizeAdjustDetail Where BillNo = 'SA-DEMO-01'"));
+            }
+        }
+
+        /// <summary>The toolbar's buttons, each as its caption and whether it is enabled.</summary>
+        static string[] Toolbar(Form bill)
+        {
+            return Get<DevExpress.XtraBars.BarManager>(bill, "barManager1").Items.Cast<DevExpress.XtraBars.BarItem>().Select(i => i.Caption + " " + i.Enabled).ToArray();
+        }
+
+        [Fact]
         public void TheUpdateAfterTheProfitAndLossBillIsRefusedWhileTheAdjustmentLocationHoldsLess()
         {
             TestDatabase.Start();

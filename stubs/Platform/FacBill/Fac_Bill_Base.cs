@@ -396,7 +396,7 @@ namespace FacBill
             return "0";
         }
 
-        /// <summary>Deletes the saved bill (details and master) and takes it out of BillListTable; "0" or the database error.</summary>
+        /// <summary>Deletes the saved bill (details and master) and takes it out of BillListTable; "0", or "-1" / the database error with the bill kept.</summary>
         public string DeleteBill()
         {
             string billNo = BillNo;
@@ -404,7 +404,11 @@ namespace FacBill
                 foreach (DataRow row in part.Table.Rows)
                     if (row.RowState != DataRowState.Deleted) row.Delete();
             string state = SaveBill();
-            if (state != "0") return state;
+            if (state != "0")
+            {
+                foreach (Part part in new[] { master }.Concat(details).Reverse()) part.Table.RejectChanges();
+                return state;
+            }
             foreach (DataRow row in BillListTable.Select().Where(r => r[BillNoFieldName].ToString() == billNo)) BillListTable.Rows.Remove(row);
             InitBill(true);
             return state;

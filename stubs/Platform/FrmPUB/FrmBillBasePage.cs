@@ -8,7 +8,7 @@
 //   Edit: RefreshWindows(true). Cancel: reload (or back to the list for a new bill), RefreshWindows(false).
 //   Save: CheckBillData (→ CheckData), BeforeSave, objBase.SaveBill (its server check goes to SetSaveCheckResult),
 //         RefreshBillData (reload, AfterOpenBill, RefreshWindows(false)).
-//   Delete: confirm, objBase.DeleteBill (which takes the bill out of the list), back to the list.
+//   Delete: confirm, objBase.DeleteBill (which takes the bill out of the list), back to the list; a refused delete keeps the bill.
 //   Audit / un-audit: SetAuditCheckResult(null, "1"/"2"), BillStatus, BillStatusName, Checker, CheckerName,
 //         CheckDate set, objBill.SaveBill, RefreshBillData.
 //   RefreshWindows(x) → SetModify(x) → SetModifyMastTable(x) (master editors enabled, look-ups also ReadOnly = !x, which
@@ -18,7 +18,8 @@
 //   grid's focus → DetailPositionChanged; its CellValueChanging → gvDetailBase_CellValueChanging; the end of an
 //   edit of its MaterialCode cell (CellValueChanged) → GetMaterialInfo.
 //   A change of an open bill's master or detail rows, once the handler that made it has run, puts a user with
-//   the add right in edit mode (RefreshWindows(true)), so the change can be saved.
+//   the add right in edit mode (RefreshWindows(true)), so the change can be saved; a bill status that it saved
+//   sets the toolbar as for the reopened bill (PageChangeOperateBtns).
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -253,7 +254,8 @@ namespace FrmPUB
 
         /// <summary>
         /// The open bill's rows changed outside edit mode: once the handler that changed them has run, a user with
-        /// the add right gets edit mode (Save, Cancel) if the bill still differs from the one read.
+        /// the add right gets edit mode (Save, Cancel) if the bill still differs from the one read; else a bill
+        /// status saved by the handler (a page's own audit) sets the toolbar as for the reopened bill.
         /// </summary>
         void BillDataChanged()
         {
@@ -262,8 +264,14 @@ namespace FrmPUB
             BeginInvoke((Action)(() =>
             {
                 checkPending = false;
-                if (IsDisposed || editing || !ifHaveAddRight || !HasBill || objBill.MastTable.Rows[0].RowState == DataRowState.Added) return;
-                if (Changed(objBill.MastTable) || Changed(objBill.DetailTable)) RefreshWindows(true);
+                if (IsDisposed || editing || !HasBill || objBill.MastTable.Rows[0].RowState == DataRowState.Added) return;
+                DataRow row = objBill.MastTable.Rows[0];
+                if (ifHaveAddRight && (Changed(objBill.MastTable) || Changed(objBill.DetailTable))) RefreshWindows(true);
+                else if (row.Table.Columns.Contains("BillStatus") && row["BillStatus", DataRowVersion.Original].ToString() != BillStatus)
+                {
+                    BillStatus = row["BillStatus", DataRowVersion.Original].ToString();
+                    PageChangeOperateBtns(tabControl.SelectedTabPageIndex);
+                }
             }));
         }
 
@@ -348,7 +356,7 @@ namespace FrmPUB
             if (!HasBill || objBill.MastTable.Rows[0].RowState == DataRowState.Added) return;
             if (CommonCls.HKMessageBox.Show(FrmGetRes.GetInfo("formBaseInfo7"), FrmGetRes.GetInfo("formBaseTitle4"), MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes) return;
             state = objBase.DeleteBill();
-            if (state != "0") { CommonCls.HKMessageBox.Show(state); return; }
+            if (state != "0") { if (state != "-1") CommonCls.HKMessageBox.Show(state); return; }
             editing = false;
             RefreshWindows(false);
             ShowPage(billSchedule);
