@@ -79,12 +79,15 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        /// <summary>The same object again changes nothing: the view keeps its rows and focused row, as on DevExpress.</summary>
+        /// <summary>The same rows again (the same object, or a table's own DefaultView) change nothing: the view keeps its rows and
+        /// focused row, as on DevExpress.</summary>
         public object DataSource
         {
             get { return dataSource; }
-            set { if (value == dataSource) return; dataSource = value; (mainView as ColumnView)?.OnDataSourceChanged(); }
+            set { bool same = ListOf(value) == ListOf(dataSource); dataSource = value; if (!same) (mainView as ColumnView)?.OnDataSourceChanged(); }
         }
+
+        static object ListOf(object source) { return source is DataTable t ? t.DefaultView : source; }
 
         public void RefreshDataSource() { (mainView as ColumnView)?.RefreshData(); }
         public void BeginInit() { }

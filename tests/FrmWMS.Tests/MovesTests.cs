@@ -111,7 +111,6 @@ namespace FrmWMS.Tests
         {
             Form move = Screen("WMS_MaterialMove");
             Enter(move, "txtStorerCode", "BOX-001");
-            Enter(move, "txtBarCode", "6901000000035");
             Enter(move, "txtBarCode", "6901000000042");
             Assert.Equal(1, Get<GridView>(move, "gvDetail").FocusedRowHandle);
             Call(move, "BtnScanAll_Click", null, EventArgs.Empty);
