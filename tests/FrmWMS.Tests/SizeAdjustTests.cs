@@ -70,25 +70,15 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
             using (Form bill = OpenBill("SA-DEMO-01"))
             {
                 Call(bill, "barMenuAudit_ItemClick", null, null);
+                // Right after the screen's own audit the toolbar is as for the reopened bill.
+                Assert.Contains("删除 False", Toolbar(bill));
+                using (Form reopened = OpenBill("SA-DEMO-01"))
+                    Assert.Equal(Toolbar(reopened), Toolbar(bill));
                 Call(bill, "BtnEdit_ItemClick", null, null);
                 Call(bill, "BtnPost_ItemClick", null, null);
                 Assert.Contains("is audited", dialogs.Texts.Single());
                 Assert.Equal(new object[] { "4 1" }, Column("Select Cast(BillStatus As varchar(2)) + ' ' + Cast(AdjustStatus As varchar(2)) From Wms_Inv_SizeAdjustMaster"));
                 Assert.Equal(new object[] { "A-01-01 S 8", "A-01-01 M 14", "AJ S 2" }, Column(Stock));
-            }
-        }
-
-        [Fact]
-        public void RightAfterTheAuditTheToolbarIsAsForTheReopenedBill()
-        {
-            TestDatabase.Start();
-            using (var dialogs = new Dialogs())
-            using (Form bill = OpenBill("SA-DEMO-01"))
-            {
-                Call(bill, "barMenuAudit_ItemClick", null, null);
-                Assert.Contains("删除 False", Toolbar(bill));
-                using (Form reopened = OpenBill("SA-DEMO-01"))
-                    Assert.Equal(Toolbar(reopened), Toolbar(bill));
             }
         }
 
@@ -104,8 +94,7 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
                 Call(bill, "BtnDelete_ItemClick", null, null);
                 Assert.Contains("is audited", dialogs.Texts.Last());
                 Assert.DoesNotContain("-1", dialogs.Texts);
-                Get<DevExpress.XtraTab.XtraTabControl>(bill, "tabControl").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(bill, "billEdit");
-                Application.DoEvents();
+                ShowEditTab(bill);
                 Assert.Equal(1, ShownRows(Get<GridView>(bill, "gvDetailBase")));
                 Assert.Equal(new object[] { 1 }, Column("Select Count(*) From Wms_Inv_SizeAdjustDetail Where BillNo = 'SA-DEMO-01'"));
             }
@@ -221,9 +210,15 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
             Call(bill, "BtnRefresh_ItemClick", null, null);
             GridView list = Get<GridView>(bill, "gvBillList");
             list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => list.GetRowCellValue(i, "BillNo").ToString() == billNo);
+            ShowEditTab(bill);
+            return bill;
+        }
+
+        /// <summary>Clicks the bill page's 单据编辑 tab.</summary>
+        static void ShowEditTab(Form bill)
+        {
             Get<DevExpress.XtraTab.XtraTabControl>(bill, "tabControl").SelectedTabPage = Get<DevExpress.XtraTab.XtraTabPage>(bill, "billEdit");
             Application.DoEvents();
-            return bill;
         }
 
         /// <summary>Types a quantity into the size box of the focused detail line and leaves it.</summary>

@@ -266,10 +266,11 @@ namespace FrmPUB
                 checkPending = false;
                 if (IsDisposed || editing || !HasBill || objBill.MastTable.Rows[0].RowState == DataRowState.Added) return;
                 DataRow row = objBill.MastTable.Rows[0];
+                string saved = row.Table.Columns.Contains("BillStatus") ? row["BillStatus", DataRowVersion.Original].ToString() : BillStatus;
                 if (ifHaveAddRight && (Changed(objBill.MastTable) || Changed(objBill.DetailTable))) RefreshWindows(true);
-                else if (row.Table.Columns.Contains("BillStatus") && row["BillStatus", DataRowVersion.Original].ToString() != BillStatus)
+                else if (saved != BillStatus)
                 {
-                    BillStatus = row["BillStatus", DataRowVersion.Original].ToString();
+                    BillStatus = saved;
                     PageChangeOperateBtns(tabControl.SelectedTabPageIndex);
                 }
             }));
