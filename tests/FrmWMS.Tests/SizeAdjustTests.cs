@@ -111,9 +111,12 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
         {
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
-            using (Form bill = OpenBill("SA-DEMO-01"))
+            using (Form audited = OpenBill("SA-DEMO-01"))
             {
-                Call(bill, "barMenuAudit_ItemClick", null, null);
+                Call(audited, "barMenuAudit_ItemClick", null, null);
+                audited.Close();
+                // Shown again after its screen was closed, the audited bill makes its P&L bill.
+                Form bill = OpenBill("SA-DEMO-01");
                 Call(bill, "BtnCreatePLBill_ItemClick", null, null);
                 Assert.Equal(new object[] { "S -2", "M 2" }, Column("Select z.SizeCode + ' ' + Cast(Cast(d.Qty As int) As varchar(10)) From SD_Inv_ProfitLossMaster m Inner Join SD_Inv_ProfitLossDetail d On d.BillNo = m.BillNo Inner Join SD_Mat_Size z On z.SizeID = d.SizeID Where m.SourceBillNo = 'SA-DEMO-01' Order By d.Sequence"));
                 SqlDatabase.ExecuteBatch("Update Wms_Inv_MaterialStorer Set StorerQty = 1 Where StorerID = 'L015'");
