@@ -71,10 +71,12 @@ Create Procedure spWMS_LoadCarTranPrintGet
 As
 Begin
     Select m.LogID As BatchNo, d.BoxID, d.BoxCode, m.WaveBillNo, m.SourceBillNo, m.SourceBillTypeID, cb.ExchangeObject As VendCustName,
+           IsNull(Case When @FormLang = 'EN' And IsNull(bt.BillTypeNameEN, '') <> '' Then bt.BillTypeNameEN Else bt.BillTypeName End, m.SourceBillTypeID) As BillTypeName,
            (Select IsNull(Sum(x.Qty), 0) From Wms_MaterialBoxDetail x Where x.CompanyID = d.CompanyID And x.BoxID = d.BoxID) As Qty,
            d.Driver, d.CarCode, d.TransPers, m.ModifyDTM
     From Wms_MaterialLoadCardTranMaster m
     Inner Join Wms_MaterialLoadCardTranDetail d On d.CompanyID = m.CompanyID And d.LogID = m.LogID
+    Left Join Sys_BillType bt On bt.BillTypeID = m.SourceBillTypeID
     Left Join Wms_PickTaskContainBillList cb On cb.CompanyID = m.CompanyID And cb.BillNo = m.WaveBillNo
          And cb.SourceBillNo = m.SourceBillNo And cb.SourceBillTypeID = m.SourceBillTypeID
     Where m.CompanyID = @CompanyID

@@ -77,6 +77,7 @@ namespace FrmWMS.Tests
                 int spooled = Spooled();
                 string refused = null;
                 int found = -1;
+                object typeName = null;
                 dialogs.Drive<FrmWMS_MaterialLoadCardTranPrint>(print =>
                 {
                     Get<DateEdit>(print, "dteDateBegin").EditValue = DateTime.Today.AddDays(-1); // a window around now at any hour
@@ -85,6 +86,7 @@ namespace FrmWMS.Tests
                     ClickAndType(Get<LookUpEdit>(print, "lueTransPers"), "Rita Receiver");
                     Call(print, "btnRefresh_Click", null, EventArgs.Empty);
                     found = Get<GridView>(print, "gvDetail").RowCount;
+                    typeName = Get<GridView>(print, "gvDetail").GetRowCellValue(0, "BillTypeName");
                     Call(print, "btnSubmit_Click", null, EventArgs.Empty);
                 });
                 dialogs.Drive<FrmWMS_MaterialLoadCardTran>(load =>
@@ -105,6 +107,7 @@ namespace FrmWMS.Tests
                 Assert.Equal(new object[] { "OB-SS-02", "Dan Driver", "TRUCK-7" }, Row("Select SourceBillNo, Driver, CarCode From Wms_MaterialLoadCardTranMaster"));
                 Assert.Equal(new object[] { "OB-BOX-03" }, Column("Select BoxCode From Wms_MaterialLoadCardTranDetail"));
                 Assert.Equal(1, found); // the saved load's box, by the car code and deliverer typed into the print dialog
+                Assert.Equal("Sales shipment", typeName); // its source bill's type by its EN name, the session's language
                 Assert.True(Spooled() > spooled);
             }
         }
