@@ -762,10 +762,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             try
             {
                 var ds = DataView != null ? (object)DataView : Rows;
-                if (g.DataSource != ds) g.DataSource = ds;
-                // Back to the first column: Mono's grid scrolls sideways only by its current cell or its scroll bar, and keeps
-                // its first shown column while the columns are built again.
+                // Back to the first column while the rows shown are still there: Mono's grid scrolls sideways only by its current
+                // cell or its scroll bar (an empty grid's: read on a resize), and keeps its first shown column while the columns are
+                // built again.
                 if (g.CurrentCell != null) g.CurrentCell = g[0, g.CurrentCell.RowIndex];
+                else if (g.HorizontalScrollingOffset > 0) { g.Controls.OfType<HScrollBar>().First().Value = 0; g.Width++; g.Width--; }
+                if (g.DataSource != ds) g.DataSource = ds;
                 g.Columns.Clear();
                 var table = DataView?.Table;
                 foreach (GridColumn c in VisibleColumns)

@@ -122,15 +122,32 @@ namespace FrmWMS.Tests
                 Assert.Equal(new object[] { "2" }, Column("Select Distinct ReceiptStatus From Wms_PickTaskReceiptDetail Where BillNo = 'RCV-W001'"));
                 Assert.Equal(3, Convert.ToInt32(Column("Select WmsStatus From SD_Pur_ReceiptMaster Where BillNo = 'PR-R001'")[0]));
                 Assert.Equal(before + 1, Convert.ToDecimal(Column(erpStock)[0]));
-                // The detail grid scrolled sideways by its scroll bar's arrow, then 查询 again: the detail still shows its lines.
-                DataGridView detail = Get<DevExpress.XtraGrid.GridControl>(confirm, "grdDetail").Controls.OfType<DataGridView>().Single();
-                detail.Refresh();
-                HScrollBar bar = detail.Controls.OfType<HScrollBar>().Single();
-                for (int i = 0; i < 3; i++) typeof(ScrollBar).GetMethod("SmallIncrement", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, null);
-                Assert.True(detail.HorizontalScrollingOffset > 0);
+                // The detail grid scrolled sideways by its scroll bar, then 查询 again: the detail still shows its lines.
+                Func<string, DataGridView> scrolled = name =>
+                {
+                    DataGridView g = Get<DevExpress.XtraGrid.GridControl>(confirm, name).Controls.OfType<DataGridView>().Single();
+                    g.Refresh();
+                    HScrollBar bar = g.Controls.OfType<HScrollBar>().Single();
+                    for (int i = 0; i < 5; i++) typeof(ScrollBar).GetMethod("LargeIncrement", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, null);
+                    Assert.Equal(0, g.GetColumnDisplayRectangle(0, false).Width);
+                    return g;
+                };
+                DataGridView detail = scrolled("grdDetail");
                 Call(confirm, "BtnSearch_ItemClick", null, null);
                 detail.DrawToBitmap(new System.Drawing.Bitmap(detail.Width, detail.Height), detail.ClientRectangle);
                 Assert.Equal(3, detail.Rows.Count);
+                // The master scrolled sideways, then a 查询 that finds nothing: the emptied master shows from its first column.
+                Get<DevExpress.XtraEditors.SplitContainerControl>(confirm, "splitContainerControl1").SplitterPosition = 300;
+                DataGridView masterGrid = scrolled("grdMaster");
+                Get<TextEdit>(confirm, "txtSourceBillno").Text = "ZZZ";
+                Call(confirm, "BtnSearch_ItemClick", null, null);
+                masterGrid.DrawToBitmap(new System.Drawing.Bitmap(masterGrid.Width, masterGrid.Height), masterGrid.ClientRectangle);
+                Assert.Equal(0, masterGrid.Rows.Count);
+                Assert.True(masterGrid.GetColumnDisplayRectangle(0, false).Width > 0);
+                // Scrolled while empty, then the same 查询 again.
+                scrolled("grdMaster");
+                Call(confirm, "BtnSearch_ItemClick", null, null);
+                Assert.True(masterGrid.GetColumnDisplayRectangle(0, false).Width > 0);
             }
         }
 
