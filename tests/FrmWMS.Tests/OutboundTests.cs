@@ -252,6 +252,19 @@ namespace FrmWMS.Tests
                 int spooled = Spooled();
                 Call(express, "btnPrintEx_Click", null, EventArgs.Empty);
                 Assert.Equal(spooled + 1, Spooled());
+
+                // A second waybill; the first, opened from the list, is still the one shown after the list tab (which refreshes).
+                Call(express, "BtnNew_ItemClick", null, null);
+                Enter(express, "txtBoxCodes", "OB-BOX-04");
+                Call(express, "BtnPost_ItemClick", null, null);
+                var tabs = Get<DevExpress.XtraTab.XtraTabControl>(express, "tabControl");
+                tabs.SelectedTabPageIndex = 0;
+                GridView list = Get<GridView>(express, "gvBillList");
+                list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => list.GetRowCellValue(i, "BillNo").ToString() == "0000000001");
+                tabs.SelectedTabPageIndex = 1;
+                tabs.SelectedTabPageIndex = 0;
+                tabs.SelectedTabPageIndex = 1;
+                Assert.Equal("0000000001", Get<TextEdit>(express, "txtBillNo").Text);
             }
         }
 

@@ -299,6 +299,8 @@ namespace FrmPUB
             RefreshBefore();
             objBill.GetBillList(this, billListWhere);
             BindingBillListSource();
+            // The list read again keeps the open bill focused.
+            for (int i = 0; i < gvBillList.RowCount; i++) if (gvBillList.GetDataRow(i)[objBill.BillNoFieldName].ToString() == objBill.BillNo) gvBillList.FocusedRowHandle = i;
             if (!editing) ShowPage(billSchedule);
         }
 
