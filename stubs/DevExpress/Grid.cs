@@ -798,8 +798,8 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (Appearance.Row.BackColor != Color.Empty) g.DefaultCellStyle.BackColor = Appearance.Row.BackColor;
                 if (Appearance.Row.ForeColor != Color.Empty) g.DefaultCellStyle.ForeColor = Appearance.Row.ForeColor;
                 if (Appearance.HeaderPanel.HasFont) g.ColumnHeadersDefaultCellStyle.Font = Appearance.HeaderPanel.Font;
-                // Rows and headers as high as their fonts (Mono draws no cell text that does not fit).
-                g.RowTemplate.Height = Math.Max(22, (g.DefaultCellStyle.Font ?? g.Font).Height + 6);
+                // Rows as high as their fonts' Chinese text, headers as their fonts (Mono draws no cell text that does not fit).
+                g.RowTemplate.Height = Math.Max(22, TextRenderer.MeasureText("国A", g.DefaultCellStyle.Font ?? g.Font).Height + 4);
                 foreach (DataGridViewRow r in g.Rows) r.Height = g.RowTemplate.Height;
                 g.ColumnHeadersHeight = Math.Max(23, VisibleColumns.Where(c => c.AppearanceHeader.HasFont).Select(c => c.AppearanceHeader.Font)
                     .Concat(new[] { g.ColumnHeadersDefaultCellStyle.Font ?? g.Font }).Max(f => f.Height) + 8);

@@ -78,6 +78,7 @@ namespace FrmWMS.Tests
                 string refused = null;
                 int found = -1;
                 object typeName = null;
+                bool typeInked = false;
                 dialogs.Drive<FrmWMS_MaterialLoadCardTranPrint>(print =>
                 {
                     Get<DateEdit>(print, "dteDateBegin").EditValue = DateTime.Today.AddDays(-1); // a window around now at any hour
@@ -99,6 +100,12 @@ namespace FrmWMS.Tests
                     Enter(load, "txtBoxCode", "OB-BOX-01");
                     refused = dialogs.Last;
                     Enter(load, "txtBoxCode", "OB-BOX-03");
+                    // The box's row draws its source bill type (销售发货) in the designer's 12pt row font.
+                    DataGridView rows = Get<DevExpress.XtraGrid.GridControl>(load, "grdDetail").Controls.OfType<DataGridView>().Single();
+                    var bitmap = new System.Drawing.Bitmap(rows.Width, rows.Height);
+                    rows.DrawToBitmap(bitmap, rows.ClientRectangle);
+                    System.Drawing.Rectangle cell = rows.GetCellDisplayRectangle(rows.Columns.Cast<DataGridViewColumn>().First(c => c.DataPropertyName == "BillTypeName").Index, 0, false);
+                    typeInked = Enumerable.Range(cell.Left, cell.Width).Any(x => Enumerable.Range(cell.Top, cell.Height).Any(y => bitmap.GetPixel(x, y).GetBrightness() < 0.3f));
                     Call(load, "btnSubmit_Click", null, EventArgs.Empty);
                     Call(load, "btnPrint_Click", null, EventArgs.Empty);
                 });
@@ -109,6 +116,7 @@ namespace FrmWMS.Tests
                 Assert.Equal(1, found); // the saved load's box, by the car code and deliverer typed into the print dialog
                 Assert.Equal("Sales shipment", typeName); // its source bill's type by its EN name, the session's language
                 Assert.True(Spooled() > spooled);
+                Assert.True(typeInked);
             }
         }
 
