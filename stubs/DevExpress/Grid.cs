@@ -763,10 +763,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             {
                 var ds = DataView != null ? (object)DataView : Rows;
                 // Back to the first column while the rows shown are still there: Mono's grid scrolls sideways only by its current
-                // cell or its scroll bar (an empty grid's: read on a resize), and keeps its first shown column while the columns are
-                // built again.
+                // cell or its scroll bar, and keeps its first shown column while the columns are built again.
                 if (g.CurrentCell != null) g.CurrentCell = g[0, g.CurrentCell.RowIndex];
-                else if (g.HorizontalScrollingOffset > 0) { g.Controls.OfType<HScrollBar>().First().Value = 0; g.Width++; g.Width--; }
                 if (g.DataSource != ds) g.DataSource = ds;
                 g.Columns.Clear();
                 var table = DataView?.Table;
@@ -813,6 +811,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             finally { syncing = false; }
             ShowFocus();
             ShowSelection();
+            // The grid built again shows from its first column, also with no rows or with its focused cell further right (Mono's
+            // grid reads its scroll bar back on a resize).
+            if (g.HorizontalScrollingOffset > 0) { g.Controls.OfType<HScrollBar>().First().Value = 0; g.Width++; g.Width--; }
         }
 
         private static DataGridViewColumn CreateGridColumn(RepositoryItem edit)

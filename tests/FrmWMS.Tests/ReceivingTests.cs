@@ -136,17 +136,22 @@ namespace FrmWMS.Tests
                 Call(confirm, "BtnSearch_ItemClick", null, null);
                 detail.DrawToBitmap(new System.Drawing.Bitmap(detail.Width, detail.Height), detail.ClientRectangle);
                 Assert.Equal(3, detail.Rows.Count);
-                // The master scrolled sideways, then a 查询 that finds nothing: the emptied master shows from its first column.
+                // The master scrolled sideways, with a cell of its last column focused, then a 查询 that finds nothing: the emptied
+                // master shows from its first column.
                 Get<DevExpress.XtraEditors.SplitContainerControl>(confirm, "splitContainerControl1").SplitterPosition = 300;
+                var masterView = Get<DevExpress.XtraGrid.Views.Grid.GridView>(confirm, "gvMaster");
+                masterView.FocusedColumn = masterView.VisibleColumns.Last();
                 DataGridView masterGrid = scrolled("grdMaster");
                 Get<TextEdit>(confirm, "txtSourceBillno").Text = "ZZZ";
                 Call(confirm, "BtnSearch_ItemClick", null, null);
                 masterGrid.DrawToBitmap(new System.Drawing.Bitmap(masterGrid.Width, masterGrid.Height), masterGrid.ClientRectangle);
                 Assert.Equal(0, masterGrid.Rows.Count);
                 Assert.True(masterGrid.GetColumnDisplayRectangle(0, false).Width > 0);
-                // Scrolled while empty, then the same 查询 again.
+                // Scrolled while empty, then a 查询 that finds rows again.
                 scrolled("grdMaster");
+                Get<TextEdit>(confirm, "txtSourceBillno").Text = "";
                 Call(confirm, "BtnSearch_ItemClick", null, null);
+                Assert.NotEqual(0, masterGrid.Rows.Count);
                 Assert.True(masterGrid.GetColumnDisplayRectangle(0, false).Width > 0);
             }
         }
