@@ -111,22 +111,23 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
         {
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
-            using (Form audited = OpenBill("SA-DEMO-01"))
             {
-                Call(audited, "barMenuAudit_ItemClick", null, null);
-                audited.Close();
+                using (Form audited = OpenBill("SA-DEMO-01"))
+                    Call(audited, "barMenuAudit_ItemClick", null, null);
                 // Shown again after its screen was closed, the audited bill makes its P&L bill.
-                Form bill = OpenBill("SA-DEMO-01");
-                Call(bill, "BtnCreatePLBill_ItemClick", null, null);
-                Assert.Equal(new object[] { "S -2", "M 2" }, Column("Select z.SizeCode + ' ' + Cast(Cast(d.Qty As int) As varchar(10)) From SD_Inv_ProfitLossMaster m Inner Join SD_Inv_ProfitLossDetail d On d.BillNo = m.BillNo Inner Join SD_Mat_Size z On z.SizeID = d.SizeID Where m.SourceBillNo = 'SA-DEMO-01' Order By d.Sequence"));
-                SqlDatabase.ExecuteBatch("Update Wms_Inv_MaterialStorer Set StorerQty = 1 Where StorerID = 'L015'");
-                Call(bill, "BtnUpdateStorer_ItemClick", null, null);
-                Assert.Single(dialogs.Opened, "FrmWMS_MaterialDiffCheck");
-                Assert.Equal(new object[] { 2 }, Column("Select AdjustStatus From Wms_Inv_SizeAdjustMaster"));
-                SqlDatabase.ExecuteBatch("Update Wms_Inv_MaterialStorer Set StorerQty = 2 Where StorerID = 'L015'");
-                Call(bill, "BtnUpdateStorer_ItemClick", null, null);
-                Assert.Equal(new object[] { 3 }, Column("Select AdjustStatus From Wms_Inv_SizeAdjustMaster"));
-                Assert.Equal(new object[] { "A-01-01 S 8", "A-01-01 M 14", "AJ S 0" }, Column(Stock));
+                using (Form bill = OpenBill("SA-DEMO-01"))
+                {
+                    Call(bill, "BtnCreatePLBill_ItemClick", null, null);
+                    Assert.Equal(new object[] { "S -2", "M 2" }, Column("Select z.SizeCode + ' ' + Cast(Cast(d.Qty As int) As varchar(10)) From SD_Inv_ProfitLossMaster m Inner Join SD_Inv_ProfitLossDetail d On d.BillNo = m.BillNo Inner Join SD_Mat_Size z On z.SizeID = d.SizeID Where m.SourceBillNo = 'SA-DEMO-01' Order By d.Sequence"));
+                    SqlDatabase.ExecuteBatch("Update Wms_Inv_MaterialStorer Set StorerQty = 1 Where StorerID = 'L015'");
+                    Call(bill, "BtnUpdateStorer_ItemClick", null, null);
+                    Assert.Single(dialogs.Opened, "FrmWMS_MaterialDiffCheck");
+                    Assert.Equal(new object[] { 2 }, Column("Select AdjustStatus From Wms_Inv_SizeAdjustMaster"));
+                    SqlDatabase.ExecuteBatch("Update Wms_Inv_MaterialStorer Set StorerQty = 2 Where StorerID = 'L015'");
+                    Call(bill, "BtnUpdateStorer_ItemClick", null, null);
+                    Assert.Equal(new object[] { 3 }, Column("Select AdjustStatus From Wms_Inv_SizeAdjustMaster"));
+                    Assert.Equal(new object[] { "A-01-01 S 8", "A-01-01 M 14", "AJ S 0" }, Column(Stock));
+                }
             }
         }
 

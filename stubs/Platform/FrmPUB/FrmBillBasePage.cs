@@ -201,8 +201,8 @@ namespace FrmPUB
             DataRow row = objBill.MastTable.Rows[0];
             BillStatus = row.Table.Columns.Contains("BillStatus") ? row["BillStatus"].ToString() : "0";
             txtBillNo.Text = objBill.BillNo;
-            DataTable state = FacPUB.BaseData.Query("SysState", "StateFixFlag = 'BillState' And StateType = @Value", BillStatus);
-            lblBillState.Text = !row.Table.Columns.Contains("BillStatusName") ? "" : state.Rows.Count > 0 ? state.Rows[0]["StateName"].ToString() : row["BillStatusName"].ToString();
+            DataTable state = row.Table.Columns.Contains("BillStatusName") ? FacPUB.BaseData.Query("SysState", "StateFixFlag = 'BillState' And StateType = @Value", BillStatus) : null;
+            lblBillState.Text = state == null ? "" : state.Rows.Count > 0 ? state.Rows[0]["StateName"].ToString() : row["BillStatusName"].ToString();
             BindingDataSource();
             var ds = new DataSet();
             ds.Tables.Add(objBill.MastTable.Copy());
