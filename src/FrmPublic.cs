@@ -204,9 +204,9 @@ WHERE  CompanyID = '{0}'
             store.View.OptionsView.ShowFilterPanelMode = DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode.Never;
 
 
-            // Loads every row of the view without a company condition. The grid lookup stores
+            // Loads the rows of the view for the current company. The grid lookup stores
             // StockID and shows StockName.
-            store.DataSource = FacPUB.Wordbook.ExecutQuery("Select * From vwWMS_Stock");
+            store.DataSource = FacPUB.Wordbook.ExecutQuery("Select * From vwWMS_Stock Where CompanyID = '" + SF(FacPUB.SysParam.Company) + "'");
             return store;
 
         }
