@@ -61,7 +61,7 @@ namespace FrmWMS.MaterialScan
                 return;
             }
             DevExpress.XtraPrinting.XlsxExportOptions option = new DevExpress.XtraPrinting.XlsxExportOptions(TextExportMode.Value, false);
-            option.ExportMode = XlsxExportMode.DifferentFiles;
+            option.ExportMode = XlsxExportMode.SingleFile;
             // A blank sheet name keeps the exporter's default sheet name.
             if (!string.IsNullOrWhiteSpace(SheetName))
             {
