@@ -129,7 +129,7 @@ namespace FrmWMS.MaterialScan
             else
                 IsAllPers = "0";
             //取数据
-            System.Data.DataRow[] drs = dtMaster.Select(" Flag = 1 ");
+            System.Data.DataRow[] drs = dtMaster == null ? new System.Data.DataRow[0] : dtMaster.Select(" Flag = 1 ");
             // With nothing ticked the dialog stays open and RetSourceBillnNo keeps its previous
             // value.
             if (drs.Length == 0)
