@@ -232,12 +232,16 @@ namespace FrmWMS.MaterialScan
             if (ds != null && ds.Tables.Count >= 3)
             {
                 dtMaster = ds.Tables[0];
-                // With no couriers the method returns at once, before the grids are rebound and
-                // before the Save/Cancel state is reset.
+                // With no couriers everything is cleared, and the grids are rebound empty below.
                 if (dtMaster.Rows.Count <= 0)
                 {
                     dtMaster = null;
-                    return;
+                    dtCust = null;
+                    dtStock = null;
+
+                    dvMaster = null;
+                    dvCust = null;
+                    dvStock = null;
                 }
                 else
                 {
