@@ -261,15 +261,15 @@ namespace FrmWMS.MaterialScan
 
         private void SetBarCode(int type)
         {
-            // Both the wave order and the source order must be filled before any lookup, whichever
-            // way the item is chosen.
+            // The wave order, and the source order when its step is shown, must be filled before
+            // any lookup, whichever way the item is chosen.
             if (gluProjectBillNo.Text.Trim() == string.Empty)
             {
                 WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, lblProjectNo.Text + HKMsgInfo.GetResString(HKTipInfo.NoNullMessage));
                 return;
             }
 
-            if (gluSourceBillNo.Text.Trim() == string.Empty)
+            if (IsShowSourceBill && gluSourceBillNo.Text.Trim() == string.Empty)
             {
                 WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, lblSourceBillNo.Text + HKMsgInfo.GetResString(HKTipInfo.NoNullMessage));
                 return;
@@ -353,7 +353,7 @@ namespace FrmWMS.MaterialScan
             {
                 DevExpress.XtraEditors.GridLookUpEdit master = sender as DevExpress.XtraEditors.GridLookUpEdit;
                 int rowIndex = master.Properties.GetIndexByKeyValue(e.Value);
-                DataRow drSelectRow = master.Properties.View.GetDataRow(rowIndex);
+                DataRow drSelectRow = master.Properties.View.GetDataRow(master.Properties.View.GetRowHandle(rowIndex));
                 if (drSelectRow != null)
                 {
                     SetProjectBillNo(drSelectRow);
@@ -406,7 +406,7 @@ namespace FrmWMS.MaterialScan
             {
                 DevExpress.XtraEditors.GridLookUpEdit master = sender as DevExpress.XtraEditors.GridLookUpEdit;
                 int rowIndex = master.Properties.GetIndexByKeyValue(e.Value);
-                DataRow drSelectRow = master.Properties.View.GetDataRow(rowIndex);
+                DataRow drSelectRow = master.Properties.View.GetDataRow(master.Properties.View.GetRowHandle(rowIndex));
                 if (drSelectRow != null)
                 {
                     SetSourceBillNo(drSelectRow);
@@ -510,7 +510,7 @@ namespace FrmWMS.MaterialScan
                 return;
             }
 
-            string boxCode = dtMaster.Rows[gvDetail.FocusedRowHandle]["BoxCode"].ToString();
+            string boxCode = gvDetail.GetDataRow(gvDetail.FocusedRowHandle)["BoxCode"].ToString();
 
             // Opens the box detail modally with the same wave, source and module context.
             FrmWMS_MaterialBoxInput frmMaterialBoxInput = new FrmWMS_MaterialBoxInput(billModuleCode, ProBillNo, SourceBillNo, SourceBillTypeID, this.IsShowSourceBill, boxCode);
