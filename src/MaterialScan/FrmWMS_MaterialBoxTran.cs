@@ -305,7 +305,7 @@ namespace FrmWMS.MaterialScan
                 if (dtM.DefaultView.Count > 0)
                 {
                     DialogResult isSaver = CommonCls.HKMessageBox.Show("当前有扫描数据,是否关闭当前页面", "操作提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
-                    if (isSaver == DialogResult.No) { return; }
+                    if (isSaver == DialogResult.No) { dtM.DefaultView.RowFilter = ""; return; }
                 }
             }
             base.BtnExit_Click(sender, e);
