@@ -684,6 +684,19 @@ namespace FrmWMS.MaterialScan
                 {
                     return;
                 }
+                DataRow[] drBill = (gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + WMS_ScanParam.SF(gluProjectBillNo.Text.Trim()) + "' ");
+                if (drBill.Length == 0)
+                {
+                    ProBillNo = "";
+                    gluProjectBillNo.Text = "";
+                    SetSourceNoNull();
+                    gluProjectBillNo.Focus();
+                    WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                }
+                else if (drBill[0]["BillNo"].ToString() != ProBillNo)
+                {
+                    SetProjectBillNo(drBill[0]);
+                }
             }
         }
 
@@ -702,7 +715,7 @@ namespace FrmWMS.MaterialScan
             {
                 DevExpress.XtraEditors.GridLookUpEdit glu = sender as DevExpress.XtraEditors.GridLookUpEdit;
                 int rowIndex = glu.Properties.GetIndexByKeyValue(e.Value);
-                DataRow dr = glu.Properties.View.GetDataRow(rowIndex);
+                DataRow dr = glu.Properties.View.GetDataRow(glu.Properties.View.GetRowHandle(rowIndex));
                 if (dr != null)
                 {
                     SetProjectBillNo(dr);
@@ -755,6 +768,17 @@ namespace FrmWMS.MaterialScan
                     gluSourceBillNo.Focus();
                     return;
                 }
+                DataRow[] drBill = (gluSourceBillNo.Properties.DataSource as DataView).Table.Select(" SourceBillNo = '" + WMS_ScanParam.SF(gluSourceBillNo.Text.Trim()) + "' ");
+                if (drBill.Length == 0)
+                {
+                    SetSourceNoNull();
+                    WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProSourceNoISNoOperate"));
+                    return;
+                }
+                if (drBill[0]["SourceBillNo"].ToString() != SourceBillNo)
+                {
+                    SetSourceBillNo(drBill[0]);
+                }
 
                 // Enter re-checks that the chosen source bill is not finished and passes the
                 // outgoing transfer check. On failure, the lines are cleared and focus returns to
@@ -794,7 +818,7 @@ namespace FrmWMS.MaterialScan
             {
                 DevExpress.XtraEditors.GridLookUpEdit glu = sender as DevExpress.XtraEditors.GridLookUpEdit;
                 int rowIndex = glu.Properties.GetIndexByKeyValue(e.Value);
-                DataRow dr = glu.Properties.View.GetDataRow(rowIndex);
+                DataRow dr = glu.Properties.View.GetDataRow(glu.Properties.View.GetRowHandle(rowIndex));
                 if (dr != null)
                 {
                     SetSourceBillNo(dr);
@@ -821,6 +845,11 @@ namespace FrmWMS.MaterialScan
                 // InStockID is the incoming warehouse and VendCustID the outgoing one. Both drive
                 // the bin queries and the line reloads, and they are only overwritten when another
                 // source bill is set.
+                if (SourceInStock != dr["InStockID"].ToString())
+                {
+                    dtInStorer = null;
+                    grdInStorer.DataSource = null;
+                }
                 SourceInStock = dr["InStockID"].ToString();
                 SourceOutStock = dr["VendCustID"].ToString();
 
