@@ -99,7 +99,7 @@ namespace FrmWMS.MaterialScan
                     {
                         string colCaption = FGridColumnsCaption[i];
                         GridColumn gridCol = new GridColumn();
-                        gridCol.Caption = colCaption[1].ToString();
+                        gridCol.Caption = colCaption;
                         gridCol.Name = "grdCol_" + i.ToString();
                         gridCol.Visible = true;
                         gridCol.VisibleIndex = i;
