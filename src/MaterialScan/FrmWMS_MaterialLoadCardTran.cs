@@ -125,8 +125,7 @@ namespace FrmWMS.MaterialScan
             gvDetail.Columns.Add(this.CreateColumn(this.GetInfo("LoadCar_TransPers"), "TransPers", 100));
             gvDetail.Columns.Add(this.CreateColumn(this.GetInfo("WaveBillNo"), "WaveBillNo", 120));
 
-            // The footer shows the row count under BoxCode and the quantity sum under Qty. The Qty
-            // sum is also read back at submit.
+            // The footer shows the row count under BoxCode and the quantity sum under Qty.
             gvDetail.Columns["BoxCode"].SummaryItem.SummaryType = SummaryItemType.Count;
             gvDetail.Columns["BoxCode"].SummaryItem.DisplayFormat = string.Format(this.GetInfo("RecordCount"), "{0:n0}");
             gvDetail.Columns["Qty"].SummaryItem.SummaryType = SummaryItemType.Sum;
@@ -249,6 +248,8 @@ namespace FrmWMS.MaterialScan
                 string str = lueDriver.Text;
                 lueCarCode.Focus();
                 driver = str.Trim();
+                foreach (DataRow dr in ((DataTable)grdDetail.DataSource).Rows)
+                    dr["Driver"] = driver;
 
                 RefreshLue(lueDriver, str);
             }
@@ -261,6 +262,8 @@ namespace FrmWMS.MaterialScan
                 string str = lueCarCode.Text;
                 lueTransPers.Focus();
                 carCode = str.Trim();
+                foreach (DataRow dr in ((DataTable)grdDetail.DataSource).Rows)
+                    dr["CarCode"] = carCode;
 
                 RefreshLue(lueCarCode, str);
             }
@@ -273,6 +276,8 @@ namespace FrmWMS.MaterialScan
                 string str = lueTransPers.Text;
                 txtBoxCode.Focus();
                 transPers = str.Trim();
+                foreach (DataRow dr in ((DataTable)grdDetail.DataSource).Rows)
+                    dr["TransPers"] = transPers;
 
                 RefreshLue(lueTransPers, str);
             }
@@ -442,9 +447,9 @@ namespace FrmWMS.MaterialScan
             // while the grid footer shows 3 records.
             IEnumerable<IGrouping<string, DataRow>> groups = _dt.Rows.Cast<DataRow>().GroupBy(r => r.Field<string>("BoxCode"));
             int scanboxs = groups.Count();
-            // The total comes from the grid's Qty footer Sum summary. If that value cannot be
-            // converted, 0 is shown.
-            int sumQty = Convert2Int(gvDetail.Columns["Qty"].SummaryItem.SummaryValue);
+            // The total is summed from the Qty values of the grid rows. A value that cannot be
+            // parsed counts as 0.
+            int sumQty = Convert2Int(_dt.Rows.Cast<DataRow>().Sum(r => { decimal q; decimal.TryParse(r["Qty"] + "", out q); return q; }));
             string msg = string.Format(GetInfo("LoadCar_SubmitSure"), scanboxs, sumQty);  //已扫描箱数:{0} 总数量:{1}
 
             FrmWMS_ScanConfirm frm = new FrmWMS_ScanConfirm(FrmWMS_GetRes.GetInfo("WMS_LoadCarTran7"), msg);
