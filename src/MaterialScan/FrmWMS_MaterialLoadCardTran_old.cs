@@ -109,7 +109,7 @@ namespace FrmWMS.MaterialScan
             DataTable dtProjectData = (gluProjectBillNo.Properties.DataSource as DataView).Table;
             if (dtProjectData != null && dtProjectData.Rows.Count > 0)
             {
-                DataRow[] drPro = dtProjectData.Select(" SourceBillNo = '" + _SourceBillNo + "' ");
+                DataRow[] drPro = dtProjectData.Select(" BillNo = '" + _ProjectBillNo + "' ");
                 if (drPro.Length > 0)
                 {
                     gluProjectBillNo.Text = _ProjectBillNo;
@@ -120,7 +120,7 @@ namespace FrmWMS.MaterialScan
                     dtProjectData = (gluSourceBillNo.Properties.DataSource as DataView).Table;
                     if (dtProjectData != null && dtProjectData.Rows.Count > 0)
                     {
-                        drPro = dtProjectData.Select(" BillNo = '" + _ProjectBillNo + "' ");
+                        drPro = dtProjectData.Select(" SourceBillNo = '" + _SourceBillNo + "' ");
                         if (drPro.Length > 0)
                         {
                             gluSourceBillNo.Text = _SourceBillNo;
@@ -315,6 +315,8 @@ namespace FrmWMS.MaterialScan
                 pnlStatus.Size = new Size(780, 23);
                 lblStatus.Size = new Size(pnlStatus.Size.Width - 15, 17);
             }
+            pnlBottom.Controls.Remove(lbl);
+            lbl.Dispose();
             lbl = null;
         }
 
@@ -336,7 +338,18 @@ namespace FrmWMS.MaterialScan
                     return;
                 }
                 //关闭后标记波次号是否存在
-                if (!CheckProjectBillNoIsExists()) return;
+                if (!CheckProjectBillNoIsExists() || gluProjectBillNo.Text.Trim() == ProBillNo) return;
+                DataRow[] drBill = (gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + WMS_ScanParam.SF(gluProjectBillNo.Text.Trim()) + "' ");
+                if (drBill.Length > 0)
+                {
+                    lblVendCustName.Text = "";
+                    SetProjectBillNo(drBill[0]);
+                }
+                else
+                {
+                    ClearAllData();
+                    WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                }
             }
         }
 
@@ -358,7 +371,7 @@ namespace FrmWMS.MaterialScan
                 // The key value is turned into a lookup row index, and from that into the source
                 // DataRow.
                 int iIndex = glu.Properties.GetIndexByKeyValue(e.Value);
-                DataRow dr = glu.Properties.View.GetDataRow(iIndex);
+                DataRow dr = glu.Properties.View.GetDataRow(glu.Properties.View.GetRowHandle(iIndex));
                 if (dr != null)
                 {
                     SetProjectBillNo(dr);
@@ -417,6 +430,20 @@ namespace FrmWMS.MaterialScan
                     gluSourceBillNo.Focus();
                     return;
                 }
+                else if (gluSourceBillNo.Text.Trim() != SourceBillNo)
+                {
+                    DataRow[] drSource = (gluSourceBillNo.Properties.DataSource as DataView).Table.Select(" SourceBillNo = '" + WMS_ScanParam.SF(gluSourceBillNo.Text.Trim()) + "' ");
+                    if (drSource.Length > 0)
+                    {
+                        SetSourceBillNo(drSource[0]);
+                    }
+                    else
+                    {
+                        ClearTextValue();
+                        WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProSourceNoISNoOperate"));
+                        gluSourceBillNo.Focus();
+                    }
+                }
                 else
                     txtDriver.Focus();
             }
@@ -437,7 +464,7 @@ namespace FrmWMS.MaterialScan
             {
                 GridLookUpEdit glu = sender as GridLookUpEdit;
                 int iIndex = glu.Properties.GetIndexByKeyValue(e.Value);
-                DataRow dr = glu.Properties.View.GetDataRow(iIndex);
+                DataRow dr = glu.Properties.View.GetDataRow(glu.Properties.View.GetRowHandle(iIndex));
                 if (dr != null)
                 {
                     SetSourceBillNo(dr);
