@@ -392,6 +392,20 @@ WHERE  b.CompanyID = '{0}' AND ( b.VendProperty LIKE '%4%' ) ";
                 {
                     return;
                 }
+                else if (gluProjectBillNo.Text.Trim() != this.ProBillNo)
+                {
+                    DataRow[] drBill = (gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + SqlText(gluProjectBillNo.Text.Trim()) + "' ");
+                    if (drBill.Length > 0)
+                    {
+                        this.lblVendCustName.Text = "";
+                        this.SetProjectBillNo(drBill[0]);
+                    }
+                    else
+                    {
+                        this.ClearAllData();
+                        WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                    }
+                }
             }
         }
 
@@ -407,7 +421,7 @@ WHERE  b.CompanyID = '{0}' AND ( b.VendProperty LIKE '%4%' ) ";
             if (e != null && e.Value != null && e.Value.ToString() != string.Empty)
             {
                 GridLookUpEdit edit = sender as GridLookUpEdit;
-                int rowHandle = edit.Properties.GetIndexByKeyValue(e.Value);
+                int rowHandle = edit.Properties.View.GetRowHandle(edit.Properties.GetIndexByKeyValue(e.Value));
                 DataRow dr = edit.Properties.View.GetDataRow(rowHandle);
 
                 if (dr != null)
@@ -471,6 +485,20 @@ WHERE  b.CompanyID = '{0}' AND ( b.VendProperty LIKE '%4%' ) ";
                         this.lblSourceBillNo.Text.Trim() + HKMsgInfo.GetResString(HKTipInfo.HInfoNeedInput));
                     gluSourceBillNo.Focus();
                 }
+                else if (gluSourceBillNo.Text.Trim() != this.SourceBillNo)
+                {
+                    DataRow[] drSource = (gluSourceBillNo.Properties.DataSource as DataView).Table.Select(" SourceBillNo = '" + SqlText(gluSourceBillNo.Text.Trim()) + "' ");
+                    if (drSource.Length > 0)
+                    {
+                        this.SetSourceBillNo(drSource[0]);
+                    }
+                    else
+                    {
+                        this.ClearTextValue();
+                        WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProSourceNoISNoOperate"));
+                        gluSourceBillNo.Focus();
+                    }
+                }
                 else if (!WMS_ScanParam.CheckProjectSourceBillIsFinished(this.ProBillNo,
                     this.SourceBillNo, this.SourceBillTypeID, true))
                 {
@@ -493,7 +521,7 @@ WHERE  b.CompanyID = '{0}' AND ( b.VendProperty LIKE '%4%' ) ";
             if (e != null && e.Value != null && e.Value.ToString() != string.Empty)
             {
                 GridLookUpEdit edit = sender as GridLookUpEdit;
-                int rowHandle = edit.Properties.GetIndexByKeyValue(e.Value);
+                int rowHandle = edit.Properties.View.GetRowHandle(edit.Properties.GetIndexByKeyValue(e.Value));
                 DataRow dr = edit.Properties.View.GetDataRow(rowHandle);
 
                 if (dr != null)
@@ -790,6 +818,8 @@ AND    StockID =
                 string SourceBillNo = dr["SourceBillNo"].ToString();
                 string SourceBillTypeID = dr["SourceBillTypeID"].ToString();
                 InitProjectBillNo(ProBillNo, SourceBillNo, SourceBillTypeID);
+                // Without a chosen wave there is nothing to mark against, so the scan is not replayed.
+                if (isNull(this.ProBillNo)) return;
                 // Replays the Enter key so the box is marked against the rows just loaded.
                 txtBoxCode_KeyPress(txtBoxCode, new KeyPressEventArgs('\r'));
             }
