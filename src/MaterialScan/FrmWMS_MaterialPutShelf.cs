@@ -90,8 +90,8 @@ namespace FrmWMS.MaterialScan
         private GridView gridLookUpEdit1View;
 
         /// <summary>
-        /// dtAllPutSelfLog holds the whole wave's log. dtPutSelfLog is what the grid shows: either
-        /// the same table or a filtered copy for one temporary location.
+        /// dtAllPutSelfLog holds the whole wave's log. dtPutSelfLog is what the grid shows: the
+        /// same table, either unfiltered or with its DefaultView filtered to one temporary location.
         /// </summary>
         private DataTable dtAllPutSelfLog = null;
         private DataTable dtPutSelfLog = null;
@@ -322,10 +322,18 @@ namespace FrmWMS.MaterialScan
                 }
                 else
                 {
-                    // Enter only validates the bill and moves focus; the log itself is loaded
-                    // through CloseUp.
                     if (!this.CheckProjectBillNoIsExists())
                         return;
+
+                    DataRow[] drs = (this.gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + WMS_ScanParam.SF(this.gluProjectBillNo.Text.Trim()) + "' ");
+                    if (drs.Length == 0)
+                    {
+                        this.ClearAllData();
+                        WMS_ScanParam.ShowAndPlayAsterisk(this.lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                        return;
+                    }
+                    if (drs[0]["BillNo"].ToString() != this.ProBillNo)
+                        this.SetProjectBillNo(drs[0]);
 
                     this.txtBarCode.Focus();
                 }
@@ -350,7 +358,7 @@ namespace FrmWMS.MaterialScan
             {
                 DevExpress.XtraEditors.GridLookUpEdit editor = sender as DevExpress.XtraEditors.GridLookUpEdit;
                 int intRow = editor.Properties.GetIndexByKeyValue(e.Value);
-                DataRow dr = editor.Properties.View.GetDataRow(intRow);
+                DataRow dr = editor.Properties.View.GetDataRow(editor.Properties.View.GetRowHandle(intRow));
                 if (dr != null)
                 {
                     this.SetProjectBillNo(dr);
@@ -920,13 +928,17 @@ namespace FrmWMS.MaterialScan
                 this.lblMessageBox.Text = "";
 
 
-                // A valid location narrows the log to its own rows. ToTable makes a separate
-                // table, so row edits made afterwards, such as InQty after a save, stay in
-                // dtPutSelfLog and do not reach dtAllPutSelfLog.
+                // A valid location narrows the log to its own rows. The filter is applied to the
+                // DefaultView of the full log, so row edits made afterwards, such as InQty after
+                // a save, also reach dtAllPutSelfLog.
                 if (this.LocateTmpStorerCode())
                 {
                     //按临存储位过滤
-                    this.dtPutSelfLog = new DataView(this.dtAllPutSelfLog, "TmpStorerID='" + this.TmpStorerID + "'", "TmpStorerCode", DataViewRowState.CurrentRows).ToTable();
+                    // A count not saved is dropped, so the full log keeps no quantity in progress.
+                    if (this.CurPutSelfRow != null) this.CurPutSelfRow["PutShelfQty"] = 0;
+                    this.dtPutSelfLog = this.dtAllPutSelfLog;
+                    this.dtPutSelfLog.DefaultView.RowFilter = "TmpStorerID='" + this.TmpStorerID + "'";
+                    this.dtPutSelfLog.DefaultView.Sort = "TmpStorerCode";
 
                     IsGetLogRow = false;
                     this.grdDetail.DataSource = this.dtPutSelfLog.DefaultView;
@@ -1100,7 +1112,7 @@ namespace FrmWMS.MaterialScan
             DataRow dr = null;
             int newHandle = 0;
             bool blnIsExists = false;
-            for (int i = 0; i < dtPutSelfLog.DefaultView.Count; i++)
+            for (int i = 0; dtPutSelfLog != null && i < dtPutSelfLog.DefaultView.Count; i++)
             {
                 if (dtPutSelfLog.DefaultView[i]["TmpStorerID"].ToString() == tmpStorerID && dtPutSelfLog.DefaultView[i]["MaterialID"].ToString() == materialID && dtPutSelfLog.DefaultView[i]["SizeID"].ToString()== sizeID)
                 {
