@@ -237,8 +237,8 @@ namespace FrmWMS.MaterialScan {
 
         #region 波次事件
         /// <summary>
-        /// Enter on the wave field checks that the wave still exists before moving on to the
-        /// barcode field.
+        /// Enter on the wave field checks that the wave still exists and loads it when another
+        /// wave was typed; on the loaded wave it moves on to the barcode field.
         /// </summary>
         private void gluProjectBillNo_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Return) {
@@ -250,6 +250,14 @@ namespace FrmWMS.MaterialScan {
                 else {
                     if (!CheckProjectBillNoIsExists()) {
                         return;
+                    }
+                    DataRow[] rows = (this.gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + WMS_ScanParam.SF(this.gluProjectBillNo.Text.Trim()) + "' ");
+                    if (rows.Length == 0) {
+                        ClearAllData();
+                        WMS_ScanParam.ShowAndPlayAsterisk(this.lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                    }
+                    else if (rows[0]["BillNo"].ToString() != ProBillNo) {
+                        SetProjectBillNo(rows[0]);
                     }
                     else {
                         this.txtBarCode.Focus();
@@ -268,7 +276,7 @@ namespace FrmWMS.MaterialScan {
             if (e != null && e.Value != null && e.Value.ToString() != string.Empty) {
                 DevExpress.XtraEditors.GridLookUpEdit iLookUpEditer = sender as DevExpress.XtraEditors.GridLookUpEdit;
                 int iRowindex = iLookUpEditer.Properties.GetIndexByKeyValue(e.Value);
-                DataRow dr = iLookUpEditer.Properties.View.GetDataRow(iRowindex);
+                DataRow dr = iLookUpEditer.Properties.View.GetDataRow(iLookUpEditer.Properties.View.GetRowHandle(iRowindex));
                 if (dr != null) {
                     this.SetProjectBillNo(dr);
                 }
@@ -340,6 +348,10 @@ namespace FrmWMS.MaterialScan {
             }
             if (!LocateBoxCode()) {
                 return;
+            }
+            if (this.dtPutSelfLog == null) {
+                txtBoxCode_KeyPress(this.txtBoxCode, new KeyPressEventArgs('\r'));
+                if (this.dtPutSelfLog == null || this.gvDetail.RowCount <= 0) return;
             }
             FrmWMS_LookupMaterial fm = new FrmWMS_LookupMaterial();
             try {
