@@ -328,7 +328,7 @@ namespace FrmWMS.MaterialScan
                 {
                     GridLookUpEdit _GridLookUpEdit = sender as GridLookUpEdit;
                     int Count = _GridLookUpEdit.Properties.GetIndexByKeyValue(e.Value);
-                    DataRow dr = _GridLookUpEdit.Properties.View.GetDataRow(Count);
+                    DataRow dr = _GridLookUpEdit.Properties.View.GetDataRow(_GridLookUpEdit.Properties.View.GetRowHandle(Count));
                     if (dr != null)
                     {
                         // Clone copies only the schema, and ImportRow then copies the picked row.
@@ -750,7 +750,7 @@ namespace FrmWMS.MaterialScan
                         // Copies the five source-bill fields from the focused popup row into the
                         // focused master row and enables Save and Cancel. Nothing reaches the
                         // database until Save.
-                        DataRowView drvMater = dvMaster[gvMaster.FocusedRowHandle];
+                        DataRowView drvMater = gvMaster.GetFocusedRow() as DataRowView;
 
                         drvMater["SourceBillNo"] = drvSelect["SourceBillNo"];
                         drvMater["SourceBillTypeID"] = drvSelect["SourceBillTypeID"];
@@ -822,7 +822,7 @@ namespace FrmWMS.MaterialScan
                 {
                     try
                     {
-                        DataRowView drvMater = dvMaster[gvMaster.FocusedRowHandle];
+                        DataRowView drvMater = gvMaster.GetFocusedRow() as DataRowView;
 
                         drvMater["SourceBillNo"] = string.Empty;
                         drvMater["SourceBillTypeID"] = string.Empty;
