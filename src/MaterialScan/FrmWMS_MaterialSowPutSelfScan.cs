@@ -569,9 +569,18 @@ namespace FrmWMS.MaterialScan
                     WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, lblProjectNo.Text + CommonCls.HKMsgInfo.GetResString(CommonCls.HKTipInfo.NotEmpty));
                     gluProjectBillNo.Focus();
                 }
-                else
+                else if (CheckProjectBillNoIsExists())
                 {
-                    CheckProjectBillNoIsExists();
+                    DataRow[] drBill = (gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + EscapeQuote(gluProjectBillNo.Text.Trim()) + "' ");
+                    if (drBill.Length > 0 && drBill[0]["BillNo"].ToString() != ProBillNo)
+                    {
+                        SetProjectBillNo(drBill[0]);
+                    }
+                    else if (drBill.Length == 0)
+                    {
+                        ClearAllData();
+                        WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                    }
                 }
             }
         }
@@ -589,7 +598,7 @@ namespace FrmWMS.MaterialScan
             {
                 GridLookUpEdit lookUpEdit = sender as GridLookUpEdit;
                 int rowIndex = lookUpEdit.Properties.GetIndexByKeyValue(e.Value);
-                DataRow billRow = lookUpEdit.Properties.View.GetDataRow(rowIndex);
+                DataRow billRow = lookUpEdit.Properties.View.GetDataRow(lookUpEdit.Properties.View.GetRowHandle(rowIndex));
                 if (billRow != null)
                 {
                     SetProjectBillNo(billRow);
