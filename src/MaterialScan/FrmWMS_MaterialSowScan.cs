@@ -230,9 +230,7 @@ namespace FrmWMS.MaterialScan
             BtnExpSow.Click += new EventHandler(BtnExpSow_Click);
 
 
-            // Keeps the popup rows in data-source order. CloseUp uses the index from
-            // GetIndexByKeyValue as a row handle for View.GetDataRow, and the two match only when
-            // the popup is unsorted.
+            // Keeps the popup rows in data-source order.
             gluProjectBillNo.Properties.View.OptionsCustomization.AllowSort = false;
 
 
@@ -702,7 +700,7 @@ namespace FrmWMS.MaterialScan
                     }
                     ((Control)txtQty).Text = "0";
                     dtMaster = GetExecSowingdata(ProBillNo, ((Control)txtBarCode).Text.Trim(),WMS_ScanParam.StockID);
-                    grdDetail.DataSource = dtMaster.DefaultView;
+                    grdDetail.DataSource = dtMaster == null ? null : dtMaster.DefaultView;
                     gvDetail.BestFitColumns();
                 }
 
@@ -887,7 +885,7 @@ namespace FrmWMS.MaterialScan
             else
             {
                 drArray = dtMaster.Select("  BarCode = '" + _BarCode + "' ");
-                SetMaterialData(drArray[0]);
+                if (drArray.Length > 0) SetMaterialData(drArray[0]);
                 ((Control)txtQty).Focus();
                 ((BaseEdit)txtQty).SelectAll();
 
@@ -1538,7 +1536,16 @@ namespace FrmWMS.MaterialScan
                 {
                     return;
                 }
-
+                DataRow[] drBill = (gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + WMS_ScanParam.SF(((Control)gluProjectBillNo).Text.Trim()) + "' ");
+                if (drBill.Length > 0 && drBill[0]["BillNo"].ToString() != ProBillNo)
+                {
+                    SetProjectBillNo(drBill[0]);
+                }
+                else if (drBill.Length == 0)
+                {
+                    ClearValue(0);
+                    WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                }
             }
         }
 
@@ -1554,7 +1561,7 @@ namespace FrmWMS.MaterialScan
             if (e != null && e.Value != null && e.Value.ToString() != string.Empty)
             {
                 GridLookUpEdit glueStorer = sender as GridLookUpEdit;
-                int Index = glueStorer.Properties.GetIndexByKeyValue(e.Value);
+                int Index = glueStorer.Properties.View.GetRowHandle(glueStorer.Properties.GetIndexByKeyValue(e.Value));
                 DataRow drProject = glueStorer.Properties.View.GetDataRow(Index);
                 if (drProject != null)
                 {
