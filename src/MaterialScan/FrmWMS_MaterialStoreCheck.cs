@@ -1319,7 +1319,7 @@ namespace FrmWMS.MaterialScan
                     //增加判断-如果按照授权的储位进行盘点，则进来的储位盘点一定要在授权范围内
                     if (CheckBound == "0")
                     {
-                        DataRow[] temp = dtStorer.Select("StorerCode='" + _StorerCode + "'");
+                        DataRow[] temp = dtStorer == null ? null : dtStorer.Select("StorerCode='" + _StorerCode + "'");
                         if (temp == null || temp.Length == 0)
                         {
                             WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, lblStorerCode.Text + "[" + _StorerCode + "]" + FrmWMS_GetRes.GetInfo("IsNotInCheck"));
@@ -1387,6 +1387,17 @@ namespace FrmWMS.MaterialScan
                 {
                     return;
                 }
+                DataRow[] dr = (this.gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + WMS_ScanParam.SF(this.gluProjectBillNo.Text.Trim()) + "' ");
+                if (dr.Length == 0)
+                {
+                    ClearAllData();
+                    WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                    return;
+                }
+                if (dr[0]["BillNo"].ToString() != ProBillNo)
+                {
+                    SetProjectBillNo(dr[0]);
+                }
 
                 // Enter on a valid wave moves on to the source bill.
                 this.gluSourceBillNo.Focus();
@@ -1410,7 +1421,7 @@ namespace FrmWMS.MaterialScan
             if (e != null && e.Value != null && e.Value.ToString() != string.Empty)
             {
                 DevExpress.XtraEditors.GridLookUpEdit gridLookUpEdit = sender as DevExpress.XtraEditors.GridLookUpEdit;
-                int rowHandle = gridLookUpEdit.Properties.GetIndexByKeyValue(e.Value);
+                int rowHandle = gridLookUpEdit.Properties.View.GetRowHandle(gridLookUpEdit.Properties.GetIndexByKeyValue(e.Value));
                 DataRow dr = gridLookUpEdit.Properties.View.GetDataRow(rowHandle);
 
                 if (dr != null)
@@ -1464,6 +1475,17 @@ namespace FrmWMS.MaterialScan
                 {
                     return;
                 }
+                DataRow[] dr = (this.gluSourceBillNo.Properties.DataSource as DataView).Table.Select(" SourceBillNo = '" + WMS_ScanParam.SF(this.gluSourceBillNo.Text.Trim()) + "' ");
+                if (dr.Length == 0)
+                {
+                    this.gluSourceBillNo.Text = "";
+                    WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProSourceNoISNoOperate"));
+                    return;
+                }
+                if (dr[0]["SourceBillNo"].ToString() != SourceBillNo)
+                {
+                    SetSourceBillNo(dr[0]);
+                }
 
                 // Enter on a source bill moves on to the location.
                 this.txtStorerCode.Focus();
@@ -1482,7 +1504,7 @@ namespace FrmWMS.MaterialScan
             if (e != null && e.Value != null && e.Value.ToString() != string.Empty)
             {
                 DevExpress.XtraEditors.GridLookUpEdit gridLookUpEdit = sender as DevExpress.XtraEditors.GridLookUpEdit;
-                int rowHandle = gridLookUpEdit.Properties.GetIndexByKeyValue(e.Value);
+                int rowHandle = gridLookUpEdit.Properties.View.GetRowHandle(gridLookUpEdit.Properties.GetIndexByKeyValue(e.Value));
                 DataRow dr = gridLookUpEdit.Properties.View.GetDataRow(rowHandle);
 
                 if (dr != null)
