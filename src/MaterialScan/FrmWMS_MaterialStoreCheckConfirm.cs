@@ -1141,8 +1141,8 @@ SELECT DISTINCT 0 IsSelect,StorerCode,StorerID FROM dbo.Wms_MaterialCheckLog WHE
 				return false;
 			}
 
-			// For a loop-count wave this returns true as soon as the first such row passes, so any
-			// rows after it in the selection are not checked here.
+			// A loop-count wave that passes its own checks moves on to the next selected row, so
+			// every row in the selection is checked here.
 			foreach (DataRow dr in drs)
 			{
 				if (dr["CheckType"].ToString() == "2")
@@ -1165,7 +1165,7 @@ SELECT DISTINCT 0 IsSelect,StorerCode,StorerID FROM dbo.Wms_MaterialCheckLog WHE
 						return false;
 					}
 
-					return true;
+					continue;
 				}
 
 				// A result of 2 from CheckPickTaskIsFinished is the only one that counts as
