@@ -114,7 +114,7 @@ namespace FrmWMS.MaterialScan
             {
                 // The new value is written straight to the focused row so the tick reaches the
                 // DataRow at once, not only when the cell loses focus.
-                int rowindex = gvSource.GetFocusedDataSourceRowIndex();
+                int rowindex = gvSource.FocusedRowHandle;
                 DataRow drMaster = gvSource.GetDataRow(rowindex);
                 if (drMaster == null) return;
                 drMaster["IsSelect"] = e.NewValue;
