@@ -445,6 +445,12 @@ namespace FrmWMS.MaterialScan
                 }
                 else
                 {
+                    if (MoveStatus == "1" && MoveStorerID == string.Empty)
+                    {
+                        HKMessageBox.Show(lblStorerCode.Text + HKMsgInfo.GetResString(HKTipInfo.SelectNull));
+                        this.ClearValue(0);
+                        return;
+                    }
                     // The detail table is searched before the server, so a barcode already in the
                     // list reuses its stored material fields.
                     drs = dtStorerMoveDetail.Select("BarCode = '" + EscapeFilter(this.txtBarCode.Text.Trim()) + "' ");
@@ -584,7 +590,7 @@ namespace FrmWMS.MaterialScan
                     // In put-up mode, a row is tried first whose DownQty equals the entered
                     // quantity exactly and that has nothing put up yet. The whole quantity goes to
                     // that one row, and qty is zeroed so nothing is spread further.
-                    drs = dtStorerMoveDetail.Select("BarCode = '" + EscapeFilter(BarCode) + "' And DownQty=" + this.txtQty.Text.Trim() + " And UpQty=0");
+                    drs = dtStorerMoveDetail.Select("BarCode = '" + EscapeFilter(BarCode) + "' And DownQty=" + qty.ToString(System.Globalization.CultureInfo.InvariantCulture) + " And UpQty=0");
                     if (drs.Length != 0)
                     {
                         drs[0]["UpQty"] = qty;
@@ -833,7 +839,7 @@ namespace FrmWMS.MaterialScan
                 DataRow[] drs = dtStorerMoveDetail.Select("StorerID='" + StorerID + "' And BarCode = '" + EscapeFilter(BarCode) + "' ");
                 if (drs.Length != 0)
                 {
-                    ownQty = Convert.ToDecimal(drs[0]["DownQty"].ToString());
+                    ownQty = Convert.ToDecimal(dtStorerMoveDetail.Compute("Sum(DownQty)", "StorerID='" + StorerID + "' And BarCode = '" + EscapeFilter(BarCode) + "' "));
                     storerQty = Convert.ToDecimal(drs[0]["StorerQty"].ToString());
                     // Example: stock 10 with 7 already taken down allows at most 3 more.
                     if (ownQty + qty > storerQty)
