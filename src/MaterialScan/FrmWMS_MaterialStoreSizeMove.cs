@@ -39,8 +39,8 @@ namespace FrmWMS.MaterialScan
         bool IsAddQty = true;
         /// <summary>
         /// Holds the rows of movable stock for the source bin. It is loaded with empty ids at
-        /// startup and after a full reset, reloaded when a source bin is accepted, and reloaded
-        /// again just before posting.
+        /// startup, after a full reset and when a source bin is rejected, reloaded when a source
+        /// bin is accepted, and reloaded again just before posting.
         /// </summary>
         DataTable dtMaster = null;
         /// <summary>
@@ -236,6 +236,7 @@ namespace FrmWMS.MaterialScan
 
                     if (dtMaster == null || dtMaster.Rows.Count == 0)
                     {
+                        dtMaster = WMS_ScanParam.GetStoreMoveDownData("", "", "3");
                         WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("Wms_StoreMoveInvLog4"));
 
                         txtStorerCode.Focus();
