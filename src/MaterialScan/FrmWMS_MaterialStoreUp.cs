@@ -409,7 +409,7 @@ namespace FrmWMS.MaterialScan
         void BtnInputDown_Click(object sender, EventArgs e)
         {
             lblMessageBox.Text = "";
-            if (!CheckCloseingIsDownUp("Wms_StoreMoveUpLog15", 0))
+            if (CheckCloseingIsDownUp("Wms_StoreMoveUpLog15", 0))
             {
                 FrmWMS_MaterialStoreDown frmStore = new FrmWMS_MaterialStoreDown();
                 frmStore.ShowDialog();
