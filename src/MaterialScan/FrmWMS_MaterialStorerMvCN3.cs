@@ -324,6 +324,17 @@ namespace FrmWMS.MaterialScan
                     {
                         return;
                     }
+                    DataRow[] drarr = (gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + WMS_ScanParam.SF(gluProjectBillNo.Text.Trim()) + "' ");
+                    if (drarr.Length == 0)
+                    {
+                        ClearAllData();
+                        WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                    }
+                    else if (drarr[0]["BillNo"].ToString() != this.ProBillNo)
+                    {
+                        lblVendCustName.Text = "";
+                        this.SetProjectBillNo(drarr[0]);
+                    }
                 }
             }
         }
@@ -341,7 +352,7 @@ namespace FrmWMS.MaterialScan
                     DevExpress.XtraEditors.GridLookUpEdit cboStock = sender as DevExpress.XtraEditors.GridLookUpEdit;
                     // GetDataRow returns null for an index that is not found, hence the null
                     // check.
-                    int currentLookUpEditRowIndex = cboStock.Properties.GetIndexByKeyValue(e.Value);
+                    int currentLookUpEditRowIndex = cboStock.Properties.View.GetRowHandle(cboStock.Properties.GetIndexByKeyValue(e.Value));
                     DataRow dr = cboStock.Properties.View.GetDataRow(currentLookUpEditRowIndex);
                     if (dr != null)
                     {
@@ -408,6 +419,17 @@ namespace FrmWMS.MaterialScan
                 }
                 else
                 {
+                    DataRow[] drarr = (gluSourceBillNo.Properties.DataSource as DataView).Table.Select(" SourceBillNo = '" + WMS_ScanParam.SF(gluSourceBillNo.Text.Trim()) + "' ");
+                    if (drarr.Length == 0)
+                    {
+                        ClearTextValue();
+                        WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProSourceNoISNoOperate"));
+                        return;
+                    }
+                    if (drarr[0]["SourceBillNo"].ToString() != this.SourceBillNo)
+                    {
+                        this.SetSourceBillNo(drarr[0]);
+                    }
                     /// 检查波次单是否已经转移
                     if (!WMS_ScanParam.CheckProjectSourceBillIsFinished(ProBillNo, SourceBillNo, SourceBillTypeID, true))
                     {
@@ -429,7 +451,7 @@ namespace FrmWMS.MaterialScan
                 if (e != null && e.Value != null && e.Value.ToString() != string.Empty)
                 {
                     DevExpress.XtraEditors.GridLookUpEdit cboStock = sender as DevExpress.XtraEditors.GridLookUpEdit;
-                    int currentLookUpEditRowIndex = cboStock.Properties.GetIndexByKeyValue(e.Value);
+                    int currentLookUpEditRowIndex = cboStock.Properties.View.GetRowHandle(cboStock.Properties.GetIndexByKeyValue(e.Value));
                     DataRow dr = cboStock.Properties.View.GetDataRow(currentLookUpEditRowIndex);
                     if (dr != null)
                     {
@@ -612,6 +634,12 @@ namespace FrmWMS.MaterialScan
             if (string.IsNullOrEmpty(txtBoxCode.Text.Trim()))
             {
                 WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, lblBoxCode.Text + HKMsgInfo.GetResString(HKTipInfo.NotNull));
+                return false;
+            }
+
+            if (string.IsNullOrEmpty(StorerID))
+            {
+                WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, lblStorerCode.Text + HKMsgInfo.GetResString(HKTipInfo.NotNull));
                 return false;
             }
 
