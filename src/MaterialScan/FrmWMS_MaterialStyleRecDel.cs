@@ -350,6 +350,20 @@ namespace FrmWMS.MaterialScan
                 {
                     return;
                 }
+                else
+                {
+                    DataRow[] drBill = (this.gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + WMS_ScanParam.SF(this.gluProjectBillNo.Text.Trim()) + "' ");
+                    if (drBill.Length > 0)
+                    {
+                        this.SetProjectBillNo(drBill[0]);
+                    }
+                    else
+                    {
+                        this.ClearValue();
+                        this.ProBillNo = "";
+                        WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                    }
+                }
             }
         }
 
@@ -367,7 +381,7 @@ namespace FrmWMS.MaterialScan
                 DevExpress.XtraEditors.GridLookUpEdit gluProject = sender as DevExpress.XtraEditors.GridLookUpEdit;
                 // Maps the chosen key back to its row in the popup view to read InRule.
                 int RowIndex = gluProject.Properties.GetIndexByKeyValue(e.Value);
-                DataRow rowSelect = gluProject.Properties.View.GetDataRow(RowIndex);
+                DataRow rowSelect = gluProject.Properties.View.GetDataRow(gluProject.Properties.View.GetRowHandle(RowIndex));
 
                 if (rowSelect != null)
                 {
@@ -539,9 +553,9 @@ namespace FrmWMS.MaterialScan
             {
                 if (this.gvDetail.FocusedRowHandle >= 0)
                 {
-                    // The grid is bound to dtMaster.DefaultView, so the focused row handle is used
-                    // as an index into that same view to get the row to delete.
-                    DataRowView dv = this.dtMaster.DefaultView[this.gvDetail.FocusedRowHandle];
+                    // The grid is bound to dtMaster.DefaultView, and the focused row handle is
+                    // resolved through the grid view to get the row to delete.
+                    DataRowView dv = this.gvDetail.GetRow(this.gvDetail.FocusedRowHandle) as DataRowView;
                     string _Qty = dv["Qty"].ToString();
                     String showInfo = FrmWMS_GetRes.GetInfo("WMS_MaterialStyleRecDel4") + " : " + ToIntStr(_Qty);
                     FrmWMS_ScanConfirm frmConfirm = new FrmWMS_ScanConfirm(FrmWMS_GetRes.GetInfo("WMS_MaterialStyleRecDel3"), showInfo);
