@@ -165,10 +165,11 @@ namespace FrmWMS.MaterialScan
 
             if (this.gvDetailBase.FocusedRowHandle >= 0)
             {
-                // The lower bound comes from the box's own Qty, read from dvMaster at the focused
-                // row handle. For example, with Qty 10 the accepted range is -10 to 999, so a box
+                // The lower bound comes from the box's own Qty, read from the grid's focused data
+                // row. For example, with Qty 10 the accepted range is -10 to 999, so a box
                 // can be reduced to zero but never below it.
-                decimal decAdjQty = (Common.ToDecimal(dvMaster[this.gvDetailBase.FocusedRowHandle]["Qty"].ToString()));
+                DataRowView drvFocused = (DataRowView)this.gvDetailBase.GetRow(this.gvDetailBase.FocusedRowHandle);
+                decimal decAdjQty = (Common.ToDecimal(drvFocused["Qty"].ToString()));
 
                 //调整数量不能小于负的总数量，且不能超过999
                 if (Convert.ToDecimal(e.NewValue.ToString()) >= -decAdjQty && Convert.ToDecimal(e.NewValue.ToString()) <= 999)
@@ -176,8 +177,8 @@ namespace FrmWMS.MaterialScan
                     // Writing the value straight into the view row and ending the edit commits it
                     // at once. The grid totals and the footer then show the new value without
                     // waiting for the cell to lose focus.
-                    dvMaster[this.gvDetailBase.FocusedRowHandle]["AdjustQty"] = Common.ToDecimal(e.NewValue.ToString());
-                    dvMaster[this.gvDetailBase.FocusedRowHandle].EndEdit();
+                    drvFocused["AdjustQty"] = Common.ToDecimal(e.NewValue.ToString());
+                    drvFocused.EndEdit();
                     this.gvDetailBase.UpdateCurrentRow();
                 }
                 else
@@ -489,12 +490,13 @@ namespace FrmWMS.MaterialScan
             {
                 if (e.Column.FieldName.ToUpper() != "AdjustQty".ToUpper())
                 {
-                    if (dvMaster[this.gvDetailBase.FocusedRowHandle][e.Column.FieldName] != null)
+                    DataRowView drvFocused = (DataRowView)this.gvDetailBase.GetRow(this.gvDetailBase.FocusedRowHandle);
+                    if (drvFocused[e.Column.FieldName] != null)
                     {
                         try
                         {
-                            dvMaster[this.gvDetailBase.FocusedRowHandle][e.Column.FieldName] = e.Value;
-                            dvMaster[this.gvDetailBase.FocusedRowHandle].EndEdit();
+                            drvFocused[e.Column.FieldName] = e.Value;
+                            drvFocused.EndEdit();
                             this.gvDetailBase.UpdateCurrentRow();
                         }
                         catch { }
