@@ -59,9 +59,10 @@ namespace FrmWMS.MaterialScan
             string strWhere = this.plu_StockID.WhereValue;
 
             // The selected warehouse list is inserted directly into an IN clause, so the employee
-            // lookup only lists staff in those warehouses. An empty selection gives "StockID In (
-            // )".
-            this.plu_Personnel.FilterCondition = " StockID In (" + strWhere + " )";
+            // lookup only lists staff in those warehouses. An empty selection leaves the employee
+            // lookup unfiltered.
+            if (string.IsNullOrWhiteSpace(strWhere)) this.plu_Personnel.FilterCondition = "";
+            else this.plu_Personnel.FilterCondition = " StockID In (" + strWhere + " )";
         }
 
         /// <summary>
