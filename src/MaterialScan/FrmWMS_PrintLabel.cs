@@ -545,6 +545,22 @@ AND    a.TaskStatus = '2'
         {
             if (e.KeyCode == Keys.Return)
             {
+                if (gluProBillNo.Text.Trim() != ProBillNo)
+                {
+                    DataRow[] drBill = (gluProBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + WMS_ScanParam.SF(gluProBillNo.Text.Trim()) + "' ");
+                    if (drBill.Length > 0)
+                    {
+                        SetProjectBillNo(drBill[0]);
+                    }
+                    else if (gluProBillNo.Text.Trim() != string.Empty)
+                    {
+                        ClearData();
+                        ProBillNo = "";
+                        gluProBillNo.Text = "";
+                        WMS_ScanParam.ShowAndPlayAsterisk("", FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                        return;
+                    }
+                }
                 txtBoxCode.Focus();
             }
         }
@@ -561,7 +577,7 @@ AND    a.TaskStatus = '2'
                 if ((e.Value != null) && (e.Value.ToString() != string.Empty))
                 {
                     DevExpress.XtraEditors.GridLookUpEdit glu = sender as DevExpress.XtraEditors.GridLookUpEdit;
-                    int index = glu.Properties.GetIndexByKeyValue(e.Value);
+                    int index = glu.Properties.View.GetRowHandle(glu.Properties.GetIndexByKeyValue(e.Value));
                     DataRow listDr = glu.Properties.View.GetDataRow(index);
                     if (listDr != null)
                     {
@@ -765,7 +781,10 @@ AND    b.WaveBillNo = '{1}'
                     }
                     break;
                 case Keys.F8:
-                    BtnDeleteBox_Click(BtnDeleteBox, e);
+                    if (BtnDeleteBox.Visible && BtnDeleteBox.Enabled)
+                    {
+                        BtnDeleteBox_Click(BtnDeleteBox, e);
+                    }
                     break;
                 case Keys.F10:
                     if (BtnPrintBoxDetail.Visible && BtnPrintBoxDetail.Enabled)
