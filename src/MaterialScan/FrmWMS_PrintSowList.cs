@@ -625,6 +625,16 @@ namespace FrmWMS.MaterialScan
                 {
                     return;
                 }
+                DataRow[] drBill = (this.gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + SqlText(gluProjectBillNo.Text.Trim()) + "' ");
+                if (drBill.Length > 0)
+                {
+                    this.SetProjectBillNo(drBill[0]);
+                }
+                else
+                {
+                    this.ClearValue();
+                    WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                }
             }
         }
 
@@ -643,7 +653,7 @@ namespace FrmWMS.MaterialScan
 
                     // Maps the key to its row in the popup view. A key not in the list yields a
                     // null row and is ignored.
-                    int rowIndex = edit.Properties.GetIndexByKeyValue(e.Value);
+                    int rowIndex = edit.Properties.View.GetRowHandle(edit.Properties.GetIndexByKeyValue(e.Value));
                     DataRow dr = edit.Properties.View.GetDataRow(rowIndex);
                     if (dr != null)
                     {
