@@ -497,10 +497,10 @@ namespace FrmWMS.MaterialScan
                 {
                     if (gvDetail.FocusedRowHandle >= 0)
                     {
-                        // The focused row handle is used as an index into the table's default
-                        // view, which relies on the grid showing rows in that same order.
-                        DataRowView drView = dtMaster.DefaultView[gvDetail.FocusedRowHandle];
-                        drView.Row[e.Column.FieldName] = e.Value;
+                        // The focused row handle is resolved through the grid to its data row, so
+                        // grid sorting and filtering do not change which row is written.
+                        DataRow drFocused = gvDetail.GetDataRow(gvDetail.FocusedRowHandle);
+                        drFocused[e.Column.FieldName] = e.Value;
                     }
                 }
             }
@@ -599,7 +599,7 @@ namespace FrmWMS.MaterialScan
             if (gvDetail.Columns["Flag"] != null)
                 gvDetail.Columns["Flag"].ClearFilter();
 
-            string Filter = gvDetail.RowFilter;
+            string Filter = DevExpress.Data.Filtering.CriteriaToWhereClauseHelper.GetDataSetWhere(gvDetail.ActiveFilterCriteria);
             // Mirroring the grid's filter onto the DataView limits select all, clear and invert to
             // the rows the user can see.
             dtMaster.DefaultView.RowFilter = Filter;
@@ -627,7 +627,7 @@ namespace FrmWMS.MaterialScan
             }
             // The DataView filter is set back to the grid's, which leaves the visible rows as they
             // were before.
-            dtMaster.DefaultView.RowFilter = gvDetail.RowFilter;
+            dtMaster.DefaultView.RowFilter = Filter;
         }
     }
 }

@@ -479,6 +479,10 @@ namespace DevExpress.XtraGrid.Views.Base
             set { if (DataView != null) DataView.RowFilter = value ?? ""; }
         }
         public string RowFilter { get { return ActiveFilterString; } set { ActiveFilterString = value; } }
+        public DevExpress.Data.Filtering.CriteriaOperator ActiveFilterCriteria
+        {
+            get { return ActiveFilterString == "" ? null : new DevExpress.Data.Filtering.CriteriaOperator { Text = ActiveFilterString }; }
+        }
         public void ClearColumnsFilter() { ActiveFilterString = ""; }
 
         public override void LayoutChanged()

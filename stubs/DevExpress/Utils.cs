@@ -113,8 +113,19 @@ namespace DevExpress.Data
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
 }
 
+namespace DevExpress.Data.Filtering
+{
+    /// <summary>A grid's filter; the stand-in grid filters with DataView expressions, kept here as text.</summary>
+    public class CriteriaOperator { internal string Text; }
+
+    public static class CriteriaToWhereClauseHelper
+    {
+        /// <summary>The filter as a DataView RowFilter expression.</summary>
+        public static string GetDataSetWhere(CriteriaOperator criteria) { return criteria == null ? "" : criteria.Text; }
+    }
+}
+
 // Namespaces that the module only names in using lines; each needs one type to exist.
-namespace DevExpress.Data.Filtering { public class CriteriaOperator { } }
 namespace DevExpress.LookAndFeel { public class UserLookAndFeel { public bool UseDefaultLookAndFeel { get; set; } = true; public string SkinName { get; set; } } }
 namespace DevExpress.XtraBars.Docking { public class DockManager { } }
 namespace DevExpress.XtraEditors.DXErrorProvider { public class DXErrorProvider { } }
