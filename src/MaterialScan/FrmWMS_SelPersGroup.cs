@@ -270,7 +270,7 @@ namespace FrmWMS.MaterialScan
             {
                 if (this.dtMaster != null && this.dtMaster.Rows.Count > 0)
                 {
-                    this.SetRowFilter();
+                    this.BeginInvoke(new MethodInvoker(this.SetRowFilter));
                 }
             }
         }
@@ -281,7 +281,7 @@ namespace FrmWMS.MaterialScan
         {
             if (e != null && e.NewValue != null)
             {
-                this.SetRowFilter();
+                this.BeginInvoke(new MethodInvoker(this.SetRowFilter));
             }
         }
         #endregion
