@@ -186,6 +186,7 @@ namespace FrmWMS.MaterialScan
                 //是否有数据
                 if (dtMaster.DefaultView.Count == 0)
                 {
+                    dtMaster.DefaultView.RowFilter = "";
                     //上架移动储位的父级储位代码不能为空
                     WMS_ScanParam.ShowAndPlayAsterisk("", string.Format(GetInfo("WMS_MaterialSowPutSelfScan19"), GetInfo("PutShelf"))); 
                     return;
@@ -196,8 +197,8 @@ namespace FrmWMS.MaterialScan
                 // is cleared.
                 string strInfo = GetInfo("WMS_MaterialStyleRecDel4") + " : " + dtMaster.DefaultView.Count;
                 FrmWMS_ScanConfirm confrmMsg = new FrmWMS_ScanConfirm(GetInfo("RemovableStorerDown"), strInfo);
-                // From here on DefaultView shows every row again, so the ID list below is built
-                // from all scanned rows.
+                // From here on DefaultView shows every row again, so the ID list below skips
+                // rows without a parent location.
                 dtMaster.DefaultView.RowFilter = "";
                 PlayBeep();
                 if (confrmMsg.ShowDialog() != DialogResult.OK)
@@ -208,12 +209,14 @@ namespace FrmWMS.MaterialScan
                 StringBuilder sbStorerIDS = new StringBuilder();
                 foreach (DataRowView drv in dtMaster.DefaultView)
                 {
+                    if (string.IsNullOrEmpty(drv["ParentStorerID"].ToString()))
+                    { continue; }
                     // Each ID is quoted and comma-joined; for IDs 12 and 34 this gives '12','34',
                     // with a trailing comma.
                     sbStorerIDS.Append("'").Append(drv["StorerID"].ToString()).Append("',");
                 }
-                // Drops the trailing comma. This cannot underflow because Rows.Count was checked
-                // above zero, so at least one ID was appended.
+                // Drops the trailing comma. This cannot underflow because the filtered count was
+                // checked above zero, so at least one ID was appended.
                 sbStorerIDS.Remove(sbStorerIDS.Length - 1, 1);
 
                 string strErrMsg = objExpandBase.ExecEspecialOperate("StorerDown",
@@ -221,7 +224,13 @@ namespace FrmWMS.MaterialScan
               FacPUB.SysParam.UserID, FacPUB.SysParam.PersonnelID, 
               FacPUB.SysParam.WmsStockID,sbStorerIDS.ToString()});
 
-                // The list is cleared after the call whatever strErrMsg holds.
+                // "0" or nothing means success and clears the list; any other text is an error,
+                // shown with the list kept.
+                if (!string.IsNullOrEmpty(strErrMsg) && strErrMsg != "0")
+                {
+                    WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, strErrMsg);
+                    return;
+                }
                 ClearAllData();  
 
             }
