@@ -588,14 +588,14 @@ namespace FrmWMS.MaterialScan
                     builder.AppendFormat(" CREATE TABLE  #tbDetail(CompanyID VARCHAR(10),StockID VARCHAR(20),StorerID VARCHAR(20),MaterialID VARCHAR(20),SizeID VARCHAR(20),Qty int) ");
                     foreach (DataRow dr in dtDetail.Rows)
                     {
+                        DataRow[] drFind = new DataRow[0];
                         if (dtSize != null && dtSize.Rows.Count > 0)
                         {
-                            DataRow[] drFind = dtSize.Select(string.Format("Sequence = '{0}' and Qty <0", dr["Sequence"]));
-                            if (drFind.Length > 0)
-                            {
-                                drSize = drFind[0];
-                            }
+                            drFind = dtSize.Select(string.Format("Sequence = '{0}' and Qty <0", dr["Sequence"]));
                         }
+                        foreach (DataRow drFound in drFind)
+                        {
+                        drSize = drFound;
                         builder.AppendFormat(@"INSERT #tbDetail( CompanyID ,StockID ,StorerID ,MaterialID ,SizeID ,Qty)
                                               VALUES  ( '{0}' , -- CompanyID - varchar(10)
                                                 '{1}' , -- StockID - varchar(20)
@@ -604,6 +604,7 @@ namespace FrmWMS.MaterialScan
                                                 '{4}' , -- SizeID - varchar(20)
                                                 {5}  -- Qty - int
                                               )", FacPUB.SysParam.Company, StockID, FrmWMSPublic.SF(dr["StorerID"].ToString()), FrmWMSPublic.SF(dr["MaterialID"].ToString()), FrmWMSPublic.SF(drSize["SizeID"].ToString()), CommonCls.Extension.ToInt(drSize["Qty"]));
+                        }
                     }
 
                     builder.AppendFormat(@"	 BEGIN TRY
