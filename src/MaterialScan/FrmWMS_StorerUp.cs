@@ -296,8 +296,16 @@ namespace FrmWMS.MaterialScan
                                 SysParam.PersonnelID,WMS_ScanParam.StockID, 
                                 OutNewStorerID,sb.ToString()});
                         
-                        // The batch and both inputs are cleared once ExecEspecialOperate returns,
-                        // whatever string it gives back.
+                        if (!string.IsNullOrEmpty(mm) && mm != "0")
+                        {
+                            WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, mm);
+                            txtNewStorerCode.Focus();
+                            txtNewStorerCode.SelectAll();
+                            return;
+                        }
+
+                        // The batch and both inputs are cleared once ExecEspecialOperate returns
+                        // "0" or nothing; any other text is the error shown above.
                         ClearAllData();
                     }
                 }
