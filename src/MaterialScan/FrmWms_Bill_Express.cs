@@ -847,6 +847,7 @@ year(getdate()) year, month(getdate()) month, day(getdate()) day, DateName(hour,
                         newdr["ConsigneeName"] = DS1.Rows[0]["ConsigneeName"];
                         newdr["ConsigneeShortName"] = DS1.Rows[0]["ConsigneeShortName"];
                         newdr["ConsigneeAddress"] = DS1.Rows[0]["ConsigneeAddress"];
+                        newdr["ConsigneeLinkMan"] = DS1.Rows[0]["ConsigneeLinkMan"];
                         newdr["ConsigneeTelPhone"] = DS1.Rows[0]["ConsigneeTelPhone"];
                         newdr["StockCode"] = DS1.Rows[0]["StockCode"];
                         newdr["StockName"] = DS1.Rows[0]["StockName"];
@@ -860,7 +861,9 @@ year(getdate()) year, month(getdate()) month, day(getdate()) day, DateName(hour,
                         newdr["minute"] = DS1.Rows[0]["minute"];
                         newdr["hour"] = DS1.Rows[0]["hour"];
                         newdr["StockID"] = DS1.Rows[0]["StockID"];
-                        newdr["BoxCode"] = DS1.Rows[0]["BoxCode"];
+                        newdr["ConsigneeID"] = DS1.Rows[0]["ConsigneeID"];
+                        newdr["ConsigneeType"] = DS1.Rows[0]["ConsigneeType"];
+                        newdr["BoxCode"] = drr["BoxCode"];
                         DStemp.Rows.Add(newdr.ItemArray);
                     }
                 }
