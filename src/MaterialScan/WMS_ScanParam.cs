@@ -101,6 +101,7 @@ namespace FrmWMS.MaterialScan
             }
             string mesType = string.Empty;
             FrmWMS_MessageBox fTip = new FrmWMS_MessageBox("0", FrmWMS_GetRes.GetInfo("MessageTitle3"), showMes);
+            fTip.ShowDialog();
         }
 
         /// <summary>
@@ -432,7 +433,7 @@ namespace FrmWMS.MaterialScan
             sbSql.Append(" Inner Join SD_Mat_MaterialSize b ON a.MaterialID = b.MaterialID ");
             sbSql.Append(" Inner Join SD_Mat_Size c ON b.SizeID = c.SizeID ");
             sbSql.Append(" Left Join SD_Mat_Card d ON a.CardID = d.CardID ");
-            sbSql.Append(" Where pa.CompanyID = '" + SysParam.Company + "' and b.BarCode = '" + _BarCode + "' ");
+            sbSql.Append(" Where pa.CompanyID = '" + SysParam.Company + "' and b.BarCode = '" + SF(_BarCode) + "' ");
             dt = Wordbook.ExecutQuery(sbSql.ToString());
 
             if (dt.Rows.Count == 0 && !string.IsNullOrEmpty(_ProBillNo) && type == 1)
@@ -443,7 +444,7 @@ namespace FrmWMS.MaterialScan
                 sbSql.Append(" Inner Join Wms_MaterialSizeBarDetail b ON a.MaterialID = b.MaterialID ");
                 sbSql.Append(" Inner Join SD_Mat_Size c ON b.SizeID = c.SizeID ");
                 sbSql.Append(" Left Join SD_Mat_Card d ON a.CardID = d.CardID ");
-                sbSql.Append(" Where b.NewBarCode = '" + _BarCode + "' ");
+                sbSql.Append(" Where b.NewBarCode = '" + SF(_BarCode) + "' ");
                 sbSql.Append(" and b.CompanyID = '" + SysParam.Company + "' and b.WaveBillNo = '" + _ProBillNo + "' ");
                 dt = Wordbook.ExecutQuery(sbSql.ToString());
             }
@@ -827,7 +828,7 @@ WHERE a.CompanyID = '{0}' AND a.StockID = '{1}' AND a.StorerID = '{2}' AND a.Ext
             var sqlBarCode = @" SELECT b.BoxCode FROM   Wms_MaterialBoxDetail a INNER JOIN Wms_MaterialBoxMaster b ON a.CompanyID = b.CompanyID AND a.BoxID = b.BoxID WHERE a.CompanyID = '{0}' AND a.BoxID = '{1}' AND a.Sequence = '{2}' ";
             var storerSql= "Select ParentStorerID from wms_bas_storer where CompanyID = '{0}' and stockid='{1}' and storercode = '{2}'";
             var _BoxCode = FacPUB.Wordbook.ExecuteScalar<string>(string.Format(sqlBarCode, SysParam.Company, boxID, sequence));
-            var parentStorerID = FacPUB.Wordbook.ExecuteScalar<string>(string.Format(storerSql, SysParam.Company, StockID, _BoxCode));
+            var parentStorerID = FacPUB.Wordbook.ExecuteScalar<string>(string.Format(storerSql, SysParam.Company, StockID, SF(_BoxCode)));
             if (!string.IsNullOrWhiteSpace(parentStorerID))
             {
                 ShowAndPlayAsterisk(FrmWMS_ScanBase.GetInfo("NoDownCanNotReceive"));
@@ -836,6 +837,11 @@ WHERE a.CompanyID = '{0}' AND a.StockID = '{1}' AND a.StorerID = '{2}' AND a.Ext
             #endregion
 
             string errMsg = LgcScanPublic.ExecEspecialOperate("Rec_DeleteBoxDetail4Storer", new string[] { SysParam.Company,boxID, sequence, PersonnelID, SysParam.UserID });
+            if (!string.IsNullOrEmpty(errMsg) && errMsg != "0")
+            {
+                ShowAndPlayAsterisk("", errMsg);
+                return false;
+            }
             return true;
         }
 
@@ -1105,7 +1111,7 @@ WHERE a.CompanyID = '{0}' AND a.StockID = '{1}' AND a.StorerID = '{2}' AND a.Ext
             sbSql.Clear();
             sbSql.Append(" Select Top 1 1 From Wms_Bas_BoxDetail ");
             sbSql.Append(" Where CompanyID = '" + SysParam.Company + "' ");
-            sbSql.Append(" and BoxCode = '" + _BoxCode + "' ");
+            sbSql.Append(" and BoxCode = '" + SF(_BoxCode) + "' ");
             dt = Wordbook.ExecutQuery(sbSql.ToString());
             if (dt.Rows.Count == 0)
             {//创建箱条码
@@ -1117,7 +1123,7 @@ WHERE a.CompanyID = '{0}' AND a.StockID = '{1}' AND a.StorerID = '{2}' AND a.Ext
                 sbSql.Append(" Select Top 1 1 From Wms_Bas_BoxDetail ");
                 sbSql.Append(" Where CompanyID = '" + SysParam.Company + "' ");
                 sbSql.Append(" and StockID = '" + _StockID + "' ");
-                sbSql.Append(" and BoxCode = '" + _BoxCode + "' ");
+                sbSql.Append(" and BoxCode = '" + SF(_BoxCode) + "' ");
                 dt = Wordbook.ExecutQuery(sbSql.ToString());
                 if (dt.Rows.Count == 0)
                 {
@@ -1730,7 +1736,9 @@ VALUES      ({0}, {1}, {2}, 0, 0, 0, 0, 'AUTO', getdate())
             sbSql.Append(" and b.BoxType in ('1','2','4','5') and IsNull(b.SowingQty,0) > 0 ");
             sbSql.Append(" and b.MaterialID = '" + _materialID + "' and b.SizeID = '" + _sizeID + "' ");
             DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
-            if (dt.Rows.Count > 0)
+            // Only sown rows of the item set a limit; a wave packed by customer has none for its
+            // empty source bill, and its quantity is capped by the screen alone.
+            if (dt.Rows.Count > 0 && !string.IsNullOrEmpty(dt.Rows[0]["SowingQty"].ToString()))
             {
                 decimal dSowingQty = 0;
                 decimal dSowBoxQty = 0;
@@ -1758,6 +1766,7 @@ VALUES      ({0}, {1}, {2}, 0, 0, 0, 0, 'AUTO', getdate())
                         return true;
                     }
                 }
+                return false;
             }
             return true;
         }
@@ -1873,7 +1882,7 @@ FROM (SELECT DISTINCT a.BoxID
             sbSql.Append(" From Wms_MaterialBoxMaster a ");
             sbSql.Append(" Inner Join Wms_MaterialBoxDetail b On a.CompanyID = b.CompanyID and a.BoxID = b.BoxID ");
             sbSql.Append(" Where a.CompanyID = '" + SysParam.Company + "' and b.SowingStorerID = '" + _storerID + "' and b.BoxType in ('1','4') ");
-            sbSql.Append(" and a.BoxCode = '" + _BoxCode + "' ");
+            sbSql.Append(" and a.BoxCode = '" + SF(_BoxCode) + "' ");
             sbSql.Append(" and b.MaterialID = '" + _materialID + "' and b.SizeID = '" + _sizeID + "' ");
             DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
             if (dt.Rows.Count > 0)
@@ -2008,7 +2017,7 @@ FROM (SELECT DISTINCT a.BoxID
                 sbSql.Append(" From Wms_MaterialBoxMaster a ");
                 sbSql.Append(" Inner Join Wms_MaterialBoxDetail b On a.CompanyID = b.CompanyID and a.BoxID = b.BoxID ");
                 sbSql.Append(" Where a.CompanyID = '" + SysParam.Company + "' and b.SowingStorerID = '" + _storerID + "' and b.BoxType ='1' ");
-                sbSql.Append(" and a.BoxCode = '" + _BoxCode + "' ");
+                sbSql.Append(" and a.BoxCode = '" + SF(_BoxCode) + "' ");
                 sbSql.Append(" and b.MaterialID = '" + _materialID + "' and b.SizeID = '" + _sizeID + "' ");
                 DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
                 if (dt.Rows.Count > 0)
@@ -2055,7 +2064,7 @@ FROM (SELECT DISTINCT a.BoxID
                 sbSql.Append(" From Wms_MaterialBoxMaster a ");
                 sbSql.Append(" Inner Join Wms_MaterialBoxDetail b On a.CompanyID = b.CompanyID and a.BoxID = b.BoxID ");
                 sbSql.Append(" Where a.CompanyID = '" + SysParam.Company + "' and b.BoxType ='0' ");
-                sbSql.Append(" and a.BoxCode = '" + _BoxCode + "' ");
+                sbSql.Append(" and a.BoxCode = '" + SF(_BoxCode) + "' ");
                 sbSql.Append(" and b.MaterialID = '" + _materialID + "' and b.SizeID = '" + _sizeID + "' ");
                 DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
                 if (dt.Rows.Count > 0)
@@ -2109,7 +2118,7 @@ FROM (SELECT DISTINCT a.BoxID
             sbSql.Append(" Select Top 1 IsNull(WaveBillNo,'') WaveBillNo ");
             sbSql.Append(" From Wms_MaterialBoxDetail a ");
             sbSql.Append(" Inner Join Wms_MaterialBoxMaster f On a.CompanyID = f.CompanyID and a.BoxID = f.BoxID ");
-            sbSql.Append(" Where f.CompanyID = '" + SysParam.Company + "' and f.BoxCode = '" + _BoxCode + "' and  f.StockID = '" + _StockID + "' ");
+            sbSql.Append(" Where f.CompanyID = '" + SysParam.Company + "' and f.BoxCode = '" + SF(_BoxCode) + "' and  f.StockID = '" + _StockID + "' ");
             sbSql.Append(" and a.BoxType in ('1','4') ");
             DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
             if (dt.Rows.Count > 0)
@@ -2862,7 +2871,7 @@ FROM (SELECT DISTINCT a.BoxID
             sbSql.Append(" Select Top 1 Isnull(a.BoxID,'') As BoxID ");
             sbSql.Append(" From Wms_MaterialBoxDetail a ");
             sbSql.Append(" Inner Join Wms_MaterialBoxMaster f On a.CompanyID = f.CompanyID and a.BoxID = f.BoxID ");
-            sbSql.Append(" Where f.CompanyID = '" + SysParam.Company + "' and f.BoxCode = '" + _BoxCode + "' and  f.StockID = '" + _StockID + "' And a.WaveBillNo='"+_BillNo+"' ");
+            sbSql.Append(" Where f.CompanyID = '" + SysParam.Company + "' and f.BoxCode = '" + SF(_BoxCode) + "' and  f.StockID = '" + _StockID + "' And a.WaveBillNo='"+_BillNo+"' ");
             sbSql.Append(" and a.BoxType = '0' ");
             DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
             if (dt.Rows.Count > 0)
@@ -3017,7 +3026,7 @@ FROM (SELECT DISTINCT a.BoxID
         {
             StringBuilder sbSql = new StringBuilder();
             sbSql.Clear();
-            sbSql.Append(" Select Top 1 1 From Wms_MaterialBoxMaster Where CompanyID = '" + SysParam.Company + "' and BoxCode = '" + _BoxCode + "' ");
+            sbSql.Append(" Select Top 1 1 From Wms_MaterialBoxMaster Where CompanyID = '" + SysParam.Company + "' and BoxCode = '" + SF(_BoxCode) + "' ");
             DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
             if (dt.Rows.Count > 0)
             {
@@ -3040,7 +3049,7 @@ FROM (SELECT DISTINCT a.BoxID
             sbSql.Append(" Select Top 1 IsNull(WaveBillNo,'') WaveBillNo ");
             sbSql.Append(" From Wms_MaterialBoxDetail a ");
             sbSql.Append(" Inner Join Wms_MaterialBoxMaster f On a.CompanyID = f.CompanyID and a.BoxID = f.BoxID ");
-            sbSql.Append(" Where f.CompanyID = '" + SysParam.Company + "' and f.BoxCode = '" + _BoxCode + "' and  f.StockID = '" + _StockID + "' ");
+            sbSql.Append(" Where f.CompanyID = '" + SysParam.Company + "' and f.BoxCode = '" + SF(_BoxCode) + "' and  f.StockID = '" + _StockID + "' ");
             sbSql.Append(" and a.BoxType in ('6','7') ");
             DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
             if (dt.Rows.Count > 0)
@@ -3089,7 +3098,7 @@ FROM (SELECT DISTINCT a.BoxID
             sbSql.Append(" Select SUM(IsNull(b.Qty,0)) Qty, sum(IsNull(b.SowingQty,0)) SowingQty ");
             sbSql.Append(" From Wms_MaterialBoxMaster a ");
             sbSql.Append(" Inner Join Wms_MaterialBoxDetail b On a.CompanyID = b.CompanyID and a.BoxID = b.BoxID ");
-            sbSql.Append(" Where a.CompanyID = '" + SysParam.Company + "' and a.BoxCode = '" + _BoxCode + "' and b.SowingStorerID = '" + _storerID + "' ");
+            sbSql.Append(" Where a.CompanyID = '" + SysParam.Company + "' and a.BoxCode = '" + SF(_BoxCode) + "' and b.SowingStorerID = '" + _storerID + "' ");
             sbSql.Append(" and b.MaterialID = '" + _materialID + "' and b.SizeID = '" + _sizeID + "' ");
             DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
             if (dt.Rows.Count > 0)
@@ -3483,7 +3492,7 @@ AND    b.PickQty > b.SowingQty
             sbSql.Append(" Where a.CompanyID = '" + SysParam.Company + "' ");
             sbSql.Append(" and a.WaveBillNo = '" + _BillNo + "' and a.SourceBillNo = '" + _SourceBillNo + "' ");
             sbSql.Append(" and a.SourceBillTypeID = '" + _SourceBillTypeID + "'  ");
-            sbSql.Append(" and b.BoxCode = '" + _BoxCode + "' ");
+            sbSql.Append(" and b.BoxCode = '" + SF(_BoxCode) + "' ");
             DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
             if (dt.Rows.Count == 0)
             {
@@ -3555,7 +3564,7 @@ DECLARE @BillNo VARCHAR(40)
 
 Select Top 1 1 
         From Wms_PickTaskMaster where  BillNo = @BillNo and CreateBoxType <> 1";
-            DataTable dt = FacPUB.Wordbook.ExecutQuery(string.Format(sqlBillNo, BoxCode));
+            DataTable dt = FacPUB.Wordbook.ExecutQuery(string.Format(sqlBillNo, SF(BoxCode)));
             if (dt.Rows.Count > 0)
             {
                 return false;
@@ -3630,7 +3639,7 @@ AND    b.CompanyID IS NULL
             sbSql.Append(" Where a.CompanyID = '" + SysParam.Company + "' ");
             sbSql.Append(" and a.WaveBillNo = '" + _BillNo + "' and a.SourceBillNo = '" + _SourceBillNo + "' ");
             sbSql.Append(" and a.SourceBillTypeID = '" + _SourceBillTypeID + "' ");
-            sbSql.Append(" and b.BoxCode = '" + _BoxCode + "' ");
+            sbSql.Append(" and b.BoxCode = '" + SF(_BoxCode) + "' ");
             DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
             if (dt.Rows.Count == 0)
             {
@@ -4160,7 +4169,7 @@ Where a.CompanyID='" + SysParam.Company + "' And a.WaveBillNo='" + waveBillNo + 
             sbSql.Append(" Select Distinct b.SourceBillNo,b.SourceBillTypeID ");
             sbSql.Append(" From Wms_MaterialBoxMaster a ");
             sbSql.Append(" Inner Join Wms_MaterialBoxDetail b On a.CompanyID = b.CompanyID and a.BoxID = b.BoxID ");
-            sbSql.Append(" Where a.CompanyID = '" + SysParam.Company + "' and a.BoxCode = '" + _BoxCode + "' ");
+            sbSql.Append(" Where a.CompanyID = '" + SysParam.Company + "' and a.BoxCode = '" + SF(_BoxCode) + "' ");
             DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
             if (dt.Rows.Count > 1)
             {
@@ -4462,7 +4471,7 @@ Where a.CompanyID='" + SysParam.Company + "' And a.WaveBillNo='" + waveBillNo + 
             sbSql.Append(" Select Top 1 1 ");
             sbSql.Append(" From Wms_MaterialBoxDetail a ");
             sbSql.Append(" Inner Join Wms_MaterialBoxMaster f On a.CompanyID = f.CompanyID and a.BoxID = f.BoxID ");
-            sbSql.Append(" Where f.CompanyID = '" + SysParam.Company + "' and f.BoxCode = '" + _BoxCode + "' ");
+            sbSql.Append(" Where f.CompanyID = '" + SysParam.Company + "' and f.BoxCode = '" + SF(_BoxCode) + "' ");
             sbSql.Append(" and  f.StockID = '" + _StockID + "' and a.WaveBillNo = '" + _BillNo + "' ");
             sbSql.Append(" and a.BoxType in ('0','1','6','7') ");
             DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
@@ -4486,7 +4495,7 @@ Where a.CompanyID='" + SysParam.Company + "' And a.WaveBillNo='" + waveBillNo + 
             sbSql.Append(" Select Top 1 BoxType ");
             sbSql.Append(" From Wms_MaterialBoxDetail a ");
             sbSql.Append(" Inner Join Wms_MaterialBoxMaster f On a.CompanyID = f.CompanyID and a.BoxID = f.BoxID ");
-            sbSql.Append(" Where f.CompanyID = '" + SysParam.Company + "' and f.BoxCode = '" + _BoxCode + "' ");
+            sbSql.Append(" Where f.CompanyID = '" + SysParam.Company + "' and f.BoxCode = '" + SF(_BoxCode) + "' ");
             sbSql.Append(" and  f.StockID = '" + _StockID + "' and a.WaveBillNo = '" + _BillNo + "' ");
             sbSql.Append(" and a.BoxType in ('0','1','6','7') and IsNull(SowingQty,0) > 0 ");
             DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
@@ -4528,7 +4537,7 @@ Where a.CompanyID='" + SysParam.Company + "' And a.WaveBillNo='" + waveBillNo + 
             sbSql.Clear();
             sbSql.Append(" Select Top 1 1 ");
             sbSql.Append(" From Wms_MaterialBoxMaster  ");
-            sbSql.Append(" Where CompanyID = '" + SysParam.Company + "' and BoxCode = '" + _BoxCode + "' ");
+            sbSql.Append(" Where CompanyID = '" + SysParam.Company + "' and BoxCode = '" + SF(_BoxCode) + "' ");
             sbSql.Append(" and  StockID = '" + _StockID + "' ");
             sbSql.Append(" and PersonnelID = '" + _personnelID + "' ");
             DataTable dt = Wordbook.ExecutQuery(sbSql.ToString());
