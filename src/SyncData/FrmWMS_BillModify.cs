@@ -541,6 +541,8 @@ namespace FrmWMS.SyncData
 
         protected override void BtnAdd_ItemClick(object sender, ItemClickEventArgs e)
         {
+            if (objProject.TableSource_BillList == null)
+                return;
             // Only rows in the current view are changed; rows hidden by a filter keep their
             // selection.
             DataView dataView = objProject.TableSource_BillList.DefaultView;
@@ -551,6 +553,8 @@ namespace FrmWMS.SyncData
         }
         protected override void BtnDelete_ItemClick(object sender, ItemClickEventArgs e)
         {
+            if (objProject.TableSource_BillList == null)
+                return;
             DataView dataView = objProject.TableSource_BillList.DefaultView;
             foreach (DataRowView obj in dataView)
             {
