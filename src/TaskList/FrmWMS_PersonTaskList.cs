@@ -632,6 +632,11 @@ namespace FrmWMS.TaskList
                         }
                     }
 
+                    if (state != "0")
+                    {
+                        return;
+                    }
+
                     // When parameter WM0016 is "1", the success message comes from AutoCheck
                     // instead. It shows that message itself when the task has no receipt rows.
                     if (Common.GetParameter("WM0016") == "1")
