@@ -1244,7 +1244,7 @@ DELETE FROM dbo.Wms_Inv_RecheckStorerDetail WHERE CompanyID = '{0}' AND BillNo =
                     curRow.Delete();
                     // AcceptChanges makes the removal final locally, so a later save does not send
                     // a second delete for the row.
-                    curRow.Row.Table.AcceptChanges();
+                    curRow.Row.AcceptChanges();
                 }
             }
         }
@@ -1487,6 +1487,7 @@ DELETE FROM dbo.Wms_Inv_RecheckStorerDetail WHERE CompanyID = '{0}' AND BillNo =
         {
             // Uses the focused recheck row; its source bill decides whether the task may be set
             // back to in progress.
+            if (dvPersonnelInfo == null || gvRecheckPerson.GetFocusedDataSourceRowIndex() < 0) return;
             DataRowView curRow = dvPersonnelInfo[gvRecheckPerson.GetFocusedDataSourceRowIndex()];
             string BillNo = curRow["BillNo"].ToString();
             string SourceBillNo = curRow["SourceBillNo"].ToString();
