@@ -337,13 +337,12 @@ namespace FrmWMS.WMSProject
                 }
             );
 
-            // The query receives only the first three lists; the fourth list is built but an empty
-            // string is passed in its place.
+            // The query receives the four lists in bill type order.
             string[] where = { FacPUB.SysParam.Company,
                                sbList5.ToString().TrimEnd(new char[]{','}),
                                sbList6.ToString().TrimEnd(new char[]{','}),
                                sbList7.ToString().TrimEnd(new char[]{','}),
-                               string.Empty
+                               sbList8.ToString().TrimEnd(new char[]{','})
                              };
 
             // The order of the calls matters: table 0 holds the per-size demand that drives
