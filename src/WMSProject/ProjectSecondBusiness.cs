@@ -704,14 +704,20 @@ AND    a.TaskStatus < '2'
         }
 
         /// <summary>
-        /// Swapping the complete ItemArray moves every field, including SortNo and ShowNo, so the
+        /// The data fields are swapped while each row keeps its own SortNo and ShowNo, so the
         /// two rows change places in the view.
         /// </summary>
         private void ChangeRowValue(ref DataRowView preRow, ref DataRowView nextRow)
         {
+            object preSortNo = preRow.Row["SortNo"], preShowNo = preRow.Row["ShowNo"];
+            object nextSortNo = nextRow.Row["SortNo"], nextShowNo = nextRow.Row["ShowNo"];
             var tempArray = preRow.Row.ItemArray.ToArray();
             preRow.Row.ItemArray = nextRow.Row.ItemArray;
             nextRow.Row.ItemArray = tempArray;
+            preRow.Row["SortNo"] = preSortNo;
+            preRow.Row["ShowNo"] = preShowNo;
+            nextRow.Row["SortNo"] = nextSortNo;
+            nextRow.Row["ShowNo"] = nextShowNo;
             preRow.EndEdit();
             nextRow.EndEdit();
         }
