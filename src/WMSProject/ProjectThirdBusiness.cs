@@ -279,14 +279,14 @@ Order by StorerCode
                     }
                 });
 
-            // The parameter order is fixed by the "GetOutBillSize" operation. The fifth slot is
-            // passed as an empty string.
+            // The parameter order is fixed by the "GetOutBillSize" operation. The fifth slot
+            // carries the Inv_YZReq bill numbers.
             DataSet ds = objBill.ExecEspecialOperate2("GetOutBillSize", 
                 new string[]{ FacPUB.SysParam.Company, 
                     sbList5.ToString().TrimEnd(','), 
                     sbList6.ToString().TrimEnd(','), 
                     sbList7.ToString().TrimEnd(','), 
-                    string.Empty,
+                    sbList8.ToString().TrimEnd(','),
                     sbList9.ToString().TrimEnd(','),
                     sbList10.ToString().TrimEnd(',')});
             // The first table holds the per-bill size summary and the second holds the material
