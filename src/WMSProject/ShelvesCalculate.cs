@@ -171,10 +171,9 @@ namespace FrmWMS.WMSProject
             //按物料类别计算
             if (upStorerRule == 0)
             {
-                // Unlike the loop version, this filter has no ExtentCode = '0' condition. The
-                // per-row overload therefore also considers containers of other extent codes.
+                // Like the loop version, this filter keeps to containers with ExtentCode = '0'.
                 dtFilter = " CardID = '" + item.Field<string>("CardID").Trim() + "' And KindID = '" + item.Field<string>("KindID").Trim()
-                    + "' And (SeasonID = '" + item.Field<string>("SeasonID").Trim() + "' Or Isnull(SeasonID,'') = '') ";
+                    + "' And (SeasonID = '" + item.Field<string>("SeasonID").Trim() + "' Or Isnull(SeasonID,'') = '') And ExtentCode = '0' ";
 
                 CalcSingleUnTask(dtFilter, item.Field<string>(CalcStoreColumnName), item.Field<string>("MaterialID"), item.Field<string>("SizeID"), ref remainQty, item);
                 CalcSingleUnEmpty(dtFilter, item.Field<string>(CalcStoreColumnName), ref remainQty, item);
@@ -673,6 +672,11 @@ namespace FrmWMS.WMSProject
                     if (storerItem[CalcStoreColumnName].ToString().Trim() == string.Empty)
                     {
                         storerItem[CalcStoreColumnName] = calcID;
+                        storerItem["MaterialID"] = item["MaterialID"];
+                        storerItem["SizeID"] = item["SizeID"];
+                    }
+                    else if (storerItem["MaterialID"].ToString().Trim() == string.Empty)
+                    {
                         storerItem["MaterialID"] = item["MaterialID"];
                         storerItem["SizeID"] = item["SizeID"];
                     }
