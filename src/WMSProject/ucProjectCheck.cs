@@ -1078,6 +1078,7 @@ SELECT DISTINCT MaterialID FROM vwSD_MaterialView WHERE CompanyID = '{0}' {2}
             else
             {
                 int pickerViewIndex = this.gvPicker.GetFocusedDataSourceRowIndex();
+                if (pickerViewIndex < 0) return;
                 object Result = this.objProject.TablePickDetail.Compute("Sum(StorerQty)", " Isnull(PersonnelID,'') = '" + dvPicker[pickerViewIndex]["PersonnelID"] + "' ");
 
                 if (Result == null || Result.ToString().Trim() == string.Empty)
