@@ -83,6 +83,26 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void RefusesAnItemThatAnotherScreenPackedMeanwhile()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                var screens = new Form[2];
+                for (int i = 0; i < 2; i++)
+                {
+                    screens[i] = HostSession.CreateScreen("WMS_MaterialBoxUp");
+                    screens[i].Show();
+                    Pick(Get<GridLookUpEdit>(screens[i], "gluProjectBillNo"), "BillNo", Wave);
+                    Pick(Get<GridLookUpEdit>(screens[i], "gluSourceBillNo"), "SourceBillNo", "PK-SS-01");
+                }
+                Pack(screens[1], "6901000000028", "6901000000028");
+                Enter(screens[0], "txtBarCode", "6901000000028");
+                Assert.Equal(FrmWMS_ScanBase.GetInfo("WMS_MaterialBoxUp4"), dialogs.Last);
+            }
+        }
+
+        [Fact]
         public void HandsOverTwoBoxesOfACustomerToItsCourier()
         {
             TestDatabase.Start();
