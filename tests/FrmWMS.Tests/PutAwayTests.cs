@@ -87,6 +87,23 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void PutsAwayTheRestOfATemporaryLocationScannedAgain()
+        {
+            using (var scan = new ScanSession())
+            {
+                Form put = scan.Open("Wms_PutShelfLog", "PA-W002");
+                scan.Enter(put, "txtTmpStorerCode", "RCV-01");
+                ScanSession.Get<SimpleButton>(put, "BtnAddQty").PerformClick();
+                scan.Enter(put, "txtBarCode", "6901000000028");
+                scan.Enter(put, "txtStorerCode", "PUT-01");
+                scan.Enter(put, "txtTmpStorerCode", "RCV-01");
+                Assert.Equal("1", ScanSession.Get<TextEdit>(put, "txtExpQty").Text);
+                scan.Enter(put, "txtStorerCode", "PUT-01");
+                Assert.Equal(4m, ScanSession.Value("Select InQty From Wms_PickTaskInDetail Where BillNo = 'PA-W002'"));
+            }
+        }
+
+        [Fact]
         public void SowPutAwayScanRefusesAnUnknownLocationAndMoreThanTheBoxHolds()
         {
             using (var scan = new ScanSession())
