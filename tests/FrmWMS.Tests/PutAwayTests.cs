@@ -43,6 +43,24 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void CountsAnItemPickedFromTheListForABoxTypedWithoutEnter()
+        {
+            using (var scan = new ScanSession())
+            {
+                Form box = scan.Open("Wms_PutShelfBox", "PA-W001");
+                ScanSession.Get<TextEdit>(box, "txtBoxCode").Text = "PA000001";
+                scan.Drive<FrmWMS_LookupMaterial>(pick =>
+                {
+                    ScanSession.Get<TextEdit>(pick, "txtCode").Text = "6901000000059";
+                    ScreenDriver.Call(pick, "txtCode_KeyDown", null, new KeyEventArgs(Keys.Enter));
+                    ScanSession.Get<SimpleButton>(pick, "BtnOK").PerformClick();
+                });
+                ScanSession.Get<SimpleButton>(box, "BtnSelMaterial").PerformClick();
+                Assert.Equal("1", ScanSession.Get<TextEdit>(box, "txtQty").Text);
+            }
+        }
+
+        [Fact]
         public void SowsAndPutsAwayABoxOfTheCrossDockWaveFromTheSowingTask()
         {
             using (var scan = new ScanSession())
