@@ -82,6 +82,19 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void TheSowingListFinishesTheWaveTypedAfterAnother()
+        {
+            using (var scan = new ScanSession())
+            {
+                Form list = scan.Open("WMS_PrintSowList", "SW-W001");
+                ScreenDriver.TypeAndEnter(ScanSession.Get<GridLookUpEdit>(list, "gluProjectBillNo"), "XD-W001");
+                Assert.Equal("XD-W001", ScreenDriver.Get<string>(list, "ProBillNo"));
+                Invoke(list, "BtnFinishSow_Click");
+                Assert.Equal(new object[] { 0m, 0m, 0m }, ScanSession.Column("Select SowingQty From Wms_PickTaskPickDetail Where BillNo = 'SW-W001' Order By Sequence"));
+            }
+        }
+
+        [Fact]
         public void TakesOneSownItemBackFromTheSowingList()
         {
             using (var scan = new ScanSession())
