@@ -162,6 +162,18 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void SowingScanWorksOnTheWaveTypedAfterAnother()
+        {
+            using (var scan = new ScanSession())
+            {
+                Form form = scan.Open("WMS_MaterialSowScan", "SW-W001");
+                ScreenDriver.TypeAndEnter(ScanSession.Get<GridLookUpEdit>(form, "gluProjectBillNo"), "XD-W001");
+                scan.Enter(form, "txtBarCode", "6901000000028");
+                Assert.Equal(ScanSession.Get<LabelControl>(form, "lblBarCode").Text + "[6901000000028]" + FrmWMS_GetRes.GetInfo("WMS_MaterialSowScan15"), scan.Texts.Last());
+            }
+        }
+
+        [Fact]
         public void ASowingTaskOfBothTypesAsksWhichSowingToOpen()
         {
             using (var scan = new ScanSession())
