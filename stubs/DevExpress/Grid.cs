@@ -659,7 +659,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void CloseEditor() { PostEditor(); }
         public void ShowEditor() { Grid?.BeginEdit(true); }
         /// <summary>Focuses the inner grid itself: focusing the control around it first made the grid leave and post its cell
-        /// editor's text once more, over what a CellValueChanged handler had set (J39's cleared wrong material code).</summary>
+        /// editor's text once more, over what a CellValueChanged handler had set (the size adjustment bill's cleared wrong material code).</summary>
         public void Focus() { GridControl?.Grid.Focus(); }
 
         public override void SetRowCellValue(int rowHandle, GridColumn column, object value)

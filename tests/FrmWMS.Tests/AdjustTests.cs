@@ -16,8 +16,8 @@ using static FrmWMS.Tests.ScreenDriver;
 namespace FrmWMS.Tests
 {
     /// <summary>
-    /// Adjustments: the cross-warehouse adjustment scan (J37) and its confirmation (J38) on wave ADJ-01 of
-    /// demo_adjust.sql, the location stock size adjustment bill (J39) and the adjustment log (J40).
+    /// Adjustments: the cross-warehouse adjustment scan and its confirmation on wave ADJ-01 of
+    /// demo_adjust.sql, the location stock size adjustment bill and the adjustment log.
     /// </summary>
     public class AdjustTests
     {

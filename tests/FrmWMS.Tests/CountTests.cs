@@ -15,7 +15,7 @@ using static FrmWMS.Tests.ScreenDriver;
 
 namespace FrmWMS.Tests
 {
-    /// <summary>Stock count: the count scan (J29) and the count confirmation (J30), on count wave CNT-01 of demo_count.sql.</summary>
+    /// <summary>Stock count: the count scan and the count confirmation, on count wave CNT-01 of demo_count.sql.</summary>
     public class CountTests
     {
         [Fact]

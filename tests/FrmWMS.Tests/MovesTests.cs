@@ -16,8 +16,8 @@ using static FrmWMS.Tests.ScreenDriver;
 namespace FrmWMS.Tests
 {
     /// <summary>
-    /// Location and stock moves: movable locations up and down (J31), goods down and up (J32), goods location
-    /// move (J33), moves by location and by size (J34), relocation (J35), transfer of boxes (J36); demo data
+    /// Location and stock moves: movable locations up and down, goods down and up, goods location
+    /// move, moves by location and by size, relocation, transfer of boxes; demo data
     /// stubs/Data/demo_moves.sql.
     /// </summary>
     public class MovesTests : IDisposable

@@ -17,8 +17,8 @@ using static FrmWMS.Tests.ScreenDriver;
 namespace FrmWMS.Tests
 {
     /// <summary>
-    /// Outbound: handover (J23), waves for box handover (J24), outbound confirmation (J25), truck loading
-    /// (J26), couriers per shop (J27), express waybill (J28), on the demo wave OB-OUT-01 (demo_outbound.sql).
+    /// Outbound: handover, waves for box handover, outbound confirmation, truck loading,
+    /// couriers per shop, express waybill, on the demo wave OB-OUT-01 (demo_outbound.sql).
     /// </summary>
     public class OutboundTests
     {

@@ -18,8 +18,8 @@ using static FrmWMS.Tests.ScreenDriver;
 namespace FrmWMS.Tests
 {
     /// <summary>
-    /// Packing and boxes on the demo waves of demo_packing.sql: packing (J18), handover by box (J19), box
-    /// re-check (J20), box labels (J21), count-area box move (J22), and the print templates (issue 21).
+    /// Packing and boxes on the demo waves of demo_packing.sql: packing, handover by box, box
+    /// re-check, box labels, count-area box move, and the print templates.
     /// </summary>
     public class PackingTests
     {

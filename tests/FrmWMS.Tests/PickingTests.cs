@@ -18,7 +18,7 @@ using static FrmWMS.Tests.ScreenDriver;
 namespace FrmWMS.Tests
 {
     /// <summary>
-    /// Picking: by location (J11), the virtual-pick query (J12), picking groups (J13), staff task statistics (J14),
+    /// Picking: by location, the virtual-pick query, picking groups, staff task statistics,
     /// on the demo waves of demo_picking.sql.
     /// </summary>
     public class PickingTests

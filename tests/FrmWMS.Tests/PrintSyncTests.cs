@@ -18,8 +18,8 @@ using Xunit;
 namespace FrmWMS.Tests
 {
     /// <summary>
-    /// Printing, settings, sync and update: location barcodes (J41), this workstation's print settings (J42),
-    /// releasing held ERP source bills (J43) and the client update from the update server (J44); demo data
+    /// Printing, settings, sync and update: location barcodes, this workstation's print settings,
+    /// releasing held ERP source bills and the client update from the update server; demo data
     /// stubs/Data/demo_printsync.sql.
     /// </summary>
     public class PrintSyncTests : IDisposable

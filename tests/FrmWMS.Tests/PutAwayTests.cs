@@ -13,7 +13,7 @@ using Xunit;
 
 namespace FrmWMS.Tests
 {
-    /// <summary>Put-away: put-away scan by item and by box (J09), sow/put-away by box scan (J10).</summary>
+    /// <summary>Put-away: put-away scan by item and by box, sow/put-away by box scan.</summary>
     public class PutAwayTests
     {
         [Fact]

@@ -16,7 +16,7 @@ using static FrmWMS.Tests.ScreenDriver;
 
 namespace FrmWMS.Tests
 {
-    /// <summary>Receiving: receiving scan (J05), receipt detail merge (J06), receipt confirmation (J07), box adjustment bill (J08).</summary>
+    /// <summary>Receiving: receiving scan, receipt detail merge, receipt confirmation, box adjustment bill.</summary>
     public class ReceivingTests
     {
         const string Wave = "RCV-W001";

@@ -16,7 +16,7 @@ using static FrmWMS.Tests.ScreenDriver;
 namespace FrmWMS.Tests
 {
     /// <summary>
-    /// The location stock size adjustment bill (J39, FrmWMS_StorerInvSizeAdjust) with its location picker
+    /// The location stock size adjustment bill (FrmWMS_StorerInvSizeAdjust) with its location picker
     /// FrmWMS_StorerSelect and the shortfall list FrmWMS_MaterialDiffCheck.
     /// </summary>
     public class SizeAdjustTests

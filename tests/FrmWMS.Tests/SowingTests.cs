@@ -14,7 +14,7 @@ using Xunit;
 
 namespace FrmWMS.Tests
 {
-    /// <summary>Sowing: sowing scans (J15), the sowing list (J16), the push to the LD sowing system (J17).</summary>
+    /// <summary>Sowing: sowing scans, the sowing list, the push to the LD sowing system.</summary>
     public class SowingTests
     {
         [Fact]

@@ -13,7 +13,7 @@ using static FrmWMS.Tests.ScreenDriver;
 
 namespace FrmWMS.Tests
 {
-    /// <summary>The worker's task list (J01) and the manager's monitor (J02), on the demo waves of demo_tasklist.sql.</summary>
+    /// <summary>The worker's task list and the manager's monitor, on the demo waves of demo_tasklist.sql.</summary>
     public class TaskListTests
     {
         /// <summary>Answers the dialogs the screens open (see Dialogs); the scan screens a task starts are closed unworked.</summary>
