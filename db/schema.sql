@@ -1,5 +1,5 @@
--- The FrmWMS module's database: every table and view its SQL names, with the columns it uses
--- (shared/analysis/tables.md), in plain T-SQL. The platform's own registries (module, texts, rights, data modules, bills, numbering) are in stubs/Platform/platform.sql.
+-- The FrmWMS module's database: every table and view its SQL names, with the columns it uses,
+-- in plain T-SQL. The platform's own registries (module, texts, rights, data modules, bills, numbering) are in stubs/Platform/platform.sql.
 -- Run by the SQL Server stand-in (stubs/SqlServer); batches are separated by GO.
 
 Create Table Bas_Area (

@@ -88,7 +88,7 @@ Create Table Sys_UserPreference (
 )
 GO
 
--- The screens (shared/JOBS.md order). Codes of second screens of a job that the code does not name:
+-- The screens. Codes of second screens of a job that the code does not name:
 -- Wms_PutShelfBox, WMS_MaterialSowPutSelfScan, WMS_MaterialSowScan2, WMS_MaterialOutConfirmBox, Wms_StoreMoveSize.
 Insert Into Sys_Module (ModuleCode, ModuleName, ClassName, Argument, SortNo)
 Select 'WMS_PersonTaskList', 'My tasks', 'FrmWMS.TaskList.FrmWMS_PersonTaskList', '', 1
