@@ -239,8 +239,7 @@ namespace SqlServer
             using (var r = cmd.ExecuteReader())
             {
                 if (!r.Read()) return null;
-                var v = Raw(r, 0);
-                return v;
+                return Raw(r, 0);
             }
         }
 
