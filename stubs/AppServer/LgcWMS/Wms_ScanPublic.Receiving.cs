@@ -84,7 +84,7 @@ namespace AppServer.LgcWMS
             }
             WriteReceiptLines(batch, lines);
             batch.Run();
-            DataSet result = Result((object)string.Join(",", boxIDs));
+            DataSet result = Result(string.Join(",", boxIDs));
             result.Tables[0].Columns[0].ColumnName = "BoxID";
             return result;
         }
@@ -340,7 +340,7 @@ If @@RowCount = 0
             foreach (DataRow b in bills.Select("SourceBillTypeID = 'Pur_Receipt'"))
                 batch.Add("Update SD_Pur_ReceiptMaster Set WmsStatus = 3 Where CompanyID = {0} And BillNo = {1}", b["CompanyID"], b["SourceBillNo"]);
             batch.Run();
-            DataSet result = Result((object)("RI" + FacPUB.Wordbook.GetMaxCodeByCompany(bills.Rows[0]["CompanyID"].ToString(), "WMS_RecConfirmInBill", 1, 8)));
+            DataSet result = Result("RI" + FacPUB.Wordbook.GetMaxCodeByCompany(bills.Rows[0]["CompanyID"].ToString(), "WMS_RecConfirmInBill", 1, 8));
             result.Tables[0].Columns[0].ColumnName = "NewBillNo";
             return result;
         }
