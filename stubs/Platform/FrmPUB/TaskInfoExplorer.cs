@@ -8,7 +8,7 @@ namespace FrmPUB
     public class TaskInfoExplorer
     {
         /// <summary>Asks for a file and writes the view's rows to it as .xlsx.</summary>
-        public void Export2Excel(string title, GridView view, string p2)
+        public void Export2Excel(string title, GridView view, string sheetName)
         {
             if (view == null || view.RowCount == 0) { CommonCls.HKMessageBox.Show(FrmGetRes.GetInfo("NoDataForExport")); return; }
             using (var dialog = new SaveFileDialog { Filter = "(*.xlsx)|*.xlsx", FileName = title + ".xlsx" })
