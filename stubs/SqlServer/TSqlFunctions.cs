@@ -266,7 +266,7 @@ namespace SqlServer
                 if (t.IsInstanceOfType(v)) return v;
                 if (t == typeof(string)) return Text(v);
                 if (t == typeof(DateTime)) return ParseDate(v);
-                if (t == typeof(bool)) return v is string ? (object)(((string)v).Trim() == "1" || ((string)v).Equals("true", StringComparison.OrdinalIgnoreCase)) : Number(v) != 0;
+                if (t == typeof(bool)) return v is string ? ((string)v).Trim() == "1" || ((string)v).Equals("true", StringComparison.OrdinalIgnoreCase) : Number(v) != 0;
                 if (t == typeof(decimal)) return v is string ? decimal.Parse(((string)v).Trim().Length == 0 ? "0" : (string)v, NumberStyles.Float, Inv) : Convert.ToDecimal(v, Inv);
                 if (t == typeof(int) || t == typeof(long)) return Convert.ChangeType(Math.Truncate(Number(v)), t, Inv);
                 return Convert.ChangeType(v, t, Inv);

@@ -85,7 +85,7 @@ namespace SqlServer
                 {
                     string name = kv.Key.StartsWith("@") ? kv.Key : "@" + kv.Key;
                     object v = kv.Value == DBNull.Value ? null : kv.Value;
-                    scope.Vars[name] = new Var { Type = TypeOf(v), Value = v is DateTime ? (object)Functions.FormatDate((DateTime)v) : v is string ? Functions.NormalizeDateLiteral((string)v) : v };
+                    scope.Vars[name] = new Var { Type = TypeOf(v), Value = v is DateTime ? Functions.FormatDate((DateTime)v) : v is string ? Functions.NormalizeDateLiteral((string)v) : v };
                 }
             RunList(Parser.Parse(tsql));
         }

@@ -237,7 +237,7 @@ namespace FrmWMS.Tests
                 });
                 Call(couriers, "BtnSelCust_Click", null, EventArgs.Empty);
                 Call(couriers, "BtnPost_ItemClick", null, null);
-                Assert.Equal(new object[] { "EX01", "OC01", 0 }, Row("Select ExpressID, ConsigneeID, ConsigneeType From Wms_Bas_ConsigneeOfExpress Order By ConsigneeID").Select(v => v is long ? (object)Convert.ToInt32(v) : v).ToArray());
+                Assert.Equal(new object[] { "EX01", "OC01", 0 }, Row("Select ExpressID, ConsigneeID, ConsigneeType From Wms_Bas_ConsigneeOfExpress Order By ConsigneeID").Select(v => v is long ? Convert.ToInt32(v) : v).ToArray());
                 Assert.Equal(new object[] { "OC01", "OC02" }, Column("Select ConsigneeID From Wms_Bas_ConsigneeOfExpress Order By ConsigneeID"));
             }
         }
