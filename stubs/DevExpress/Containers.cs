@@ -229,10 +229,10 @@ namespace DevExpress.XtraLayout
             {
                 if (item.Control == null) continue;
                 if (item.Control.Parent != this) Controls.Add(item.Control);
-                int text = item.TextVisible ? item.TextSize.Width + item.TextToControlDistance : 0;
+                int textWidth = item.TextVisible ? item.TextSize.Width + item.TextToControlDistance : 0;
                 var p = item.Padding;
-                item.Control.Bounds = new Rectangle((int)(item.Location.X * sx) + p.Left + text, (int)(item.Location.Y * sy) + p.Top,
-                    Math.Max(1, (int)(item.Size.Width * sx) - p.Left - p.Right - text), Math.Max(1, (int)(item.Size.Height * sy) - p.Top - p.Bottom));
+                item.Control.Bounds = new Rectangle((int)(item.Location.X * sx) + p.Left + textWidth, (int)(item.Location.Y * sy) + p.Top,
+                    Math.Max(1, (int)(item.Size.Width * sx) - p.Left - p.Right - textWidth), Math.Max(1, (int)(item.Size.Height * sy) - p.Top - p.Bottom));
             }
         }
 
