@@ -40,6 +40,22 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void RefusesALocationWhileNoSourceBillIsChosen()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            using (Form count = HostSession.CreateScreen("WMS_MaterialStoreCheck"))
+            {
+                count.Show();
+                Pick(Get<GridLookUpEdit>(count, "gluProjectBillNo"), "BillNo", "CNT-01");
+                // The source bill is typed, neither entered nor picked from the list.
+                Get<GridLookUpEdit>(count, "gluSourceBillNo").Text = "CNT-IC-01";
+                Enter(count, "txtStorerCode", "A-01-01");
+                Assert.EndsWith("[A-01-01]" + FrmWMS_GetRes.GetInfo("IsNotInCheck"), dialogs.Last);
+            }
+        }
+
+        [Fact]
         public void ConfirmsTheCountShowsAndExportsTheDifferenceAndSetsTheStockToTheCount()
         {
             TestDatabase.Start();
