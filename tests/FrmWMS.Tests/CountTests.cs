@@ -91,6 +91,28 @@ Update Wms_PickTaskPerson Set TaskStatus = 2 Where BillNo = 'CNT-01'");
             }
         }
 
+        [Fact]
+        public void ChecksEverySelectedWaveAfterALoopCountWave()
+        {
+            TestDatabase.Start();
+            // Loop-count wave CNT-00 (nothing open) lists before CNT-01, whose count task is still open.
+            SqlDatabase.ExecuteBatch(@"Insert Into Wms_PickTaskMaster (CompanyID, BillNo, BillDate, BillStatus, CheckType, InRule, ProjectStatus, StockID) Values ('01', 'CNT-00', GetDate(), 1, '2', '0', 0, 'S01')
+Insert Into Wms_PickTaskCheckDetail (CompanyID, BillNo, Sequence, ConfirmStatus, PersonnelID, SourceBillNo, SourceBillTypeID, StorerCode, StorerID) Values ('01', 'CNT-00', '0001', '0', 'P001', 'CNT-IC-00', 'Inv_Check', 'A-01-01', 'L001')
+Insert Into Wms_MaterialCheckLog (CompanyID, LogID, WaveBillNo, SourceBillNo, SourceBillTypeID, PersonnelID, StockID, StorerID, StorerCode, MaterialID, SizeID, Qty)
+Values ('01', '1', 'CNT-01', 'CNT-IC-01', 'Inv_Check', 'P001', 'S01', 'L001', 'A-01-01', 'M001', 'Z1', 10)");
+            using (var dialogs = new Dialogs())
+            using (Form confirm = HostSession.CreateScreen("WMS_StoreCheckConfirm"))
+            {
+                confirm.Show();
+                Call(confirm, "BtnSearch_ItemClick", null, null);
+                var waves = Get<DevExpress.XtraGrid.Views.Grid.GridView>(confirm, "gvMaster");
+                for (int i = 0; i < waves.RowCount; i++) waves.SetRowCellValue(i, "Flag", 1);
+                Call(confirm, "BtnPost_ItemClick", null, null);
+                Assert.Equal(string.Format(FrmWMS_GetRes.GetInfo("WMS_MaterialCrStockConfirm11"), "CNT-IC-01"), dialogs.Last);
+                Assert.Equal(new object[] { "0" }, Column("Select Distinct ConfirmStatus From Wms_PickTaskCheckDetail Where BillNo = 'CNT-01'"));
+            }
+        }
+
         /// <summary>Scans a location, then each barcode with its quantity, and saves (F12, confirmed).</summary>
         static void CountLocation(Form count, string location, params string[] barcodesAndQuantities)
         {
