@@ -47,6 +47,17 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void KeepsTheMovableLocationsAndShowsWhyWhenPuttingUpFails()
+        {
+            Form up = Screen("WMS_StorerUp");
+            Enter(up, "txtStorerCode", "MV-03");
+            SqlDatabase.ExecuteNonQuery("Update Wms_Bas_Storer Set ExtentCode = '0' Where StorerID = 'L042'");
+            Enter(up, "txtNewStorerCode", "A-01-02");
+            Assert.Equal("Location [L042] is not a movable location", dialogs.Last);
+            Assert.Equal(1, Get<GridView>(up, "gvDetail").RowCount);
+        }
+
+        [Fact]
         public void TakesTwoItemsDownAndPutsThemUpOnAnotherLocation()
         {
             Form down = Screen("Wms_StoreMoveDwLog");
@@ -65,6 +76,7 @@ namespace FrmWMS.Tests
             Assert.Equal(new[] { "0 M001 L040  2 2", "0 M002 L040  1 1", "1 M001  L041 2 2", "1 M002  L041 1 1" },
                 Rows("Select MoveType, MaterialID, OldStorerID, StorerID, Qty, PutQty From Wms_MaterialStoreMoveLog Order By MoveType, MaterialID"));
         }
+
 
         [Fact]
         public void MovesGoodsBetweenLocationsAndHelpListsWhereTheyAre()
@@ -88,6 +100,7 @@ namespace FrmWMS.Tests
             string[] where = Rows((DataTable)Get<DevExpress.XtraGrid.GridControl>(help, "grdDetail").DataSource, "StorerCode", "MaterialCode", "SizeName", "Qty");
             Assert.Equal(new[] { "A-01-01 TS100-RED M 12", "PA-01 TS100-RED M 1", "PA-02 TS100-RED M 3" }, where.Intersect(new[] { "A-01-01 TS100-RED M 12", "PA-01 TS100-RED M 1", "PA-02 TS100-RED M 3" }));
         }
+
 
         [Fact]
         public void MovesAWholeLocationAndThenOneSize()
