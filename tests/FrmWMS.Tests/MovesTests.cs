@@ -101,6 +101,19 @@ namespace FrmWMS.Tests
             Assert.Equal(new[] { "A-01-01 TS100-RED M 12", "PA-01 TS100-RED M 1", "PA-02 TS100-RED M 3" }, where.Intersect(new[] { "A-01-01 TS100-RED M 12", "PA-01 TS100-RED M 1", "PA-02 TS100-RED M 3" }));
         }
 
+        [Fact]
+        public void LeavesTheRowsAsTheyAreWhenAnEmptyPutUpQuantityIsEntered()
+        {
+            Form move = Screen("Wms_StoreMoveLog");
+            Enter(move, "txtStorerCode", "PA-01");
+            Enter(move, "txtBarCode", "6901000000028");
+            Enter(move, "txtQty", "3");
+            Call(move, "btnStorer_Click", null, EventArgs.Empty);
+            Enter(move, "txtStorerCode", "PA-02");
+            Enter(move, "txtBarCode", "6901000000028");
+            Enter(move, "txtQty", "");
+            Assert.Equal(new[] { "3 0" }, Rows(((DataView)Get<GridView>(move, "gvDetail").DataSource).ToTable(), "DownQty", "UpQty"));
+        }
 
         [Fact]
         public void MovesAWholeLocationAndThenOneSize()
