@@ -208,6 +208,25 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void KeepsTheDestinationOfABoxScannedAfterAFailedDestinationScan()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form move = HostSession.CreateScreen("WMS_MaterialStorerMvCn");
+                move.Show();
+                Pick(Get<GridLookUpEdit>(move, "gluProjectBillNo"), "BillNo", Wave);
+                Pick(Get<GridLookUpEdit>(move, "gluSourceBillNo"), "SourceBillNo", "PK-SS-02");
+                Enter(move, "txtStorerCode", "DS-01");
+                Enter(move, "txtBoxCode", "PK00000901");
+                Enter(move, "txtStorerCode", "NOPE");
+                Enter(move, "txtBoxCode", "PK00000901");
+                Call(move, "BtnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "PK00000901 L050" }, Column("Select BoxCode + ' ' + StorerID From Wms_MaterialStorerMvCnDetail"));
+            }
+        }
+
+        [Fact]
         public void PrintsTheBarcodesOfTwoLocationsFromTheTemplates()
         {
             TestDatabase.Start();
