@@ -56,6 +56,37 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void AnotherSourceBillIntoAnotherWarehouseDropsTheLocationsChosenBefore()
+        {
+            TestDatabase.Start();
+            // A second move request of the wave, into S01.
+            SqlDatabase.ExecuteBatch(@"Insert Into Wms_PickTaskContainBillList (CompanyID, BillNo, Sequence, Direction, ExchangeObject, ManualBillNo, ObjectCode, ObjectValue, SourceBillNo, SourceBillTypeID, SyncStatus)
+Values ('01', 'ADJ-01', '0002', 1, 'Main warehouse', 'MQ-9002', '', 'S02', 'ADJ-MR-02', 'Inv_MovReq', 1)
+Insert Into SD_Inv_MoveReqMaster (CompanyID, BillNo, BillStatus, BillTypeID, WmsStatus) Values ('01', 'ADJ-MR-02', 1, 'Inv_MovReq', 2)
+Insert Into Wms_PickTaskPerson (CompanyID, BillNo, Sequence, TaskType, PersonnelID, SourceBillNo, SourceBillTypeID, TaskStatus, InQty, OutQty, SyncStatus, EndDate)
+Values ('01', 'ADJ-01', '0002', '13', 'P001', 'ADJ-MR-02', 'Inv_MovReq', 0, 0, 0, 0, Null)
+Insert Into Wms_PickTaskCrStockDetail (CompanyID, BillNo, Sequence, SourceBillNo, SourceBillTypeID, MaterialID, MaterialCode, MaterialShortName, SizeID, UnitID,
+    Qty, ConfirmQty, OutStockID, OutStorerID, InStockID, InStorerID, OutStatus)
+Values ('01', 'ADJ-01', '0003', 'ADJ-MR-02', 'Inv_MovReq', 'M001', 'TS100-RED', 'TS100 red', 'Z2', 'PCS', 2, 0, 'S02', 'L101', 'S01', '', '0')");
+            using (var dialogs = new Dialogs())
+            using (Form move = HostSession.CreateScreen("WMS_MaterialCrStock"))
+            {
+                dialogs.Drive<FrmWMS_MaterialCrStockSelStorer>(dialog => { Get<SimpleButton>(dialog, "btnLtoRAll").PerformClick(); Get<SimpleButton>(dialog, "BtnSure").PerformClick(); });
+                move.Show();
+                var wave = Get<GridLookUpEdit>(move, "gluProjectBillNo");
+                Pick(wave, "BillNo", "ADJ-01");
+                var source = Get<GridLookUpEdit>(move, "gluSourceBillNo");
+                Pick(source, "SourceBillNo", "ADJ-MR-01");
+                Call(move, "BtnSelInStorer_Click", null, EventArgs.Empty);
+                Pick(source, "SourceBillNo", "ADJ-MR-02");
+                Call(move, "lklSelectAll_LinkClicked", null, null);
+                Call(move, "btnRightToLeft_Click", null, EventArgs.Empty);
+                Assert.Equal("", Get<GridView>(move, "gvDetail").GetRowCellValue(0, "InStorerCode").ToString());
+                Assert.Equal(0, Get<GridView>(move, "gvInStorer").RowCount);
+            }
+        }
+
+        [Fact]
         public void ConfirmsAFinishedCrossWarehouseTaskIntoATransferBill()
         {
             TestDatabase.Start();
