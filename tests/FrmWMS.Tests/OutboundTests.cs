@@ -121,6 +121,31 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void SavesTheDriverTypedAfterTheBoxWasScanned()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                dialogs.Drive<FrmWMS_MaterialOutTran>(tran =>
+                {
+                    Enter(tran, "txtTransPers", "Rita Receiver");
+                    Enter(tran, "txtBoxCode", "OB-BOX-03");
+                    Call(tran, "BtnOK_Click", null, EventArgs.Empty);
+                });
+                WMS_ProjectTask.CallProjectTask("6", "OB-OUT-01", "OB-SS-02", "Sal_Ship", () => { });
+                Form load = Open("WMS_LoadCarTran");
+                Enter(load, "txtBoxCode", "OB-BOX-03");
+                foreach (var field in new[] { new[] { "lueDriver", "txtDriver", "Dan Driver" }, new[] { "lueCarCode", "txtCarCode", "TRUCK-7" }, new[] { "lueTransPers", "txtTransPers", "Rita Receiver" } })
+                {
+                    Get<LookUpEdit>(load, field[0]).Text = field[2];
+                    Call(load, field[1] + "_KeyPress", null, new KeyPressEventArgs('\r'));
+                }
+                Call(load, "btnSubmit_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "Dan Driver", "TRUCK-7", "Rita Receiver" }, Row("Select Driver, CarCode, TransPers From Wms_MaterialLoadCardTranDetail"));
+            }
+        }
+
+        [Fact]
         public void ConfirmsAHandedOverSourceBillIntoAnErpOutBill()
         {
             TestDatabase.Start();
