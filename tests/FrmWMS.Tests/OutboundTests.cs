@@ -60,6 +60,18 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void RefusesABoxOfAWaveOutsideTheOperatorsList()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form tran = Open("WMS_MaterialOutTran");
+                Enter(tran, "txtBoxCode", "OB-BOX-04"); // wave OB-OUT-02: no handover task of the operator
+                Assert.Equal(FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"), dialogs.Last);
+            }
+        }
+
+        [Fact]
         public void HandsOverLoadsAndPrintsTheLoadFromTheTasks()
         {
             TestDatabase.Start();
