@@ -314,6 +314,26 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void PrintsALabelPerBoxWithItsBoxCode()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form express = Open("WMS_PrintExpressSingle");
+                Call(express, "BtnNew_ItemClick", null, null);
+                Enter(express, "txtBoxCodes", "OB-BOX-01");
+                Enter(express, "txtBoxCodes", "OB-BOX-02");
+                Call(express, "BtnPost_ItemClick", null, null);
+                Get<HK.Controls.PopupLookUpEdit>(express, "pluPrintTmp").IDValue = "WMS_ExpressSingle";
+                Get<RadioGroup>(express, "rdoPrintBill").SelectedIndex = 1; // a label per box
+                Call(express, "btnPrintEx_Click", null, EventArgs.Empty);
+                string job = File.ReadAllText(Directory.GetFiles(StandIn.StandInSettings.SpoolFolder).OrderBy(File.GetLastWriteTimeUtc).Last());
+                Assert.Contains("<BoxCode>OB-BOX-01</BoxCode>", job);
+                Assert.Contains("<BoxCode>OB-BOX-02</BoxCode>", job);
+            }
+        }
+
+        [Fact]
         public void AddsABoxToTheWaybillThroughTheDetailDialog()
         {
             TestDatabase.Start();
