@@ -163,6 +163,22 @@ namespace FrmWMS.Tests
             }
         }
 
+        [Fact]
+        public void ListsTheStaffWhenTheWarehouseLookupClosesEmpty()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form stats = Screen("WMS_PersonTaskGroup");
+                TextBox stockCode = Get<TextEdit>(Get<HK.Controls.PopupLookUpEdit>(stats, "plu_StockID"), "codeEdit").Controls.OfType<TextBox>().Single();
+                stockCode.Text = "";
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(stockCode, new object[] { new KeyEventArgs(Keys.Enter) });
+                HK.Controls.PopupLookUpEdit staff = Get<HK.Controls.PopupLookUpEdit>(stats, "plu_Personnel");
+                Choose(dialogs, staff, "Alex Worker");
+                Assert.Equal("Alex Worker", staff.NameValue);
+            }
+        }
+
         #region helpers
         /// <summary>Shows the screen registered under the module code as the host opens it.</summary>
         static Form Screen(string moduleCode)
