@@ -60,7 +60,7 @@ namespace AppServer.LgcWMS
 
         /// <summary>
         /// CompanyID, StockID, ModelIDs, SubAreaIDs: shelves with their stock (StorerID, StorerCode, StorerTypeID = extent
-        /// code, ModelID, MaterialID, SizeID, StorerQty, CurUsed, RowOver, CanMiscible, SubAreaID, PassagewayID, CardID, KindID, SeasonID) and the
+        /// code, ModelID, MaterialID, SizeID, StorerQty, CurUsed, RowOver, CanMiscible, SubAreaID, PassagewayID, CardID, KindID, SeasonID, ExtentCode) and the
         /// location types (StorerTypeID, ModelID, MaxCount) for each model.
         /// </summary>
         internal static DataSet StorerInfo(string[] a)
@@ -69,7 +69,7 @@ namespace AppServer.LgcWMS
             string areas = a.Length > 3 && !string.IsNullOrEmpty(a[3]) ? " And s.SubAreaID In (" + WorkTasks.InList(p, "A", a[3]) + ")" : "";
             DataSet ds = WorkTasks.Run(@"Select s.StorerID, s.StorerCode, IsNull(s.ExtentCode, '0') As StorerTypeID, IsNull(s.ModelID, '') As ModelID, IsNull(i.MaterialID, '') As MaterialID,
     IsNull(i.SizeID, '') As SizeID, IsNull(i.StorerQty, 0) As StorerQty, 0.0 As CurUsed, 0 As RowOver, 1 As CanMiscible, s.SubAreaID, s.PassagewayID,
-    IsNull(s.CardID, '') As CardID, IsNull(s.KindID, '') As KindID, IsNull(s.SeasonID, '') As SeasonID
+    IsNull(s.CardID, '') As CardID, IsNull(s.KindID, '') As KindID, IsNull(s.SeasonID, '') As SeasonID, IsNull(s.ExtentCode, '0') As ExtentCode
 From Wms_Bas_Storer s Left Join Wms_Inv_MaterialStorer i On i.CompanyID = s.CompanyID And i.StorerID = s.StorerID And i.StorerQty > 0
 Where s.CompanyID = @CompanyID And s.StockID = @StockID And s.AllowUsed = 1 And IsNull(s.IsFrozen, 0) = 0 And s.StorerKind In ('0', '2')" + areas + @" Order By s.StorerCode
 Select Distinct IsNull(s.ExtentCode, '0') As StorerTypeID, m.ModelID, 9999 As MaxCount From Wms_Bas_Storer s, SD_Mat_Model m
