@@ -134,6 +134,15 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void SelectAllAndClearAllBeforeAQueryDoNothing()
+        {
+            Form screen = Screen("WMS_BillModify");
+            Get<BarItem>(screen, "BtnAdd").PerformClick();
+            Get<BarItem>(screen, "BtnDelete").PerformClick();
+            Assert.Equal(0, Get<DevExpress.XtraGrid.Views.Grid.GridView>(screen, "gvBillInfo").RowCount);
+        }
+
+        [Fact]
         public void UpdatesTheClientFromTheUpdateServerAndRecordsTheVersion()
         {
             UpdateFtpServer.Start();
