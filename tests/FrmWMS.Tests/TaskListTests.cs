@@ -108,6 +108,22 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void PersonTaskList_FinishingATaskRemovedMeanwhileReportsNoSuccess()
+        {
+            TestDatabase.Start();
+            using (Form list = HostSession.CreateScreen("WMS_PersonTaskList"))
+            using (var dialogs = Answering())
+            {
+                list.Show();
+                GridView view = Field<GridView>(list, "gvTaskMaster");
+                view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).First(i => view.GetDataRow(i)["RowIndex"].ToString() == "0004" && view.GetDataRow(i)["BillNo"].ToString() == "TL-IN-01");
+                SqlDatabase.ExecuteNonQuery("Delete From Wms_PickTaskPerson Where BillNo = 'TL-IN-01' And Sequence = '0004'");
+                Base<BarItem>(list, "BtnLock").PerformClick();
+                Assert.DoesNotContain(CommonCls.HKMsgInfo.GetResString(CommonCls.HKTipSysInfo.TipSaveSucess), dialogs.Texts);
+            }
+        }
+
+        [Fact]
         public void PersonTaskList_RefusesAnotherWarehousesTaskAndAFinishedOne()
         {
             TestDatabase.Start();
