@@ -43,6 +43,19 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void PutsAwayOnTheWaveTypedAfterAnother()
+        {
+            using (var scan = new ScanSession())
+            {
+                Form put = scan.Open("Wms_PutShelfLog", "PA-W002");
+                ScreenDriver.TypeAndEnter(ScanSession.Get<GridLookUpEdit>(put, "gluProjectBillNo"), "PA-W001");
+                scan.Enter(put, "txtBarCode", "6901000000011", "6901000000011");
+                scan.Enter(put, "txtStorerCode", "PUT-01");
+                Assert.Equal(2m, ScanSession.Value("Select InQty From Wms_PickTaskInDetail Where BillNo = 'PA-W001' And Sequence = '0001'"));
+            }
+        }
+
+        [Fact]
         public void CountsAnItemPickedFromTheListForABoxTypedWithoutEnter()
         {
             using (var scan = new ScanSession())
