@@ -937,7 +937,18 @@ namespace FrmWMS.MaterialScan
                     gluProjectBillNo.Focus();
                 }
                 else
-                    gluSourceBillNo.Focus();
+                {
+                    DataRow[] drBill = (gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + WMS_ScanParam.SF(gluProjectBillNo.Text.Trim()) + "' ");
+                    if (drBill.Length == 0)
+                    {
+                        ClearAllData();
+                        WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                    }
+                    else if (drBill[0]["BillNo"].ToString() != ProBillNo)
+                        SetProjectBillNo(drBill[0]);
+                    else
+                        gluSourceBillNo.Focus();
+                }
             }
         }
         /// <summary>
@@ -959,7 +970,7 @@ namespace FrmWMS.MaterialScan
                     DevExpress.XtraEditors.GridLookUpEdit pEdit = sender as DevExpress.XtraEditors.GridLookUpEdit;
                     // Maps the chosen key back to its row in the lookup view, so that its
                     // Classify, InRule, CreateBoxType and CheckType values are available.
-                    int pKeyIndex = pEdit.Properties.GetIndexByKeyValue(e.Value);
+                    int pKeyIndex = pEdit.Properties.View.GetRowHandle(pEdit.Properties.GetIndexByKeyValue(e.Value));
                     System.Data.DataRow dr = pEdit.Properties.View.GetDataRow(pKeyIndex);
                     if (dr != null)
                     {
@@ -1039,6 +1050,7 @@ namespace FrmWMS.MaterialScan
                     gluSourceBillNo.Properties.DataSource = dt.DefaultView;
                     gluSourceBillNo.Properties.View.BestFitColumns();
                     gluSourceBillNo.Text = "";
+                    SourceBillNo = "";
                     this.lblVendCustName.Text = "";
                     this.lblManualBillNo.Text = "";
                     if (IsProjectBillRec)
@@ -1102,7 +1114,18 @@ namespace FrmWMS.MaterialScan
                     gluSourceBillNo.Focus();
                 }
                 else
-                    SetBoxCodeFocus();
+                {
+                    DataRow[] drBill = (gluSourceBillNo.Properties.DataSource as DataView).Table.Select(" SourceBillNo = '" + WMS_ScanParam.SF(gluSourceBillNo.Text.Trim()) + "' ");
+                    if (drBill.Length == 0)
+                    {
+                        SetSourceNoNull();
+                        WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProSourceNoISNoOperate"));
+                    }
+                    else if (drBill[0]["SourceBillNo"].ToString() != SourceBillNo)
+                        SetSourceBillNo(drBill[0]);
+                    else
+                        SetBoxCodeFocus();
+                }
             }
         }
         /// <summary>
@@ -1121,7 +1144,7 @@ namespace FrmWMS.MaterialScan
                 if (e != null && e.Value != null && e.Value.ToString() != string.Empty)
                 {
                     DevExpress.XtraEditors.GridLookUpEdit pEdit = sender as DevExpress.XtraEditors.GridLookUpEdit;
-                    int pKeyIndex = pEdit.Properties.GetIndexByKeyValue(e.Value);
+                    int pKeyIndex = pEdit.Properties.View.GetRowHandle(pEdit.Properties.GetIndexByKeyValue(e.Value));
                     System.Data.DataRow dr = pEdit.Properties.View.GetDataRow(pKeyIndex);
                     if (dr != null)
                     {
