@@ -1483,6 +1483,8 @@ namespace FrmWMS.MaterialScan
             if (e.KeyCode == Keys.Return)
             {
                 lblMessageBox.Text = "";
+                // The check below already takes the typed number as ProBillNo.
+                string loadedBillNo = this.ProBillNo;
                 if (this.gluProjectBillNo.Text.Trim() == string.Empty)
                 {
                     WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, lblProjectNo.Text + HKMsgInfo.GetResString(HKTipInfo.Can_Not_NULL));
@@ -1491,6 +1493,19 @@ namespace FrmWMS.MaterialScan
                 else if (!CheckProjectBillNoIsExists())
                 {
                     gluProjectBillNo.Focus();
+                }
+                else
+                {
+                    DataRow[] drBill = (this.gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + WMS_ScanParam.SF(this.gluProjectBillNo.Text.Trim()) + "' ");
+                    if (drBill.Length > 0 && drBill[0]["BillNo"].ToString() != loadedBillNo)
+                    {
+                        this.SetProjectBillNo(drBill[0]);
+                    }
+                    else if (drBill.Length == 0)
+                    {
+                        ClearAllData();
+                        WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                    }
                 }
             }
         }
@@ -1512,7 +1527,7 @@ namespace FrmWMS.MaterialScan
             if (e != null && e.Value != null && e.Value.ToString() != string.Empty)
             {
                 DevExpress.XtraEditors.GridLookUpEdit gridLookUpEdit = sender as DevExpress.XtraEditors.GridLookUpEdit;
-                int focusedIndex = gridLookUpEdit.Properties.GetIndexByKeyValue(e.Value);
+                int focusedIndex = gridLookUpEdit.Properties.View.GetRowHandle(gridLookUpEdit.Properties.GetIndexByKeyValue(e.Value));
                 DataRow dr = gridLookUpEdit.Properties.View.GetDataRow(focusedIndex);
                 if (dr != null)
                 {
