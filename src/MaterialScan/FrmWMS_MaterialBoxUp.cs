@@ -1924,6 +1924,19 @@ namespace FrmWMS.MaterialScan
                 {
                     return;
                 }
+                else
+                {
+                    DataRow[] drBill = (gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + WMS_ScanParam.SF(gluProjectBillNo.Text.Trim()) + "' ");
+                    if (drBill.Length > 0 && drBill[0]["BillNo"].ToString() != ProBillNo)
+                    {
+                        SetProjectBillNo(drBill[0]);
+                    }
+                    else if (drBill.Length == 0)
+                    {
+                        ClearAllData();
+                        WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, GetInfo("ProBillNoISNoOperate"));
+                    }
+                }
             }
         }
 
@@ -1940,7 +1953,7 @@ namespace FrmWMS.MaterialScan
             if (e != null && e.Value != null && e.Value.ToString() != string.Empty)
             {
                 DevExpress.XtraEditors.GridLookUpEdit glue = sender as DevExpress.XtraEditors.GridLookUpEdit;
-                int _rowHandle = glue.Properties.GetIndexByKeyValue(e.Value);
+                int _rowHandle = glue.Properties.View.GetRowHandle(glue.Properties.GetIndexByKeyValue(e.Value));
                 DataRow dr = glue.Properties.View.GetDataRow(_rowHandle);
 
                 if (dr != null)
@@ -2060,7 +2073,7 @@ namespace FrmWMS.MaterialScan
                 if (isNull(gluProjectBillNo.Text))
                 {
                     DevExpress.XtraEditors.GridLookUpEdit glue = sender as DevExpress.XtraEditors.GridLookUpEdit;
-                    int _rowHandle = glue.Properties.GetIndexByKeyValue(gluSourceBillNo.EditValue);
+                    int _rowHandle = glue.Properties.View.GetRowHandle(glue.Properties.GetIndexByKeyValue(gluSourceBillNo.EditValue));
                     DataRow dr = glue.Properties.View.GetDataRow(_rowHandle);
 
                     if (dr != null)
@@ -2090,7 +2103,7 @@ namespace FrmWMS.MaterialScan
                             string _ShowValue = gluSourceBillNo.EditValue.ToString().Trim();
 
                             DevExpress.XtraEditors.GridLookUpEdit glue = sender as DevExpress.XtraEditors.GridLookUpEdit;
-                            int _rowHandle = glue.Properties.GetIndexByKeyValue(gluSourceBillNo.EditValue);
+                            int _rowHandle = glue.Properties.View.GetRowHandle(glue.Properties.GetIndexByKeyValue(gluSourceBillNo.EditValue));
                             DataRow dr = glue.Properties.View.GetDataRow(_rowHandle);
 
                             if (dr == null)
@@ -2115,8 +2128,22 @@ namespace FrmWMS.MaterialScan
                         }
                         else
                         {
-                            // In source-bill mode, Enter only rechecks the bill. The grid is
+                            // In source-bill mode, Enter loads a typed bill other than the current
+                            // one as a pick does, and otherwise rechecks the bill. The grid is
                             // unbound when the bill is unfinished or fails the out-tran check.
+                            DataView dvBill = gluSourceBillNo.Properties.DataSource as DataView;
+                            DataRow[] drBill = (dvBill != null && dvBill.Table.Columns.Contains("SourceBillNo")) ? dvBill.Table.Select(" SourceBillNo = '" + WMS_ScanParam.SF(gluSourceBillNo.Text.Trim()) + "' ") : new DataRow[0];
+                            if (drBill.Length == 0)
+                            {
+                                SetSourceNoNull();
+                                WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, GetInfo("ProSourceNoISNoOperate"));
+                                return;
+                            }
+                            if (drBill[0]["SourceBillNo"].ToString() != SourceBillNo)
+                            {
+                                SetSourceBillNo(drBill[0]);
+                                return;
+                            }
                             if (!WMS_ScanParam.CheckProjectSourceBillIsFinished(ProBillNo, SourceBillNo, SourceBillTypeID, true))
                             {
                                 grdDetail.DataSource = null;
