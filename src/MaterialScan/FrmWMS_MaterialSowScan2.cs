@@ -1360,6 +1360,16 @@ namespace FrmWMS.MaterialScan
                 {
                     return;
                 }
+                DataRow[] drBill = (gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + WMS_ScanParam.SF(gluProjectBillNo.Text.Trim()) + "' ");
+                if (drBill.Length > 0 && drBill[0]["BillNo"].ToString() != ProBillNo)
+                {
+                    SetProjectBillNo(drBill[0]);
+                }
+                else if (drBill.Length == 0)
+                {
+                    ClearAllData();
+                    WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                }
             }
         }
         private void gluProjectBillNo_CloseUp(object sender, CloseUpEventArgs e)
@@ -1374,7 +1384,7 @@ namespace FrmWMS.MaterialScan
             if ((e.Value != null) && (e.Value.ToString() != string.Empty))
             {
                 var gl = sender as DevExpress.XtraEditors.GridLookUpEdit;
-                int index = gl.Properties.GetIndexByKeyValue(e.Value);
+                int index = gl.Properties.View.GetRowHandle(gl.Properties.GetIndexByKeyValue(e.Value));
                 DataRow dr = gl.Properties.View.GetDataRow(index);
                 if (dr != null)
                 {
