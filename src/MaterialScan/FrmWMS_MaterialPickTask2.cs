@@ -870,6 +870,14 @@ namespace FrmWMS.MaterialScan
                 {
                     return;
                 }
+                DataRow[] drBill = (this.gluProjectBillNo.Properties.DataSource as DataView).Table.Select(" BillNo = '" + SqlText(this.gluProjectBillNo.Text.Trim()) + "' ");
+                if (drBill.Length == 0)
+                {
+                    ClearAllData();
+                    WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, FrmWMS_GetRes.GetInfo("ProBillNoISNoOperate"));
+                    return;
+                }
+                if (drBill[0]["BillNo"].ToString() != ProBillNo) SetProjectBillNo(drBill[0]);
                 // At wave level there is no source to choose. Focus goes back to the wave when no
                 // lines were loaded.
                 if (ProPickType == "1")
@@ -897,7 +905,7 @@ namespace FrmWMS.MaterialScan
             if (e != null && e.Value != null && e.Value.ToString() != string.Empty)
             {
                 DevExpress.XtraEditors.GridLookUpEdit edit = sender as DevExpress.XtraEditors.GridLookUpEdit;
-                int index = edit.Properties.GetIndexByKeyValue(e.Value);
+                int index = edit.Properties.View.GetRowHandle(edit.Properties.GetIndexByKeyValue(e.Value));
                 DataRow dr = edit.Properties.View.GetDataRow(index);
                 if (dr != null)
                 {
@@ -1131,7 +1139,7 @@ namespace FrmWMS.MaterialScan
             if (e != null && e.Value != null && e.Value.ToString() != string.Empty)
             {
                 DevExpress.XtraEditors.GridLookUpEdit edit = sender as DevExpress.XtraEditors.GridLookUpEdit;
-                int index = edit.Properties.GetIndexByKeyValue(e.Value);
+                int index = edit.Properties.View.GetRowHandle(edit.Properties.GetIndexByKeyValue(e.Value));
                 DataRow dr = edit.Properties.View.GetDataRow(index);
                 if (dr != null)
                 {
