@@ -472,7 +472,7 @@ ORDER BY  id", FacPUB.SysParam.Company));
             if (e != null && e.Value != null && e.Value.ToString() != string.Empty) {
                 GridLookUpEdit lookup = sender as GridLookUpEdit;
 
-                int rowindex = lookup.Properties.GetIndexByKeyValue(e.Value);
+                int rowindex = lookup.Properties.View.GetRowHandle(lookup.Properties.GetIndexByKeyValue(e.Value));
 
                 DataRow dr = lookup.Properties.View.GetDataRow(rowindex);
 
