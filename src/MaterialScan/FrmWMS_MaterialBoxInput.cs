@@ -1091,7 +1091,7 @@ namespace FrmWMS.MaterialScan
             if (e != null && e.Value != null && e.Value.ToString() != string.Empty)
             {
                 DevExpress.XtraEditors.GridLookUpEdit GridLookUpEditSelect = (sender as DevExpress.XtraEditors.GridLookUpEdit);
-                int index = GridLookUpEditSelect.Properties.GetIndexByKeyValue(e.Value);
+                int index = GridLookUpEditSelect.Properties.View.GetRowHandle(GridLookUpEditSelect.Properties.GetIndexByKeyValue(e.Value));
                 DataRow dr = GridLookUpEditSelect.Properties.View.GetDataRow(index);
                 if (dr != null)
                 {
@@ -1139,7 +1139,7 @@ namespace FrmWMS.MaterialScan
             if (e != null && e.Value != null && e.Value.ToString() != string.Empty)
             {
                 DevExpress.XtraEditors.GridLookUpEdit GridLookUpEditSelect = (sender as DevExpress.XtraEditors.GridLookUpEdit);
-                int index = GridLookUpEditSelect.Properties.GetIndexByKeyValue(e.Value);
+                int index = GridLookUpEditSelect.Properties.View.GetRowHandle(GridLookUpEditSelect.Properties.GetIndexByKeyValue(e.Value));
                 DataRow dr = GridLookUpEditSelect.Properties.View.GetDataRow(index);
                 if (dr != null)
                 {
