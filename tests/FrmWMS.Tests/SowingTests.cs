@@ -37,6 +37,20 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void SowingByBoxWorksOnTheWaveTypedAfterAnother()
+        {
+            using (var scan = new ScanSession())
+            {
+                Form box = scan.Open("WMS_MaterialSowScan2", "SW-W001");
+                ScreenDriver.TypeAndEnter(ScanSession.Get<GridLookUpEdit>(box, "gluProjectBillNo"), "XD-W001");
+                scan.Enter(box, "txtBoxCode", "SW000001");
+                scan.Enter(box, "txtBarCode", "6901000000059");
+                scan.Enter(box, "txtSowingStorerCode", "SOW-01");
+                Assert.Equal(new object[] { 0m, 0m, 0m }, ScanSession.Column("Select SowingQty From Wms_PickTaskPickDetail Where BillNo = 'SW-W001' Order By Sequence"));
+            }
+        }
+
+        [Fact]
         public void TheSowingTaskOfAWaveThatLeavesTheTypeOpenAsksForIt()
         {
             using (var scan = new ScanSession())
