@@ -72,6 +72,23 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void HandsOverTheSourceBillTypedAfterAnother()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form tran = Open("WMS_MaterialOutTran");
+                Enter(tran, "txtBoxCode", "OB-BOX-01");
+                TypeAndEnter(Get<GridLookUpEdit>(tran, "gluSourceBillNo"), "OB-SS-02");
+                Enter(tran, "txtTransPers", "Rita Receiver");
+                Enter(tran, "txtBoxCode", "OB-BOX-03");
+                Call(tran, "BtnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "OB-SS-02" }, Column("Select SourceBillNo From Wms_MaterialOutTranMaster"));
+                Assert.Equal(new object[] { "OB-BOX-03" }, Column("Select BoxCode From Wms_MaterialOutTranDetail"));
+            }
+        }
+
+        [Fact]
         public void HandsOverLoadsAndPrintsTheLoadFromTheTasks()
         {
             TestDatabase.Start();
