@@ -45,6 +45,20 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void ReceivesAgainstTheSourceBillTypedWithEnter()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form rec = Screen("WMS_MaterialStyleRec");
+                Pick(Get<GridLookUpEdit>(rec, "gluProjectBillNo"), "BillNo", Wave);
+                TypeAndEnter(Get<GridLookUpEdit>(rec, "gluSourceBillNo"), "PR-R001");
+                ReceiveBox(rec, "RX000001", "6901000000011", "6901000000059");
+                Assert.Equal(new object[] { "PR-R001" }, Column("Select Distinct SourceBillNo From Wms_MaterialBoxDetail Where WaveBillNo = 'RCV-W001'"));
+            }
+        }
+
+        [Fact]
         public void RefusesAnEmptyBoxCodeAndABarcodeNotOnTheWave()
         {
             TestDatabase.Start();
