@@ -127,6 +127,7 @@ namespace DevExpress.XtraEditors
         {
             string text = Box.Focused ? EditText() : Item.GetDisplayText(EditValue);
             if (Box.Text != text) ShowText(text);
+            else typed = text;
         }
 
         private void ShowText(string text)
