@@ -365,6 +365,24 @@ namespace FrmWMS.Tests
             return list;
         }
 
+        /// <summary>Opens TL-IN-01 and chooses P021 on its receiving staff tab with the select dialog (not saved).</summary>
+        private Form OpenWaveWithP021ChosenForReceiving()
+        {
+            Form list = OpenWave("TL-IN-01");
+            ((DevExpress.XtraTab.XtraTabControl)Field(list, "subTab")).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Field(list, "detailPage4");
+            Application.DoEvents();
+            dialogs.Drive<FrmPUB.FrmPubSelectData>(picker =>
+            {
+                var left = (DataGridView)Field(picker, "left");
+                left.ClearSelection();
+                left.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem)["PersonnelID"].ToString() == "P021").Selected = true;
+                foreach (string button in new[] { ">>", "确定" }) picker.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<Button>().Single(b => b.Text == button).PerformClick();
+            });
+            Call(list, "BtnSelectReceipt_Click", null, EventArgs.Empty);
+            Application.DoEvents();
+            return list;
+        }
+
         /// <summary>Double-clicks a wave of the list, as the user opens it.</summary>
         private static void OpenFromList(DevExpress.XtraGrid.Views.Grid.GridView listed, int row)
         {
@@ -425,18 +443,7 @@ namespace FrmWMS.Tests
         [Fact]
         public void WaveBillPageSavesStaffChosenOnTheOpenWave()
         {
-            Form list = OpenWave("TL-IN-01");
-            ((DevExpress.XtraTab.XtraTabControl)Field(list, "subTab")).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Field(list, "detailPage4");
-            Application.DoEvents();
-            dialogs.Drive<FrmPUB.FrmPubSelectData>(picker =>
-            {
-                var left = (DataGridView)Field(picker, "left");
-                left.ClearSelection();
-                left.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem)["PersonnelID"].ToString() == "P021").Selected = true;
-                foreach (string button in new[] { ">>", "确定" }) picker.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<Button>().Single(b => b.Text == button).PerformClick();
-            });
-            Call(list, "BtnSelectReceipt_Click", null, EventArgs.Empty);
-            Application.DoEvents();
+            Form list = OpenWaveWithP021ChosenForReceiving();
             ((DevExpress.XtraBars.BarItem)Field(list, "BtnPost")).PerformClick();
             Assert.Equal("P001 P002 P021", string.Join(" ", Db("Select PersonnelID From Wms_PickTaskPerson Where BillNo = 'TL-IN-01' And TaskType = '0' Order By Sequence").Rows.Cast<DataRow>().Select(r => r[0])));
             list.Close();
@@ -445,18 +452,7 @@ namespace FrmWMS.Tests
         [Fact]
         public void WaveBillPageSavesStaffChosenBeforeAnotherIsDeleted()
         {
-            Form list = OpenWave("TL-IN-01");
-            ((DevExpress.XtraTab.XtraTabControl)Field(list, "subTab")).SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)Field(list, "detailPage4");
-            Application.DoEvents();
-            dialogs.Drive<FrmPUB.FrmPubSelectData>(picker =>
-            {
-                var left = (DataGridView)Field(picker, "left");
-                left.ClearSelection();
-                left.Rows.Cast<DataGridViewRow>().First(r => ((DataRowView)r.DataBoundItem)["PersonnelID"].ToString() == "P021").Selected = true;
-                foreach (string button in new[] { ">>", "确定" }) picker.Controls.OfType<FlowLayoutPanel>().Single().Controls.Cast<Button>().Single(b => b.Text == button).PerformClick();
-            });
-            Call(list, "BtnSelectReceipt_Click", null, EventArgs.Empty);
-            Application.DoEvents();
+            Form list = OpenWaveWithP021ChosenForReceiving();
             var staff = (DevExpress.XtraGrid.Views.Grid.GridView)Field(list, "gvReceiptPerson");
             staff.FocusedRowHandle = Enumerable.Range(0, staff.RowCount).Single(i => staff.GetDataRow(i)["PersonnelID"].ToString() == "P002");
             Call(list, "BtnReceiptDel_Click", null, EventArgs.Empty);
