@@ -94,13 +94,7 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
             {
-                dialogs.Drive<FrmWMS_MaterialOutTran>(tran =>
-                {
-                    Enter(tran, "txtTransPers", "Rita Receiver");
-                    Enter(tran, "txtBoxCode", "OB-BOX-03");
-                    Call(tran, "BtnOK_Click", null, EventArgs.Empty);
-                });
-                WMS_ProjectTask.CallProjectTask("6", "OB-OUT-01", "OB-SS-02", "Sal_Ship", () => { });
+                HandOverBox03FromTheTask(dialogs);
                 Assert.Equal(new object[] { "OB-BOX-03" }, Column("Select BoxCode From Wms_MaterialOutTranDetail"));
 
                 int spooled = Spooled();
@@ -121,11 +115,7 @@ namespace FrmWMS.Tests
                 });
                 dialogs.Drive<FrmWMS_MaterialLoadCardTran>(load =>
                 {
-                    foreach (var field in new[] { new[] { "lueDriver", "txtDriver", "Dan Driver" }, new[] { "lueCarCode", "txtCarCode", "TRUCK-7" }, new[] { "lueTransPers", "txtTransPers", "Rita Receiver" } })
-                    {
-                        Get<LookUpEdit>(load, field[0]).Text = field[2];
-                        Call(load, field[1] + "_KeyPress", null, new KeyPressEventArgs('\r'));
-                    }
+                    TypeDriverCarAndCarrier(load);
                     Enter(load, "txtBoxCode", "OB-BOX-01");
                     refused = dialogs.Last;
                     Enter(load, "txtBoxCode", "OB-BOX-03");
@@ -155,20 +145,10 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
             {
-                dialogs.Drive<FrmWMS_MaterialOutTran>(tran =>
-                {
-                    Enter(tran, "txtTransPers", "Rita Receiver");
-                    Enter(tran, "txtBoxCode", "OB-BOX-03");
-                    Call(tran, "BtnOK_Click", null, EventArgs.Empty);
-                });
-                WMS_ProjectTask.CallProjectTask("6", "OB-OUT-01", "OB-SS-02", "Sal_Ship", () => { });
+                HandOverBox03FromTheTask(dialogs);
                 Form load = Open("WMS_LoadCarTran");
                 Enter(load, "txtBoxCode", "OB-BOX-03");
-                foreach (var field in new[] { new[] { "lueDriver", "txtDriver", "Dan Driver" }, new[] { "lueCarCode", "txtCarCode", "TRUCK-7" }, new[] { "lueTransPers", "txtTransPers", "Rita Receiver" } })
-                {
-                    Get<LookUpEdit>(load, field[0]).Text = field[2];
-                    Call(load, field[1] + "_KeyPress", null, new KeyPressEventArgs('\r'));
-                }
+                TypeDriverCarAndCarrier(load);
                 Call(load, "btnSubmit_Click", null, EventArgs.Empty);
                 Assert.Equal(new object[] { "Dan Driver", "TRUCK-7", "Rita Receiver" }, Row("Select Driver, CarCode, TransPers From Wms_MaterialLoadCardTranDetail"));
             }
@@ -395,6 +375,28 @@ namespace FrmWMS.Tests
         }
 
         static object[] Row(string sql) { return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows[0].ItemArray; }
+
+        /// <summary>Hands over box OB-BOX-03 of OB-SS-02 to Rita Receiver from the handover task of OB-OUT-01.</summary>
+        static void HandOverBox03FromTheTask(Dialogs dialogs)
+        {
+            dialogs.Drive<FrmWMS_MaterialOutTran>(tran =>
+            {
+                Enter(tran, "txtTransPers", "Rita Receiver");
+                Enter(tran, "txtBoxCode", "OB-BOX-03");
+                Call(tran, "BtnOK_Click", null, EventArgs.Empty);
+            });
+            WMS_ProjectTask.CallProjectTask("6", "OB-OUT-01", "OB-SS-02", "Sal_Ship", () => { });
+        }
+
+        /// <summary>Types driver, car and carrier into the truck-loading screen, each with Enter.</summary>
+        static void TypeDriverCarAndCarrier(Form load)
+        {
+            foreach (var field in new[] { new[] { "lueDriver", "txtDriver", "Dan Driver" }, new[] { "lueCarCode", "txtCarCode", "TRUCK-7" }, new[] { "lueTransPers", "txtTransPers", "Rita Receiver" } })
+            {
+                Get<LookUpEdit>(load, field[0]).Text = field[2];
+                Call(load, field[1] + "_KeyPress", null, new KeyPressEventArgs('\r'));
+            }
+        }
 
         static int Spooled() { return Directory.Exists(StandIn.StandInSettings.SpoolFolder) ? Directory.GetFiles(StandIn.StandInSettings.SpoolFolder).Length : 0; }
         #endregion
