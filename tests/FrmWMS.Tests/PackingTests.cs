@@ -31,10 +31,7 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
             {
-                Form box = HostSession.CreateScreen("WMS_MaterialBoxUp");
-                box.Show();
-                Pick(Get<GridLookUpEdit>(box, "gluProjectBillNo"), "BillNo", Wave);
-                Pick(Get<GridLookUpEdit>(box, "gluSourceBillNo"), "SourceBillNo", "PK-SS-01");
+                Form box = OpenOnSourceBill("WMS_MaterialBoxUp", "PK-SS-01");
                 Pack(box, "6901000000028", "6901000000059");
 
                 dialogs.Drive<FrmWMS_MaterialBoxUp>(task =>
@@ -72,10 +69,7 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
             {
-                Form box = HostSession.CreateScreen("WMS_MaterialBoxUp");
-                box.Show();
-                Pick(Get<GridLookUpEdit>(box, "gluProjectBillNo"), "BillNo", Wave);
-                Pick(Get<GridLookUpEdit>(box, "gluSourceBillNo"), "SourceBillNo", "PK-SS-01");
+                Form box = OpenOnSourceBill("WMS_MaterialBoxUp", "PK-SS-01");
                 Enter(box, "txtBarCode", "6901000000073");
                 Assert.Equal(Get<LabelControl>(box, "lblBarCode").Text + FrmWMS_ScanBase.GetInfo("WmsIsExistsOperate"), dialogs.Last);
                 Assert.Equal(0m, ((DataView)Get<DevExpress.XtraGrid.GridControl>(box, "grdDetail").DataSource).Table.Compute("Sum(ConfirmQty)", ""));
@@ -88,14 +82,7 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
             {
-                var screens = new Form[2];
-                for (int i = 0; i < 2; i++)
-                {
-                    screens[i] = HostSession.CreateScreen("WMS_MaterialBoxUp");
-                    screens[i].Show();
-                    Pick(Get<GridLookUpEdit>(screens[i], "gluProjectBillNo"), "BillNo", Wave);
-                    Pick(Get<GridLookUpEdit>(screens[i], "gluSourceBillNo"), "SourceBillNo", "PK-SS-01");
-                }
+                var screens = new[] { OpenOnSourceBill("WMS_MaterialBoxUp", "PK-SS-01"), OpenOnSourceBill("WMS_MaterialBoxUp", "PK-SS-01") };
                 Pack(screens[1], "6901000000028", "6901000000028");
                 Enter(screens[0], "txtBarCode", "6901000000028");
                 Assert.Equal(FrmWMS_ScanBase.GetInfo("WMS_MaterialBoxUp4"), dialogs.Last);
@@ -194,10 +181,7 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
             {
-                Form move = HostSession.CreateScreen("WMS_MaterialStorerMvCn");
-                move.Show();
-                Pick(Get<GridLookUpEdit>(move, "gluProjectBillNo"), "BillNo", Wave);
-                Pick(Get<GridLookUpEdit>(move, "gluSourceBillNo"), "SourceBillNo", "PK-SS-02");
+                Form move = OpenOnSourceBill("WMS_MaterialStorerMvCn", "PK-SS-02");
                 Enter(move, "txtStorerCode", "DS-01");
                 Enter(move, "txtBoxCode", "PK00000901");
                 Enter(move, "txtBoxCode", "PK00000902");
@@ -213,10 +197,7 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
             {
-                Form move = HostSession.CreateScreen("WMS_MaterialStorerMvCn");
-                move.Show();
-                Pick(Get<GridLookUpEdit>(move, "gluProjectBillNo"), "BillNo", Wave);
-                Pick(Get<GridLookUpEdit>(move, "gluSourceBillNo"), "SourceBillNo", "PK-SS-02");
+                Form move = OpenOnSourceBill("WMS_MaterialStorerMvCn", "PK-SS-02");
                 Enter(move, "txtStorerCode", "DS-01");
                 Enter(move, "txtBoxCode", "PK00000901");
                 Enter(move, "txtStorerCode", "NOPE");
@@ -253,6 +234,16 @@ namespace FrmWMS.Tests
 
         #region helpers
         /// <summary>Counts the items' barcodes into the box and confirms it (F12).</summary>
+        /// <summary>Opens a screen from the host and picks the wave and then the source bill from their lists.</summary>
+        static Form OpenOnSourceBill(string moduleCode, string sourceBillNo)
+        {
+            Form screen = HostSession.CreateScreen(moduleCode);
+            screen.Show();
+            Pick(Get<GridLookUpEdit>(screen, "gluProjectBillNo"), "BillNo", Wave);
+            Pick(Get<GridLookUpEdit>(screen, "gluSourceBillNo"), "SourceBillNo", sourceBillNo);
+            return screen;
+        }
+
         static void Pack(Form box, params string[] barcodes)
         {
             foreach (string barcode in barcodes) Enter(box, "txtBarCode", barcode);
