@@ -248,6 +248,22 @@ namespace FrmWMS.MaterialScan
             Param = paramters;
             InitDataTable(billTypeID);
             GetSizeData(billTypeID);
+            // Each pair takes its stock in the warehouse, then is compared as GetDifData does for the
+            // scan data: pairs with enough stock drop out and CheckResult is true when shortages remain.
+            DataTable dtStock = GetDBData();
+            if (dtStock != null)
+            {
+                foreach (DataRow dr in dtStock.Rows)
+                {
+                    DataRow drFound = dtDif.Rows.Find(new string[] { dr["MaterialID"].ToString(), dr["SizeID"].ToString() });
+                    if (drFound != null)
+                    {
+                        drFound["StockQty"] = Convert.ToInt32(dr["ActualQty"]);
+                    }
+                }
+            }
+            dtMaterial = dtDif;
+            GetDifData();
 
             DataView dv = dtDif.DefaultView;
             dv.Sort = " MaterialID, SizeCode ";
@@ -661,7 +677,7 @@ namespace FrmWMS.MaterialScan
             StringBuilder sb = new StringBuilder();
             if (BillTypeID.ToUpper() == "INV_BSCK")
             {
-                sb.Append("Select MaterialID,SizeID,ActualQty From SD_Inv_MaterialDetailSize");
+                sb.Append("Select MaterialID,SizeID,Sum(ActualQty) ActualQty From SD_Inv_MaterialDetailSize");
                 // Values are escaped before they are placed in the literal.
                 sb.Append(" Where StockID='" + SqlText(Param[0].Trim()) + "'");
                 for (int i = 0; i < FDif.Tables[0].Rows.Count; i++)
@@ -827,7 +843,7 @@ namespace FrmWMS.MaterialScan
         {
             if (disposing && (components != null))
             {
-                // dtMaterial exists only after the scan constructor has run, hence the null check.
+                // dtMaterial exists only after the scan constructor or the regular stock check has run, hence the null check.
                 if (dtMaterial != null)
                 {
                     dtMaterial.Clear();
