@@ -63,6 +63,25 @@ Inner Join SD_Mat_Material m On m.MaterialID = d.MaterialID Inner Join SD_Mat_Si
         }
 
         [Fact]
+        public void TheRegularStockCheckListsTheSizeTheWarehouseHoldsTooLittleOf()
+        {
+            TestDatabase.Start();
+            DataTable sizes = new DataTable();
+            sizes.Columns.Add("MaterialID");
+            sizes.Columns.Add("SizeID");
+            sizes.Columns.Add("Qty", typeof(int));
+            sizes.Rows.Add("M001", "Z2", 25);
+            sizes.Rows.Add("M002", "Z2", 5);
+            using (var diff = new FrmWMS_MaterialDiffCheck(sizes, "Inv_BSCK", new[] { "S01" }))
+            {
+                GridView rows = Get<GridView>(diff, "gvMaterial");
+                Assert.Equal(1, rows.RowCount);
+                Assert.Equal("M001 25 20 5", string.Join(" ", new[] { "MaterialID", "BillQty", "StockQty", "DifQty" }.Select(c => rows.GetRowCellValue(0, c))));
+                Assert.True(diff.CheckResult);
+            }
+        }
+
+        [Fact]
         public void AnAuditedBillCanNoLongerBeChanged()
         {
             TestDatabase.Start();
