@@ -68,7 +68,16 @@ namespace FrmWMS.MaterialScan
             if (!string.IsNullOrEmpty(downLoadType) && downLoadType == "1")
             {
                 //文件下载
-                DownloadFtp(updateDownloadPath, downLoadFilePath, ftpUserName, ftpPassword);
+                try
+                {
+                    DownloadFtp(updateDownloadPath, downLoadFilePath, ftpUserName, ftpPassword);
+                }
+                catch (Exception ex)
+                {
+                    labUpdateStatus.Text = "下载升级文件失败！";
+                    HKMessageBox.Show(ex.Message);
+                    return;
+                }
 
                 //目录文件
                 string[] directoryContent = System.IO.Directory.GetFiles(updateDownloadPath);
@@ -497,7 +506,7 @@ namespace FrmWMS.MaterialScan
             }
             catch (Exception op)
             {
-                Exception e = new Exception(op.Message);
+                throw new Exception(op.Message);
             }
         }
 
@@ -538,7 +547,7 @@ namespace FrmWMS.MaterialScan
             }
             catch (Exception op)
             {
-                Exception e = new Exception(op.Message);
+                throw new Exception(op.Message);
             }
         }
 
@@ -573,8 +582,7 @@ namespace FrmWMS.MaterialScan
             }
             catch (Exception ex)
             {
-                HKMessageBox.Show(ex.Message);
-                return null;
+                throw;
             }
         }
 
