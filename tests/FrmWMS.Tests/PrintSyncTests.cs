@@ -175,6 +175,31 @@ namespace FrmWMS.Tests
             finally { File.WriteAllText(settings, original); }
         }
 
+        [Fact]
+        public void AFailedDownloadCopiesNoFileLeftFromBeforeAndRecordsNoVersion()
+        {
+            string settings = Path.Combine(Application.StartupPath, "AutoUpdate.xml"), original = File.ReadAllText(settings);
+            string download = Path.Combine(Path.GetTempPath(), "UpdateDownload"), updated = Path.Combine(Application.StartupPath, "UpdateNotes.txt");
+            File.WriteAllText(settings, original.Replace(":" + UpdateFtpServer.Port + "/", ":1/"));
+            Directory.CreateDirectory(download);
+            File.WriteAllText(Path.Combine(download, "UpdateNotes.txt"), "partial");
+            try
+            {
+                Form screen = Screen("WMS_Update");
+                Find<SimpleButton>(screen, "btnUpdate").PerformClick();
+
+                Assert.Single(HKMessageBox.Shown);
+                Assert.False(File.Exists(updated));
+                Assert.Equal(new[] { "1.0.0" }, Rows("Select VersionNo From Sys_WMSVersion Where Side = 'Local'"));
+            }
+            finally
+            {
+                File.WriteAllText(settings, original);
+                if (Directory.Exists(download)) Directory.Delete(download, true);
+                File.Delete(updated);
+            }
+        }
+
         #region helpers
         static void SaveSettings(string key, string value)
         {
