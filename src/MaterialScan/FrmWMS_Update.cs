@@ -173,6 +173,8 @@ namespace FrmWMS.MaterialScan
                 }
                 else
                 {
+                    //使用校验并保存过的下载地址
+                    downLoadFilePath = txtDownLoadPath.Text.Trim();
                     labUpdateStatus.Text = "开始进行升级...";
                     myProgressBar.Value = 10;
 
