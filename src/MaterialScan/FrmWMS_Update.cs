@@ -212,7 +212,9 @@ namespace FrmWMS.MaterialScan
                                 request.Timeout = 10000;
                                 HttpWebRequest httpRequest = (HttpWebRequest)request;
                                 HttpWebResponse HttpWResp = (HttpWebResponse)httpRequest.GetResponse();
-                                if (HttpWResp.StatusCode == HttpStatusCode.OK)
+                                HttpStatusCode statusCode = HttpWResp.StatusCode;
+                                HttpWResp.Close();
+                                if (statusCode == HttpStatusCode.OK)
                                 {
                                     labUpdateStatus.Text = "开始下载升级文件...";
                                     webClient.DownloadFile(downLoadFilePath, savePath);
