@@ -387,8 +387,10 @@ namespace FrmWMS.MaterialScan
                 request.Timeout = 10000;
                 HttpWebRequest httpRequest = (HttpWebRequest)request;
                 HttpWebResponse HttpWResp = (HttpWebResponse)httpRequest.GetResponse();
+                HttpStatusCode statusCode = HttpWResp.StatusCode;
+                HttpWResp.Close();
 
-                if (HttpWResp.StatusCode == HttpStatusCode.OK)
+                if (statusCode == HttpStatusCode.OK)
                 {
                     //修改xml路径
                     EditXmlNodeValue(xmlFilePath, "//DownLoadFilePath", downLoadUrl);
