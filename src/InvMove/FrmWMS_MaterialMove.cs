@@ -911,10 +911,11 @@ namespace FrmWMS.InvMove
         {
             DataSet ds = new DataSet();
             // Works on a copy so the filter leaves the grid's view alone. Only rows with a
-            // positive DwUpQty are sent.
-            DataTable dt = dtMaster.Copy();
-            dt.DefaultView.RowFilter = "DwUpQty > 0";
-            if (dt.DefaultView.Count==0)
+            // positive DwUpQty are sent. With no source location loaded yet there is nothing to
+            // send either.
+            DataTable dt = dtMaster == null ? null : dtMaster.Copy();
+            if (dt != null) dt.DefaultView.RowFilter = "DwUpQty > 0";
+            if (dt == null || dt.DefaultView.Count==0)
             {
                 HKMessageBox.Show("调整库存不能为0！");
                 this.txtBarCode.Focus();
