@@ -378,8 +378,11 @@ namespace FrmWMS.InvMove
                     dr.EndEdit();
                 }
             }
-            this.grdDetail.DataSource = dtMaster.DefaultView;
-            this.gvDetail.BestFitColumns();
+            if (dtMaster != null)
+            {
+                this.grdDetail.DataSource = dtMaster.DefaultView;
+                this.gvDetail.BestFitColumns();
+            }
         }
         /// <summary>
         /// 扫描数量
