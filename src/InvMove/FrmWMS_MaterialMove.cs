@@ -410,8 +410,11 @@ namespace FrmWMS.InvMove
                 this.txtBarCode.Focus();
                 this.txtBarCode.SelectAll();
 
-                this.grdDetail.DataSource = dtMaster.DefaultView;
-                this.gvDetail.BestFitColumns();
+                if (dtMaster != null)
+                {
+                    this.grdDetail.DataSource = dtMaster.DefaultView;
+                    this.gvDetail.BestFitColumns();
+                }
             }
         }
         #endregion
