@@ -137,7 +137,7 @@ namespace FrmWMS.MaterialScan
             }
             if (!string.IsNullOrEmpty(dteTaskDateE.Text.Trim()))
             {
-                sqlWhere += string.Format(" and   b.ModifyDTM<=convert(date,'{0}') ", dteTaskDateE.DateTime.ToString("yyyy-MM-dd"));
+                sqlWhere += string.Format(" and   b.ModifyDTM<dateadd(day,1,convert(date,'{0}')) ", dteTaskDateE.DateTime.ToString("yyyy-MM-dd"));
             }
             //发货仓库
             if (!string.IsNullOrEmpty(plu_ShipperID.WhereValue))
