@@ -24,8 +24,8 @@ namespace FrmWMS.MaterialScan
         DataSet dsParam=new DataSet();
         FacBillExpand.FacExpandBase objExpandBase=new FacBillExpand.FacExpandBase("WMS_LoadCarTran");
         /// <summary>
-        /// driver, carCode and transPers hold the values from the last refresh and are stamped on
-        /// every printed batch row.
+        /// driver, carCode and transPers hold the values from the last refresh that bound rows and
+        /// are stamped on every printed batch row.
         /// </summary>
         private string driver;
         private string carCode;
@@ -302,13 +302,6 @@ ORDER BY minTime DESC ";
                 return;
             }
 
-            // These values are captured at refresh time, and printing uses them rather than what
-            // the boxes show later. They are set before the window check below, so an inverted
-            // window still updates them.
-            driver = lueDriver.Text;
-            carCode = lueCarCode.Text;
-            transPers = lueTransPers.Text;
-
             string sql = @"Exec spWMS_LoadCarTranPrintGet @CompanyID={0}, @StockID={1}, @Driver={2}, @CarCode={3}, @TransPer={4}, @TimeBegin={5}, @TimeEnd ={6}, @FormLang ={7}";
             DateTime time = (DateTime)dteDateBegin.EditValue;
             DateTime time1 = (DateTime)teeTimeBegin.EditValue;
@@ -347,6 +340,12 @@ ORDER BY minTime DESC ";
             {
                 grdDetail.DataSource = dt;
                 gvDetail.BestFitColumns();
+                // These values are captured with the rows they were queried with, and printing
+                // uses them rather than what the boxes show later. An inverted window or a failed
+                // query keeps the previous rows and so the previous values too.
+                driver = lueDriver.Text;
+                carCode = lueCarCode.Text;
+                transPers = lueTransPers.Text;
             }
         }
 
