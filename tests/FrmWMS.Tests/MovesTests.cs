@@ -148,6 +148,20 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void SaysThereIsNothingToMoveBeforeASourceLocationIsLoaded()
+        {
+            Form move = Screen("WMS_MaterialMove");
+            Call(move, "Form_KeyDown", null, new KeyEventArgs(Keys.F3));
+            Enter(move, "txtQty", "2");
+            Enter(move, "txtNewStorerCode", "PA-02");
+            Assert.Equal("调整库存不能为0！", HKMessageBox.Shown.Last());
+            HKMessageBox.Shown.Clear();
+            Call(move, "Form_KeyDown", null, new KeyEventArgs(Keys.F12));
+            Assert.Equal("调整库存不能为0！", HKMessageBox.Shown.Last());
+            Assert.Empty(Rows("Select LogID From Wms_MaterialStoreMoveLog"));
+        }
+
+        [Fact]
         public void TransfersABoxToAnotherWarehouseThroughAMoveRequest()
         {
             Form transfer = Screen("WMS_MaterialTransferStock");
