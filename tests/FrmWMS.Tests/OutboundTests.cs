@@ -357,6 +357,27 @@ namespace FrmWMS.Tests
             }
         }
 
+        [Fact]
+        public void ListsTheBoxesOfTodayInTheDetailDialogAsItOpens()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form express = Open("WMS_PrintExpressSingle");
+                Call(express, "BtnNew_ItemClick", null, null);
+                Enter(express, "txtBoxCodes", "OB-BOX-01");
+                string[] waves = null;
+                dialogs.Drive<FrmWms_Bill_ExpressDetail>(detail =>
+                {
+                    var boxes = Get<GridView>(detail, "gvExpressDetail");
+                    waves = Enumerable.Range(0, boxes.RowCount).Select(i => boxes.GetRowCellValue(i, "WaveBillNo").ToString()).ToArray();
+                    Call(detail, "BtnCancle_Click", null, EventArgs.Empty);
+                });
+                Get<SimpleButton>(express, "btnDetailNew").PerformClick();
+                Assert.Contains("OB-OUT-02", waves);
+            }
+        }
+
         #region helpers
         /// <summary>Shows the screen registered under the module code, as the host opens it.</summary>
         static Form Open(string moduleCode)
