@@ -155,6 +155,33 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void PrintsTheShownRowsWithTheCarCodeTheyWereFoundBy()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                HandOverBox03FromTheTask(dialogs);
+                Form load = Open("WMS_LoadCarTran");
+                Enter(load, "txtBoxCode", "OB-BOX-03");
+                TypeDriverCarAndCarrier(load);
+                Call(load, "btnSubmit_Click", null, EventArgs.Empty);
+
+                var print = new FrmWMS_MaterialLoadCardTranPrint();
+                print.Show();
+                Get<DateEdit>(print, "dteDateBegin").EditValue = DateTime.Today.AddDays(-1);
+                Get<DateEdit>(print, "dteDateEnd").EditValue = DateTime.Today.AddDays(1);
+                Get<LookUpEdit>(print, "lueCarCode").Text = "TRUCK-7";
+                Call(print, "btnRefresh_Click", null, EventArgs.Empty);
+                Get<LookUpEdit>(print, "lueCarCode").Text = "TRUCK-9";
+                Get<DateEdit>(print, "dteDateBegin").EditValue = DateTime.Today.AddDays(2); // a window ending before it starts: the rows stay
+                Call(print, "btnRefresh_Click", null, EventArgs.Empty);
+                Call(print, "btnSubmit_Click", null, EventArgs.Empty);
+                string job = File.ReadAllText(Directory.GetFiles(StandIn.StandInSettings.SpoolFolder).OrderBy(File.GetLastWriteTimeUtc).Last());
+                Assert.Contains("<carCode>TRUCK-7</carCode>", job);
+            }
+        }
+
+        [Fact]
         public void ConfirmsAHandedOverSourceBillIntoAnErpOutBill()
         {
             TestDatabase.Start();
