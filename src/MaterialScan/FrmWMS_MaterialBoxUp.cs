@@ -778,7 +778,8 @@ namespace FrmWMS.MaterialScan
 
                         drs = dtMaster.Select(" BarCode = '" + BarCode + "' ");
                     }
-                    else
+
+                    if (drs.Length == 0)
                     {
                         WMS_ScanParam.ShowAndPlayAsterisk(lblMessageBox, lblBarCode.Text + GetInfo("WmsIsExistsOperate"));
                         lblMaterialinfo.Text = "";
