@@ -1479,7 +1479,7 @@ namespace FrmWMS.MaterialScan
                 }
                 if (IsMustField.Contains("BoxSize"))
                 {
-                    if (lueBoxSize.EditValue.ToString() == "")
+                    if ((lueBoxSize.EditValue + "") == "")
                     {
                         CommonCls.HKMessageBox.Show("箱类型必填");
                         return;
@@ -1524,7 +1524,7 @@ namespace FrmWMS.MaterialScan
             }
             if (IsMustField.Contains("BoxSize"))
             {
-                if (lueBoxSize.EditValue.ToString() == "")
+                if ((lueBoxSize.EditValue + "") == "")
                 {
                     CommonCls.HKMessageBox.Show("箱类型必填");
                     return;
