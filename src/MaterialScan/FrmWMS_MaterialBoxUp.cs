@@ -2610,13 +2610,14 @@ namespace FrmWMS.MaterialScan
         /// </summary>
         private void comPort_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            // Runs on a serial port thread. Invoke moves the reading onto the UI thread before any
-            // control is touched. While not receiving, data is still read and dropped, so old
-            // readings do not pile up in the buffer.
+            // Runs on a serial port thread. BeginInvoke posts the reading to the UI thread before any
+            // control is touched, without waiting, so closing the port on the UI thread cannot hang.
+            // While not receiving, data is still read and dropped, so old readings do not pile up
+            // in the buffer.
             if (_isReceiving)
             {
                 string dataReceived = serialport.ReadExisting();
-                this.Invoke(new ShowDelegate(ShowWeight), dataReceived);
+                this.BeginInvoke(new ShowDelegate(ShowWeight), dataReceived);
             }
             else
             {
