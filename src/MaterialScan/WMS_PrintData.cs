@@ -88,9 +88,10 @@ namespace FrmWMS.MaterialScan
                 tempData.Relations.Add("BoxMaster", tempData.Tables["WMS_Rec"].Columns["BoxID"], tempData.Tables["WMS_Rec2"].Columns["BoxID"]);
                 tempData.Relations.Add("BoxDetail", tempData.Tables["WMS_Rec"].Columns["BoxID"], tempData.Tables["WMS_RecDetail"].Columns["BoxID"]);
 
-                // If the module code is not a box-up code, printName and filename stay empty.
+                // The style receipt prints the box label as box-up does. For any other module code,
+                // printName and filename stay empty.
                 string printName = string.Empty;
-                if (modulecode.ToUpper() == ("WMS_MaterialBoxUp").ToUpper())
+                if (modulecode.ToUpper() == ("WMS_MaterialBoxUp").ToUpper() || modulecode.ToUpper() == ("WMS_MaterialStyleRec").ToUpper())
                 {
                     // If reading the printer setting fails or the printer is not installed, the
                     // name is left empty and PrintBatch receives an empty printer name.
