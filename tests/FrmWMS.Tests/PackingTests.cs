@@ -90,6 +90,19 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void RefusesAPackageWhoseItemIsNotOnTheSourceBill()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                SqlDatabase.ExecuteBatch("Insert Into Wms_Bas_Package (CompanyID, PackageBarCode, BarCode, RuleNum) Values ('01', 'PKG073', '6901000000073', 6)");
+                Form box = OpenOnSourceBill("WMS_MaterialBoxUp", "PK-SS-01");
+                Enter(box, "txtBarCode", "PKG073");
+                Assert.Equal(Get<LabelControl>(box, "lblBarCode").Text + FrmWMS_ScanBase.GetInfo("WmsIsExistsOperate"), dialogs.Last);
+            }
+        }
+
+        [Fact]
         public void HandsOverTwoBoxesOfACustomerToItsCourier()
         {
             TestDatabase.Start();
