@@ -103,6 +103,21 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void AsksForTheRequiredBoxSizeWhenItWasCleared()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                SqlDatabase.ExecuteBatch("Insert Into Sys_ParameterDetail (CompanyID, SysParaCode, SysParaValue) Values ('01', 'WM0020', 'BoxSize')");
+                Form box = OpenOnSourceBill("WMS_MaterialBoxUp", "PK-SS-01");
+                Enter(box, "txtBarCode", "6901000000028");
+                Get<LookUpEdit>(box, "lueBoxSize").EditValue = null; // cleared: the editor allows null input
+                Call(box, "BtnOK_Click", null, EventArgs.Empty);
+                Assert.Equal("箱类型必填", HKMessageBox.Shown.Last());
+            }
+        }
+
+        [Fact]
         public void HandsOverTwoBoxesOfACustomerToItsCourier()
         {
             TestDatabase.Start();
