@@ -91,6 +91,35 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void PrintsTheLabelAfterSavingWithTheBoxLabelTemplateOfThePrintSettings()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                var settings = new DataTable("MagSetTable");
+                settings.Columns.Add("KeyCode");
+                settings.Columns.Add("KeyValue");
+                settings.Rows.Add("BoxUpPrintTemplateID", "WMS_BoxUp");
+                Directory.CreateDirectory(WMS_PrintBarSet.WmsConfigFileDirectory);
+                settings.WriteXml(WMS_PrintBarSet.WmsPrintParamSetPath, XmlWriteMode.WriteSchema);
+                try
+                {
+                    Form rec = Open("WMS_MaterialStyleRec");
+                    Get<CheckEdit>(rec, "chkIsPrint").Checked = true;
+                    string[] before = Directory.GetFiles(StandIn.StandInSettings.SpoolFolder);
+                    ReceiveBox(rec, "RX000001", "6901000000011");
+                    string label = File.ReadAllText(Directory.GetFiles(StandIn.StandInSettings.SpoolFolder).Except(before).Single());
+                    Assert.Contains("RX000001", label);
+                    Assert.DoesNotContain("Template=\"\"", label);
+                }
+                finally
+                {
+                    File.Delete(WMS_PrintBarSet.WmsPrintParamSetPath);
+                }
+            }
+        }
+
+        [Fact]
         public void ReceivesAndMergesABoxFromTheTaskList()
         {
             TestDatabase.Start();
