@@ -529,7 +529,10 @@ ORDER BY  id", FacPUB.SysParam.Company));
         }
         private void txtBoxCode_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Return) {
-                this.DataBind();
+                //箱重量框回车只保存重量,不重新加载箱号
+                if (sender == this.txtBoxCode) {
+                    this.DataBind();
+                }
 
                 if (chkWeight.Checked) {
                     txtBoxWeight.Properties.ReadOnly = false;
@@ -549,7 +552,7 @@ AND    a.BoxID = '{4}'
                     txtBoxWeight.Properties.ReadOnly = true;
                 }
 
-                if (this.chkAutoPtrint.Checked) {
+                if (this.chkAutoPtrint.Checked && sender == this.txtBoxCode) {
                     this.isPrintSplit = false;
                     Print(1);
                 }
