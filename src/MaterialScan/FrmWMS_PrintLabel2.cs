@@ -538,7 +538,7 @@ ORDER BY  id", FacPUB.SysParam.Company));
                     txtBoxWeight.Properties.ReadOnly = false;
                     Init_SerialPort();
 
-                    if (ToDouble(this.txtBoxCode.Text) > 0) {
+                    if (ToDouble(this.txtBoxWeight.Text) > 0) {
                         if (this.dtBoxDetail != null) {
                             string strSql = @"UPDATE a
 SET    a.BoxWeight = '{0}', a.BoxSize = '{1}',a.BoxCode = '{2}'
