@@ -222,6 +222,24 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void SavesTheBoxWeightOnEnterInTheWeightFieldWithAutoWeighTicked()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            {
+                Form label = HostSession.CreateScreen("WMS_PrintLabel2");
+                label.Show();
+                Call(label, "btnRefresh_Click", null, EventArgs.Empty);
+                Get<CheckBox>(label, "chkWeight").Checked = true;
+                Call(label, "btnEditBox_Click", null, EventArgs.Empty);
+                TextEdit weight = Get<TextEdit>(label, "txtBoxWeight");
+                weight.Text = "2.5";
+                Call(label, "txtBoxCode_KeyDown", weight, new KeyEventArgs(Keys.Return));
+                Assert.Equal(new object[] { 2.5m }, Column("Select BoxWeight From Wms_MaterialBoxMaster Where BoxCode = 'PK00000901'"));
+            }
+        }
+
+        [Fact]
         public void MovesTheBoxesOfAWaveInTheCountCheckArea()
         {
             TestDatabase.Start();
