@@ -535,7 +535,8 @@ ORDER BY  id", FacPUB.SysParam.Company));
                 }
 
                 if (chkWeight.Checked) {
-                    txtBoxWeight.Properties.ReadOnly = false;
+                    //扫描箱号时打开电子秤;箱重量框回车时不再打开
+                    txtBoxWeight.Properties.ReadOnly = sender == this.txtBoxCode;
                     Init_SerialPort();
 
                     if (ToDouble(this.txtBoxWeight.Text) > 0) {
