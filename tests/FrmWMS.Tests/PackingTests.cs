@@ -240,6 +240,30 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void OpensTheScalePortWhenABoxIsScannedWithAutoWeighTicked()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            using (var settings = new PrintSettings())
+            {
+                var scale = new DataTable("MagSetTable");
+                scale.Columns.Add("KeyCode");
+                scale.Columns.Add("KeyValue");
+                scale.Rows.Add("UsedWeightDevice", "True");
+                scale.Rows.Add("WeightPort", "COM9"); // no such port here: opening it fails with a message
+                scale.Rows.Add("WeightPortBaudRate", "9600");
+                scale.WriteXml(WMS_PrintBarSet.WmsPrintParamSetPath, XmlWriteMode.WriteSchema);
+                Form label = HostSession.CreateScreen("WMS_PrintLabel2");
+                label.Show();
+                Get<CheckBox>(label, "chkWeight").Checked = true;
+                TextEdit box = Get<TextEdit>(label, "txtBoxCode");
+                box.Text = "PK00000901";
+                Call(label, "txtBoxCode_KeyDown", box, new KeyEventArgs(Keys.Return));
+                Assert.Contains(dialogs.Texts, t => t.Contains("COM9"));
+            }
+        }
+
+        [Fact]
         public void MovesTheBoxesOfAWaveInTheCountCheckArea()
         {
             TestDatabase.Start();
