@@ -556,6 +556,7 @@ AND    a.BoxID = '{4}'
                 if (this.chkAutoPtrint.Checked && sender == this.txtBoxCode) {
                     this.isPrintSplit = false;
                     Print(1);
+                    this.isPrintSplit = "1" == CommonCls.Common.GetParameter("WM0013");
                 }
             }
         }
