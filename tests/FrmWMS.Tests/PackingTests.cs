@@ -264,6 +264,28 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void PrintsTheSecondLabelByHandAfterAPrintOnScan()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            using (var settings = new PrintSettings())
+            {
+                SqlDatabase.ExecuteBatch("Insert Into Sys_ParameterDetail (CompanyID, SysParaCode, SysParaValue) Values ('01', 'WM0013', '1')");
+                Form label = HostSession.CreateScreen("WMS_PrintLabel2");
+                label.Show();
+                Get<CheckBox>(label, "chkAutoPtrint").Checked = true;
+                TextEdit box = Get<TextEdit>(label, "txtBoxCode");
+                box.Text = "PK00000901";
+                Call(label, "txtBoxCode_KeyDown", box, new KeyEventArgs(Keys.Return));
+                Assert.Single(settings.NewSpool());
+
+                Call(label, "btnRefresh_Click", null, EventArgs.Empty);
+                Call(label, "BtnPrint_Click", null, EventArgs.Empty);
+                Assert.Equal(2, settings.NewSpool().Count());
+            }
+        }
+
+        [Fact]
         public void MovesTheBoxesOfAWaveInTheCountCheckArea()
         {
             TestDatabase.Start();
