@@ -298,6 +298,8 @@ namespace FrmWMS.MaterialScan {
 
             this.isPrintSplit = "1" == CommonCls.Common.GetParameter("WM0013");
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form_KeyDown);
+            //页面关闭时释放电子秤端口
+            this.FormClosed += new FormClosedEventHandler(this.FrmWMS_PrintLabel2_FormClosed);
             this.BtnPrint.Click += new EventHandler(this.BtnPrint_Click);
             this.BtnExit.Click += new EventHandler(this.BtnExit_Click);
             this.txtBoxCode.KeyDown += new KeyEventHandler(this.txtBoxCode_KeyDown);
@@ -649,6 +651,13 @@ AND    a.BoxID = '{4}'
                 WMS_ScanParam.ShowAndPlayAsterisk("请检查电子秤连接! 打开" + serialport.PortName + "端口失败: " + err.Message);
             }
             return success;
+        }
+
+        private void FrmWMS_PrintLabel2_FormClosed(object sender, FormClosedEventArgs e) {
+            if (serialport != null) {
+                serialport.Dispose();
+                serialport = null;
+            }
         }
 
         void comPort_DataReceived(object sender, System.IO.Ports.SerialDataReceivedEventArgs e) {
