@@ -215,6 +215,7 @@ namespace FrmWMS.MaterialScan {
             this.grdWave.DataSource = null;
             this.grdMaster.DataSource = null;
             this.grdDetail.DataSource = null;
+            this._boxID = "";
             this.txtBoxNo.Text = "";
             this.txtBoxWeight.Text = "0.00";
             this.lueBoxSize.EditValue = "";
