@@ -286,6 +286,24 @@ namespace FrmWMS.Tests
         }
 
         [Fact]
+        public void LeavesTheLastBoxAloneWhenAnEditIsSavedOnTheClearedScreenAfterAPrint()
+        {
+            TestDatabase.Start();
+            using (var dialogs = new Dialogs())
+            using (var settings = new PrintSettings())
+            {
+                Form label = HostSession.CreateScreen("WMS_PrintLabel2");
+                label.Show();
+                Call(label, "btnRefresh_Click", null, EventArgs.Empty);
+                Call(label, "BtnPrint_Click", null, EventArgs.Empty);
+                Call(label, "btnEditBox_Click", null, EventArgs.Empty);
+                Get<TextEdit>(label, "txtBoxWeight").Text = "2.5";
+                Call(label, "btnEditBox_Click", null, EventArgs.Empty);
+                Assert.Equal(new object[] { "PK00000901 S 40x30x20", "PK00000902 S 40x30x20" }, Column("Select BoxCode + ' ' + BoxSize From Wms_MaterialBoxMaster Where BoxID In ('PKB01', 'PKB02') Order By BoxID"));
+            }
+        }
+
+        [Fact]
         public void MovesTheBoxesOfAWaveInTheCountCheckArea()
         {
             TestDatabase.Start();
