@@ -557,9 +557,10 @@ AND    a.BoxID = '{4}'
                 }
 
                 if (this.chkAutoPtrint.Checked && sender == this.txtBoxCode) {
+                    bool printSplit = this.isPrintSplit;
                     this.isPrintSplit = false;
                     Print(1);
-                    this.isPrintSplit = "1" == CommonCls.Common.GetParameter("WM0013");
+                    this.isPrintSplit = printSplit;
                 }
             }
         }
