@@ -145,11 +145,7 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
             {
-                HandOverBox03FromTheTask(dialogs);
-                Form load = Open("WMS_LoadCarTran");
-                Enter(load, "txtBoxCode", "OB-BOX-03");
-                TypeDriverCarAndCarrier(load);
-                Call(load, "btnSubmit_Click", null, EventArgs.Empty);
+                LoadBox03OnTruck7(dialogs);
                 Assert.Equal(new object[] { "Dan Driver", "TRUCK-7", "Rita Receiver" }, Row("Select Driver, CarCode, TransPers From Wms_MaterialLoadCardTranDetail"));
             }
         }
@@ -160,11 +156,7 @@ namespace FrmWMS.Tests
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
             {
-                HandOverBox03FromTheTask(dialogs);
-                Form load = Open("WMS_LoadCarTran");
-                Enter(load, "txtBoxCode", "OB-BOX-03");
-                TypeDriverCarAndCarrier(load);
-                Call(load, "btnSubmit_Click", null, EventArgs.Empty);
+                LoadBox03OnTruck7(dialogs);
 
                 var print = new FrmWMS_MaterialLoadCardTranPrint();
                 print.Show();
@@ -434,6 +426,16 @@ namespace FrmWMS.Tests
                 Call(tran, "BtnOK_Click", null, EventArgs.Empty);
             });
             WMS_ProjectTask.CallProjectTask("6", "OB-OUT-01", "OB-SS-02", "Sal_Ship", () => { });
+        }
+
+        /// <summary>Hands over box OB-BOX-03, then loads it on the truck-loading screen with driver, car TRUCK-7 and carrier typed after the scan, and saves.</summary>
+        static void LoadBox03OnTruck7(Dialogs dialogs)
+        {
+            HandOverBox03FromTheTask(dialogs);
+            Form load = Open("WMS_LoadCarTran");
+            Enter(load, "txtBoxCode", "OB-BOX-03");
+            TypeDriverCarAndCarrier(load);
+            Call(load, "btnSubmit_Click", null, EventArgs.Empty);
         }
 
         /// <summary>Types driver, car and carrier into the truck-loading screen, each with Enter.</summary>

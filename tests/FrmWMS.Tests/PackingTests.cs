@@ -213,9 +213,7 @@ namespace FrmWMS.Tests
                 label.Show();
                 Call(label, "btnRefresh_Click", null, EventArgs.Empty);
                 Call(label, "btnEditBox_Click", null, EventArgs.Empty);
-                TextEdit weight = Get<TextEdit>(label, "txtBoxWeight");
-                weight.Text = "2.5";
-                Call(label, "txtBoxCode_KeyDown", weight, new KeyEventArgs(Keys.Return));
+                EnterOnLabel(label, "txtBoxWeight", "2.5");
                 Call(label, "btnEditBox_Click", null, EventArgs.Empty);
                 Assert.Equal(new object[] { 2.5m }, Column("Select BoxWeight From Wms_MaterialBoxMaster Where BoxCode = 'PK00000901'"));
             }
@@ -232,9 +230,7 @@ namespace FrmWMS.Tests
                 Call(label, "btnRefresh_Click", null, EventArgs.Empty);
                 Get<CheckBox>(label, "chkWeight").Checked = true;
                 Call(label, "btnEditBox_Click", null, EventArgs.Empty);
-                TextEdit weight = Get<TextEdit>(label, "txtBoxWeight");
-                weight.Text = "2.5";
-                Call(label, "txtBoxCode_KeyDown", weight, new KeyEventArgs(Keys.Return));
+                EnterOnLabel(label, "txtBoxWeight", "2.5");
                 Assert.Equal(new object[] { 2.5m }, Column("Select BoxWeight From Wms_MaterialBoxMaster Where BoxCode = 'PK00000901'"));
             }
         }
@@ -246,19 +242,11 @@ namespace FrmWMS.Tests
             using (var dialogs = new Dialogs())
             using (var settings = new PrintSettings())
             {
-                var scale = new DataTable("MagSetTable");
-                scale.Columns.Add("KeyCode");
-                scale.Columns.Add("KeyValue");
-                scale.Rows.Add("UsedWeightDevice", "True");
-                scale.Rows.Add("WeightPort", "COM9"); // no such port here: opening it fails with a message
-                scale.Rows.Add("WeightPortBaudRate", "9600");
-                scale.WriteXml(WMS_PrintBarSet.WmsPrintParamSetPath, XmlWriteMode.WriteSchema);
+                settings.Write("", new[] { "UsedWeightDevice", "True" }, new[] { "WeightPort", "COM9" }, new[] { "WeightPortBaudRate", "9600" }); // no such port here: opening it fails with a message
                 Form label = HostSession.CreateScreen("WMS_PrintLabel2");
                 label.Show();
                 Get<CheckBox>(label, "chkWeight").Checked = true;
-                TextEdit box = Get<TextEdit>(label, "txtBoxCode");
-                box.Text = "PK00000901";
-                Call(label, "txtBoxCode_KeyDown", box, new KeyEventArgs(Keys.Return));
+                EnterOnLabel(label, "txtBoxCode", "PK00000901");
                 Assert.Contains(dialogs.Texts, t => t.Contains("COM9"));
             }
         }
@@ -274,9 +262,7 @@ namespace FrmWMS.Tests
                 Form label = HostSession.CreateScreen("WMS_PrintLabel2");
                 label.Show();
                 Get<CheckBox>(label, "chkAutoPtrint").Checked = true;
-                TextEdit box = Get<TextEdit>(label, "txtBoxCode");
-                box.Text = "PK00000901";
-                Call(label, "txtBoxCode_KeyDown", box, new KeyEventArgs(Keys.Return));
+                EnterOnLabel(label, "txtBoxCode", "PK00000901");
                 Assert.Single(settings.NewSpool());
 
                 Call(label, "btnRefresh_Click", null, EventArgs.Empty);
@@ -372,44 +358,20 @@ namespace FrmWMS.Tests
             return screen;
         }
 
+        /// <summary>Types a text into the label screen's box code or box weight field and presses Enter: both fields share one KeyDown handler.</summary>
+        static void EnterOnLabel(Form label, string field, string text)
+        {
+            TextEdit edit = Get<TextEdit>(label, field);
+            edit.Text = text;
+            Call(label, "txtBoxCode_KeyDown", edit, new KeyEventArgs(Keys.Return));
+        }
+
         static void Pack(Form box, params string[] barcodes)
         {
             foreach (string barcode in barcodes) Enter(box, "txtBarCode", barcode);
             Call(box, "BtnOK_Click", null, EventArgs.Empty);
         }
 
-        /// <summary>
-        /// The workstation's print settings for a test (the demo templates; the label printer or reports),
-        /// and the spool files written since the last look. The settings file is removed at the end.
-        /// </summary>
-        sealed class PrintSettings : IDisposable
-        {
-            readonly HashSet<string> seen = new HashSet<string>(Directory.GetFiles(StandInSettings.SpoolFolder));
-
-            public PrintSettings() { Write(""); }
-
-            /// <summary>Writes the settings: reports, or the label printer of the kind given (0 TSC, 1 GODEX).</summary>
-            public void Write(string labelPrinter)
-            {
-                var table = new DataTable("MagSetTable");
-                table.Columns.Add("KeyCode");
-                table.Columns.Add("KeyValue");
-                foreach (string[] kv in new[] { new[] { "BoxUpPrintTemplateID", "WMS_BoxUp" }, new[] { "BoxUp2PrintTemplateID", "WMS_BoxUp2" },
-                    new[] { "BoxUpDetailPrintTemplateID", "WMS_BoxUpDetail" }, new[] { "StorerCodeTemplateID", "WMS_StorerCode" }, new[] { "BoxCodeTemplateID", "WMS_BoxCode" },
-                    new[] { "UsedDevice", labelPrinter != "" ? "true" : "false" }, new[] { "PrintPort", "COM1" }, new[] { "BaudRate", "9600" }, new[] { "PrintDevice", labelPrinter } })
-                    table.Rows.Add(kv);
-                Directory.CreateDirectory(WMS_PrintBarSet.WmsConfigFileDirectory);
-                table.WriteXml(WMS_PrintBarSet.WmsPrintParamSetPath, XmlWriteMode.WriteSchema);
-            }
-
-            public IEnumerable<string> NewSpool()
-            {
-                string[] files = Directory.GetFiles(StandInSettings.SpoolFolder).Where(f => seen.Add(f)).ToArray();
-                return files;
-            }
-
-            public void Dispose() { File.Delete(WMS_PrintBarSet.WmsPrintParamSetPath); }
-        }
         #endregion
     }
 }

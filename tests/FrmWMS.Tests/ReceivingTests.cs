@@ -95,27 +95,14 @@ namespace FrmWMS.Tests
         {
             TestDatabase.Start();
             using (var dialogs = new Dialogs())
+            using (var settings = new PrintSettings())
             {
-                var settings = new DataTable("MagSetTable");
-                settings.Columns.Add("KeyCode");
-                settings.Columns.Add("KeyValue");
-                settings.Rows.Add("BoxUpPrintTemplateID", "WMS_BoxUp");
-                Directory.CreateDirectory(WMS_PrintBarSet.WmsConfigFileDirectory);
-                settings.WriteXml(WMS_PrintBarSet.WmsPrintParamSetPath, XmlWriteMode.WriteSchema);
-                try
-                {
-                    Form rec = Open("WMS_MaterialStyleRec");
-                    Get<CheckEdit>(rec, "chkIsPrint").Checked = true;
-                    string[] before = Directory.GetFiles(StandIn.StandInSettings.SpoolFolder);
-                    ReceiveBox(rec, "RX000001", "6901000000011");
-                    string label = File.ReadAllText(Directory.GetFiles(StandIn.StandInSettings.SpoolFolder).Except(before).Single());
-                    Assert.Contains("RX000001", label);
-                    Assert.DoesNotContain("Template=\"\"", label);
-                }
-                finally
-                {
-                    File.Delete(WMS_PrintBarSet.WmsPrintParamSetPath);
-                }
+                Form rec = Open("WMS_MaterialStyleRec");
+                Get<CheckEdit>(rec, "chkIsPrint").Checked = true;
+                ReceiveBox(rec, "RX000001", "6901000000011");
+                string label = File.ReadAllText(settings.NewSpool().Single());
+                Assert.Contains("RX000001", label);
+                Assert.DoesNotContain("Template=\"\"", label);
             }
         }
 

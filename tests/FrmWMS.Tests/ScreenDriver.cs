@@ -1,12 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using CommonCls;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using SqlServer;
+using StandIn;
 
 namespace FrmWMS.Tests
 {
@@ -121,5 +125,38 @@ namespace FrmWMS.Tests
         {
             return SqlDatabase.ExecuteBatch(sql).Tables[0].Rows.Cast<DataRow>().Select(r => r[0]).ToArray();
         }
+    }
+
+    /// <summary>
+    /// The workstation's print settings for a test (the demo templates; the label printer or reports),
+    /// and the spool files written since the last look. The settings file is removed at the end.
+    /// </summary>
+    sealed class PrintSettings : IDisposable
+    {
+        readonly HashSet<string> seen = new HashSet<string>(Directory.GetFiles(StandInSettings.SpoolFolder));
+
+        public PrintSettings() { Write(""); }
+
+        /// <summary>Writes the settings: reports, or the label printer of the kind given (0 TSC, 1 GODEX), and any more key-value pairs.</summary>
+        public void Write(string labelPrinter, params string[][] more)
+        {
+            var table = new DataTable("MagSetTable");
+            table.Columns.Add("KeyCode");
+            table.Columns.Add("KeyValue");
+            foreach (string[] kv in new[] { new[] { "BoxUpPrintTemplateID", "WMS_BoxUp" }, new[] { "BoxUp2PrintTemplateID", "WMS_BoxUp2" },
+                new[] { "BoxUpDetailPrintTemplateID", "WMS_BoxUpDetail" }, new[] { "StorerCodeTemplateID", "WMS_StorerCode" }, new[] { "BoxCodeTemplateID", "WMS_BoxCode" },
+                new[] { "UsedDevice", labelPrinter != "" ? "true" : "false" }, new[] { "PrintPort", "COM1" }, new[] { "BaudRate", "9600" }, new[] { "PrintDevice", labelPrinter } }.Concat(more))
+                table.Rows.Add(kv);
+            Directory.CreateDirectory(WMS_PrintBarSet.WmsConfigFileDirectory);
+            table.WriteXml(WMS_PrintBarSet.WmsPrintParamSetPath, XmlWriteMode.WriteSchema);
+        }
+
+        public IEnumerable<string> NewSpool()
+        {
+            string[] files = Directory.GetFiles(StandInSettings.SpoolFolder).Where(f => seen.Add(f)).ToArray();
+            return files;
+        }
+
+        public void Dispose() { File.Delete(WMS_PrintBarSet.WmsPrintParamSetPath); }
     }
 }
